@@ -1,0 +1,7 @@
+namespace RennoZa.GarsaRo.Common
+{
+    public enum LoginCnditionsStates
+    {
+        lcsNot, lcsOK, lcsError
+    }
+}

@@ -1,0 +1,7 @@
+using RennoZa.GarsaRo.Callpad;
+
+namespace RennoZa.Common.Delegates
+{
+    public delegate void CallpadButtonClickedDelegate(string callID);
+    public delegate void DialpadButtonClickedDelegate(DialpadEventArgs dcd);
+}

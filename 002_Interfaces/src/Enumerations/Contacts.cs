@@ -1,0 +1,7 @@
+namespace RennoZa.Common.Contacts
+{
+    public enum EContactFilterType
+    {
+        ECgroups, ECname, ECDateAdded        
+    }
+}

@@ -1,0 +1,12 @@
+namespace RennoZa.Common.Enumerations
+{
+    public enum EnumTransportType
+    {
+        UDP, TCP, TLS
+    }
+
+    public enum EnumVidInterfaceType
+    {
+        vitBoth, vitCall, vitPreview
+    }
+}

@@ -1,0 +1,11 @@
+namespace RennoZa.GarsaRo.Chat
+{
+    public enum EChatFunction
+    {
+        ecfNone,
+        ecfID,
+        ecfCONF,
+        ecfATT,
+        ecfUNS
+    }
+}

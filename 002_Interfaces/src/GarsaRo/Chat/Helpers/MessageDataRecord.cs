@@ -1,0 +1,9 @@
+namespace RennoZa.Common.Chat
+{
+    public enum EMessageTableType
+    {
+        httCurrentMessage,
+        httDifferentRemoteTableForMessages,
+        httOneItemTable
+    }
+}

@@ -1,0 +1,4 @@
+namespace RennoZa.GarsaRo.Contacts
+{
+    public enum EItemType { iCall, iSMS };
+}

@@ -1,0 +1,7 @@
+namespace RennoZa.GarsaRo.UI
+{
+    public enum ELoginViews
+    {
+        lvNone, lvWelcome, lvUsersList, lvCreateUser, lvCreateConfirm
+    }
+}

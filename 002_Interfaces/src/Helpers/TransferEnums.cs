@@ -1,0 +1,7 @@
+namespace RennoZa.GarsaRo.Common
+{
+    public enum FolderType
+    {
+        ftBase, ftTemp, ftAtt, ftThumb, ftRec
+    }
+}

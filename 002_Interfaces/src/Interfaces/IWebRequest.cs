@@ -1,0 +1,7 @@
+namespace RennoZa.DraneVex.WebApiClient
+{
+    public interface IWebRequest
+    {
+        void processRequest();
+    }
+}

@@ -1,0 +1,5 @@
+namespace RennoZa.Common.Notifications
+    {
+    internal delegate void NotificationEventHandler(object sender, NotificationEventArgs ea);
+    internal delegate void NotificationClickedEventHandler(object sender, NotificationClickedEventArgs e);
+    }

@@ -1,0 +1,10 @@
+namespace RennoZa.App.DataTypes
+    {
+    public enum CallStateQueueReq
+        {
+        callChange,
+        callUpdate,
+        vidConnect,
+        vidDisconnect,
+        }
+    }

@@ -1,0 +1,9 @@
+namespace RennoZa.App.Enums
+    {
+    public enum ChatRealTimeModeE
+        {
+        rtcDisabled = 0,
+        rtcSIP,
+        rtcRTP
+        }
+    }

@@ -1,0 +1,41 @@
+namespace RennoZa.Common.UI
+{
+    partial class GenericListDisplay<T, U>
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // GenericListDisplay
+            // 
+            this.Name = "GenericListDisplay";
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,419 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using RennoZa;
+using RennoZa.Common;
+using RennoZa.Common.App;
+using RennoZa.Common.Interfaces;
+using RennoZa.Connections;
+using RennoZa.DraneVex.WebApiClient;
+using RennoZa.Common.Chat;
+using RennoZa.GarsaRo;
+using RennoZa.Chat;
+using System.Text.RegularExpressions;
+
+namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
+{
+	internal partial class EBHHMGCLGBAFNFFPAFNCHEDAJHLHMBNBDMNH: //Form_Main
+		DevExpress.XtraBars.Ribbon.RibbonForm,
+		//
+		RennoZa.App.Interfaces.IViewConnectVideo,
+		RennoZa.App.Interfaces.IViewChatMessage,
+		RennoZa.Common.Interfaces.IPlaceholder,
+		//
+		RennoZa.App.Interfaces.IViewCallState,
+		GHILABLINCBEEMCBACFPGFBMGCIBNFBCFBIC.GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND,
+		RennoZa.App.Interfaces.IViewCloseAppNotify,
+		RennoZa.App.Interfaces.IViewAppStatus,
+		RennoZa.GarsaRo.Common.IWindowCenterer,
+		RennoZa.Common.Interfaces.IGlobalAccess,
+		RennoZa.App.Interfaces.IViewContact,
+		RennoZa.App.Interfaces.IViewPresence,
+		RennoZa.GarsaRo.Common.IVippieIIGlobalAccess,
+		RennoZa.App.Interfaces.IViewOtherNotifications,
+		RennoZa.App.Interfaces.IViewHistory,
+		RennoZa.App.Interfaces.IViewAccountBalance
+	{
+		//
+		// webApi Async calls
+		//
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public void downloadFileWebApi(string cidKey, RennoZa.Common.Chat.ChatMessage cmd, bool useCache)
+		{
+			if (ODFJIELKFPJJDBNJCIPNONEFMHEJMAFGPHOF.Contains(cmd.Id))
+			{
+				return;
+			}
+			ODFJIELKFPJJDBNJCIPNONEFMHEJMAFGPHOF.Add(cmd.Id);
+			RennoZa.DraneVex.WebApiClient.WebSynch webSynch = new RennoZa.DraneVex.WebApiClient.WebSynch();
+			cmd.Status = "Downloading";
+			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.ChatMessageShowSending(cmd);
+			ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.KAGPGLIEPOJOOFLKFKFGHCEIBDJHJCFDFIHM sDrequest =
+				new ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.KAGPGLIEPOJOOFLKFKFGHCEIBDJHJCFDFIHM(
+					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0),
+					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0),
+					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getData(0),
+					cmd,
+					cmd.AttID,
+					cidKey,
+					useCache,
+					0,
+					0);
+				sDrequest.setResultHandlers(
+				new Action<ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.KAGPGLIEPOJOOFLKFKFGHCEIBDJHJCFDFIHM>(OBBNHJOFIDAAMDAMINALKGGHNLCBMPKLENAE),
+				this, null, null);
+			webSynch.addRequest(sDrequest);
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public void HPEAKIEDJNGILPJPGNBMGAPPOONCJACHLLDO(RennoZa.Common.Chat.ChatMessage cmdp)
+		{
+			ACKKHGICBJMHJJJPANGHDNJGKBFKILHPBPAM.HPEAKIEDJNGILPJPGNBMGAPPOONCJACHLLDO(cmdp);
+			NGIPMJOOGCMFMABAGHOMHDHBGGKNLDPNCFGK.HPEAKIEDJNGILPJPGNBMGAPPOONCJACHLLDO(cmdp);
+			//
+			for (int i = 0; i < GFODNADAMGDCDMKDPCKHMILCPFJGHAGLAIHC.Count; i++)
+				GFODNADAMGDCDMKDPCKHMILCPFJGHAGLAIHC[i].HOAGGNELAOLAFGPDIABJMCPLIHGBMAKFIAJF(cmdp);
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public void onDownloadImageResult(ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.KAGPGLIEPOJOOFLKFKFGHCEIBDJHJCFDFIHM webSynchPCDrequest)
+		{
+			if (webSynchPCDrequest.ResCode == 200 &&
+				webSynchPCDrequest.GFPJLMNLCMFKFDHNHLGPMJBFKNEELMENAAGI() != null)
+			{
+				webSynchPCDrequest.GFPJLMNLCMFKFDHNHLGPMJBFKNEELMENAAGI().PathThumb = webSynchPCDrequest.FGALCFBCAKPDOEKNKOFPNHCMBANOCKEKEIPA();
+				ACKKHGICBJMHJJJPANGHDNJGKBFKILHPBPAM.itemAddOrUpdate(webSynchPCDrequest.GFPJLMNLCMFKFDHNHLGPMJBFKNEELMENAAGI());
+				ACKKHGICBJMHJJJPANGHDNJGKBFKILHPBPAM.Ed.updateThisView();
+				HPEAKIEDJNGILPJPGNBMGAPPOONCJACHLLDO(webSynchPCDrequest.GFPJLMNLCMFKFDHNHLGPMJBFKNEELMENAAGI());
+			}
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public void downloadImageWebApi(string cidKey, RennoZa.Common.Chat.ChatMessage cmd, int ms, int thumbSize)
+		{
+			RennoZa.DraneVex.WebApiClient.WebSynch webSynch = new RennoZa.DraneVex.WebApiClient.WebSynch();
+			ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.KAGPGLIEPOJOOFLKFKFGHCEIBDJHJCFDFIHM webSynchPCDrequest =
+				new ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.KAGPGLIEPOJOOFLKFKFGHCEIBDJHJCFDFIHM(
+					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0),
+					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getData(0), cmd, cmd.AttID, cidKey, false, ms, thumbSize
+				);
+			webSynchPCDrequest.setResultHandlers(
+				new Action<ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.KAGPGLIEPOJOOFLKFKFGHCEIBDJHJCFDFIHM>(onDownloadImageResult),
+				this, null, null
+				);
+			webSynch.addRequest(webSynchPCDrequest);
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		protected void onChangePasswordResult(ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.EPMKOLHLGOAKLKGFMIJNEKNFFHHHAGDLFGMJ webSynchSetDeviceTokenMessage)
+		{
+			if (webSynchSetDeviceTokenMessage.ResCode == 200)
+			{
+				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.userData.AppPassword = webSynchSetDeviceTokenMessage.ENNGLDJJPKJJPLEBGFNAHKCDOKJEEFINKFCD();
+				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.UpdateUserDbData(LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.userData);
+			}
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public void changePassword(string oldPassword, System.Action<ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.EPMKOLHLGOAKLKGFMIJNEKNFFHHHAGDLFGMJ> outerDelegate, Control senderControl)
+		{
+			RennoZa.DraneVex.WebApiClient.WebSynch webSynch = new RennoZa.DraneVex.WebApiClient.WebSynch();
+			ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.EPMKOLHLGOAKLKGFMIJNEKNFFHHHAGDLFGMJ webSynchSetDeviceTokenMessage =
+				new ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.EPMKOLHLGOAKLKGFMIJNEKNFFHHHAGDLFGMJ(
+					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getData(0),
+					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.userData.AppPassword, oldPassword
+				);
+			webSynchSetDeviceTokenMessage.setResultHandlers(
+				new Action<ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.EPMKOLHLGOAKLKGFMIJNEKNFFHHHAGDLFGMJ>(onChangePasswordResult),
+				this, outerDelegate, senderControl
+			);
+			webSynch.addRequest(webSynchSetDeviceTokenMessage);
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public void sendFeedback(string message, System.Action<ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.EADJNLMFBPIMHNFAJNIIBPHCGALMJNIBOKIF> outerDelegate, Control senderControl)
+		{
+			RennoZa.DraneVex.WebApiClient.WebSynch webSynch = new RennoZa.DraneVex.WebApiClient.WebSynch();
+			ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.EADJNLMFBPIMHNFAJNIIBPHCGALMJNIBOKIF webSynchSendFeedbackMessage =
+				new ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.EADJNLMFBPIMHNFAJNIIBPHCGALMJNIBOKIF(
+					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getData(0), message
+				);
+			webSynchSendFeedbackMessage.setResultHandlers(
+				null,
+				this, outerDelegate, senderControl
+			);
+			webSynch.addRequest(webSynchSendFeedbackMessage);
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public void searchContacts(string queryText, System.Action<ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.OGKMAPGCLOCHMJHCHIACAAEPLCBHMKBCODLB> outerDelegate, Control senderControl)
+		{
+			//
+			// phone-number, e-mail or query
+			//
+			bool isDone = false;
+			string searchType = "";
+			queryText = queryText.Replace(" ", "");
+			queryText = queryText.Replace("-", "");
+			queryText = NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA.ABDPLBKKKAJCPAPBLHNFACGBFLOHEAHNFCEF.OIFGLOPIMFKPLCDLEEGFIIHLINGPIDAFNGAG(queryText);
+			if (queryText.Length > 2 && Regex.IsMatch(queryText, "^([1-9][0-9]*)+$"))
+			{
+				isDone = true;
+				searchType = "pn";
+			}
+			if (!isDone && Regex.IsMatch(queryText, @"^[_A-Za-z0-9-\+]+(\.[_A-Za-z0-9-]+)*@[A-Za-z0-9-]+(\.[A-Za-z0-9]+)*(\.[A-Za-z]{2,})$"))
+			{
+				searchType = "em";
+				isDone = true;
+			}
+			if (!isDone)
+			{
+				searchType = "q";
+			}
+			RennoZa.DraneVex.WebApiClient.WebSynch webSynch = new RennoZa.DraneVex.WebApiClient.WebSynch();
+			ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.OGKMAPGCLOCHMJHCHIACAAEPLCBHMKBCODLB webSynchContactsMessage =
+				new ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.OGKMAPGCLOCHMJHCHIACAAEPLCBHMKBCODLB(
+					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getData(0), searchType, queryText
+				);
+			webSynchContactsMessage.setResultHandlers(
+				null,
+				null, outerDelegate, senderControl
+			);
+			webSynch.addRequest(webSynchContactsMessage);
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public void onBalanceResult(ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.OOFNMHGPJHDPBPDCJCBKGGDJMHHHNDGNEKIJ webSynchSetUserAccountBalanceMessage)
+		{
+			if (webSynchSetUserAccountBalanceMessage.ResCode == 200)
+			{
+				webSynchSetUserAccountBalanceMessage.CDGBLDHPAFIBMKPJMAEPCPMMFAHIJPELCBFP();
+			}
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public void getBalance()
+		{
+			RennoZa.DraneVex.WebApiClient.WebSynch webSynch = new RennoZa.DraneVex.WebApiClient.WebSynch();
+			ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.OOFNMHGPJHDPBPDCJCBKGGDJMHHHNDGNEKIJ webSynchSetUserAccountBalanceMessage =
+				new ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.OOFNMHGPJHDPBPDCJCBKGGDJMHHHNDGNEKIJ(
+					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getData(0)
+				);
+			webSynchSetUserAccountBalanceMessage.setResultHandlers(
+				new System.Action<ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.OOFNMHGPJHDPBPDCJCBKGGDJMHHHNDGNEKIJ>(onBalanceResult),
+				this, null, null
+			);
+			webSynch.addRequest(webSynchSetUserAccountBalanceMessage);
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public void closeMainForm()
+		{
+			Close();
+		}
+		System.Windows.Forms.Form
+		RennoZa.App.Interfaces.IViewCloseAppNotify.TheStatusForm
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return this as System.Windows.Forms.Form;
+			}
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public void AppCloseNotify()
+		{
+			closeMainForm();
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public void updateServerDestinations()
+		{
+
+			if (InvokeRequired)
+			{
+				this.Invoke(
+					(MethodInvoker)updateServerDestinations);
+				return;
+			}
+
+			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.clearDest(0);
+			if (ELFKAHLMPIJHILIFADLJFBJIAGIJMAFOPHJI != null)
+			{
+				foreach (BOneServer bOneServer in ELFKAHLMPIJHILIFADLJFBJIAGIJMAFOPHJI)
+				{
+					if (!string.IsNullOrEmpty(bOneServer.dns) &&
+						!string.IsNullOrEmpty(bOneServer.prefix))
+					{
+						LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.addDest(bOneServer.dns, "");
+					}
+				}
+			}
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		protected void onRegisterUserResult(ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.BGHLNNJAMIKFMELAFKOIBIPKGBICGNNDHDBF registerUserAsyncRes)
+		{
+			CKFINBBFPDNLFDINOGCGOAPMAHBCAECDELIH.EAANHJHHAAAFJPHFNPJIEHOFDEBHKCCLFHDG.EEFENHBOOAALCEOKBFLBDMCLDPPHMOKAHJPM(21);
+			DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.LEJJOGAAEMIFJGMAHBLFAHMMCKBLPJKBAEKA = false;
+
+			if (FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI == null)
+			{
+				return;
+			}
+
+			if (registerUserAsyncRes.ResCode == 201)
+			{
+
+				//
+				// user logged in
+				//
+				if (DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.GPPLONLGBEBMEGPNCOPJHNHLDOKNKCKPGHGJ)
+				{
+					FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI.KPLCHNKCBMBDBCBJIMHLBOANAMLEIBAEOEND();
+					return;
+				}
+			}
+			else
+				FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI.JAFHABBMEOIHHGJHHAOLKKKFDPMGPHOADGIA(registerUserAsyncRes.ResCode);
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public void registerUserFromLogin(string username, string password, string token)
+		{
+			registerUser(username, password, token,
+				new Action<ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.BGHLNNJAMIKFMELAFKOIBIPKGBICGNNDHDBF>(onRegisterUserResult), this
+			);
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void onLoginResult(ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.MHCFOCKAPKCHJCJDFEOIDGBJFGLAELMCAIKC webSynchLoginMessage)
+		{
+			if (webSynchLoginMessage.ResCode != 200 ||
+				webSynchLoginMessage.PFNDCBALJJBEAMANGPFDGPFNEEHCOIIINAHM() == null
+				)
+			{
+				DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.NPABKDBKMBMFCEKJIDHPJOIHLOJLPLNBHDLI = false;
+				DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.NAOPPKPPOOPFLGHEBDAEJLELAELJGHJPFIEB = RennoZa.GarsaRo.Common.LoginCnditionsStates.lcsError;
+				if (FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI != null)
+				{
+					FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI.NIBFEMEELBNIENPBCAPPCEEHJNFLKDEIGLKJ();
+				}
+				CKFINBBFPDNLFDINOGCGOAPMAHBCAECDELIH.EAANHJHHAAAFJPHFNPJIEHOFDEBHKCCLFHDG.EEFENHBOOAALCEOKBFLBDMCLDPPHMOKAHJPM(21);
+				//
+				if (FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI != null)
+					FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI.HOAALKPOKKNLBODMEGMGGFPMFIMBLEKLGNJP(webSynchLoginMessage.ResCode);
+			}
+			else
+			{
+				RennoZa.DraneVex.WebApiClient.CTauthorize authorize = webSynchLoginMessage.PFNDCBALJJBEAMANGPFDGPFNEEHCOIIINAHM();
+				if (string.IsNullOrEmpty(authorize.l))
+				{
+					DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.NPABKDBKMBMFCEKJIDHPJOIHLOJLPLNBHDLI = false;
+					DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.NAOPPKPPOOPFLGHEBDAEJLELAELJGHJPFIEB = RennoZa.GarsaRo.Common.LoginCnditionsStates.lcsError;
+					if (FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI != null)
+					{
+						FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI.NIBFEMEELBNIENPBCAPPCEEHJNFLKDEIGLKJ();
+					}
+					CKFINBBFPDNLFDINOGCGOAPMAHBCAECDELIH.EAANHJHHAAAFJPHFNPJIEHOFDEBHKCCLFHDG.EEFENHBOOAALCEOKBFLBDMCLDPPHMOKAHJPM(21);
+					//
+					if (FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI != null)
+						FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI.HOAALKPOKKNLBODMEGMGGFPMFIMBLEKLGNJP(406);
+					return;
+				}
+				//
+				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AllocateTempAccount();
+				//
+				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setAppUser(HCIKCDMADLHEGPMKEPCOIIDDDJMFGPJLFJID);
+				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setAppPassword(FDMJKLGDKFKMNLBHMENHNAPIDKLLPJGMNHNA);
+				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setDisplayName(HCIKCDMADLHEGPMKEPCOIIDDDJMFGPJLFJID);
+				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setRealm("*");
+				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setScheme("digest");
+				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setUsername(authorize.l);
+				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setAppFolder(System.Windows.Forms.Application.StartupPath);
+				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setDomain(BCHBPCFMOBBBDPNIAFMNCGCGNONKPJCIDLAL(authorize.l));
+				string userId = RennoZa.GarsaRo.Common.StringCipher.EncryptPath(HCIKCDMADLHEGPMKEPCOIIDDDJMFGPJLFJID, "PATH_CIPHER_KEY");
+				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setUserID(userId);
+				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setDataFolder(
+					System.IO.Path.Combine(LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.mainDataFolder, userId)
+					);
+				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setDomainPort("0");
+				string deviceStr = authorize.l + ":" + RennoZa.DraneVex.WebApiClient.WebApiDataBase.headerUserAgentShort;
+				string rfc5626InstanceId = RennoZa.DraneVex.WebApiClient.WebApiDataBase.getMd5HashFormated(deviceStr);
+				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setRfc5626InstanceId(rfc5626InstanceId);
+				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setAuthorization(authorize.l);
+				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setData(authorize.p);
+				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.SetVideoFPS(15);
+				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setSipTransport(RennoZa.Common.Enumerations.EnumTransportType.TLS);
+				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.addSTUN(
+					BCHBPCFMOBBBDPNIAFMNCGCGNONKPJCIDLAL(authorize.l), "", true
+				);
+				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setICE(true);
+				//
+				if (GJIBMJEEDMFFDBBOFCHDIICLPNHJDBFBLFHJ)
+				{
+					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.AutoLogin = userId;
+				}
+				else
+				{
+					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.AutoLogin = "";
+				}
+				//
+				if (AMEKIMGDAIMPKDIBGPNABNMDAPHCFFMFLHJH)
+				{
+					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setAppPasswordRem(true);
+				}
+				else
+				{
+					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setAppPasswordRem(false);
+				}
+				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.SaveAppDataLogin();
+				CKFINBBFPDNLFDINOGCGOAPMAHBCAECDELIH.EAANHJHHAAAFJPHFNPJIEHOFDEBHKCCLFHDG.EEFENHBOOAALCEOKBFLBDMCLDPPHMOKAHJPM(21);
+				DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.NAOPPKPPOOPFLGHEBDAEJLELAELJGHJPFIEB = RennoZa.GarsaRo.Common.LoginCnditionsStates.lcsOK;
+				//
+				FBFMBBPPPMBOCOBFMJNFHDEHBJPNBJPLLHMB();
+			}
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public void loginWithCredentials(string username, string password, bool savePassword, bool AutoLogin)
+		{
+			HCIKCDMADLHEGPMKEPCOIIDDDJMFGPJLFJID = username;
+			FDMJKLGDKFKMNLBHMENHNAPIDKLLPJGMNHNA = password;
+			AMEKIMGDAIMPKDIBGPNABNMDAPHCFFMFLHJH = savePassword;
+			GJIBMJEEDMFFDBBOFCHDIICLPNHJDBFBLFHJ = AutoLogin;
+			//
+			KJFBPJCPJGIAENCFNHJLGAAEPKHKOJOLHAPL(username, password, "", new Action<ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.MHCFOCKAPKCHJCJDFEOIDGBJFGLAELMCAIKC>(onLoginResult));
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		protected void startLoginThread()
+		{
+			System.Threading.Thread login_thread = new System.Threading.Thread(this.KNBBHCDNAENAMMOCDJHDPPBBLEDDCFNDPELB);
+			login_thread.Name = "THREAD_LOGIN";
+			login_thread.Start();
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		protected void performLogin()
+		{
+			if (this.InvokeRequired)
+			{
+				this.Invoke((MethodInvoker)performLogin);
+				return;
+			}
+
+			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setAppInstanceDelegate(new System.Action<int>(this.BABCKNNFLEDOCGJHLCKIHOLLHBEOFGPGIGLM));
+			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setTypingStateDelegate(new System.Action<string, bool>(this.ABNGLMMPFEADJPFINNBDONMOOCJADCOOBFMJ));
+
+			int res = LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.LoginWebAPI();
+
+			if (res != 0)
+			{
+				OBDBNABKGIBGGLJNBIPDDAJCGLDGLGLKGAIG(RennoZa.GarsaRo.Properties.Resources.PNGEALBJCIGLPBHABKAIFGHAGCJPNHBMODLJ(), RennoZa.GarsaRo.Properties.Resources.BGPJMJNMICMDPEFAEJAMBMFACJKNBCCJFGJL(),
+				   System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+				if (FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI != null)
+				{
+					FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI.NIBFEMEELBNIENPBCAPPCEEHJNFLKDEIGLKJ();
+				}
+				CKFINBBFPDNLFDINOGCGOAPMAHBCAECDELIH.EAANHJHHAAAFJPHFNPJIEHOFDEBHKCCLFHDG.EEFENHBOOAALCEOKBFLBDMCLDPPHMOKAHJPM(11);
+			}
+		}
+	}
+}

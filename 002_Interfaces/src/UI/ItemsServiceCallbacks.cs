@@ -1,0 +1,7 @@
+using RennoZa.Common.DataTypes;
+
+namespace RennoZa.Common.UI
+{
+    public delegate void ItemSelectedCallback<U>(U theItem)
+        where U : ItemCommon, new();
+}
