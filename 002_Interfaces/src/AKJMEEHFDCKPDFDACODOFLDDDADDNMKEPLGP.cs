@@ -236,7 +236,7 @@ namespace RennoZa.LanmeniaII.Callpad {
 		/// <summary>
 		/// глобальный доступ к анализатору звонков.
 		/// </summary>
-		RennoZa.LanmeniaII.Common.ILanmeniaIIGlobalAccess callManager;
+		RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess callManager;
 
 		/// <summary>
 		/// пульт вызовов ответственный за этот вид.
@@ -1007,7 +1007,7 @@ namespace RennoZa.LanmeniaII.Callpad {
 		/// <summary>
 		/// Глобальный анализатор звонков.
 		/// </summary>
-		public RennoZa.LanmeniaII.Common.ILanmeniaIIGlobalAccess Callmanager {
+		public RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess Callmanager {
 			get { return callManager; }
 			set { callManager = value; }
 		}

@@ -15,7 +15,7 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
 {
     using ImageResources = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB;
 
-    class ContactItemEditPhone : XtraUserControl
+    partial class ContactItemEditPhone : XtraUserControl
     {
 
 
@@ -31,7 +31,7 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
         protected FMNFKAPKGNGGLHDBDFNEKINILCAAKKNINCPK deletePhone;
         protected AGOIMMIOMEKLBOPOPGAJHLNKBCGELJJOJHLN canDelete;
         private IVippieIIGlobalAccess globalAccess;
-        private GHILABLINCBEEMCBACFPGFBMGCIBNFBCFBIC.GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND editOwner;
+        private RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient editOwner;
         public Pen LinePen = new Pen(Color.FromArgb(230, 230, 230), 1f);
         private string countryName, countryPrefix = "",
             oldPrefix, number = "";
@@ -210,7 +210,7 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
             [MethodImpl(MethodImplOptions.NoInlining)]
             set { globalAccess = value; }
         }
-        public GHILABLINCBEEMCBACFPGFBMGCIBNFBCFBIC.GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND EditOwner
+        public RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient EditOwner
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return editOwner; }

@@ -7,7 +7,7 @@ using DevExpress.XtraEditors;
 
 namespace SyraTia.Controls
 {
-	internal class CountryItemControl : DevExpress.XtraEditors.XtraUserControl
+	internal partial class CountryItemControl : DevExpress.XtraEditors.XtraUserControl
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public CountryItemControl()

@@ -1,6 +1,6 @@
 namespace Softphone.WebApi
 {
-    internal class WebApiDataHello : RennoZa.DraneVex.WebApiClient.WebApiDataBaseString<WebApiDataHello>
+    internal partial class WebApiDataHello : RennoZa.DraneVex.WebApiClient.WebApiDataBaseString<WebApiDataHello>
     {
          [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public WebApiDataHello(string login)
@@ -81,7 +81,7 @@ namespace Softphone.WebApi
         private RennoZa.DraneVex.WebApiClient.HData helloData;
     }
 
-    internal class WebApiDataAvatarCheck : RennoZa.DraneVex.WebApiClient.WebApiDataBaseString<WebApiDataAvatarCheck>
+    internal partial class WebApiDataAvatarCheck : RennoZa.DraneVex.WebApiClient.WebApiDataBaseString<WebApiDataAvatarCheck>
     {      
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public WebApiDataAvatarCheck(string login, string userLogin, string userPassword, System.DateTime timestamp)

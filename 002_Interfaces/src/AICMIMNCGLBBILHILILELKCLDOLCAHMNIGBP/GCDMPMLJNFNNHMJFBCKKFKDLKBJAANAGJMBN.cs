@@ -8,7 +8,7 @@ using System.Drawing;
 
 namespace RennoZa.LanmeniaII.Controls
 {
-    class MessageDetailsMenu : DevExpress.XtraEditors.XtraUserControl
+    partial class MessageDetailsMenu : DevExpress.XtraEditors.XtraUserControl
     {
         public event EventHandler UserActivity;
 
@@ -44,9 +44,9 @@ namespace RennoZa.LanmeniaII.Controls
 
         private static int MenuSlideStep = 10;
 
-        private RennoZa.LanmeniaII.Common.ILanmeniaIIGlobalAccess _globalAccess;
+        private RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess _globalAccess;
 
-        private RennoZa.LanmeniaII.WebApi.WebApiClient _apiClient;
+        private RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient _apiClient;
 
         private IContainer components;
 
@@ -85,25 +85,25 @@ namespace RennoZa.LanmeniaII.Controls
         private Timer tmrMessage;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public RennoZa.LanmeniaII.Common.ILanmeniaIIGlobalAccess GetGlobalAccess()
+        public RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess GetGlobalAccess()
         {
             return _globalAccess;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void SetGlobalAccess(RennoZa.LanmeniaII.Common.ILanmeniaIIGlobalAccess value)
+        public void SetGlobalAccess(RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess value)
         {
             _globalAccess = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public RennoZa.LanmeniaII.WebApi.WebApiClient GetApiClient()
+        public RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient GetApiClient()
         {
             return _apiClient;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void SetApiClient(RennoZa.LanmeniaII.WebApi.WebApiClient value)
+        public void SetApiClient(RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient value)
         {
             _apiClient = value;
         }
@@ -512,12 +512,12 @@ namespace RennoZa.LanmeniaII.Controls
             }
             if (_apiClient != null)
             {
-                _apiClient.getRatesNumber(number, new Action<RennoZa.LanmeniaII.WebApi.RatesNumberResponse>(OnRatesNumber), this);
+                _apiClient.getRatesNumber(number, new Action<RennoZa.GarsaRo.WebApi.Rates.WebApiRates>(OnRatesNumber), this);
             }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void OnRatesNumber(RennoZa.LanmeniaII.WebApi.RatesNumberResponse response)
+        public void OnRatesNumber(RennoZa.GarsaRo.WebApi.Rates.WebApiRates response)
         {
             if (response.ResCode == 200 && response.GetRates() != null)
             {

@@ -271,7 +271,7 @@ namespace RennoZa.App
                 else
                     theContact = cf.getContactBySip(ce.Ident, false, "");
             }
-            if (theContact == null)
+            if (theContact == null && contactsEngine != null)
                 theContact = contactsEngine.itemFindById(ce.Ident);
             if (theContact == null)
             {

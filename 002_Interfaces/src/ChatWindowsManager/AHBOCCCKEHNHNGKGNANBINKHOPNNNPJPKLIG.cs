@@ -22,7 +22,7 @@ using System.Data.SQLite;
 namespace ChatWindowsManager
 
 {
-	internal class ChatListEngine<P, R, S, T>:ChatEngine<P,R,S,T>, IContactFinder, EPDNCCDFCGBGGEJAPFLOEOOMJECGGLLLDMGD
+	internal partial class ChatListEngine<P, R, S, T>:ChatEngine<P,R,S,T>, IContactFinder, EPDNCCDFCGBGGEJAPFLOEOOMJECGGLLLDMGD
         where P:MessageItemDisplayBase, new()
         where R:MessageItemDisplayBase, new()
         where S:MessageItemDisplayBase, new()
@@ -410,7 +410,7 @@ namespace ChatWindowsManager
 		{
 			if (contactStatus_.AvatarImage != null)
 			{
-				contact_.AvatarFull = contactStatus_.AvatarImage as Image;
+				contact_.AvatarFull = contactStatus_.AvatarImage;
 				contact_.AvatarIcon = new Bitmap(contactStatus_.AvatarImage as Image, 42, 42);
 			}
 			else
@@ -536,14 +536,14 @@ namespace ChatWindowsManager
 	    
 		public void setCallPrice(ChatMessage chatMessage, double call_price)
 		{
-            if (Ed is ELNGHGGKNJGHMEALFAEPOJNDANBMLIAGNFCD)
-                (Ed as ELNGHGGKNJGHMEALFAEPOJNDANBMLIAGNFCD).KKHEBFMENIHDEDLPKLJNFMBBKPNAIFMHGFLB(chatMessage, call_price);
+            if (Ed is ChatControls.IMessageDetailsView)
+                (Ed as ChatControls.IMessageDetailsView).setMessageStatus(chatMessage, call_price);
         }
 
 		public void messageUpdated(ChatMessage chatMessage)
 		{
-            if (Ed is ELNGHGGKNJGHMEALFAEPOJNDANBMLIAGNFCD)
-                (Ed as ELNGHGGKNJGHMEALFAEPOJNDANBMLIAGNFCD).HPEAKIEDJNGILPJPGNBMGAPPOONCJACHLLDO(chatMessage);
+            if (Ed is ChatControls.IMessageDetailsView)
+                (Ed as ChatControls.IMessageDetailsView).onSendMessage(chatMessage);
         }
 		
 	    public int getNewThreadsCount(DateTime dt)
@@ -698,8 +698,8 @@ namespace ChatWindowsManager
  
         internal void showNotice(String name, Boolean outgoing)
         {
-            if (Ed is ELNGHGGKNJGHMEALFAEPOJNDANBMLIAGNFCD)
-                (Ed as ELNGHGGKNJGHMEALFAEPOJNDANBMLIAGNFCD).NMMNLFDGKPCCLKCELFNGDNNFJLHBEGNHAGAF(name, outgoing);
+            if (Ed is ChatControls.IMessageDetailsView)
+                (Ed as ChatControls.IMessageDetailsView).showNotice(name, outgoing);
         }
 
         ILanmeniaIIGlobalAccess EPDNCCDFCGBGGEJAPFLOEOOMJECGGLLLDMGD.LanmeniaIIGlobalAccess

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using RennoZa.GarsaRo.Resources;
+using System.Drawing;
 
 namespace RennoZa.GarsaRo.Contacts
 {
@@ -12,7 +12,7 @@ namespace RennoZa.GarsaRo.Contacts
             LoadCountries();
         }
 
-        private void AddCountry(string s_Name, string s_Initials, string s_Prefix, string s_Flag)
+        private void AddCountry(string s_Name, string s_Initials, string s_Prefix, Bitmap s_Flag)
         {
             Countries.Add(new ClassCountry(s_Name, s_Initials, s_Prefix, s_Flag));
         }

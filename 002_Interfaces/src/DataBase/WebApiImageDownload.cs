@@ -9,7 +9,7 @@ using RennoZa.Contacts.Controls;
 
 namespace RennoZa.DraneVex.WebApiClient
 {
-    class WebApiImageDownload : WebApiDataBaseDownload<WebApiImageDownload>
+    partial class WebApiImageDownload : WebApiDataBaseDownload<WebApiImageDownload>
     {
         protected string _login;
         protected string _pass;

@@ -322,7 +322,7 @@ namespace RennoZa.GarsaRo.Panels
         private AppCenter appCenter;
 
         protected IVippieIIGlobalAccess globalAccess;
-        protected WebApi.IWebApiAccess apiAccess;
+        protected RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient apiAccess;
 
         bool isChecking;
 
@@ -359,7 +359,7 @@ namespace RennoZa.GarsaRo.Panels
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void SetApiAccess(WebApi.IWebApiAccess value)
+        public void SetApiAccess(RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient value)
         {
             apiAccess = value;
         }
@@ -478,7 +478,7 @@ namespace RennoZa.GarsaRo.Panels
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected void OnChangePasswordResult(WebRequestHelper.Result result)
+        protected void OnChangePasswordResult(RennoZa.LanmeniaII.WebApi.WebApiDataChangePassword result)
         {
             isChecking = false;
             if (result.ResCode != 200)

@@ -14,7 +14,7 @@ namespace PanelControls
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
 
-    internal class PanelAttControls : XtraUserControl
+    internal partial class PanelAttControls : XtraUserControl
     {
         private IContainer components;
         private System.Windows.Forms.Timer timer;

@@ -6,6 +6,7 @@ namespace RennoZa.GarsaRo.Chat
         ecfID,
         ecfCONF,
         ecfATT,
-        ecfUNS
+        ecfUNS,
+        ecfNORM = ecfNone
     }
 }

@@ -7,10 +7,11 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using RennoZa.LanmeniaII.Properties;
+using RennoZa.GarsaRo.Contacts;
 
 namespace RennoZa.LanmeniaII.Contacts
 {
-	internal class ContactDisplayInListMenu : XtraUserControl
+	internal partial class ContactDisplayInListMenu : XtraUserControl
 	{
 		private bool paidMode;
 

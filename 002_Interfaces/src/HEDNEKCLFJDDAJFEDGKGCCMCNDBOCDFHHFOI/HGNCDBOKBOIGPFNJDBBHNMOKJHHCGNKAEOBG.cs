@@ -21,7 +21,7 @@ using DevExpress.Utils;
 
 namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
 {
-	internal class ContactItemViewPhone : XtraUserControl
+	internal partial class ContactItemViewPhone : XtraUserControl
 	{
  
  
@@ -221,7 +221,7 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
 			contact.MessageChannel.ChanellIndex = phone.Rank;
 			if (this.contactsEngine != null && this.contactsEngine is EPDNCCDFCGBGGEJAPFLOEOOMJECGGLLLDMGD)
 			{
-                IVippieIIGlobalAccess vippieIIGlobalAccess = (this.contactsEngine as EPDNCCDFCGBGGEJAPFLOEOOMJECGGLLLDMGD).VippieIIGlobalAccess;
+                IVippieIIGlobalAccess vippieIIGlobalAccess = (this.contactsEngine as EPDNCCDFCGBGGEJAPFLOEOOMJECGGLLLDMGD).LanmeniaIIGlobalAccess;
 				if (vippieIIGlobalAccess != null)
 				{
                     vippieIIGlobalAccess.vgaShowSendMessage(contact, RennoZa.GarsaRo.Properties.ConfigurationSettings.Default.INT_PREFIX + phone.Number);

@@ -10,6 +10,7 @@ using RennoZa.Common.Interfaces;
 using RennoZa.Common.Contacts;
 using RennoZa.Common.History;
 using RennoZa.Common;
+using RennoZa.Common.GlobalAccess;
 
 using RennoZa.App;
 
@@ -19,7 +20,7 @@ using RennoZa.App;
 
 namespace AppHistory
 {
-    internal class AppHistoryEngine<P, R, S, T> : HistoryEngine<P, R, S, T>, IContactFinder, WebAccess.IWebAccessConsumer
+    internal partial class AppHistoryEngine<P, R, S, T> : HistoryEngine<P, R, S, T>, IContactFinder, IGlobalAccessHolder
         where P : HistoryItemDisplayBase, new()
         where R : HistoryItemDisplayBase, new()
         where S : HistoryItemDisplayBase, new()
@@ -31,7 +32,7 @@ namespace AppHistory
 
         protected AppCenter appCenter = null;
         protected ILanmeniaIIGlobalAccess globalAccess = null;
-        protected WebAccess.WebApiClient webApi = null;
+        protected ILanmeniaIIWebApiClient webApi = null;
 
         #endregion
 
@@ -64,42 +65,42 @@ namespace AppHistory
             set 
             {
                 globalAccess = value;
-                if (Ed is WebAccess.IWebAccessConsumer)
+                if (Ed is IGlobalAccessHolder)
                 {
-                    (Ed as WebAccess.IWebAccessConsumer).LanmeniaIIGlobalAccess = globalAccess;
+                    (Ed as IGlobalAccessHolder).LanmeniaIIGlobalAccess = globalAccess;
                 }
-                if (Vi is WebAccess.IWebAccessConsumer)
+                if (Vi is IGlobalAccessHolder)
                 {
-                    (Vi as WebAccess.IWebAccessConsumer).LanmeniaIIGlobalAccess = globalAccess;
+                    (Vi as IGlobalAccessHolder).LanmeniaIIGlobalAccess = globalAccess;
                 }
             }
         }
 
 
-        public WebAccess.WebApiClient LanmeniaIIWebApi
+        public ILanmeniaIIWebApiClient LanmeniaIIWebApi
         {
             get { return webApi; }
             set
             {
                 webApi = value;
-                if (Ed is WebAccess.IWebAccessConsumer)
+                if (Ed is IGlobalAccessHolder)
                 {
-                    (Ed as WebAccess.IWebAccessConsumer).LanmeniaIIWebApi = webApi;
+                    (Ed as IGlobalAccessHolder).LanmeniaIIWebApi = webApi;
                 }
-                if (Vi is WebAccess.IWebAccessConsumer)
+                if (Vi is IGlobalAccessHolder)
                 {
-                    (Vi as WebAccess.IWebAccessConsumer).LanmeniaIIWebApi = webApi;
+                    (Vi as IGlobalAccessHolder).LanmeniaIIWebApi = webApi;
                 }
             }
         }
 
-        ILanmeniaIIGlobalAccess WebAccess.IWebAccessConsumer.LanmeniaIIGlobalAccess
+        ILanmeniaIIGlobalAccess IGlobalAccessHolder.LanmeniaIIGlobalAccess
         {
             get { return globalAccess; }
             set { globalAccess = value; }
         }
 
-        WebAccess.WebApiClient WebAccess.IWebAccessConsumer.LanmeniaIIWebApi
+        ILanmeniaIIWebApiClient IGlobalAccessHolder.LanmeniaIIWebApi
         {
             get { return webApi; }
             set { webApi = value; }
@@ -278,7 +279,7 @@ namespace AppHistory
         {
             if (filterItem != null)
             {
-                if (filterItem.CallType == CallTypeE.CtIM)
+                if (filterItem.CallType == CallTypeE.CtAll)
                 {
                     return true;
                 }

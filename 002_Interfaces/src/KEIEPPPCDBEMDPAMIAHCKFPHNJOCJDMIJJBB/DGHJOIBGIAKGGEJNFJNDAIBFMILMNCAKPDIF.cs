@@ -1,8 +1,8 @@
 using System.Drawing;
-using RennoZa.LanmeniaII.Chat.Helpers;
+using RennoZa.GarsaRo.Chat.Helpers;
 namespace ChatHelpers
 {
-	class EmoticonImages
+	partial class EmoticonImages
 	{
 		public static Bitmap GetEmoticon(EmotEnum emoticon)
 		{

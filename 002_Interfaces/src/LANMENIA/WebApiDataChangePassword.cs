@@ -11,7 +11,7 @@ namespace RennoZa.LanmeniaII.WebApi
     #endregion
 
     
-	internal class WebApiDataChangePassword : WebApiDataBaseString<WebApiDataChangePassword>
+	internal partial class WebApiDataChangePassword : WebApiDataBaseString<WebApiDataChangePassword>
 	{
 		#region Members
 

@@ -1,8 +1,8 @@
-using RennoZa.LanmeniaII.Common;
+using RennoZa.GarsaRo.Common;
 using System.Drawing;
 namespace AppData
 {
-	internal class AppDragData
+	internal partial class AppDragData
 	{
 		public EnumAppDragData DataType;
 

@@ -16,7 +16,7 @@ using RennoZa.Network;
 
 namespace MAAIPLLMNABHKBGAGNODPEEOEECPCENDFDHF
 {
-	internal class VoicemailOneItem : XtraUserControl
+	internal partial class VoicemailOneItem : XtraUserControl
 	{
 		public Pen borderPen = new Pen(Color.FromArgb(230, 230, 230), 1f);
 		private VoicemailOneItem()
@@ -36,19 +36,19 @@ namespace MAAIPLLMNABHKBGAGNODPEEOEECPCENDFDHF
 			this.btnStop.ToolTip = RennoZa.GarsaRo.Properties.Resources.CHOMBPPDINGMCFBAGGBIMKIEALFDLADNKHKF();
 			this.btnPlay.ToolTip = RennoZa.GarsaRo.Properties.Resources.GACEPAPNPONOFHFLNKNABPHLBDNEHHFNAKBO();
 		}
-		public RennoZa.GarsaRo.Common.IVippieIIGlobalAccess GetGlobalAccess()
+		public RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess GetGlobalAccess()
 		{
 			return this.globalAccess;
 		}
-		public void SetGlobalAccess(RennoZa.GarsaRo.Common.IVippieIIGlobalAccess b)
+		public void SetGlobalAccess(RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess b)
 		{
 			this.globalAccess = b;
 		}
-		public GHILABLINCBEEMCBACFPGFBMGCIBNFBCFBIC.GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND GetItemHost()
+		public GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND GetItemHost()
 		{
 			return this.itemHost;
 		}
-		public void SetItemHost(GHILABLINCBEEMCBACFPGFBMGCIBNFBCFBIC.GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND b)
+		public void SetItemHost(GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND b)
 		{
 			this.itemHost = b;
 		}
@@ -218,7 +218,7 @@ namespace MAAIPLLMNABHKBGAGNODPEEOEECPCENDFDHF
 		private IVippieIIGlobalAccess globalAccess;
 		protected HistoryDataItem historyItem; // Data of this item
 		protected IItemEngine<HistoryDataItem> voicemailEngine;
-		private GHILABLINCBEEMCBACFPGFBMGCIBNFBCFBIC.GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND itemHost;
+		private GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND itemHost;
 		private RennoZa.App.AppCenter appCenter;
 		private bool selected; // Selected
 		private IContainer components;

@@ -490,8 +490,8 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
             ResumeLayout(false);
         }
         public event EventHandler<RennoZa.Common.Delegates.DialpadEventArgs> DialpadClick;
-        private RennoZa.GarsaRo.Common.IVippieIIGlobalAccess globalAccess;
-        private GHILABLINCBEEMCBACFPGFBMGCIBNFBCFBIC.GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND webApi;
+        private RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess globalAccess;
+        private RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient webApi;
         private RennoZa.Common.Utils.ClickRepetition clickRepetition;
         private string countryName;
         private string countryPrefix;
@@ -515,12 +515,12 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
             btnKeyAudio.ToolTip = RennoZa.GarsaRo.Properties.Resources.AONEFDPEAHGLGIFGMOEDDKPKGHHMAEFAILKK();
             btnKeyChat.ToolTip = RennoZa.GarsaRo.Properties.Resources.EBNAONBGDBIIDNLPCJOOHEAPFBDNCMPEKNDP();
         }
-        public RennoZa.GarsaRo.Common.IVippieIIGlobalAccess GlobalAccess
+        public RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess GlobalAccess
         {
             get { return globalAccess; }
             set { globalAccess = value; }
         }
-        public GHILABLINCBEEMCBACFPGFBMGCIBNFBCFBIC.GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND WebApi
+        public RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient WebApi
         {
             get { return webApi; }
             set { webApi = value; }
@@ -807,7 +807,7 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
                 globalAccess.vgaShowContactAdd(contact);
             }
         }
-        public void OnRatesNumberReceived(ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.GCLFAAIEAKKFBGLPODCPFJHNMADCKGLCGBHE response)
+        public void OnRatesNumberReceived(RennoZa.GarsaRo.WebApi.Rates.WebApiRates response)
         {
             if (response.ResCode == 200 && response.OCAPIFAANFAJCBAADMKMCCGEHPCDGCLOCJLO() != null)
             {

@@ -1,5 +1,5 @@
-namespace SyraTia.Properties {
-    internal partial class Resources {
+namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
+    internal partial class NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB {
         
         internal static System.Drawing.Bitmap call_call_new_over {
             get {

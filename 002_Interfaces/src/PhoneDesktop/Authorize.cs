@@ -12,7 +12,7 @@ using RennoZa.Contacts;
 
 namespace PhoneDesktop.WebApi
 {
-    class WebApiDataAuthorize : WebApiDataBaseString<WebApiDataAuthorize>
+    partial class WebApiDataAuthorize : WebApiDataBaseString<WebApiDataAuthorize>
     {
         private CTauthorize authorizeResult = null;
 

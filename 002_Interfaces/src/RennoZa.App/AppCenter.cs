@@ -111,7 +111,7 @@ namespace RennoZa.App
       foreach (IViewConnectVideo connectVideoTarget in this.connectVideoTargets.Cast<IViewConnectVideo>())
       {
         EnumVidInterfaceType interfaceType = connectVideoTarget.InterfaceType;
-        if (interfaceType == EnumVidInterfaceType.vitAll || interfaceType == EnumVidInterfaceType.vitPreview)
+        if (interfaceType == EnumVidInterfaceType.vitBoth || interfaceType == EnumVidInterfaceType.vitPreview)
         {
           IViewConnectVideo val = connectVideoTarget;
           if (val.TheVideoForm != null)
@@ -140,7 +140,7 @@ namespace RennoZa.App
       foreach (IViewConnectVideo connectVideoTarget in this.connectVideoTargets.Cast<IViewConnectVideo>())
       {
         EnumVidInterfaceType interfaceType = connectVideoTarget.InterfaceType;
-        if (interfaceType == EnumVidInterfaceType.vitAll || interfaceType == EnumVidInterfaceType.vitPreview)
+        if (interfaceType == EnumVidInterfaceType.vitBoth || interfaceType == EnumVidInterfaceType.vitPreview)
         {
           IViewConnectVideo val = connectVideoTarget;
           if (val.TheVideoForm != null)
@@ -186,7 +186,7 @@ namespace RennoZa.App
       connectVideoData.vidPtr = c;
       connectVideoData.prevPtr = d;
       connectVideoData.vidList = vidList;
-      this.callStateQueue.Enqueue(new CallStateQueueDef(CallStateQueueReq.vidConnect, (object) connectVideoData));
+      this.callStateQueue.Enqueue(new CallStateQueueDef(CallStateQueueReq.vidConnect, connectVideoData));
       this.CallStateQueueHandlerRun(true);
     }
 
@@ -208,7 +208,7 @@ namespace RennoZa.App
       foreach (IViewConnectVideo connectVideoTarget in this.connectVideoTargets.Cast<IViewConnectVideo>())
       {
         EnumVidInterfaceType interfaceType = connectVideoTarget.InterfaceType;
-        if (interfaceType == EnumVidInterfaceType.vitAll || interfaceType == EnumVidInterfaceType.vitCall)
+        if (interfaceType == EnumVidInterfaceType.vitBoth || interfaceType == EnumVidInterfaceType.vitCall)
         {
           IViewConnectVideo val = connectVideoTarget;
           if (val.TheVideoForm != null)
@@ -248,7 +248,7 @@ namespace RennoZa.App
       DisconnectVideoData disconnectVideoData = new DisconnectVideoData();
       disconnectVideoData.call_id = b;
       disconnectVideoData.vidList = vidList;
-      this.callStateQueue.Enqueue(new CallStateQueueDef(CallStateQueueReq.vidDisconnect, (object) disconnectVideoData));
+      this.callStateQueue.Enqueue(new CallStateQueueDef(CallStateQueueReq.vidDisconnect, disconnectVideoData));
       this.CallStateQueueHandlerRun(true);
       CommonLogger.Debug("AppCente.ConnectVideo, StopVideoDelegate(String call_id, List<IntPtr> vidList): finished");
     }
@@ -259,7 +259,7 @@ namespace RennoZa.App
       foreach (IViewConnectVideo connectVideoTarget in this.connectVideoTargets.Cast<IViewConnectVideo>())
       {
         EnumVidInterfaceType interfaceType = connectVideoTarget.InterfaceType;
-        if (interfaceType == EnumVidInterfaceType.vitAll || interfaceType == EnumVidInterfaceType.vitCall)
+        if (interfaceType == EnumVidInterfaceType.vitBoth || interfaceType == EnumVidInterfaceType.vitCall)
         {
           IViewConnectVideo val = connectVideoTarget;
           if (val.TheVideoForm != null)
@@ -449,7 +449,7 @@ namespace RennoZa.App
       foreach (KeyValuePair<string, AppCallInfo> keyValuePair in this.callData)
         stringList.Add(keyValuePair.Key);
       for (int index = 0; index < stringList.Count; ++index)
-        this.EndCall(stringList[index], (object) null);
+        this.EndCall(stringList[index], null);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

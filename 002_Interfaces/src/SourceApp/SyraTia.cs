@@ -1,7 +1,7 @@
 using System.Drawing;
 using RennoZa.LanmeniaII.Contacts;
 
-namespace RennoZa.LanmeniaII.Contacts
+namespace RennoZa.GarsaRo.Contacts
 {
     public class ClassCountry
     {

@@ -8,7 +8,7 @@ using RennoZa.Common.Logger;
 
 namespace MessageViews
 {
-  internal class MessageViewDetails : MessageItemDisplayBase, ChatControls.IMessageDetailsView
+  internal partial class MessageViewDetails : MessageItemDisplayBase, ChatControls.IMessageDetailsView
   {
     private System.ComponentModel.IContainer components;
     private OpenFileDialog fileOpenDlg;
@@ -17,8 +17,8 @@ namespace MessageViews
     private RennoZa.App.AppCenter appCenter;
     private bool isEditMode;
     public Pen BorderPen;
-    private RennoZa.GarsaRo.Common.IVippieIIGlobalAccess access;
-    private ChatControls.WebApiClient webApi;
+    private RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess access;
+    private RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient webApi;
 
     protected override void Dispose(bool disposing){
       if(disposing && components != null){
@@ -232,7 +232,7 @@ namespace MessageViews
       pnlMessageOperator.setInputText(content, focus);
     }
 
-    public RennoZa.GarsaRo.Common.IVippieIIGlobalAccess VippieIIGlobalAccess {
+    public RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess VippieIIGlobalAccess {
       get{
         return access;
       }
@@ -243,7 +243,7 @@ namespace MessageViews
       }
     }
 
-    public ChatControls.WebApiClient VippieIIWebApi {
+    public RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient VippieIIWebApi {
       get {
         return webApi;
       }

@@ -9,7 +9,7 @@ using RennoZa.Common.Logger;
 
 namespace RennoZa.GarsaRo.WebApi.Rates
 {
-    class WebApiRates : WebApiDataBaseString<WebApiRates>
+    partial class WebApiRates : WebApiDataBaseString<WebApiRates>
     {
         protected string login; // login
         protected string password;  // password

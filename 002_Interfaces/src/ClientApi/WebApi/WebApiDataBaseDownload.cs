@@ -113,6 +113,7 @@ namespace RennoZa.DraneVex.WebApiClient
                     if (   resCaller != null
                         && resCaller.IsHandleCreated)  // window messageque is running
                         resCaller.Invoke(resDelegate, this);  // delegate is executed by the caller thread
+                    else if (resCaller == null) resDelegate((U)(object)this);  // no Control given: call on this thread
                     CommonLogger.Debug("WebApiDataProfile, ProcessRequest: resDelegate finished", null);
                 }
                 catch (Exception ex)
@@ -128,6 +129,7 @@ namespace RennoZa.DraneVex.WebApiClient
                     if (   resCallerOuter != null
                         && resCallerOuter.IsHandleCreated)  // window messageque is running
                         resCallerOuter.Invoke(resDelegateOuter, this);  // delegate is executed by the caller thread
+                    else if (resCallerOuter == null) resDelegateOuter((U)(object)this);
                     CommonLogger.Debug("WebApiDataProfile, ProcessRequest: resDelegateOuter finished", null);
                 }
                 catch (Exception ex)

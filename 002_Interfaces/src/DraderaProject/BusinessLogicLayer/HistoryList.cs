@@ -9,7 +9,7 @@ using RennoZa.Common.Interfaces;
 
 namespace RennoZa.App.BusinessLogicLayer
 {
-  class CommonVoicemailList<P, R, S, T> : CommonList<P, R, S, T> 
+  class CommonVoicemailList<P, R, S, T> : AppHistory.AppHistoryEngine<P, R, S, T> 
     where P : HistoryItemDisplayBase, new() 
     where R : HistoryItemDisplayBase, new() 
     where S : HistoryItemDisplayBase, new() 
@@ -109,7 +109,7 @@ namespace RennoZa.App.BusinessLogicLayer
     {
       if (Ed is CommonCallHistory)
       {
-        (Ed as CommonCallHistory).UpdateVoicemailStatusByIndex(status);
+        (Ed as CommonCallHistory).callInfo_OnMissedCallCounterResetNotification(status);
       }
     }
   

@@ -8,7 +8,7 @@ using RennoZa.Common.Logger;
 
 namespace RennoZa.DraneVex.WebApiClient
 {
-    class WebApiDataAvatar : WebApiDataBaseSendFile<WebApiDataAvatar>
+    partial class WebApiDataAvatar : WebApiDataBaseSendFile<WebApiDataAvatar>
     {
         protected string login;
         protected string pass;

@@ -9,7 +9,7 @@ using RennoZa.Common.Logger;
 
 namespace RennoZa.DraneVex.WebApiClient
 {
-    class WebApiDataGetLocal : WebApiDataBaseString<WebApiDataGetLocal>
+    partial class WebApiDataGetLocal : WebApiDataBaseString<WebApiDataGetLocal>
     {
         private List<CTcontact> confirmed;
         protected string login;

@@ -10,7 +10,7 @@ using RennoZa.Common.Contacts;
 
 namespace RennoZa.DraneVex.WebApiClient
 {
-    class WebApiDataProfile : WebApiDataBaseString<WebApiDataProfile>
+    partial class WebApiDataProfile : WebApiDataBaseString<WebApiDataProfile>
     {
         protected string login;
         protected string pass;

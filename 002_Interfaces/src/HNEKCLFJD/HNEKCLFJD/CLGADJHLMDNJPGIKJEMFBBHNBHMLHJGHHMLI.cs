@@ -3,7 +3,7 @@ using RennoZa.GarsaRo.Contacts;
 
 namespace SyraTia.Contacts
 {
-    internal class DatedContactEntry : IComparable
+    internal partial class DatedContactEntry : IComparable
     {
         public EItemType ItemType;
         public DateTime Time;

@@ -6,7 +6,7 @@ using RennoZa.Common.Enumerations;
 
 namespace SyraTia.Contacts
 {
-    internal class ContactItemEdit : DevExpress.XtraEditors.XtraUserControl, IComparable
+    internal partial class ContactItemEdit : DevExpress.XtraEditors.XtraUserControl, IComparable
     {
         protected bool editMode;
 

@@ -13,7 +13,7 @@ namespace VippieII
     using System.Threading;
     using System.Windows.Forms;
 
-    internal class FormPhoneType : XtraForm
+    internal partial class FormPhoneType : XtraForm
     {
         private EventHandler<PhoneTypeEventArgs> openInRequest;
         private IContainer components;

@@ -135,7 +135,7 @@ namespace RennoZa.Common.Contacts
             for (int i = 0; i < contact.Phones.Count(); i++)
             {
                 ContactItemPhone phone = contact.Phones.itemAt(i);
-                if (phone.PhoneType == ContactItemPhoneType.CPTsip)
+                if (phone.PhoneType == EnumPhoneType.Sip)
                 {
                     return phone.Number;
                 }
@@ -158,7 +158,7 @@ namespace RennoZa.Common.Contacts
                     for (int j = 0; j < keyValuePair.Value.Phones.Count(); j++)
                     {
                         ContactItemPhone phone = keyValuePair.Value.Phones.itemAt(j);
-                        if (phone.PhoneType == ContactItemPhoneType.CPTsip && phone.Number == newSipID)
+                        if (phone.PhoneType == EnumPhoneType.Sip && phone.Number == newSipID)
                         {
                             ID = keyValuePair.Key;
                             itemsMut.ReleaseMutex();
@@ -189,7 +189,7 @@ namespace RennoZa.Common.Contacts
                 for (int j = 0; j < keyValuePair.Value.Phones.Count(); j++)
                 {
                     ContactItemPhone phone = keyValuePair.Value.Phones.itemAt(j);
-                    if (phone.PhoneType != ContactItemPhoneType.CPTsip && phone.Number == newPhone)
+                    if (phone.PhoneType != EnumPhoneType.Sip && phone.Number == newPhone)
                     {
                         ID = keyValuePair.Key;
                         itemsMut.ReleaseMutex();

@@ -66,7 +66,7 @@ namespace CallCenter.UI
 		private EventHandler handler4;
 		private EventHandler<LabelEditEventArgs> labelEditHandler;
 		protected IVippieIIGlobalAccess globalAccess;
-		protected global::GHILABLINCBEEMCBACFPGFBMGCIBNFBCFBIC.GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND settings;
+		protected global::RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient settings;
 		public bool IsModified;
 		private bool state1;
 		private bool state2;

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace SyraTia {
+namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
@@ -8,7 +8,7 @@ namespace SyraTia {
     // class via a tool like ResGen or Visual Studio.
     // To add or remove a member, edit your .ResX file then rerun ResGen
     // with the /str option, or rebuild your VS project.
-    internal partial class Bitmaps1 {
+    internal partial class NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB {
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_more_filtr_help() {

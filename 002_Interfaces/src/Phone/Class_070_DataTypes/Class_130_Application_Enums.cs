@@ -1,3 +1,4 @@
+using SipEngine;
 namespace RennoZa.App.Enums
 {
 	public class pjsua_call_media_status_translator

@@ -1,4 +1,5 @@
 using System.Linq;
+using SipEngine;
 
 namespace RennoZa.App.Enums
 {

@@ -30,7 +30,7 @@ namespace RennoZa.Common.Contacts
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ContactEditDetailsBase));
+            System.ComponentModel.ComponentResourceManager resources = new RennoZa.Common.BlankResourceManager(typeof(ContactEditDetailsBase));
             this.panelControlControls = new DevExpress.XtraEditors.PanelControl();
             this.labGroupName = new DevExpress.XtraEditors.LabelControl();
             this.cbGroupName = new DevExpress.XtraEditors.ComboBoxEdit();

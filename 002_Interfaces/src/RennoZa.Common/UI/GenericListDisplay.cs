@@ -216,6 +216,23 @@ namespace RennoZa.Common.UI
         }
 
         /// <summary>
+        /// Sorts the views by their items, in descending order when IsSortDesc; the first is shown on top.
+        /// </summary>
+        public void SortItems()
+        {
+            List<KeyValuePair<string, T>> sorted = views.ToList();
+            sorted.Sort((a, b) => fsortDesc ? b.Value.item.CompareTo(a.Value.item) : a.Value.item.CompareTo(b.Value.item));
+            SuspendLayout();
+            views.Clear();
+            foreach (var pair in sorted)
+            {
+                views.Add(pair.Key, pair.Value);
+                pair.Value.BringToFront();
+            }
+            ResumeLayout(true);
+        }
+
+        /// <summary>
         /// Deletes item.
         /// </summary>
         /// <param name="item">Item for deleting.</param>

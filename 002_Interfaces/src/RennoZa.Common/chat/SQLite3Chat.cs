@@ -130,7 +130,7 @@ namespace RennoZa.Common.Chat
 
                 foreach (ContactItemPhone phone in cont.Phones)
                     {
-                    if (phone.PhoneType == EPhoneType.ptNone)
+                    if (phone.PhoneType == EnumPhoneType.Sip)
                     {
                         addressList.Add(phone.Number);
                     }

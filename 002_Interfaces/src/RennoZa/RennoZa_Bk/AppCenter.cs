@@ -56,7 +56,7 @@ namespace RennoZa.App
                 currCallInfo2.last_status = (int)pjsip_status_code.PJSIP_SC_OK;
                 currCallInfo2.last_status_text = "Call ended";
 
-                CallState(currCallInfo2);
+                CallStateDelegate(currCallInfo2);
 
                 PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.EndCall(currCall.id);
                 if (FNDOKBACMANOKGHFKMLKCFAMLHMBBFNPNMHF)
@@ -609,7 +609,7 @@ namespace RennoZa.App
         {
             CommonLogger.Debug("AppCente.CallState, CallStateDelegate(PjsuaCallInfo newPjsuaCallInfo): called");
             AppCallInfo tmpData = convertPjsuaInfoToApp(newPjsuaCallInfo);
-            callStateDelegate(tmpData);
+            CallStateDelegate(tmpData);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CallState(PjsuaCallInfo newPjsuaCallInfo)

@@ -23,14 +23,14 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
 		RennoZa.Common.Interfaces.IPlaceholder,
 		//
 		RennoZa.App.Interfaces.IViewCallState,
-		GHILABLINCBEEMCBACFPGFBMGCIBNFBCFBIC.GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND,
+		RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient,
 		RennoZa.App.Interfaces.IViewCloseAppNotify,
 		RennoZa.App.Interfaces.IViewAppStatus,
 		RennoZa.GarsaRo.Common.IWindowCenterer,
 		RennoZa.Common.Interfaces.IGlobalAccess,
 		RennoZa.App.Interfaces.IViewContact,
 		RennoZa.App.Interfaces.IViewPresence,
-		RennoZa.GarsaRo.Common.IVippieIIGlobalAccess,
+		RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess,
 		RennoZa.App.Interfaces.IViewOtherNotifications,
 		RennoZa.App.Interfaces.IViewHistory,
 		RennoZa.App.Interfaces.IViewAccountBalance
@@ -49,8 +49,8 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
 			RennoZa.DraneVex.WebApiClient.WebSynch webSynch = new RennoZa.DraneVex.WebApiClient.WebSynch();
 			cmd.Status = "Downloading";
 			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.ChatMessageShowSending(cmd);
-			ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.KAGPGLIEPOJOOFLKFKFGHCEIBDJHJCFDFIHM sDrequest =
-				new ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.KAGPGLIEPOJOOFLKFKFGHCEIBDJHJCFDFIHM(
+			RennoZa.GarsaRo.Callpad.Ipc.ClassChatMessageFileDownload sDrequest =
+				new RennoZa.GarsaRo.Callpad.Ipc.ClassChatMessageFileDownload(
 					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0),
 					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0),
 					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getData(0),
@@ -61,7 +61,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
 					0,
 					0);
 				sDrequest.setResultHandlers(
-				new Action<ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.KAGPGLIEPOJOOFLKFKFGHCEIBDJHJCFDFIHM>(OBBNHJOFIDAAMDAMINALKGGHNLCBMPKLENAE),
+				new Action<RennoZa.GarsaRo.Callpad.Ipc.ClassChatMessageFileDownload>(OBBNHJOFIDAAMDAMINALKGGHNLCBMPKLENAE),
 				this, null, null);
 			webSynch.addRequest(sDrequest);
 		}
@@ -77,7 +77,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public void onDownloadImageResult(ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.KAGPGLIEPOJOOFLKFKFGHCEIBDJHJCFDFIHM webSynchPCDrequest)
+		public void onDownloadImageResult(RennoZa.GarsaRo.Callpad.Ipc.ClassChatMessageFileDownload webSynchPCDrequest)
 		{
 			if (webSynchPCDrequest.ResCode == 200 &&
 				webSynchPCDrequest.GFPJLMNLCMFKFDHNHLGPMJBFKNEELMENAAGI() != null)
@@ -92,19 +92,19 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
 		public void downloadImageWebApi(string cidKey, RennoZa.Common.Chat.ChatMessage cmd, int ms, int thumbSize)
 		{
 			RennoZa.DraneVex.WebApiClient.WebSynch webSynch = new RennoZa.DraneVex.WebApiClient.WebSynch();
-			ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.KAGPGLIEPOJOOFLKFKFGHCEIBDJHJCFDFIHM webSynchPCDrequest =
-				new ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.KAGPGLIEPOJOOFLKFKFGHCEIBDJHJCFDFIHM(
+			RennoZa.GarsaRo.Callpad.Ipc.ClassChatMessageFileDownload webSynchPCDrequest =
+				new RennoZa.GarsaRo.Callpad.Ipc.ClassChatMessageFileDownload(
 					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0),
 					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getData(0), cmd, cmd.AttID, cidKey, false, ms, thumbSize
 				);
 			webSynchPCDrequest.setResultHandlers(
-				new Action<ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.KAGPGLIEPOJOOFLKFKFGHCEIBDJHJCFDFIHM>(onDownloadImageResult),
+				new Action<RennoZa.GarsaRo.Callpad.Ipc.ClassChatMessageFileDownload>(onDownloadImageResult),
 				this, null, null
 				);
 			webSynch.addRequest(webSynchPCDrequest);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		protected void onChangePasswordResult(ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.EPMKOLHLGOAKLKGFMIJNEKNFFHHHAGDLFGMJ webSynchSetDeviceTokenMessage)
+		protected void onChangePasswordResult(RennoZa.LanmeniaII.WebApi.WebApiDataChangePassword webSynchSetDeviceTokenMessage)
 		{
 			if (webSynchSetDeviceTokenMessage.ResCode == 200)
 			{
@@ -113,26 +113,26 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public void changePassword(string oldPassword, System.Action<ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.EPMKOLHLGOAKLKGFMIJNEKNFFHHHAGDLFGMJ> outerDelegate, Control senderControl)
+		public void changePassword(string oldPassword, System.Action<RennoZa.LanmeniaII.WebApi.WebApiDataChangePassword> outerDelegate, Control senderControl)
 		{
 			RennoZa.DraneVex.WebApiClient.WebSynch webSynch = new RennoZa.DraneVex.WebApiClient.WebSynch();
-			ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.EPMKOLHLGOAKLKGFMIJNEKNFFHHHAGDLFGMJ webSynchSetDeviceTokenMessage =
-				new ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.EPMKOLHLGOAKLKGFMIJNEKNFFHHHAGDLFGMJ(
+			RennoZa.LanmeniaII.WebApi.WebApiDataChangePassword webSynchSetDeviceTokenMessage =
+				new RennoZa.LanmeniaII.WebApi.WebApiDataChangePassword(
 					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getData(0),
 					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.userData.AppPassword, oldPassword
 				);
 			webSynchSetDeviceTokenMessage.setResultHandlers(
-				new Action<ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.EPMKOLHLGOAKLKGFMIJNEKNFFHHHAGDLFGMJ>(onChangePasswordResult),
+				new Action<RennoZa.LanmeniaII.WebApi.WebApiDataChangePassword>(onChangePasswordResult),
 				this, outerDelegate, senderControl
 			);
 			webSynch.addRequest(webSynchSetDeviceTokenMessage);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public void sendFeedback(string message, System.Action<ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.EADJNLMFBPIMHNFAJNIIBPHCGALMJNIBOKIF> outerDelegate, Control senderControl)
+		public void sendFeedback(string message, System.Action<RennoZa.DraneVex.WebApiClient.WebApiDataFeedback> outerDelegate, Control senderControl)
 		{
 			RennoZa.DraneVex.WebApiClient.WebSynch webSynch = new RennoZa.DraneVex.WebApiClient.WebSynch();
-			ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.EADJNLMFBPIMHNFAJNIIBPHCGALMJNIBOKIF webSynchSendFeedbackMessage =
-				new ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.EADJNLMFBPIMHNFAJNIIBPHCGALMJNIBOKIF(
+			RennoZa.DraneVex.WebApiClient.WebApiDataFeedback webSynchSendFeedbackMessage =
+				new RennoZa.DraneVex.WebApiClient.WebApiDataFeedback(
 					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getData(0), message
 				);
 			webSynchSendFeedbackMessage.setResultHandlers(
@@ -142,7 +142,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
 			webSynch.addRequest(webSynchSendFeedbackMessage);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public void searchContacts(string queryText, System.Action<ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.OGKMAPGCLOCHMJHCHIACAAEPLCBHMKBCODLB> outerDelegate, Control senderControl)
+		public void searchContacts(string queryText, System.Action<RennoZa.DraneVex.WebApi.WebApiSearch> outerDelegate, Control senderControl)
 		{
 			//
 			// phone-number, e-mail or query
@@ -167,8 +167,8 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
 				searchType = "q";
 			}
 			RennoZa.DraneVex.WebApiClient.WebSynch webSynch = new RennoZa.DraneVex.WebApiClient.WebSynch();
-			ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.OGKMAPGCLOCHMJHCHIACAAEPLCBHMKBCODLB webSynchContactsMessage =
-				new ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.OGKMAPGCLOCHMJHCHIACAAEPLCBHMKBCODLB(
+			RennoZa.DraneVex.WebApi.WebApiSearch webSynchContactsMessage =
+				new RennoZa.DraneVex.WebApi.WebApiSearch(
 					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getData(0), searchType, queryText
 				);
 			webSynchContactsMessage.setResultHandlers(
@@ -178,7 +178,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
 			webSynch.addRequest(webSynchContactsMessage);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public void onBalanceResult(ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.OOFNMHGPJHDPBPDCJCBKGGDJMHHHNDGNEKIJ webSynchSetUserAccountBalanceMessage)
+		public void onBalanceResult(RennoZa.DraneVex.WebApiClient.WebApiDataGetBalance webSynchSetUserAccountBalanceMessage)
 		{
 			if (webSynchSetUserAccountBalanceMessage.ResCode == 200)
 			{
@@ -190,12 +190,12 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
 		public void getBalance()
 		{
 			RennoZa.DraneVex.WebApiClient.WebSynch webSynch = new RennoZa.DraneVex.WebApiClient.WebSynch();
-			ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.OOFNMHGPJHDPBPDCJCBKGGDJMHHHNDGNEKIJ webSynchSetUserAccountBalanceMessage =
-				new ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.OOFNMHGPJHDPBPDCJCBKGGDJMHHHNDGNEKIJ(
+			RennoZa.DraneVex.WebApiClient.WebApiDataGetBalance webSynchSetUserAccountBalanceMessage =
+				new RennoZa.DraneVex.WebApiClient.WebApiDataGetBalance(
 					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getData(0)
 				);
 			webSynchSetUserAccountBalanceMessage.setResultHandlers(
-				new System.Action<ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.OOFNMHGPJHDPBPDCJCBKGGDJMHHHNDGNEKIJ>(onBalanceResult),
+				new System.Action<RennoZa.DraneVex.WebApiClient.WebApiDataGetBalance>(onBalanceResult),
 				this, null, null
 			);
 			webSynch.addRequest(webSynchSetUserAccountBalanceMessage);
@@ -248,7 +248,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		protected void onRegisterUserResult(ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.BGHLNNJAMIKFMELAFKOIBIPKGBICGNNDHDBF registerUserAsyncRes)
+		protected void onRegisterUserResult(RennoZa.DraneVex.WebApiClient.WebApiDataAddLocal registerUserAsyncRes)
 		{
 			CKFINBBFPDNLFDINOGCGOAPMAHBCAECDELIH.EAANHJHHAAAFJPHFNPJIEHOFDEBHKCCLFHDG.EEFENHBOOAALCEOKBFLBDMCLDPPHMOKAHJPM(21);
 			DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.LEJJOGAAEMIFJGMAHBLFAHMMCKBLPJKBAEKA = false;
@@ -278,12 +278,12 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
 		public void registerUserFromLogin(string username, string password, string token)
 		{
 			registerUser(username, password, token,
-				new Action<ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.BGHLNNJAMIKFMELAFKOIBIPKGBICGNNDHDBF>(onRegisterUserResult), this
+				new Action<RennoZa.DraneVex.WebApiClient.WebApiDataAddLocal>(onRegisterUserResult), this
 			);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void onLoginResult(ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.MHCFOCKAPKCHJCJDFEOIDGBJFGLAELMCAIKC webSynchLoginMessage)
+		private void onLoginResult(PhoneDesktop.WebApi.WebApiDataAuthorize webSynchLoginMessage)
 		{
 			if (webSynchLoginMessage.ResCode != 200 ||
 				webSynchLoginMessage.PFNDCBALJJBEAMANGPFDGPFNEEHCOIIINAHM() == null
@@ -379,7 +379,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
 			AMEKIMGDAIMPKDIBGPNABNMDAPHCFFMFLHJH = savePassword;
 			GJIBMJEEDMFFDBBOFCHDIICLPNHJDBFBLFHJ = AutoLogin;
 			//
-			KJFBPJCPJGIAENCFNHJLGAAEPKHKOJOLHAPL(username, password, "", new Action<ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN.MHCFOCKAPKCHJCJDFEOIDGBJFGLAELMCAIKC>(onLoginResult));
+			KJFBPJCPJGIAENCFNHJLGAAEPKHKOJOLHAPL(username, password, "", new Action<PhoneDesktop.WebApi.WebApiDataAuthorize>(onLoginResult));
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -19,7 +19,7 @@ namespace RennoZa.GarsaRo.Forms
     using System.Windows.Forms;
     using ApplicationSkins;
 
-  internal class FormChat : RibbonForm
+  internal partial class FormChat : RibbonForm
   {
     private AppCenter appCenter;
     public Action<FormChat, bool> CloseRequested;

@@ -8,14 +8,14 @@ namespace GJKEIPBGNABDJEGLJPKHEBDANDNBNHHEEMLI
     using System.Drawing.Drawing2D;
     using System.Windows.Forms;
 
-    using KEIEPPPCDBEMDPAMIAHCKFPHNJOCJDMIJJBB;
+    using SyraTia.Client;
     using NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD;
     using OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP;
     using RennoZa;
     using RennoZa.Common.Chat;
     using RennoZa.Common.Contacts;
     using RennoZa.Common.Enumerations;
-    using RennoZa.LanmeniaII.Chat.Helpers;
+    using RennoZa.GarsaRo.Chat.Helpers;
     using RennoZa.LanmeniaII.Properties;
 
     #endregion
@@ -44,7 +44,7 @@ namespace GJKEIPBGNABDJEGLJPKHEBDANDNBNHHEEMLI
 
         #region Public Accessors
 
-        public BGFACKHFMOOMCDDIPOIIEMPJFKPGMBBIGMNK PopUpDelegate
+        public PopUpMessageClicked PopUpDelegate
         {
             set
             {
@@ -145,14 +145,14 @@ namespace GJKEIPBGNABDJEGLJPKHEBDANDNBNHHEEMLI
 
             if (NameWidth >= 30 && !string.IsNullOrEmpty(strSub))
             {
-                GEKNEBLIPBLCOCOKGKANABBPPICMADMMNEGL msg = new GEKNEBLIPBLCOCOKGKANABBPPICMADMMNEGL();
-                msg.IPPKBMKFGOJKFEJHEFECAFBHPKIEHJCGJGMO();
-                msg.HJDOAHPMDDJMPIHFFMNMABJDOOJECBPJAEOC = g;
-                msg.OOFPIJEHFJHFOILAGCJNEMCIFGFALFIBJPOB = PopUp_Msg_Font;
-                msg.EEHCCHCFOGHJHLMMAHBALNNEELLGOGONDFLG = NameWidth;
-                msg.DKEMPALBMIBGJBGCGKIKPKHCJAEHBCKNDCGB = PopUp_Lethal;
+                TextSplitter msg = new TextSplitter();
+                msg.Initialize();
+                msg.Graphics = g;
+                msg.Font = PopUp_Msg_Font;
+                msg.MaxWidth = NameWidth;
+                msg.EmoticonWidth = PopUp_Lethal;
 
-                List<EBEPMPEEACNMBALECEHCCOIAIALKFEMONNIA> msgParse = msg.MMPDMCFKFECBIHFJKOALMAMBHKBHJEBGEIKO(strSub);
+                List<TextLine> msgParse = msg.BuildLines(strSub);
                 float lFontHeight = g.MeasureString("H", PopUp_Msg_Font).Height * 0.8f;
 
                 if (msgParse.Count > 0)
@@ -160,35 +160,35 @@ namespace GJKEIPBGNABDJEGLJPKHEBDANDNBNHHEEMLI
                     int PosMSGX = PopUp_TextLeft + PopUp_AvatarLoc.Left + PopUp_AvatarLoc.Width;
                     int PosMSGY = PopUp_SubLoc;
 
-                    EBEPMPEEACNMBALECEHCCOIAIALKFEMONNIA line = msgParse[0];
+                    TextLine line = msgParse[0];
 
                     float lFonHeightDif = lFontHeight - PopUp_Header;
                     float lPosDX;
                     float lPosDY;
 
-                    for (int index = 0; index < line.LILAJHJEBDFPOMCEFBFHOOOBHAGFDGDEALCI.Count; index++)
+                    for (int index = 0; index < line.Segments.Count; index++)
                     {
-                        FGDOLCHCPCLAOOOCMCBBGMMJDDJDFHKFOCBK lElem = line.LILAJHJEBDFPOMCEFBFHOOOBHAGFDGDEALCI[index];
+                        TextSegment lElem = line.Segments[index];
 
-                        switch (lElem.BLNFHGBIMHOHODIJFFDDGMHCLEGHFNINDFKF)
+                        switch (lElem.ElementType)
                         {
                             case EnumChatElem.eclText:
 
                                 g.DrawString(
-                                    lElem.OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB,
+                                    lElem.Text,
                                     PopUp_Msg_Font,
                                     PopUp_Sub_Brush,
-                                    new PointF(PosMSGX + lElem.ECKOOGNDNDIMIPJPAFAFGIALGEGNGJDDHEGJ, PosMSGY));
+                                    new PointF(PosMSGX + lElem.Offset, PosMSGY));
                                 break;
 
                             case EnumChatElem.eclEmot:
 
-                                Bitmap pictEmot = DGHJOIBGIAKGGEJNFJNDAIBFMILMNCAKPDIF.FODGHHIOABLBCNPBFFCKANLLKNAENFFEHNEG(lElem.POCIKLKKACADKNBHPJKAKDHCCEKOBMHNMCKM.FNMGDHLEIEKCHHICBMALICEHENLNEKJHOMBL());
+                                Bitmap pictEmot = ChatHelpers.EmoticonImages.GetEmoticon(lElem.Emoticon.GetEmot());
 
-                                lPosDX = PosMSGX + lElem.ECKOOGNDNDIMIPJPAFAFGIALGEGNGJDDHEGJ;
+                                lPosDX = PosMSGX + lElem.Offset;
                                 lPosDY = PosMSGY + lFonHeightDif;
 
-                                g.DrawImage(pictEmot, new RectangleF(lPosDX, lPosDY, lElem.MDGCFHCGCMOEDABABNJPDECKNMIFFDPHENKF, PopUp_Header));
+                                g.DrawImage(pictEmot, new RectangleF(lPosDX, lPosDY, lElem.Width, PopUp_Header));
 
                                 break;
                         }
@@ -320,7 +320,7 @@ namespace GJKEIPBGNABDJEGLJPKHEBDANDNBNHHEEMLI
             {
                 _PopUpEvent(
                     this,
-                    new MOMFAGDLBHJEFOOMNFPMAFLDIJFJEOBGGKHL(_number, SipUrl, _msg.Contact, ""));
+                    new PopUpMessageEventArgs(_number, SipUrl, _msg.Contact, ""));
             }
         }
 
@@ -390,7 +390,7 @@ namespace GJKEIPBGNABDJEGLJPKHEBDANDNBNHHEEMLI
         private int _number;
         private ChatMessage _msg;
 
-        private BGFACKHFMOOMCDDIPOIIEMPJFKPGMBBIGMNK _PopUpEvent;
+        private PopUpMessageClicked _PopUpEvent;
 
         public bool Disactivated;
 

@@ -70,6 +70,7 @@ namespace RennoZa.DraneVex.WebApiClient
         }
         private void wc_UploadFileCompleted(object sender, UploadFileCompletedEventArgs e)
         {
+            if (e.Error != null) { this.resCode = 500; processResult(); return; }  // no answer: e.Result would throw
             Char[] chars = new Char[Encoding.ASCII.GetCharCount(e.Result, 0, e.Result.Length)];
             Encoding.ASCII.GetChars(e.Result, 0, e.Result.Length, chars, 0);
 
@@ -128,6 +129,7 @@ namespace RennoZa.DraneVex.WebApiClient
                     CommonLogger.Debug("WebApiDataProfile, ProcessProgressRequest: resDelegate processing", null);
                     if (innerProgressCaller != null)
                         innerProgressCaller.Invoke(innerProgressDelegate, new object[] { this });
+                    else innerProgressDelegate((U)(object)this);  // no Control given: call on this thread
                     CommonLogger.Debug("WebApiDataProfile, ProcessProgressRequest: resDelegate finished", null);
                 }
                 catch (Exception ex)
@@ -142,6 +144,7 @@ namespace RennoZa.DraneVex.WebApiClient
                     CommonLogger.Debug("WebApiDataProfile, ProcessProgressRequest: resDelegateOuter processing", null);
                     if (outerProgressCaller != null)
                         outerProgressCaller.Invoke(outerProgressDelegate, new object[] { this });
+                    else outerProgressDelegate((U)(object)this);
                     CommonLogger.Debug("WebApiDataProfile, ProcessProgressRequest: resDelegateOuter finished", null);
 
                 }
@@ -160,6 +163,7 @@ namespace RennoZa.DraneVex.WebApiClient
                     CommonLogger.Debug("WebApiDataProfile, ProcessRequest: resDelegate processing", null);
                     if (innerCaller != null && innerCaller.IsHandleCreated)
                         innerCaller.Invoke(innerDelegate, new object[] { this });
+                    else if (innerCaller == null) innerDelegate((U)(object)this);  // no Control given: call on this thread
                     CommonLogger.Debug("WebApiDataProfile, ProcessRequest: resDelegate finished", null);
                 }
                 catch (Exception ex)
@@ -174,6 +178,7 @@ namespace RennoZa.DraneVex.WebApiClient
                     CommonLogger.Debug("WebApiDataProfile, ProcessRequest: resDelegateOuter processing", null);
                     if (outerCaller != null && outerCaller.IsHandleCreated)
                         outerCaller.Invoke(outerDelegate, new object[] { this });
+                    else if (outerCaller == null) outerDelegate((U)(object)this);
                     CommonLogger.Debug("WebApiDataProfile, ProcessRequest: resDelegateOuter finished", null);
 
                 }

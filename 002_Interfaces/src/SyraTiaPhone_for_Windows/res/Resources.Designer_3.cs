@@ -1,6 +1,6 @@
-namespace SyraTiaPhone {
+namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
     
-    internal partial class Resources {
+    internal partial class NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB {
         
         internal static global::System.Drawing.Bitmap phone_type_full_home_on {
             get {

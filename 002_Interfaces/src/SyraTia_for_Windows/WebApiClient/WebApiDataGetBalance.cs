@@ -6,7 +6,7 @@ using Newtonsoft.Json;
 using RennoZa.Common.Logger;
 namespace RennoZa.DraneVex.WebApiClient
 {
-    class WebApiDataGetBalance : WebApiDataBaseString<WebApiDataGetBalance>
+    partial class WebApiDataGetBalance : WebApiDataBaseString<WebApiDataGetBalance>
     {
         protected string PasswordMd5;
         protected string TargetPasswordMd5;

@@ -12,13 +12,13 @@ using RennoZa.DraneVex.WebApiClient;
 namespace RennoZa.UI.Search {
     internal partial class PnlSearchContactResult :XtraUserControl, IDisposable {
         private ILanmeniaIIGlobalAccess globalAccess;
-        private ApiClients.WebApiAccess webApi;
+        private RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient webApi;
         private bool populating;
         private bool abortPopulate;
         private Thread populateThread;
         private List<PnlSearchContactItem> resultItems;
         private ThreadedMessageBox messageBox;
-        private ApiResults.SearchContactsResult searchResult;
+        private RennoZa.DraneVex.WebApi.WebApiSearch searchResult;
         private AppCenter appCenter;
         private System.ComponentModel.IContainer components;
 
@@ -30,7 +30,7 @@ namespace RennoZa.UI.Search {
             abortPopulate = false;
         }
 
-        public RennoZa.LanmeniaII.Common.ILanmeniaIIGlobalAccess GlobalAccess {
+        public RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess GlobalAccess {
             get {
                 return globalAccess;
             }
@@ -39,7 +39,7 @@ namespace RennoZa.UI.Search {
             }
         }
 
-        public ApiClients.WebApiAccess WebApi {
+        public RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient WebApi {
             get {
                 return webApi;
             }
@@ -75,7 +75,7 @@ namespace RennoZa.UI.Search {
             }
             populating = false;
         }
-        public void OnSearchContactsResult(ApiResults.SearchContactsResult result) {
+        public void OnSearchContactsResult(RennoZa.DraneVex.WebApi.WebApiSearch result) {
             if (result.ResCode == 200 && result.GetContacts() != null) {
                 searchResult = result;
                 populateThread = new Thread(PopulateResults);

@@ -7,11 +7,11 @@ using DevExpress.XtraEditors.Controls;
 
 namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
 {
-	internal class CBJLNPCDDFAMIDJIHLKGNPPIMMIAFPFACPGE : FELOPDAJGHFNHHHLFCCEIKABOKMPJEFMPNEN, RennoZa.App.Interfaces.IViewConnectVideo
+	internal partial class CBJLNPCDDFAMIDJIHLKGNPPIMMIAFPFACPGE : FELOPDAJGHFNHHHLFCCEIKABOKMPJEFMPNEN, RennoZa.App.Interfaces.IViewConnectVideo
 	{
 		public event EventHandler<LabelEditEventArgs> VideoSend;
 
-		public RennoZa.GarsaRo.Common.IVippieIIGlobalAccess GlobalAccess
+		public RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess GlobalAccess
 		{
 			get
 			{
@@ -335,7 +335,7 @@ namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
 
 		private string _recordedFile = "";
 
-		private RennoZa.GarsaRo.Common.IVippieIIGlobalAccess _globalAccess;
+		private RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess _globalAccess;
 
 		private bool _recording;
 

@@ -15,6 +15,7 @@ using RennoZa.Common.History;
 using RennoZa.Common.Chat;
 using RennoZa.LanmeniaII.Common;
 using RennoZa.LanmeniaII.Contacts;
+using RennoZa.GarsaRo.Contacts;
 using RennoZa.LanmeniaII.Properties;
 
 using RennoZa.LanmeniaII.Core;
@@ -32,7 +33,7 @@ namespace RennoZa.LanmeniaII.PersonalContacts
         AppCenter appCenter;
 
         ILanmeniaIIGlobalAccess globalAccess;
-        RennoZa.LanmeniaII.Core.ContactsWebApi webApi;
+        RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient webApi;
 
         private List<ContactItemPhone> editPhones;
         private int recentLineCount;
@@ -56,11 +57,11 @@ namespace RennoZa.LanmeniaII.PersonalContacts
             pnlCurrentProfileFree.SetGlobalAccess( globalAccess);
             pnlCurrentProfilePaid.SetGlobalAccess( globalAccess);
         }
-        public RennoZa.LanmeniaII.Core.ContactsWebApi GetWebApi()
+        public RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient GetWebApi()
         {
             return webApi;
         }
-        public void SetWebApi( RennoZa.LanmeniaII.Core.ContactsWebApi value)
+        public void SetWebApi( RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient value)
         {
             webApi = value;
             pnlCurrentProfileFree.SetWebApi( webApi);

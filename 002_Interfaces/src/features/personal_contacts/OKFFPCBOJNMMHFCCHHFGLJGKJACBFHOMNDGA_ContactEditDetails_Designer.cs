@@ -9,7 +9,7 @@ namespace RennoZa.LanmeniaII.PersonalContacts {
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof( ContactEditDetails));
+            System.ComponentModel.ComponentResourceManager resources = new RennoZa.Common.BlankResourceManager(typeof( ContactEditDetails));
             this.pnlPhones = new DevExpress.XtraEditors.XtraScrollableControl();
             this.pnlBottomView = new DevExpress.XtraEditors.PanelControl();
             this.pnlRecent = new DevExpress.XtraEditors.XtraScrollableControl();
@@ -195,7 +195,7 @@ namespace RennoZa.LanmeniaII.PersonalContacts {
             this.pnlContactHeader.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.pnlContactHeader.SetContact( null);
             this.pnlContactHeader.Dock = System.Windows.Forms.DockStyle.Top;
-            this.pnlContactHeader.HeaderType = RennoZa.LanmeniaII.Common.EnumDetailsHeaderType.edhtContact;
+            this.pnlContactHeader.HeaderType = RennoZa.GarsaRo.Common.EnumDetailsHeaderType.edhtContact;
             this.pnlContactHeader.SetEditMode( false);
             this.pnlContactHeader.Location = new System.Drawing.Point(0, 0);
             this.pnlContactHeader.SetHeaderImage( RennoZa.LanmeniaII.Skin.SkinImages.GetHeaderBackground());

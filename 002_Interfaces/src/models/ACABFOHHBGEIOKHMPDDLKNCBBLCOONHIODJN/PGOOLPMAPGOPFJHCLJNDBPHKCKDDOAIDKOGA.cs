@@ -8,7 +8,7 @@ using System.Text;
 
 namespace WebApiRequests
 {
-    class WebApiDataAddLocal : WebApiDataBaseString<WebApiDataAddLocal>
+    partial class WebApiDataAddLocal : WebApiDataBaseString<WebApiDataAddLocal>
     {
         private CTcontact contact;
         protected string userLogin;

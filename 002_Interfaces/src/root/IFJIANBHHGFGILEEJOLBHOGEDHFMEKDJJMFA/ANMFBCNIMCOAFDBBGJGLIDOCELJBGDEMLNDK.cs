@@ -3,7 +3,7 @@ using RennoZa.Common.Chat;
 
 namespace ChatHistory
 {
-    class ChatListEntry
+    partial class ChatListEntry
     {
         private ChatListEntryKind kind;
         private String text;

@@ -16,7 +16,7 @@ namespace RennoZa.GarsaRo.Callpad.Ipc
 	/// <summary>
 	/// Downloader of file for chat message.
 	/// </summary>
-	class ClassChatMessageFileDownload : WebApiDataBaseDownload<ClassChatMessageFileDownload>
+	partial class ClassChatMessageFileDownload : WebApiDataBaseDownload<ClassChatMessageFileDownload>
 	{
 		/// <summary>
 		/// Gets or sets string sent as login in query 

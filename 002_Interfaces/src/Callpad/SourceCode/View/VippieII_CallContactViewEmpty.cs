@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 
-using RennoZa.GarsaRo.Gfx;
 
 using RennoZa.Common.Contacts;
 using RennoZa.Common.Logger;

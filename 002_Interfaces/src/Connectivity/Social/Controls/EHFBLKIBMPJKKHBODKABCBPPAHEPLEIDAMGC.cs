@@ -36,9 +36,9 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
         public ILanmeniaIIGlobalAccess GetGlobalAccess() { return globalAccess; }
         public void SetGlobalAccess(ILanmeniaIIGlobalAccess value) { globalAccess = value; }
 
-        GHILABLINCBEEMCBACFPGFBMGCIBNFBCFBIC.GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND hint;
-        public GHILABLINCBEEMCBACFPGFBMGCIBNFBCFBIC.GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND GetHint() { return hint; }
-        public void SetHint(GHILABLINCBEEMCBACFPGFBMGCIBNFBCFBIC.GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND value) { hint = value; }
+        RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient hint;
+        public RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient GetHint() { return hint; }
+        public void SetHint(RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient value) { hint = value; }
 
         #endregion
 

@@ -13,10 +13,10 @@ using System.Windows.Forms;
 using RennoZa.App;
 using RennoZa.LanmeniaII;
 using RennoZa.LanmeniaII.Common;
-using RennoZa.LanmeniaII.Chat;
-using RennoZa.LanmeniaII.Emoticons;
-using RennoZa.LanmeniaII.Graphics;
-using RennoZa.LanmeniaII.Oslp;
+using RennoZa.GarsaRo.Chat;
+using PhoneSystemTray;
+using ChatHelpers;
+using RennoZa.GarsaRo.Common;
 
 using RennoZa.Common.Chat;
 using RennoZa.Common.Contacts;
@@ -29,7 +29,7 @@ using DevExpress.XtraEditors;
 
 namespace RennoZa.LanmeniaII.IftBaseClasses
 {
-    internal class PanelMessageOperator : MessageItemDisplayBase, IGrayer
+    internal partial class PanelMessageOperator : MessageItemDisplayBase, IGrayer
     {
         /// <summary>	
         /// Required designer variable.	
@@ -75,8 +75,8 @@ namespace RennoZa.LanmeniaII.IftBaseClasses
         private bool bTypingBusy = false;
         private bool bTypingSent = false;
 
-        string strHTMLHead = ChatHtmlTemplate.GetHead();
-        string strHTMLFoot = ChatHtmlTemplate.GetFoot();
+        string strHTMLHead = ChatViewDisplayText.Header();
+        string strHTMLFoot = ChatViewDisplayText.Footer();
         private string sTypingContactId = "";
 
         private Color cUserColor = Color.FromArgb(251, 49, 106);
@@ -1447,7 +1447,7 @@ namespace RennoZa.LanmeniaII.IftBaseClasses
 
         private void pnEmoticons_EmoticonSelected(object sender, EmoticonSelectedEventArgs e)
         {
-            string sEmoticon = e.GetText();
+            string sEmoticon = e.Emoticon;
             if (string.IsNullOrEmpty(sEmoticon))
             {
                 return;

@@ -3,7 +3,7 @@ namespace RennoZa.LanmeniaII.Controls
     using System;
     using System.Resources;
 
-    internal class PanelContactItemProfile : DevExpress.XtraEditors.XtraUserControl
+    internal partial class PanelContactItemProfile : DevExpress.XtraEditors.XtraUserControl
     {
         private System.ComponentModel.IContainer components;
 
@@ -29,23 +29,23 @@ namespace RennoZa.LanmeniaII.Controls
         private DevExpress.XtraEditors.LabelControl lblNumber;
 
 
-        private RennoZa.LanmeniaII.Common.ILanmeniaIIGlobalAccess globalAccess;
-        public RennoZa.LanmeniaII.Common.ILanmeniaIIGlobalAccess GetGlobalAccess()
+        private RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess globalAccess;
+        public RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess GetGlobalAccess()
         {
             return globalAccess;
         }
-        public void SetGlobalAccess(RennoZa.LanmeniaII.Common.ILanmeniaIIGlobalAccess b)
+        public void SetGlobalAccess(RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess b)
         {
             globalAccess = b;
         }
 
 
-        private RennoZa.LanmeniaII.Core.WebApiManager webApiManager;
-        public RennoZa.LanmeniaII.Core.WebApiManager GetWebApiManager()
+        private RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient webApiManager;
+        public RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient GetWebApiManager()
         {
             return webApiManager;
         }
-        public void SetWebApiManager(RennoZa.LanmeniaII.Core.WebApiManager b)
+        public void SetWebApiManager(RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient b)
         {
             webApiManager = b;
         }
@@ -431,7 +431,7 @@ namespace RennoZa.LanmeniaII.Controls
             contact.MessageChannel.ChanellIndex = contactItemProfile.Rank;
             if (itemEngine != null && itemEngine is RennoZa.LanmeniaII.Core.ContactsEngine)
             {
-                RennoZa.LanmeniaII.Common.ILanmeniaIIGlobalAccess lanmeniaIIGlobalAccess = (itemEngine as RennoZa.LanmeniaII.Core.ContactsEngine).LanmeniaIIGlobalAccess;
+                RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess lanmeniaIIGlobalAccess = (itemEngine as RennoZa.LanmeniaII.Core.ContactsEngine).LanmeniaIIGlobalAccess;
                 if (lanmeniaIIGlobalAccess != null)
                 {
                     lanmeniaIIGlobalAccess.vgaShowSendMessage(contact, contactItemProfile.Login);
@@ -453,7 +453,7 @@ namespace RennoZa.LanmeniaII.Controls
             contact.MessageChannel.ChanellIndex = contactItemProfile.Rank;
             if (itemEngine != null && itemEngine is RennoZa.LanmeniaII.Core.ContactsEngine)
             {
-                RennoZa.LanmeniaII.Common.ILanmeniaIIGlobalAccess lanmeniaIIGlobalAccess = (itemEngine as RennoZa.LanmeniaII.Core.ContactsEngine).LanmeniaIIGlobalAccess;
+                RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess lanmeniaIIGlobalAccess = (itemEngine as RennoZa.LanmeniaII.Core.ContactsEngine).LanmeniaIIGlobalAccess;
                 if (lanmeniaIIGlobalAccess != null)
                 {
                     lanmeniaIIGlobalAccess.vgaShowSendMessage(contact, global::RennoZa.LanmeniaII.Properties.ConfigurationSettings.Default.INT_PREFIX + contactItemProfile.Value);
@@ -584,10 +584,10 @@ namespace RennoZa.LanmeniaII.Controls
 
             if (contactItemProfile.Type == 1)
             {
-                RennoZa.LanmeniaII.Contacts.FormCountries formCuntries = globalAccess.FrmCountries;
+                RennoZa.GarsaRo.Contacts.FormCountries formCuntries = globalAccess.FrmCountries;
                 string code = "";
                 string prefix = "";
-                string pnumber = RennoZa.LanmeniaII.Utils.NumberHelper.NormalizeNumber(contactItemProfile.Value);
+                string pnumber = PhoneNumberHelper.normalizePhoneNumber(contactItemProfile.Value);
                 string acronim = formCuntries.getAcronimForNumber(pnumber, ref code, ref prefix);
                 if (!String.IsNullOrEmpty(acronim))
                 {
@@ -666,7 +666,7 @@ namespace RennoZa.LanmeniaII.Controls
             this.ShowPrices(!showPrices);
         }
 
-        public void OnRatesReceived(RennoZa.DraneVex.LanmeniaAPI.Communication.CallbackResponse b)
+        public void OnRatesReceived(RennoZa.GarsaRo.WebApi.Rates.WebApiRates b)
         {
             if (b.ResCode == 200 && b.GetRatesNumber() != null)
             {
@@ -688,7 +688,7 @@ namespace RennoZa.LanmeniaII.Controls
         {
             if (GetWebApiManager() != null)
             {
-                GetWebApiManager().getRatesNumber(b, new System.Action<RennoZa.DraneVex.LanmeniaAPI.Communication.CallbackResponse>(OnRatesReceived), this);
+                GetWebApiManager().getRatesNumber(b, new System.Action<RennoZa.GarsaRo.WebApi.Rates.WebApiRates>(OnRatesReceived), this);
             }
         }
     }

@@ -2,11 +2,11 @@ using System;
 using RennoZa.Common;
 using RennoZa.Common.History;
 
-namespace SyraTia {
+namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA {
   ///<summary>
   ///Class providing different phone number helper function
   ///</summary>
-  class PhoneNumberHelper {
+  partial class ABDPLBKKKAJCPAPBLHNFACGBFLOHEAHNFCEF {
     #region PhoneNormalizerServices
     ///<summary>
     ///Checks whether phone number is empty

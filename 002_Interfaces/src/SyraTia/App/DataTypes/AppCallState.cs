@@ -427,21 +427,21 @@ namespace RennoZa.App.DataTypes
                 hasRemoteAudio = false;
                 hasRemoteVideo = false;
 
-                for (int i = 0; i < conn.rem_offerer.Count; i++)
+                for (int i = 0; i < conn.media.Count; i++)
                 {
-                    if (pjmedia_type.PJMEDIA_TYPE_AUDIO == pjmedia_type_translator.translate(conn.rem_offerer[i].type))
+                    if (pjmedia_type.PJMEDIA_TYPE_AUDIO == pjmedia_type_translator.translate(conn.media[i].type))
                     {
-                        if (((int)pjmedia_dir_translator.translate(conn.rem_offerer[i].dir) & (int)pjmedia_dir.PJMEDIA_DIR_ENCODING_DECODING) > 0)
+                        if (((int)pjmedia_dir_translator.translate(conn.media[i].dir) & (int)pjmedia_dir.PJMEDIA_DIR_ENCODING_DECODING) > 0)
                         {
                             hasRemoteAudio = true;
                         }
                     }
-                    if (pjmedia_type.PJMEDIA_TYPE_VIDEO == pjmedia_type_translator.translate(conn.rem_offerer[i].type))
+                    if (pjmedia_type.PJMEDIA_TYPE_VIDEO == pjmedia_type_translator.translate(conn.media[i].type))
                     {
-                        if (((int)pjmedia_dir_translator.translate(conn.rem_offerer[i].dir) & (int)pjmedia_dir.PJMEDIA_DIR_ENCODING_DECODING) > 0)
+                        if (((int)pjmedia_dir_translator.translate(conn.media[i].dir) & (int)pjmedia_dir.PJMEDIA_DIR_ENCODING_DECODING) > 0)
                         {
                             hasRemoteVideo = true;
-                            status = conn.rem_offerer[i].status;
+                            status = conn.media[i].status;
                         }
                     }
                 }
@@ -453,7 +453,7 @@ namespace RennoZa.App.DataTypes
             if (conn.reqIncoming)    Console.WriteLine("reqIncoming");
 
             // Type of local Frame
-            if (conn.loc_offerer.aud_cnt > 0)
+            if (conn.setting.aud_cnt > 0)
             {
                 hasLocalAudio = true;
             }
@@ -462,7 +462,7 @@ namespace RennoZa.App.DataTypes
                 hasLocalAudio = false;
             }
 
-            if (conn.loc_offerer.vid_cnt > 0)
+            if (conn.setting.vid_cnt > 0)
             {
                 hasLocalVideo = true;
                 if (isNew && !isIncoming)

@@ -1,5 +1,5 @@
-namespace SyraTia {
-    internal partial class Resources {
+namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
+    internal partial class NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB {
         
         internal static System.Drawing.Bitmap dialpad_a_over {
             get {

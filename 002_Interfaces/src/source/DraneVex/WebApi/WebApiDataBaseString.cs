@@ -145,6 +145,7 @@ namespace RennoZa.DraneVex.WebApiClient
                 {
                     CommonLogger.Debug("WebApiDataProfile, ProcessRequest: resDelegate processing", null);
                     if (resCaller != null && resCaller.IsHandleCreated) resCaller.Invoke(resDelegate, new object[] { this });
+                    else if (resCaller == null) resDelegate((U)(object)this);  // no Control given: call on this thread
                     CommonLogger.Debug("WebApiDataProfile, ProcessRequest: resDelegate finished", null);
                 }
                 catch (Exception ex)
@@ -159,6 +160,7 @@ namespace RennoZa.DraneVex.WebApiClient
                 {
                     CommonLogger.Debug("WebApiDataProfile, ProcessRequest: resDelegateOuter processing", null);
                     if (resCallerOuter != null && resCallerOuter.IsHandleCreated) resCallerOuter.Invoke(resDelegateOuter, new object[] { this });
+                    else if (resCallerOuter == null) resDelegateOuter((U)(object)this);
                     CommonLogger.Debug("WebApiDataProfile, ProcessRequest: resDelegateOuter finished", null);
                 }
                 catch (Exception ex)

@@ -726,6 +726,17 @@ namespace RennoZa.Common.UI
             this.itemListView.ResumeLayout(true);
         }
 
+        // delete the items that the filter shows, from the database and from the list
+        public void RemoveFiltered()
+        {
+            DeleteDBItemsByFilter();
+            itemsMut.WaitOne();
+            List<U> shown = items.Values.Where(CalcItemVisiblityByFilter).ToList();
+            itemsMut.ReleaseMutex();
+            foreach (U item in shown)
+                itemRemove(item);
+        }
+
         // delete db items by filter
         protected virtual void DeleteDBItemsByFilter(U filter)
         {

@@ -18,7 +18,7 @@ namespace RennoZa.Common.History
 {
 	// Вид истории текущего контакта. Для вызова требуется только одно обращение, после чего данный вид присутствует
 	// на экране.
-	internal class HistoryViewDetails : HistoryItemDisplayBase, IHistoryItemDisplay
+	internal partial class HistoryViewDetails : HistoryItemDisplayBase, IHistoryItemDisplay
 	{
         // Количество отображаемых элементов истории.
         protected static int extendHistoryCountConst = 10;
@@ -154,8 +154,8 @@ namespace RennoZa.Common.History
         protected DevExpress.XtraEditors.PanelControl pnlShader;
         protected List<XtraUserControl> historyRowsList;
         protected RennoZa.App.AppCenter sphoneApp;
-        protected RennoZa.GarsaRo.Common.IVippieIIGlobalAccess vga;
-        protected VippieWinForm.API.VippieIIWebApi vga2;
+        protected RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess vga;
+        protected IVippieIIWebApi vga2;
         bool showHistory;
         protected DateTime dateFrom;
         protected int pnlCountOperatorH;
@@ -354,7 +354,7 @@ namespace RennoZa.Common.History
                     historyRowsList.Add(onunit);
 
                 }
-                ((ContactDetailsRow)historyRowsList[i]).setHDI(hisList[i]);
+                ((ContactDetailsRow)historyRowsList[i]).SetHistoryItem(hisList[i]);
             }
 
             if (updateSelfWithScroll)
@@ -412,7 +412,7 @@ namespace RennoZa.Common.History
 			}
 		}
         // Getter and setter for new ii web access that is needed to web remove contact.
-        public VippieWinForm.API.VippieIIWebApi VippieIIWebApi
+        public IVippieIIWebApi VippieIIWebApi
         {
             get { return vga2; }
             set

@@ -8,7 +8,7 @@ namespace RennoZa.DraneVex.WebApi
     using System.Runtime.CompilerServices;
     using System.Text;
 
-    internal class WebApiSearch : WebApiDataBaseString<WebApiSearch>
+    internal partial class WebApiSearch : WebApiDataBaseString<WebApiSearch>
     {
         protected string l;
         protected string p;

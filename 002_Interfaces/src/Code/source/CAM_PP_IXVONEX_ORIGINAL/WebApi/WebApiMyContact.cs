@@ -8,7 +8,7 @@ namespace RennoZa.DraneVex.WebApi
     using System.Runtime.CompilerServices;
     using System.Text;
 
-    internal class WebApiMyContact : WebApiDataBaseString<WebApiMyContact>
+    internal partial class WebApiMyContact : WebApiDataBaseString<WebApiMyContact>
     {
         private CTcontact contact;
         protected string l;

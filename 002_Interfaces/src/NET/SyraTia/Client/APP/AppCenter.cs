@@ -138,7 +138,7 @@ namespace RennoZa.App
             userData.Password = config.cred_info[0].data;
             userData.Server = new List<ServerDef>();
             userData.Server.Add(new ServerDef(config.domain, config.domainPort.ToString(), config.domainEnabled));
-            userData.UseTransport = config.sip_transport;
+            userData.UseTransport = (RennoZa.Common.Enumerations.EnumTransportType)config.sip_transport;
             userData.UseICE = config.use_ice;
             userData.Custom1 = config.cred_info[0].custom1;
             userData.Custom2 = config.cred_info[0].custom2;

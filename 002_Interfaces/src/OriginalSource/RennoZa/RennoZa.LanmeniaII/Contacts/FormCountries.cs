@@ -13,7 +13,7 @@ using RennoZa.Common.Icons;
 using System.Drawing;
 using System.Drawing.Text;
 
-namespace RennoZa.LanmeniaII.Contacts
+namespace RennoZa.GarsaRo.Contacts
 {
     public class FormCountries : XtraForm
     {
@@ -135,7 +135,7 @@ namespace RennoZa.LanmeniaII.Contacts
             CommonLogger.Debug("FormCountries, fillCountries(): starting");
 
             ClassCountryList list = new ClassCountryList();
-            List<ClassCountry> countries = list.countries_list;
+            List<ClassCountry> countries = list.Countries;
 
             // Clear
             myControlCountries = new Dictionary<string, UserControlCountry>();
@@ -565,20 +565,4 @@ namespace RennoZa.LanmeniaII.Contacts
         #endregion
     }
 
-    public class CountryClickedEventArgs : EventArgs
-    {
-        public Bitmap Flag { get; private set; }
-        public string Country { get; private set; }
-        public string Number { get; private set; }
-        public string Acronim { get; private set; }
-
-
-        public CountryClickedEventArgs(Bitmap newFlag, string newCountry, string newNumber, string newAcronim)
-        {
-            Flag = newFlag;
-            Country = newCountry;
-            Number = newNumber;
-            Acronim = newAcronim;
-        }
-    }
 }

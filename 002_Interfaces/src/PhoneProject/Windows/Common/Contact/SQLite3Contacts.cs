@@ -6,7 +6,6 @@ using log4net;
 using System.Data;
 using System.Data.SQLite;
 using RennoZa.Common.SQLite3;
-using ApplicationSkins.PhoneMenuSkin;
 
 namespace RennoZa.Common.Contacts
 {
@@ -49,6 +48,7 @@ namespace RennoZa.Common.Contacts
             executeCommand("create table if not exists ContactPhones (ind INTEGER PRIMARY KEY AUTOINCREMENT, dateAdded TEXT, dateEdited TEXT, contactID TEXT, rank TEXT, name TEXT, phoneType TEXT, number TEXT, canSMS TEXT, canVideo TEXT, pricing TEXT, custom1 TEXT, custom2 TEXT, isPrimary TEXT);");
             executeCommand("create table if not exists ContactProfiles (ind INTEGER PRIMARY KEY AUTOINCREMENT, dateAdded TEXT, dateEdited TEXT, contactID TEXT, rank TEXT, name TEXT, country TEXT, city TEXT, countryCode TEXT, email TEXT, firstName TEXT, lastName TEXT, login TEXT, type TEXT, value TEXT, phoneType TEXT, custom1 TEXT, custom2 TEXT, isPrimary TEXT);");
             executeCommand("create table if not exists ContactStatuses (ind INTEGER PRIMARY KEY AUTOINCREMENT, contactID TEXT, statusLine TEXT, statusLineTime TEXT, avatarLC TEXT, avatarPath TEXT);");
+            executeCommand("create table if not exists blockedContacts (ind INTEGER PRIMARY KEY AUTOINCREMENT, timeSort TEXT, ID TEXT, blockIM TEXT, blockCalls TEXT);");
         }
 
         /*

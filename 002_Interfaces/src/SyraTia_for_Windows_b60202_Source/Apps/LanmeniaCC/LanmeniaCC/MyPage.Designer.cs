@@ -44,7 +44,7 @@ namespace LanmeniaCC
 
         }
 
-        public void OnCountryClicked(object sender, RennoZa.LanmeniaII.Contacts.CountryClickedEventArgs e)
+        public void OnCountryClicked(object sender, RennoZa.GarsaRo.Contacts.CountryClickedEventArgs e)
         {
             SetCountryImage(e.Image);
             countryAcronym = e.Acronym;

@@ -5,7 +5,7 @@ namespace RennoZa.DraneVex.WebApiClient.Vm
     using System;
     using System.Collections.Generic;
 
-    class WebApiDataBalancinggetBalancing : WebApiDataBaseString<WebApiDataBalancinggetBalancing>
+    partial class WebApiDataBalancinggetBalancing : WebApiDataBaseString<WebApiDataBalancinggetBalancing>
     {
         private BServers servers;
 

@@ -4,7 +4,7 @@ using System;
 
 namespace RennoZa.DraneVex.WebApiClient.Vm
 {
-    class WebApiDataVMget : WebApiDataBaseString<WebApiDataVMget>
+    partial class WebApiDataVMget : WebApiDataBaseString<WebApiDataVMget>
     {
         protected string vmLogin;
         protected string vmPassword;

@@ -15,6 +15,7 @@ using RennoZa.GarsaRo.Animation;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using System.Drawing.Imaging;
+using AppData;
 
 
 namespace RennoZa.GarsaRo.View.Common
@@ -480,9 +481,9 @@ namespace RennoZa.GarsaRo.View.Common
                 return;
             }
 
-            if (_data.DragType == EnumAppDragData.eaddCall)
+            if (_data.DataType == EnumAppDragData.eaddCall)
             {
-                if (string.Compare(item.Id, _data.ItemId) == 0)
+                if (string.Compare(item.Id, _data.Value) == 0)
                 {
                     openItem();
                     _dragData = null;
@@ -495,7 +496,7 @@ namespace RennoZa.GarsaRo.View.Common
         {
             if (_dragData != null)
             {
-                if (_dragData.DragType == EnumAppDragData.eaddCall && _dragData.ItemId == item.Id)
+                if (_dragData.DataType == EnumAppDragData.eaddCall && _dragData.Value == item.Id)
                 {
                     Bitmap _bmp;
                     if (item.Contact != null && item.Contact.AvatarFull != null)
@@ -520,11 +521,11 @@ namespace RennoZa.GarsaRo.View.Common
 
         private void onDragOver(object sender, DragEventArgs e)
         {
-            if (_dragData != null && _dragData.DragType == EnumAppDragData.eaddCall && _dragData.ItemId == item.Id)
+            if (_dragData != null && _dragData.DataType == EnumAppDragData.eaddCall && _dragData.Value == item.Id)
             {
                 Point _pt = PointToClient(new Point(e.X, e.Y));
-                int _dx = _pt.X - _dragData.StartPoint.X;
-                int _dy = _pt.Y - _dragData.StartPoint.Y;
+                int _dx = _pt.X - _dragData.DropLocation.X;
+                int _dy = _pt.Y - _dragData.DropLocation.Y;
                 double _distance = Math.Sqrt((double)(_dx * _dx + _dy * _dy));
 
                 if (_distance > 5.0)
@@ -547,7 +548,7 @@ namespace RennoZa.GarsaRo.View.Common
             }
 
             AppDragData _data = new AppDragData(EnumAppDragData.eaddCall, item.Id, "", "");
-            _data.StartPoint = new Point(e.X, e.Y);
+            _data.DropLocation = new Point(e.X, e.Y);
             _dragData = new AppDragData(_data);
             DoDragDrop(_data, DragDropEffects.Copy);
         }

@@ -333,7 +333,7 @@ namespace RennoZa.App
         {
             DebugCheck.IsTAppCenterOK("AppCenter.setSipTransport(Common.Enumerations.EnumTransportType newSipTransport): verified");
             DebugCheck.IsTAppCenter1stAccountOK("AppCenter.setSipTransport(Common.Enumerations.EnumTransportType newSipTransport): verified");
-            account.sip_transport = newSipTransport;
+            account.sip_transport = (PjsuaTransportType)newSipTransport;
         }
 
         /// <summary>

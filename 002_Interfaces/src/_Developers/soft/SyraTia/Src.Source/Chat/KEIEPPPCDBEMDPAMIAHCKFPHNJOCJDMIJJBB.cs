@@ -6,7 +6,7 @@ using RennoZa.GarsaRo.Chat.Helpers;
 using System.Runtime.CompilerServices;
 
 namespace SyraTia.Chat {
-    class EmoticonInfo {
+    partial class EmoticonInfo {
         private String text, htmlText, imagePath = ""; EmotEnum emot;
         private static String GraphsFolder = Path.Combine(Application.StartupPath, "Graphs");
 
@@ -28,7 +28,7 @@ namespace SyraTia.Chat {
         [MethodImpl(MethodImplOptions.NoInlining)] public void SetImagePath(String b) { imagePath = b; }
     }
 
-    class ChatElement { // Chat Bubbles
+    partial class ChatElement { // Chat Bubbles
         [MethodImpl(MethodImplOptions.NoInlining)] protected ChatElement() { }
         [MethodImpl(MethodImplOptions.NoInlining)] public ChatElement(Single b, EmoticonInfo c) { ElementType = EnumChatElem.eclEmot; Emoticon = c; Offset = b; }
         [MethodImpl(MethodImplOptions.NoInlining)] public ChatElement(Single b, String c) { ElementType = EnumChatElem.eclText; Text = c; Offset = b; }

@@ -20,7 +20,7 @@ using System.Windows.Forms;
 
 namespace RennoZa.GarsaRo.AddressBook.DisplayControls
 {
-	internal class ContactDisplayInList : ContactItemDisplayBase
+	internal partial class ContactDisplayInList : ContactItemDisplayBase
 	{
 		public bool IsMouseEnteredOnListDisplay;
 

@@ -61,9 +61,9 @@ namespace RennoZa.DraneVex.Message
             // btnSend
             // 
             this.btnSend.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnSend.Appearance.HoverImage = global::RennoZa.Resources.NineSliceImage.PanelSendHover();
-            this.btnSend.Appearance.Image = global::RennoZa.Resources.NineSliceImage.PanelSendNormal();
-            this.btnSend.Appearance.PressedImage = global::RennoZa.Resources.NineSliceImage.PanelSendPressed();
+            this.btnSend.Appearance.HoverImage = NineSliceImage.PanelSendHover();
+            this.btnSend.Appearance.Image = NineSliceImage.PanelSendNormal();
+            this.btnSend.Appearance.PressedImage = NineSliceImage.PanelSendPressed();
             this.btnSend.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
             this.btnSend.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.btnSend.Location = new System.Drawing.Point(263, 57);
@@ -77,9 +77,9 @@ namespace RennoZa.DraneVex.Message
             // btnPhoto
             // 
             this.btnPhoto.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.btnPhoto.Appearance.HoverImage = global::RennoZa.Resources.NineSliceImage.CameraHover();
-            this.btnPhoto.Appearance.Image = global::RennoZa.Resources.NineSliceImage.CameraNormal();
-            this.btnPhoto.Appearance.PressedImage = global::RennoZa.Resources.NineSliceImage.CameraPressed();
+            this.btnPhoto.Appearance.HoverImage = NineSliceImage.CameraHover();
+            this.btnPhoto.Appearance.Image = NineSliceImage.CameraNormal();
+            this.btnPhoto.Appearance.PressedImage = NineSliceImage.CameraPressed();
             this.btnPhoto.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
             this.btnPhoto.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.btnPhoto.Location = new System.Drawing.Point(13, 57);
@@ -92,9 +92,9 @@ namespace RennoZa.DraneVex.Message
             // btnRetake
             // 
             this.btnRetake.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.btnRetake.Appearance.HoverImage = global::RennoZa.Resources.NineSliceImage.TrashHover();
-            this.btnRetake.Appearance.Image = global::RennoZa.Resources.NineSliceImage.TrashNormal();
-            this.btnRetake.Appearance.PressedImage = global::RennoZa.Resources.NineSliceImage.TrashPressed();
+            this.btnRetake.Appearance.HoverImage = NineSliceImage.TrashHover();
+            this.btnRetake.Appearance.Image = NineSliceImage.TrashNormal();
+            this.btnRetake.Appearance.PressedImage = NineSliceImage.TrashPressed();
             this.btnRetake.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
             this.btnRetake.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.btnRetake.Location = new System.Drawing.Point(38, 57);

@@ -18,7 +18,7 @@ namespace RennoZa.GarsaRo.GUI
     using System.Timers;
     using System.Windows.Forms;
 
-    internal partial class MainFormNotUsed : RibbonForm, IViewConnectVideo, IViewChatMessage, IPlaceholder, IViewCallState, IVippieIIWebApi, IViewAppStatus, IViewCloseAppNotify, RennoZa.GarsaRo.Common.IWindowCenterer, IGlobalAccess, IViewContact, IViewPresence, RennoZa.GarsaRo.Common.IVippieIIGlobalAccess, IViewOtherNotifications, IViewHistory, IViewAccountBalance
+    internal partial class MainFormNotUsed : RibbonForm, IViewConnectVideo, IViewChatMessage, IPlaceholder, IViewCallState, IVippieIIWebApi, IViewAppStatus, IViewCloseAppNotify, RennoZa.GarsaRo.Common.IWindowCenterer, IGlobalAccess, IViewContact, IViewPresence, RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess, IViewOtherNotifications, IViewHistory, IViewAccountBalance
     {
         #region IVippieIIWebApi Members
 

@@ -1,0 +1,7 @@
+// The image resources class under the name the files here use (members in OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB).
+namespace ApplicationSkins
+{
+    internal class SkinResources : RennoZa.Skins.SkinResources
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using RennoZa.App.DataTypes;
+using RennoZa.Common.History;
+using RennoZa.GarsaRo.Common;
+
+namespace MAAIPLLMNABHKBGAGNODPEEOEECPCENDFDHF
+{
+    // The names under which SyraTia.VoicemailViewDetails uses this row (as VoicemailItem).
+    internal partial class VoicemailOneItem
+    {
+        public void setEventAggregator(IGarsaRoGlobalAccess b) => SetGlobalAccess(b);
+        public void setMaster(GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND b) => SetItemHost(b);
+        public void updateFromHistoryDataItem(HistoryDataItem b) => SetData(b);
+        public void callInfo_OnMissedCallCounterResetNotification(AppCallInfo b) => OnCallStateChanged(b);
+    }
+}

@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+namespace RennoZa.Common.AnyShape
+{
+    /// <summary>
+    /// Marks a point of an any-shape form whose area belongs to the form.
+    /// </summary>
+    public class AnyShapeFormMarker : Control
+    {
+        /// <summary>Border, in pixels, kept around the marked area.</summary>
+        public uint FillBorder { get; set; }
+    }
+}

@@ -1,0 +1,3 @@
+// Namespaces that chat files (area E) import but in which no class of the program stands.
+namespace RennoZa.Common.Core { }
+namespace RennoZa.Common.Inets { }

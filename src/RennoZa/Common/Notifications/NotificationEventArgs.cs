@@ -1,0 +1,8 @@
+using System;
+
+namespace RennoZa.Common.Notifications
+{
+    internal class NotificationEventArgs : EventArgs
+    {
+    }
+}

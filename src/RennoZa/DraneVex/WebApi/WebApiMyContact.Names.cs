@@ -1,0 +1,10 @@
+// Names under which callers read this web API request (see map part 8).
+using RennoZa.DraneVex.WebApiClient;
+
+namespace RennoZa.DraneVex.WebApi
+{
+    partial class WebApiMyContact
+    {
+        public CTcontact responseContact() { return contact; }
+    }
+}

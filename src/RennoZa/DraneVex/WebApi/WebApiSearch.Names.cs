@@ -1,0 +1,11 @@
+// Names under which callers read this web API request (see map part 8).
+using System.Collections.Generic;
+using RennoZa.DraneVex.WebApiClient;
+
+namespace RennoZa.DraneVex.WebApi
+{
+    partial class WebApiSearch
+    {
+        public List<CTsearch> GetContacts() { return results; }
+    }
+}

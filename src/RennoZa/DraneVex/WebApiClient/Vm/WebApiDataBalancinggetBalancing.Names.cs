@@ -1,0 +1,8 @@
+// Names under which callers read this web API request (see map part 8).
+namespace RennoZa.DraneVex.WebApiClient.Vm
+{
+    partial class WebApiDataBalancinggetBalancing
+    {
+        public BServers connectorProgressData() { return servers; }
+    }
+}

@@ -1,0 +1,8 @@
+// Names under which callers read this web API request (see map part 8).
+namespace RennoZa.DraneVex.WebApiClient
+{
+    partial class WebApiDataGetBalance
+    {
+        public CBalance CDGBLDHPAFIBMKPJMAEPCPMMFAHIJPELCBFP() { return json; }
+    }
+}

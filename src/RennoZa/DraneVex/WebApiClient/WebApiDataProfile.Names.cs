@@ -1,0 +1,11 @@
+// Names under which callers read this web API request (see map part 8).
+using RennoZa.Common.Contacts;
+
+namespace RennoZa.DraneVex.WebApiClient
+{
+    partial class WebApiDataProfile
+    {
+        public CTpresonalData getProfileData() { return profile; }
+        public Contact getCheckContact() { return contact; }
+    }
+}

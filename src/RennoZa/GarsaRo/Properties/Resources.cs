@@ -1,0 +1,351 @@
+// The program's text resources: the .resx is not shipped, so the ResourceManager answers plain English text
+// and the texts that callers ask for and the designer does not declare are written here (images come from the base).
+namespace RennoZa.GarsaRo.Properties
+{
+    internal partial class Resources : OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB
+    {
+        static Resources() { resourceMan = new RennoZa.Common.BlankResourceManager(); }
+
+        // AKJMEEHFDCKPDFDACODOFLDDDADDNMKEPLGP
+        internal static string call_conference => "Conference with";
+        internal static string call_and => "and";
+
+        // ANPBPELPAOHPBLHAGECPKIPOHLOJPGBIFDPC
+        internal static string GetNewVersionTitle() => "A new version is available";
+        internal static string GetNewVersionContent() => "Update now to get the latest features.";
+        internal static string GetAskLater() => "Ask me later";
+        internal static string GetUpdate() => "Update";
+        internal static string GetOr() => "or";
+
+        // BMDGNBFPNBLPGIJHBPIIDHMMIKBBNLNBMFIO
+        internal static string JPJKPBEMDNEABBCNBNGBHLGKIPFMECNMDIEH() => "Tip 2/5";
+        internal static string GKALBACHMHKMAEBGPANLHBCELJLLBMJDEPII() => "Calls and messages between $APPLICATION_NAME_SHORT users are free.";
+        internal static string BKHKHBFHHBKAAJJFNDDLECIDAOMAKKLPBMNN() => "Call phone numbers worldwide at low rates.";
+
+        // BVAIKIBABBMACFOLPALPOHCJLBGFHCJM
+        internal static string NoInternetTitle() => "No Internet connection";
+        internal static string NoInternetContent() => "Please check your network connection.";
+
+        // CNBOODMIBPIMFPOGBEIMKFBBJGLGKOMBBMFF
+        internal static string FDMAGKHOABIGBHOHIGDHPNJIEAADCHDEMDAN() => "Home";
+        internal static string LOOPGLGOGAOPBDKHHMMLIAHLIFGOHPGADGEJ() => "Work";
+        internal static string EIIENMGMLPIFICLGFEGOBECIKHPJOGAIEOED() => "Mobile";
+        internal static string NFILOLMMGNEHMPIEKDMNHHHNPKGMAAPNPDAF() => "Other";
+
+        // EBHHMGCLGBAFNFFPAFNCHEDAJHLHMBNBDMNH.PublicMethods
+        internal static string BGPJMJNMICMDPEFAEJAMBMFACJKNBCCJFGJL() => "Please check your input and try again.";
+        internal static string PNGEALBJCIGLPBHABKAIFGHAGCJPNHBMODLJ() => "Error";
+
+        // EFNEBLBNMENJAJGIMDIEKHBPAHHNLODDPELN
+        internal static string FPDGEEIKDCGAOPBNNIOIKENLGGFLGOJLAJHE() => "Tip 3/5";
+        internal static string MJOKLBIGNBCHLFIAAPPANFLNFEKABJJCJMMP() => "Invite your friends to $APPLICATION_NAME_SHORT.";
+        internal static string ODHFKGELLLFAGDGOPFMAICMPAKEELBJJMPJK() => "Find friends who already use $APPLICATION_NAME_SHORT.";
+
+        // EHFBLKIBMPJKKHBODKABCBPPAHEPLEIDAMGC
+        internal static string DCFLEBAGFMDALJIMEMGAAHDAIJJCHIMNGPMF() => "Next";
+        internal static string LIKAMBOIHJIOJMAEGEODBKALPCACOCFKMLIP() => "Skip";
+        internal static string GNIBAHIJGNEDACGOMEBKDLPMADNGADOKHAGB() => "Finish";
+
+        // FormChat
+        internal static string GetChatTitle() => "Chat";
+
+        // FormOneCall
+        internal static string CallFormRinging => "Ringing...";
+        internal static string CallFormCallEnded => "Call ended";
+        internal static string CallFormNoCredit => "Not enough credit";
+        internal static string CallFormNotFound => "Number not found";
+        internal static string CallFormNotAvailable => "Not available";
+        internal static string CallFormCallDenied => "Call rejected";
+        internal static string CallFormCallError => "Call error";
+        internal static string CallFormCaption => "Call";
+        internal static string CallFormIncoming => "Incoming call";
+
+        // FormPhoneType
+        internal static string PhoneTypeHome => "Home";
+        internal static string PhoneTypeWork => "Work";
+        internal static string PhoneTypeMobile => "Mobile";
+        internal static string PhoneTypeOther => "Other";
+
+        // FormSplash
+        internal static string GetSplashTitle() => "$APPLICATION_NAME_SHORT";
+
+        // GAFNCNOACJJMMAOOHHLKOENBJOJAFHKBGNHO
+        internal static string JHNEMCGKBAKIEHCBLCOLLIGALDBBFNCPMADC() => "More";
+
+        // GCDMPMLJNFNNHMJFBCKKFKDLKBJAANAGJMBN
+        internal static string GetChatFromFileTooltip() => "Send a file";
+        internal static string GetChatMovieTooltip() => "Send a video";
+        internal static string GetChatVoiceTooltip() => "Send a voice message";
+        internal static string GetChatPhotoTooltip() => "Send a photo";
+        internal static string GetChatMenuShowTooltip() => "More options";
+        internal static string GetChatEmoticonsTooltip() => "Emoticons";
+        internal static string GetChatSendTooltip() => "Send";
+        internal static string GetMessageCostPrompt() => "This message is charged.";
+        internal static string GetMessageCostAppContactHint() => "Messages to $APPLICATION_NAME_SHORT users are free";
+        internal static string GetMessageCostInviteHint() => "Invite your friends to $APPLICATION_NAME_SHORT and chat for free";
+
+        // GGDJBLMNILLBOOHIJALDNGABJHIPJAIEAPLF
+        internal static string Calling() => "Calling...";
+        internal static string CallEnded() => "Call ended";
+        internal static string PaymentRequired() => "Not enough credit";
+        internal static string NotFound() => "Number not found";
+        internal static string Unavailable() => "Not available";
+        internal static string Busy() => "Busy";
+        internal static string CallFailed() => "Call failed";
+        internal static string MinuteShort() => "min";
+        internal static string DetachCallHint() => "Open the call in a new window";
+        internal static string Incoming() => "Incoming call";
+        internal static string OnHold() => "On hold";
+
+        // GGHEAKDKBKLBKJKFFCBAINANIDNJIIJMPILE
+        internal static string GetDefaultDeviceText() => "Default device";
+
+        // GJIHFAPJCHJPNGIPJJKJMMCJFJEIMAOOKLKA
+        internal static string ToolTipShowChat() => "Chat";
+        internal static string ToolTipCallAudio() => "Call";
+        internal static string ToolTipCallVideo() => "Video call";
+        internal static string ToolTipInvite() => "Invite";
+        internal static string ToolTipCallAudioPaid() => "Call phone number";
+        internal static string ToolTipShowChatPaid() => "Send SMS";
+
+        // HGNCDBOKBOIGPFNJDBBHNMOKJHHCGNKAEOBG
+        internal static string HHKKNJBKBLIKOGCCMDMIKIDJAOFAPNPANNAG() => "Rates";
+        internal static string NDJELCMBBBOKLIPLELIEBLNEKIIJIFEMMFME() => "Send SMS";
+        internal static string BNBIOFKLJDIODHLNDPJEDGMCMLKJBHONPJJM() => "Call phone number";
+
+        // HKAONKCAACCLLBEOJGJMPMKADABNOAHLCKPK
+        internal static string IBPODMKOMMHDGLBDBIGIKINCBCOGCGDMKCCK() => "This message type is not supported.";
+
+        // IEDEONJDBCAJDDAHLFCPCEAJCGEIGJCDCNEF
+        internal static string AppTitle() => "$APPLICATION_NAME_SHORT";
+        internal static string AttachmentViaGsmNotAllowed() => "Attachments cannot be sent by SMS.";
+        internal static string ImageFilesCaption() => "Image files";
+        internal static string AudioFilesCaption() => "Audio files";
+        internal static string VideoFilesCaption() => "Video files";
+        internal static string ForwardCaption() => "Forward";
+
+        // JIBPHBCENGDIBGMAEJEPBEKJDNABMAIJCIJG
+        internal static string CHOMBPPDINGMCFBAGGBIMKIEALFDLADNKHKF() => "Stop";
+        internal static string GACEPAPNPONOFHFLNKNABPHLBDNEHHFNAKBO() => "Play";
+
+        // KEHODPMCMHKJEEKBPMBABEIMEBPDPPANFLGP
+        internal static string kv6 => "Unknown";
+
+        // KFLCAOPEHBEIEJHBACIMOCINGHHOGPAAPMMD
+        internal static string POKDEINEHIOMEHPLPLLBCHIELFMFPOLINLHN() => "Call cost";
+        internal static string APEBLAONFIHJCDBKJHEDNBEJHCHDOOMJLNOP() => "min";
+        internal static string BAJBGNEPMMDNCPFCJOMGDDOAGIENBLNBKKKM() => "Add contact";
+        internal static string JNOPDNOMFBOBMCKLLCHJGDLNNEPEILLMNKHE() => "Delete";
+        internal static string AONEFDPEAHGLGIFGMOEDDKPKGHHMAEFAILKK() => "Call";
+        internal static string EBNAONBGDBIIDNLPCJOOHEAPFBDNCMPEKNDP() => "Send message";
+        internal static string DHJEJGLLKNBLCEGFKNFPFEOEKNDAOCFGEPCK() => "SMS cost";
+
+        // KHPOKNIMNLHDGKCPMJNDPFMJKHCIMAGCEHEG
+        internal static string HEMCINEJLDDCPEFFBNHLEEBEDPOGOJFGKBLK() => "First name";
+        internal static string LJDOPFPDEKMPHBDDGGJKGJJHPCLJIBOLGOLK() => "Last name";
+        internal static string HDGIOCAAMJBHIKCKACKMNBPNEKOLAIDILEGP() => "E-mail";
+        internal static string NAEPIGHAOCJMACNNIIJMAJLFBBFDGHOIKLIG() => "Phone";
+        internal static string FHBEPBMPJLAGILBLJKEPGIGLEDGPAJMHADHP() => "Phone number";
+        internal static string DIOAAGPOOCIIMJPJKCAIKCAIPNEOGPPHMBLM() => "Gender";
+        internal static string LLMOHMCPALJLBBNCKNHDEKPAEOMFBHFPOFOF() => "Not specified";
+        internal static string FFHDLPBCMLFCHIMPKELFIKIIPFHBGIACIAGE() => "Male";
+        internal static string KDKBLEBJEALDDCDBBHBLACIAGMPBDFLODEMO() => "Female";
+        internal static string MNEOICMADBPEBLOEODGJNJDJCBOJAIMNKIEJ() => "Birthday";
+        internal static string DFNHAGNHFLCEHDAANIKNLELFFGPDDMAPIHGH() => "Country";
+        internal static string OEGGCFNKDDADAMLDGLPAFLCDFIBGAPJFFNGH() => "City";
+        internal static string BDIMALNHBOGLJCFJBJFKCEGDPCGBFBBKGHDE() => "$APPLICATION_NAME_SHORT offers";
+        internal static string ELBECDFOODPDNIFBFOGMFFKJHEFBFEEJKPAM() => "My profile";
+        internal static string KCKCIPMFBDMGNPCEOONIPGDLALPKIKIJKDHL() => "Edit profile";
+        internal static string BFEAJLEGHJNLLPMIKEJICNIEGBCAENPMHGNE() => "Enter your first name";
+        internal static string KDENHPFAKNDANBNBNACOABBDBMKIPGGKFEPK() => "Enter your last name";
+        internal static string FBPCKMBHOHHKCPIGEMLPOEDGIJNOLBLDBFDA() => "Not specified";
+        internal static string DILGGNKDICEOAMILEBLOEKPAPANPKNEKPOLO() => "Enter your e-mail";
+        internal static string DAPJLHPDGOCMHHKJBJCNIPHFPNDFNKENKJKI() => "Select gender";
+        internal static string IMIKFIFNCLDMMKDKLAONNCCIAFCJGNCGBMBI() => "Phone number";
+        internal static string NGDCFKICKPJIAENAMNMBPGAGLIIIDLLPLENJ() => "Enter your city";
+        internal static string EFFJILKDHOPIEMBMPDFODFMGOGCBGIOIOMKB() => "Select country";
+        internal static string GetInvalidEmailMessage() => "Please enter a valid e-mail address.";
+        internal static string GetInvalidBirthdayMessage() => "Please enter a valid birthday.";
+        internal static string GetNotSpecifiedText() => "Not specified";
+
+        // LoggerStrings
+        internal static string ToolTipPaidRates() => "Rates";
+        internal static string ToolTipPaidMessage() => "Send SMS";
+        internal static string ToolTipPaidCall() => "Call phone number";
+        internal static string ToolTipFreeVideo() => "Free video call";
+        internal static string ToolTipFreeMessage() => "Free message";
+        internal static string ToolTipFreeCall() => "Free call";
+
+        // LoginCreateNew.Designer
+        internal static string CreateNew_UsernamePrompt() => "$APPLICATION_NAME_SHORT user name";
+        internal static string CreateNew_PasswordPrompt() => "Password";
+        internal static string CreateNew_RepeatPasswordPrompt() => "Repeat password";
+        internal static string CreateNew_EmailPrompt() => "E-mail";
+        internal static string CreateNew_Title() => "Create a $APPLICATION_NAME_SHORT account";
+        internal static string Login_SignIn() => "Sign in";
+        internal static string CreateNew_CreateAccount() => "Create account";
+        internal static string Login_TermsAccept() => "By creating an account you accept the";
+        internal static string Login_TermsAndConditions() => "Terms and Conditions";
+        internal static string Login_Or() => "or";
+        internal static string Error_UsernameInUse() => "This user name is already taken.";
+        internal static string Error_EmailInUse() => "This e-mail is already registered.";
+        internal static string Help_Username() => "Choose your $APPLICATION_NAME_SHORT user name.";
+        internal static string Error_FieldEmpty() => "This field is required.";
+        internal static string Error_UsernameFirstLetter() => "The user name must start with a letter.";
+        internal static string Error_UsernameInvalidCharacters() => "The user name may contain only letters, digits, dots and underscores.";
+        internal static string Error_UsernameTooShort() => "The user name is too short.";
+        internal static string Error_UsernameTooLong() => "The user name is too long.";
+        internal static string Help_Email() => "Enter your e-mail address.";
+        internal static string Error_EmailInvalid() => "The e-mail address is not valid.";
+        internal static string Help_PasswordRepeat() => "Repeat your password.";
+        internal static string Error_PasswordsDoNotMatch() => "The passwords do not match.";
+        internal static string Help_Password() => "Choose a password.";
+        internal static string Error_PasswordTooShort() => "The password is too short.";
+        internal static string Error_PasswordTooLong() => "The password is too long.";
+
+        // LoginCtl
+        internal static string LoginFailedHint() => "Wrong user name or password.";
+        internal static string LoginError445Hint() => "Your account is not active yet. Please check your e-mail.";
+        internal static string UsernameHint() => "Enter your $APPLICATION_NAME_SHORT user name.";
+        internal static string FieldRequiredHint() => "This field is required.";
+        internal static string PasswordHint() => "Enter your password.";
+        internal static string UsernamePrompt() => "$APPLICATION_NAME_SHORT user name";
+        internal static string PasswordPrompt() => "Password";
+        internal static string AutoLoginText() => "Sign in automatically";
+        internal static string HaveAccountTitle() => "I have a $APPLICATION_NAME_SHORT account";
+        internal static string RememberPasswordText() => "Remember password";
+        internal static string OrText() => "or";
+        internal static string CreateAccountText() => "Create account";
+        internal static string SignInText() => "Sign in";
+        internal static string ForgotPasswordText() => "Forgot password?";
+
+        // MainMenuMenu
+        internal static string LDG_TXT_CONTACTS => "$APPLICATION_NAME_SHORT contacts";
+        internal static string LDG_TXT_RECENTS => "Recents";
+        internal static string LDG_TXT_MORE => "More";
+
+        // MyPage.Designer
+        internal static string PressTheButton() => "Press the button to choose your country";
+
+        // NKNEIGEJMEFPDFECCIEDKIDEPGOMDFMHIBJF
+        internal static string PNCDOHGJOGEDOFHIPLECMPDDFBDMHBOLEMMM() => "Account created";
+        internal static string ABBDBKFMCJNIPMGBJNELGGNDFEGFECNABBAE() => "Please check your e-mail to activate your account.";
+        internal static string ICAOMOJPBCGABGABECOPLNHPALLFLIOOPLGD() => "OK";
+
+        // NOMAMADJEMLNOBHCPDMGHLFAAMNOGAMBKNDB
+        internal static string GetStopToolTip() => "Stop";
+        internal static string GetPlayToolTip() => "Play";
+
+        // OKFFPCBOJNMMHFCCHHFGLJGKJACBFHOMNDGA_ContactEditDetails
+        internal static string RecentCall() => "call";
+        internal static string RecentCalls() => "calls";
+        internal static string RecentMessage() => "message";
+        internal static string RecentMessages() => "messages";
+        internal static string RecentsTitle() => "Recents";
+
+        // PINPFLMNPGOEEGDPEMLFHCGFBKNPIDOKKCGO
+        internal static string ChangePasswordTitle() => "Change password";
+        internal static string OldPasswordPrompt() => "Current password";
+        internal static string NewPasswordPrompt() => "New password";
+        internal static string RepeatPasswordPrompt() => "Repeat new password";
+        internal static string WrongOldPassword() => "The current password is wrong.";
+        internal static string PasswordTooShort() => "The password is too short.";
+        internal static string PasswordTooLong() => "The password is too long.";
+        internal static string PasswordsDoNotMatch() => "The passwords do not match.";
+        internal static string ChangingPassword() => "Changing password...";
+        internal static string ChangePasswordFailed() => "The password could not be changed.";
+        internal static string PasswordChanged() => "The password has been changed.";
+
+        // PanelDetailsCommonHeader
+        internal static string PanelDetailsCommonHeader_UpdateContactView_unsaved_changes => "You have unsaved changes";
+        internal static string PanelDetailsCommonHeader_btnLineBack_ToolTip => "Previous";
+        internal static string PanelDetailsCommonHeader_btnLineNext_ToolTip => "Next";
+        internal static string PanelDetailsCommonHeader_btnContactEdit_ToolTip => "Edit contact";
+        internal static string PanelDetailsCommonHeader_btnBackShow_ToolTip => "Show chat";
+        internal static string PanelDetailsCommonHeader_btnChat_ToolTip => "Chat";
+        internal static string PanelDetailsCommonHeader_btnDelete_ToolTip => "Delete";
+        internal static string PanelDetailsCommonHeader_btnChatDetach_ToolTip => "Open in a new window";
+        internal static string PanelDetailsCommonHeader_btnChatChatPaid_ToolTip => "Send SMS";
+        internal static string PanelDetailsCommonHeader_btnContactAdd_ToolTip => "Add contact";
+        internal static string PanelDetailsCommonHeader_btnContact_ToolTip => "Show contact";
+        internal static string PanelDetailsCommonHeader_btnCall_ToolTip => "Call";
+
+        // PanelNewSearchContact
+        internal static string search_field_prompt_text => "Search $APPLICATION_NAME_SHORT users";
+        internal static string search_button_tooltip_text => "Search";
+        internal static string search_info_01 => "Find friends who use $APPLICATION_NAME_SHORT by name, e-mail or phone number.";
+        internal static string alert_or => "or";
+        internal static string search_info_02 => "Invite them to $APPLICATION_NAME_SHORT.";
+
+        // PanelTutorial01
+        internal static string KCFNIFJJNHDFJCJGMEMJLEMFPPJEIOGGGLBC() => "Tip 1/5";
+        internal static string PMCAOJLENCOGLAENNOFANGLMLHBKMGLPMOKC() => "Welcome!";
+        internal static string DKOGIKLNJKFCGIFBCOGDBMDEFDEGLFDCJNPH() => "Here are a few tips to get you started.";
+        internal static string NAGOKBNAEOGPCPEPLHMMJOGBPCPEEOHGGJBF() => "Your contacts are listed on the left.";
+        internal static string DOECFOJMPICPOAEPJEBHJGHIDKEFNGAOFICG() => "Click a contact to call or chat.";
+        internal static string PPBCAEDIENEIGOLCLNALONAMFBHAANNDMPLP() => "Use the dial pad to call any number.";
+
+        // PanelTutorial04
+        internal static string lblTipNr => "Tip 4/5";
+        internal static string lblTut04_01 => "Your recent calls and messages are under Recents.";
+        internal static string lblTut04_02 => "Listen to your voicemail in $APPLICATION_NAME_SHORT.";
+
+        // PanelTutorial05
+        internal static string Tut05_TipNr => "Tip 5/5";
+        internal static string Tut05_01 => "Set up your profile under More.";
+        internal static string Tut05_02 => "Choose your audio and video devices in Settings.";
+        internal static string Tut05_03 => "Top up your balance to call phone numbers.";
+        internal static string Tut05_04 => "Enjoy $APPLICATION_NAME_SHORT!";
+
+        // PnlContactsEmptyList
+        internal static string GetInviteText() => "Invite friends to $APPLICATION_NAME_SHORT";
+
+        // PnlSearchItem
+        internal static string LOADING_POSTCALL_PROCESSING => "Processing...";
+        internal static string UNDEFINED => "Undefined";
+
+        // TopMainMenuUser
+        internal static string guideJaune => "guideJaune";
+        internal static string Tooltip_Edit => "Edit";
+        internal static string Tooltip_OK => "OK";
+        internal static string Tooltip_Cancel => "Cancel";
+
+        // VippieII_CallContactViewEmpty
+        internal static string DragContactHereText() => "Drag a contact here";
+
+        // VippieMainForm
+        internal static string ConfirmDeleteContact_Text => "Delete this contact?";
+        internal static string ConfirmDeleteChats_Text => "Delete the selected chats?";
+        internal static string ConfirmDeleteEntriedHistory_Text => "Delete the selected history entries?";
+        internal static string ConfirmDeleteVoicemails => "Delete the selected voicemails?";
+
+        // VippieMainForm__
+        internal static string GetTodayText() => "Today";
+        internal static string GetYesterdayText() => "Yesterday";
+        internal static string GetHelpAboutText() => "About $APPLICATION_NAME_SHORT";
+        internal static string GetKeypadMenuText() => "Keypad";
+        internal static string GetHelpOnlineText() => "$APPLICATION_NAME_SHORT online help";
+        internal static string GetCaptionText() => "New message";
+        internal static string GetActionButtonToolTip() => "Open";
+        internal static string GetAlternateButtonToolTip() => "Close";
+
+        // WelcomeWizardUS
+        internal static string BAPLBKPPOFCHFGACJKDBAEAKNIKCMIDJMNBI() => "Version";
+        internal static string BOEHDOPMOCMBPLFPGPKFNLJEKHHCDNMAMKMI() => "Devices";
+        internal static string GIHAJAPDDHPMAJGDKJBEHNHHKMKGINIJEGCK() => "Voicemail";
+        internal static string PPLOIMCKFFCFHCKGKONOIOLKLPEPKONEOHPA() => "Account";
+        internal static string OJAHLOHHJJKDMJIIEKPNFONCFGKLLEKFLMAG() => "About";
+        internal static string LDEAOIBICPHBPJINMGHMNEMBJMBHOEAFNBNG() => "E-mail for voicemail";
+        internal static string LFAFGJOJHHAPEOEKOCAHHDDPIDJLOOHELFPD() => "Microphone";
+        internal static string NHLHMNKKAMKMPFPAEEBGDJDMEILDKDNEMOKN() => "Speaker";
+        internal static string LCINOAOKLMGODBOGEEFEFFIGHPHJBBLHKLMO() => "Camera";
+        internal static string NCDDHFIFIKPODHJPBHEJMHJHDBKJLMNJKNAD() => "Send voicemail to e-mail";
+        internal static string ODCNDAEOBJJPJCIHDBACCPOCLGDAKOIDCELJ() => "Voicemail off";
+        internal static string JNMBOBLNKCJHMEJMGEFLOGCMHAJGNAKNLMKF() => "Remove account";
+        internal static string MJPIKGIKPOEOBHKBHHFGPMOLGKNKIEFKPNGB() => "Privacy policy";
+        internal static string JFHNGEOEEMPDFCCAALOKPLIDHCBDCPFMCMDE() => "Start with Windows";
+
+        // YQ
+        internal static string HIDNFPGFNPBCOIIKBHGPPBNCELFODDMPCINA() => "Error";
+    }
+}

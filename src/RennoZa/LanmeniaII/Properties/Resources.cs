@@ -1,0 +1,12 @@
+// The Resources name of the text resources class; these members differ in shape from the same names in the base.
+namespace RennoZa.LanmeniaII.Properties
+{
+    internal class Resources : RennoZa.GarsaRo.Properties.Resources
+    {
+        // LoggerStrings
+        internal new static string PhoneTypeHome() => "Home";
+        internal new static string PhoneTypeMobile() => "Mobile";
+        internal new static string PhoneTypeWork() => "Work";
+        internal new static string PhoneTypeOther() => "Other";
+    }
+}

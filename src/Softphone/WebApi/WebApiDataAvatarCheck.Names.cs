@@ -1,0 +1,11 @@
+// Names under which callers read this web API request (see map part 8).
+using System.Collections.Generic;
+using RennoZa.DraneVex.WebApiClient;
+
+namespace Softphone.WebApi
+{
+    partial class WebApiDataAvatarCheck
+    {
+        public List<ATcheck> checkAvatars() { return avatarChecks; }
+    }
+}

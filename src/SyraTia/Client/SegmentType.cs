@@ -1,0 +1,8 @@
+namespace SyraTia.Client
+{
+    internal enum SegmentType
+    {
+        Text,
+        Emoticon
+    }
+}

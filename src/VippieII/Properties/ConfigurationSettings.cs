@@ -1,0 +1,7 @@
+// The settings class under the name the files in this namespace use (members in RennoZa.GarsaRo.Properties.ConfigurationSettings).
+namespace VippieII.Properties
+{
+    internal class ConfigurationSettings : RennoZa.GarsaRo.Properties.ConfigurationSettings
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// The text resources class under the name the files in this namespace use (members in RennoZa.GarsaRo.Properties.Resources).
+namespace VippieII.Properties
+{
+    internal class Resources : RennoZa.GarsaRo.Properties.Resources
+    {
+    }
+}
