@@ -6,6 +6,7 @@ global using LanmeniaIIWebApi = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiCli
 global using VippieIIWebApiClient = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
 global using VippieWebAccess = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
 global using WebServiceAccess = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
+global using IRennoZaComponentsAccess = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
 global using ILanmeniaIIAccessProvider = RennoZa.Common.GlobalAccess.IGlobalAccessHolder;
 global using EPDNCCDFCGBGGEJAPFLOEOOMJECGGLLLDMGD = RennoZa.Common.GlobalAccess.IGlobalAccessHolder;
 

@@ -18,5 +18,10 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
         {
             return isEmptyPhoneNumber(number ?? "");
         }
+
+        internal static string GetCleanNumber(string number)
+        {
+            return OIFGLOPIMFKPLCDLEEGFIIHLINGPIDAFNGAG(number);
+        }
     }
 }

@@ -541,7 +541,7 @@ namespace RennoZa.LanmeniaII.Controls
         private void InitializeComponent()
         {
             components = new Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MessageDetailsMenu));
+            System.ComponentModel.ComponentResourceManager resources = new global::RennoZa.Common.BlankResourceManager(typeof(MessageDetailsMenu));
             pnlMenu = new PanelControl();
             btnFromFile = new LabelControl();
             btnMovie = new LabelControl();

@@ -42,7 +42,7 @@ namespace RennoZa.GarsaRo.Panels
         /// </summary>
         private void InitializeComponent()
         {
-			 System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PanelPassword));
+			 System.ComponentModel.ComponentResourceManager resources = new global::RennoZa.Common.BlankResourceManager(typeof(PanelPassword));
 			 this.btnDone = new DevExpress.XtraEditors.LabelControl();
 			 this.btnCancel = new DevExpress.XtraEditors.LabelControl();
 			 this.lblTitle = new DevExpress.XtraEditors.LabelControl();

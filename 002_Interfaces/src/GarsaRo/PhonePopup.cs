@@ -27,6 +27,7 @@ using RennoZa.Common.Interfaces.TutorView;
 using RennoZa.Common.Logic;
 using RennoZa.Common.Logic.Interfaces;
 using RennoZa.GarsaRo.Common;
+using RennoZa.GarsaRo.Properties;
 
 namespace VippieII
 {

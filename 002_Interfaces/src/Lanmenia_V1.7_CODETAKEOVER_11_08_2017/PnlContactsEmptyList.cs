@@ -7,7 +7,7 @@ using RennoZa.LanmeniaII;
 using RennoZa.LanmeniaII.Properties;
 namespace AppPanels
 {
-	internal class PnlContactsEmptyList : DevExpress.XtraEditors.XtraUserControl
+	internal partial class PnlContactsEmptyList : DevExpress.XtraEditors.XtraUserControl
 	{
 		private System.ComponentModel.IContainer components;
 

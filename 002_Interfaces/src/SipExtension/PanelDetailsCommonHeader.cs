@@ -22,7 +22,7 @@ namespace SipExtension {
         private bool hoover = false;
         private bool anim_mouse_off = false;
         private bool editMode = false;
-        private EnumDetailsHeaderType headerDetailType = EnumDetailsHeaderType.edhtUnknown;
+        private EnumDetailsHeaderType headerDetailType = EnumDetailsHeaderType.edhtUndefined;
         private bool noContactMode = false;
         private System.Drawing.Bitmap noContactAvatar = null;
         private string noContactState = "";

@@ -90,7 +90,7 @@ namespace Xlite {
    }
    lastContact = pContact;
    if ( pContact != null ) {
-    if ( pContact.Phones.Count() > 0 && ( pContact.Phones.itemAt( 0 ).PhoneType != ContactPhoneType.None ) ) {
+    if ( pContact.Phones.Count() > 0 && ( pContact.Phones.itemAt( 0 ).PhoneType != EnumPhoneType.noNumber ) ) {
      pnlAddCont.DisplayContact( pContact );
      return ;
     }

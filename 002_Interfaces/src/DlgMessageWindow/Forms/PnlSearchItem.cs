@@ -21,7 +21,7 @@ using RennoZa.Skins;
 
 namespace RennoZa.GarsaRo.Forms
 {
-    internal class PnlSearchItem : DevExpress.XtraEditors.XtraUserControl
+    internal partial class PnlSearchItem : DevExpress.XtraEditors.XtraUserControl
     {
         public Pen SeparatorPen = new Pen(ConfigurationSettings.Default.COLOR_SEPARATOR_ITEMS, 1);
 
@@ -702,17 +702,17 @@ namespace RennoZa.GarsaRo.Forms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void AddContact()
         {
-            Logger.CommonLogger.Debug("PnlSearchItem, AddContactClicked: called", null);
+            RennoZa.Common.Logger.CommonLogger.Debug("PnlSearchItem, AddContactClicked: called", null);
 
             if (webAccess == null)
             {
-                Logger.CommonLogger.Debug("PnlSearchItem, AddContactClicked: vippieWA not assigned, exiting", null);
+                RennoZa.Common.Logger.CommonLogger.Debug("PnlSearchItem, AddContactClicked: vippieWA not assigned, exiting", null);
                 return;
             }
 
             if (searchContact == null)
             {
-                Logger.CommonLogger.Debug("PnlSearchItem, AddContactClicked: searchContact not assigned, exiting", null);
+                RennoZa.Common.Logger.CommonLogger.Debug("PnlSearchItem, AddContactClicked: searchContact not assigned, exiting", null);
                 return;
             }
 

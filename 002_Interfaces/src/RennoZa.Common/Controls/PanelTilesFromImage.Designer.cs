@@ -29,7 +29,7 @@ namespace RennoZa.Common.Controls {
         /// содержимое этого метода с помощью редактора кода.
         /// </summary>
         private void InitializeComponent() {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PanelTilesFromImage));
+            System.ComponentModel.ComponentResourceManager resources = new global::RennoZa.Common.BlankResourceManager(typeof(PanelTilesFromImage));
             this.m_pe_RightBottom = new DevExpress.XtraEditors.PictureEdit();
             this.m_pe_MidBottom = new DevExpress.XtraEditors.PictureEdit();
             this.m_pe_LeftBottom = new DevExpress.XtraEditors.PictureEdit();

@@ -271,7 +271,7 @@ namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
 		private void InitializeComponent()
 		{
 			components = new Container();
-			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(CBJLNPCDDFAMIDJIHLKGNPPIMMIAFPFACPGE));
+			ComponentResourceManager componentResourceManager = new global::RennoZa.Common.BlankResourceManager(typeof(CBJLNPCDDFAMIDJIHLKGNPPIMMIAFPFACPGE));
 			tmrRecord = new Timer(components);
 			pnlVideo = new RennoZa.DraneVex.Video.PanelOneVideo();
 			btnSend = new LabelControl();

@@ -21,7 +21,7 @@ namespace RennoZa.LanmeniaII.PersonalContacts {
             this.pnlBottomEdit = new DevExpress.XtraEditors.XtraScrollableControl();
             this.pnlCurrentProfilePaid = new ContactProfilePanel();
             this.pnlCurrentProfileFree = new ContactProfilePanel();
-            this.pnlContactHeader = new RennoZa.LanmeniaII.Core.ContactDetailsHeader();
+            this.pnlContactHeader = new SipExtension.PanelDetailsCommonHeader();
             ((System.ComponentModel.ISupportInitialize)(this.pnlBottomView)).BeginInit();
             this.pnlBottomView.SuspendLayout();
             this.pnlRecent.SuspendLayout();
@@ -243,7 +243,7 @@ namespace RennoZa.LanmeniaII.PersonalContacts {
         public static readonly int BottomMargin = 20;
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraEditors.XtraScrollableControl pnlPhones;
-        private RennoZa.LanmeniaII.Core.ContactDetailsHeader pnlContactHeader;
+        private SipExtension.PanelDetailsCommonHeader pnlContactHeader;
         private DevExpress.XtraEditors.PanelControl pnlBottomView;
         private DevExpress.XtraEditors.PanelControl pnlProfile;
         private ContactProfilePanel pnlCurrentProfileFree;

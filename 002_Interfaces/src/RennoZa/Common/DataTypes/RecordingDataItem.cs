@@ -28,7 +28,9 @@ namespace RennoZa.Common.DataTypes
             rdi.incoming = this.incoming;
             rdi.duration = this.duration;
             rdi.fileName = this.fileName;
-            rdi.address = this.address;
+            rdi.username = this.username;
+            rdi.rec_id = this.rec_id;
+            rdi.bIsVideo = this.bIsVideo;
             rdi.contact = this.contact;
             rdi.bRecIsOn = this.bRecIsOn;
         }

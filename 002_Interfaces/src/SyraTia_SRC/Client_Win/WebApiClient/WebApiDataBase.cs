@@ -15,7 +15,7 @@ namespace RennoZa.DraneVex.WebApiClient
         public static string headerUserAgent = "";
         public static string headerUserAgentShort = "";
         public static string cOs = "win";
-        public static Version _ver = System.Reflection.Assembly.GetEntryAssembly().GetName().Version;
+        public static Version _ver = (System.Reflection.Assembly.GetEntryAssembly() ?? typeof(WebApiDataBase).Assembly).GetName().Version; // no entry assembly in a test runner's AppDomain
         public static string cDv = _ver.Major + "." + _ver.Minor + "." + _ver.Build;
         public static string cOsvn = Environment.OSVersion.Platform.ToString();
 

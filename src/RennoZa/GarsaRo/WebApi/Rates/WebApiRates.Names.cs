@@ -5,7 +5,9 @@ namespace RennoZa.GarsaRo.WebApi.Rates
 {
     partial class WebApiRates
     {
+        public CRnumber GetRates() { return rates; }
         public CRnumber GetRatesNumber() { return rates; }
+        public string GetNumber() { return number; }
         public CRnumber OCAPIFAANFAJCBAADMKMCCGEHPCDGCLOCJLO() { return rates; }
     }
 }

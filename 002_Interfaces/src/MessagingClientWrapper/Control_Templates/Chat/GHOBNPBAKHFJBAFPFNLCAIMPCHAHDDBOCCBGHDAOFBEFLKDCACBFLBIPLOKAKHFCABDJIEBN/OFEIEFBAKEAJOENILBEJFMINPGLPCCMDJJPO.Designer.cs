@@ -33,7 +33,7 @@ namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OFEIEFBAKEAJOENILBEJFMINPGLPCCMDJJPO));
+            System.ComponentModel.ComponentResourceManager resources = new global::RennoZa.Common.BlankResourceManager(typeof(OFEIEFBAKEAJOENILBEJFMINPGLPCCMDJJPO));
             this.animTimer = new System.Windows.Forms.Timer(this.components);
             this.btnAttachVoiceRec = new DevExpress.XtraEditors.LabelControl();
             this.btnAttachVoiceStart = new DevExpress.XtraEditors.LabelControl();

@@ -10,7 +10,7 @@ using DevExpress.XtraBars;
 
 namespace RennoZa.GarsaRo.Panels
 {
-    internal class PanelNewSearchContact : DevExpress.XtraEditors.XtraUserControl
+    internal partial class PanelNewSearchContact : DevExpress.XtraEditors.XtraUserControl
     {
         #region Windows Components / Attributes / Event Handlers...
         private System.ComponentModel.IContainer components;

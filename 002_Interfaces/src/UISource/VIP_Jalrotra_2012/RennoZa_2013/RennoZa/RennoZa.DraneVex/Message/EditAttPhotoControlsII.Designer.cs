@@ -28,7 +28,7 @@ namespace RennoZa.DraneVex.Message
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EditAttPhotoControlsII));
+            System.ComponentModel.ComponentResourceManager resources = new global::RennoZa.Common.BlankResourceManager(typeof(EditAttPhotoControlsII));
             this.pnlVideo = new RennoZa.DraneVex.Video.PanelOneVideo();
             this.btnSend = new DevExpress.XtraEditors.LabelControl();
             this.btnPhoto = new DevExpress.XtraEditors.LabelControl();

@@ -36,7 +36,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
 		private void NNAFHGFLBGDANDLANCDCGIFIMIAPNMCCDEBL()
 		{
 			this.OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC = new System.ComponentModel.Container();
-			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(EBHHMGCLGBAFNFFPAFNCHEDAJHLHMBNBDMNH));
+			ComponentResourceManager componentResourceManager = new global::RennoZa.Common.BlankResourceManager(typeof(EBHHMGCLGBAFNFFPAFNCHEDAJHLHMBNBDMNH));
 			this.NEBHAHAMBBDDDFKLLJKGLIDLNAMHIJBOCDHF = new DefaultLookAndFeel(this.OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC);
 			this.MAHIKAGGDFGIAFJLLMJPFHJDHIFOEPFKHGNA = new XtraTabControl();
 			this.OBINJMCLPOLJKHCKNAFNDCBPAJPGFMBMJPPK = new XtraTabPage();

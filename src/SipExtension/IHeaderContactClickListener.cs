@@ -1,0 +1,9 @@
+namespace SipExtension
+{
+    /// <summary>
+    /// Listener of clicks on the contact in a details header (PanelDetailsCommonHeader.ClickListener).
+    /// </summary>
+    internal interface IHeaderContactClickListener
+    {
+    }
+}
