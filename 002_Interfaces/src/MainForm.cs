@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
-namespace PhoneClient
+namespace RennoZa.GarsaRo
 {
     /// <summary>
     /// MainForm: the main form component

@@ -1,4 +1,4 @@
-namespace VippieMainForm {
+namespace RennoZa.GarsaRo {
     using System;
     using System.Collections.Generic;
     using System.Drawing;
@@ -26,7 +26,6 @@ namespace VippieMainForm {
     using RennoZa.App;
     using RennoZa.GarsaRo.InterfaceForms;
     using RennoZa.Common.Utilities;
-    using RennoZa.SipEngine.DataType;
     using Newtonsoft.Json.Linq;
     using RennoZa.App.DataTypes;
     using RennoZa.DraneVex.WebApiClient;
@@ -38,7 +37,7 @@ namespace VippieMainForm {
         IViewChatMessage, 
         IPlaceholder, 
         IViewCallState, 
-        ApplicationState.IApplicationStateView, 
+        RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient, 
         IViewCloseAppNotify, 
         IViewAppStatus, 
         IWindowCenterer, 

@@ -7,9 +7,9 @@ namespace ApplicationSkins
     internal class Images : OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB
     {
         // LoginCtl.Designer
-        internal new static Bitmap CheckboxUnchecked() => Img(193, 17);
+        internal new static Bitmap CheckboxUnchecked() => Img(17);
 
         // LoginCtl
-        internal new static Bitmap CheckboxChecked() => Img(193, 17);
+        internal new static Bitmap CheckboxChecked() => Img(17);
     }
 }

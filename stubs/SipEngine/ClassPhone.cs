@@ -385,9 +385,9 @@ namespace SipEngine
 
         public void PlayResourceLevel(int level) { resourceLevel = level; }
 
-        public string EnumAudioInDevices() { return "0:Microphone (stand-in);1:Line In (stand-in)"; }
+        public string EnumAudioInDevices() { return ""; }
 
-        public string EnumAudioOutDevices() { return "0:Speakers (stand-in);1:Headphones (stand-in)"; }
+        public string EnumAudioOutDevices() { return ""; }
 
         public string EnumVideoDevices() { return ""; }
 

@@ -20,6 +20,7 @@ namespace Softphone.Tests
         public readonly List<string> Status = new List<string>();
         public readonly List<AppCallInfo> Calls = new List<AppCallInfo>();
         public readonly List<ChatMessage> Chat = new List<ChatMessage>();
+        public readonly List<KeyValuePair<string, pjsip_inv_state>> States = new List<KeyValuePair<string, pjsip_inv_state>>();
 
         Form IViewAppStatus.TheStatusForm => form;
         void IViewAppStatus.AppStatusChanged(IAppAccInfo a) { lock (Status) Status.Add(a.Status.ToString()); }
@@ -35,7 +36,11 @@ namespace Softphone.Tests
 
         void Add(AppCallInfo c)
         {
-            lock (Calls) Calls.Add(c);
+            lock (Calls)
+            {
+                Calls.Add(c);
+                States.Add(new KeyValuePair<string, pjsip_inv_state>(c.call_id, c.state));
+            }
             AppCenter.Instance.threadedProcessing = false;
         }
 
@@ -109,6 +114,10 @@ namespace Softphone.Tests
             s.Center.MakeCall("bob", false);
             Assert.True(SignedIn.Wait(() => s.Views.Last(c => c.remote_info.Contains("bob") && c.currState.IsConfirmed) != null));
             string id = s.Views.Last(c => c.remote_info.Contains("bob")).call_id;
+            List<pjsip_inv_state> states;
+            lock (s.Views.Calls) states = s.Views.States.Where(c => c.Key == id).Select(c => c.Value).Distinct().ToList();
+            Assert.True(states.Take(2).SequenceEqual(new[] { pjsip_inv_state.PJSIP_INV_STATE_CALLING, pjsip_inv_state.PJSIP_INV_STATE_EARLY }));
+            Assert.True(states.IndexOf(pjsip_inv_state.PJSIP_INV_STATE_EARLY) < states.IndexOf(pjsip_inv_state.PJSIP_INV_STATE_CONFIRMED));
             Assert.True(s.Center.CallExists(id));
             s.Center.CallHold(id);
             Assert.True(SignedIn.Wait(() => s.Views.Last(c => c.call_id == id).currState.IsLocalHold));

@@ -11,7 +11,7 @@ using DevExpress.Utils;
 using System.Threading;
 namespace RennoZa.Controls
 {
-	class PanelReturnToCall : UserControl
+	partial class PanelReturnToCall : UserControl
 	{
 		AppCenter _appCenter;
 		List<AppCallInfo> _calls;

@@ -14,9 +14,9 @@ using System.Security.Cryptography;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
-namespace RennoZa.LanmeniaII.Contacts
+namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
 {
-	internal partial class UserProfileControl : XtraUserControl
+	internal partial class KHPOKNIMNLHDGKCPMJNDPFMJKHCIMAGCEHEG : XtraUserControl
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SaveButton_Click(object sender, EventArgs e)

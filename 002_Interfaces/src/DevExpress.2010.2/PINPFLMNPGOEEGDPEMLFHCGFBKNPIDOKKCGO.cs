@@ -14,7 +14,7 @@ using RennoZa.GarsaRo.Properties;
 
 namespace RennoZa.GarsaRo.Panels
 {
-    class PanelPassword : UserControl
+    partial class PanelPassword : UserControl
     {
         /// <summary> 
         /// Required designer variable.
@@ -123,7 +123,7 @@ namespace RennoZa.GarsaRo.Panels
 			 this.pnlPassNew2.Name = "pnlPassNew2";
 			 this.pnlPassNew2.Size = new System.Drawing.Size(142, 31);
 			 this.pnlPassNew2.TabIndex = 7;
-			 this.pnlPassNew2.WholeImage = ((System.Drawing.Image)(Images.InputBackground()));
+			 this.pnlPassNew2.WholeImage = ((System.Drawing.Bitmap)(Images.InputBackground()));
 			 // 
 			 // txtPassNew2
 			 // 

@@ -21,8 +21,9 @@ using RennoZa.App.WebBrowser;
 using RennoZa.GarsaRo.Common;
 using System.Windows.Forms;
 
-namespace VippieII
+namespace RennoZa.GarsaRo
 {
+    using VippieII;
     partial class MainForm : DevExpress.XtraBars.Ribbon.RibbonForm, IViewConnectVideo, IViewChatMessage, IPlaceholder, IViewCallState, IGlobalLocale, IViewCloseAppNotify, IViewAppStatus, IWindowCenterer, IGlobalAccess, IViewContact, IViewPresence, IVippieIIGlobalAccess, IViewOtherNotifications, IViewHistory, IViewAccountBalance
     {
         [MethodImpl(MethodImplOptions.NoInlining)]

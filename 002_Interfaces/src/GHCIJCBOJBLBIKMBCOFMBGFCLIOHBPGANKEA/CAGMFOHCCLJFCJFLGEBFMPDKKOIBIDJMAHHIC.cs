@@ -23,13 +23,11 @@ using System.Web;
 using System.Data.SQLite;
 using Newtonsoft.Json;
 using Microsoft.CSharp;
-using RennoZa.Common.Chat.Images;
 using ClientAsCS.Engine;
 using RennoZa.Common.History;
 using DevExpress.XtraEditors;
 using RennoZa.GarsaRo.Common.BackBtnStack;
 using System.Media;
-using RennoZa.Common.Countries;
 using RennoZa.Common.Utils;
 using RennoZa.Common.Messages;
 using ClientAsCS;
@@ -39,8 +37,9 @@ using RennoZa.Common.IAB;
 using RennoZa.Common.IAB.Constants;
 using SyraTia.Core;
 
-namespace SyraTia
+namespace RennoZa.GarsaRo
 {
+    using SyraTia;
     internal partial class MainForm : RibbonForm, IViewConnectVideo, IViewChatMessage, IPlaceholder, IViewCallState, IMainFormView, IViewCloseAppNotify, IViewAppStatus, IWindowCenterer, IGlobalAccess, IViewContact, IViewPresence, IVippieIIGlobalAccess, IViewOtherNotifications, IViewHistory, IViewAccountBalance
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -1,10 +1,7 @@
 using System;
 using RennoZa.Common;
-using RennoZa.Common.Data;
-using RennoZa.Common.EventArgs;
 using RennoZa.Common.Interfaces;
 using RennoZa.App.Business;
-using RennoZa.App.Common;
 using RennoZa.App.Interfaces;
 using RennoZa.Common.Game.GameIsBusy;
 using RennoZa.Common.Game.GameIsBusy.Interfaces;
@@ -22,15 +19,15 @@ using RennoZa.Common.Business.Country;
 using RennoZa.Common.Business.Country.Interfaces;
 using RennoZa.Common.Business.Language;
 using RennoZa.Common.Business.Skin;
-using RennoZa.Common.Data.Other;
 using RennoZa.Common.Interfaces.TutorView;
 using RennoZa.Common.Logic;
 using RennoZa.Common.Logic.Interfaces;
 using RennoZa.GarsaRo.Common;
 using RennoZa.GarsaRo.Properties;
 
-namespace VippieII
+namespace RennoZa.GarsaRo
 {
+    using VippieII;
     partial class MainForm : DevExpress.XtraBars.Ribbon.RibbonForm, IViewAppStatus, IViewOtherNotifications, IViewConnectVideo, IViewPresence, IViewContact, IWindowCenterer, IViewContactAdd, IPlaceholder, IViewChatMessage, IViewCloseAppNotify, IViewCallState, IViewHistory, IViewAccountBalance, IGlobalAccess, IVippieIIGlobalAccess
     {
         private void ShowHideRightPanel(bool showRight, bool tutorView = false)

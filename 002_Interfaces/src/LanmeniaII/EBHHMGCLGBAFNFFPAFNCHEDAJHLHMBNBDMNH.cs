@@ -20,10 +20,6 @@ using RennoZa.Common.Interfaces;
 using RennoZa.Common.Logger;
 using RennoZa.Common.Profile_info;
 using RennoZa.Common.Sip;
-using RennoZa.Common.RennoZa;
-using RennoZa.Common.RennoZa.Enums;
-using RennoZa.Common.RennoZa.Events;
-using RennoZa.Common.RennoZa.Events.States;
 using RennoZa.Common.Translation;
 using RennoZa.DraneVex;
 using RennoZa.DraneVex.Shared;
@@ -31,7 +27,6 @@ using RennoZa.DraneVex.WebApiClient;
 using RennoZa.LanmeniaII.Common;
 using RennoZa.LanmeniaII.History;
 using RennoZa.App.Interfaces;
-using RennoZa.LanmeniaII.Appearance;
 using RennoZa.LanmeniaII.Menus;
 using RennoZa.LanmeniaII.MenuOther;
 using RennoZa.LanmeniaII;
@@ -51,8 +46,9 @@ using System.Runtime.CompilerServices;
 
 using DevExpress.XtraBars.Ribbon;
 
-namespace RennoZa.LanmeniaII
+namespace RennoZa.GarsaRo
 {
+    using RennoZa.LanmeniaII;
     /// <summary>
     /// Main application form.
     /// </summary>

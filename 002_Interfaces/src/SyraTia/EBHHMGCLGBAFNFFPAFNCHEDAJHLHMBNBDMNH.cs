@@ -17,8 +17,9 @@ using GHILABLINCBEEMCBACFPGFBMGCIBNFBCFBIC;
 using GJKEIPBGNABDJEGLJPKHEBDANDNBNHHEEMLI;
 using DevExpress.XtraBars.Ribbon;
 using Microsoft.Win32;
-namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
-	internal partial class EBHHMGCLGBAFNFFPAFNCHEDAJHLHMBNBDMNH : RibbonForm, IViewConnectVideo, IViewChatMessage, IPlaceholder, IViewCallState, GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND, IViewCloseAppNotify, IViewAppStatus, IWindowCenterer, IGlobalAccess, IViewContact, IViewPresence, IVippieIIGlobalAccess, IViewOtherNotifications, IViewHistory, IViewAccountBalance {
+namespace RennoZa.GarsaRo {
+    using OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP;
+	internal partial class MainForm : RibbonForm, IViewConnectVideo, IViewChatMessage, IPlaceholder, IViewCallState, GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND, IViewCloseAppNotify, IViewAppStatus, IWindowCenterer, IGlobalAccess, IViewContact, IViewPresence, IVippieIIGlobalAccess, IViewOtherNotifications, IViewHistory, IViewAccountBalance {
 		/// <summary>
 		/// Check connection and applies result for gui
 		/// </summary>

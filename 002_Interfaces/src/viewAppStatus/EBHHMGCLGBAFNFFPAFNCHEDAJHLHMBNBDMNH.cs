@@ -12,8 +12,9 @@ using RennoZa.Common.Contacts;
 using RennoZa.LanmeniaII.Common;
 using RennoZa.LanmeniaII.Menus;
 
-namespace RennoZa.App
+namespace RennoZa.GarsaRo
 {
+    using RennoZa.App;
     /// <summary>
     /// @class MainForm
     /// @brief Main application window

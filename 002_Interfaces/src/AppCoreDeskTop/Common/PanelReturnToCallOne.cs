@@ -8,7 +8,7 @@ using RennoZa.App.DataTypes;
 
 namespace SipWindowsPhone
 {
-    class PanelReturnToCallOne : System.Windows.Forms.UserControl
+    partial class PanelReturnToCallOne : System.Windows.Forms.UserControl
     {
         AppCenter uc;
         AppCallInfo CItem;

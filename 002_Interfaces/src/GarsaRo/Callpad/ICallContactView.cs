@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using RennoZa.App.DataTypes;
 
-namespace RennoZa.GarsaRo.Callpad
+namespace RennoZa.LanmeniaII.Callpad
 {
     public interface ICallContactView
     {

@@ -12,9 +12,9 @@ using RennoZa.Common.Threading;
 using RennoZa.GarsaRo.Common;
 
 
-namespace CallCenter.UI
+namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
 {
-	internal partial class PersonalDataControl : XtraUserControl
+	internal partial class KHPOKNIMNLHDGKCPMJNDPFMJKHCIMAGCEHEG : XtraUserControl
 	{
 		private IContainer components;
 		private DateEdit dateEdit;
@@ -46,7 +46,7 @@ namespace CallCenter.UI
 		private LabelControl labelControl14;
 		private PanelControl panelControl3;
 		private LabelControl labelControl15;
-		private global::PINPFLMNPGOEEGDPEMLFHCGFBKNPIDOKKCGO customPanel;
+		private RennoZa.GarsaRo.Panels.PanelPassword customPanel;
 		private PanelControl panelControl4;
 		private System.Windows.Forms.Timer timer;
 		private LabelControl labelControl16;

@@ -13,9 +13,10 @@ using RennoZa.GarsaRo;
 using RennoZa.Chat;
 using System.Text.RegularExpressions;
 
-namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
+namespace RennoZa.GarsaRo
 {
-	internal partial class EBHHMGCLGBAFNFFPAFNCHEDAJHLHMBNBDMNH: //Form_Main
+    using OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP;
+	internal partial class MainForm: //Form_Main
 		DevExpress.XtraBars.Ribbon.RibbonForm,
 		//
 		RennoZa.App.Interfaces.IViewConnectVideo,

@@ -19,8 +19,9 @@ using RennoZa.DraneVex.WebApiClient;
 using SyraTia.Chat;
 using SyraTia.WebApi;
 
-namespace SyraTia
+namespace RennoZa.GarsaRo
 {
+    using SyraTia;
     partial class MainForm
     {
 

@@ -1,6 +1,6 @@
 namespace LoginModels
 {
-    class LoginConditions
+    partial class LoginConditions
     {
         public bool IsLoggedIn;
         public bool IsRegistering;

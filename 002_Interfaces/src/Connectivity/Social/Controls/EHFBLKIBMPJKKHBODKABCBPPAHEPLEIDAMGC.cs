@@ -9,7 +9,7 @@ using RennoZa.LanmeniaII.Common;
 
 namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
 {
-    internal class TutorialPanel : XtraUserControl
+    internal partial class TutorialPanel : XtraUserControl
     {
         #region Events implementation
 

@@ -181,7 +181,7 @@ namespace RennoZa.LanmeniaII.PhoneCalls
             }
             var window = mGlobalAccess.ForeWindowData;
 
-            if (window.FormType == FormVisibilityConnector.WindowType.WindowType_Tray)
+            if (window.FormType == RennoZa.GarsaRo.Common.EnumFormType.eftNone)
             {
                 var posRect = Screen.PrimaryScreen.WorkingArea;
 

@@ -1,4 +1,4 @@
-namespace VippieWin32
+namespace RennoZa.GarsaRo
 {
     using DevExpress.XtraBars.Ribbon;
     using Newtonsoft.Json;
@@ -23,7 +23,7 @@ namespace VippieWin32
     using VippieWin32.ChatWindows;
     using VippieWin32.MediaSharing;
 
-    internal partial class VippieMainForm : RibbonForm, IViewConnectVideo, IViewChatMessage, IPlaceholder, IViewCallState, IViewFileSharing, IViewCloseAppNotify, IViewAppStatus, IWindowCenterer, IGlobalAccess, IViewContact, IViewPresence, IVippieIIGlobalAccess, IViewOtherNotifications, IViewHistory, IViewAccountBalance
+    internal partial class MainForm : RibbonForm, IViewConnectVideo, IViewChatMessage, IPlaceholder, IViewCallState, IViewFileSharing, IViewCloseAppNotify, IViewAppStatus, IWindowCenterer, IGlobalAccess, IViewContact, IViewPresence, IVippieIIGlobalAccess, IViewOtherNotifications, IViewHistory, IViewAccountBalance
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool vgaCheckDetachedChat(Contact b)

@@ -2,7 +2,7 @@ using RennoZa.LanmeniaII.Common;
 using System.Windows.Forms;
 using RennoZa.App;
 
-namespace RennoZa.LanmeniaII.Common
+namespace RennoZa.GarsaRo.Common
 {
 	public class FormVisibilityConnector
 	//---------------------------------------------------------------

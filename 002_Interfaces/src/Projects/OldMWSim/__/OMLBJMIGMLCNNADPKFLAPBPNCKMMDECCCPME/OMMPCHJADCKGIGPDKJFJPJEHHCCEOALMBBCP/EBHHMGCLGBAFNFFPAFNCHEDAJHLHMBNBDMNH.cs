@@ -17,7 +17,7 @@ using RennoZa.Common.UI;
 using RennoZa.GarsaRo.Common;
 using RennoZa.GarsaRo.Contacts;
 
-namespace AppMain
+namespace RennoZa.GarsaRo
 {
     internal partial class MainForm : RibbonForm, IViewConnectVideo, IViewChatMessage, IPlaceholder, IViewCallState, IMainFormAccess, IViewCloseAppNotify, IViewAppStatus, IWindowCenterer, IGlobalAccess, IViewContact, IViewPresence, IVippieIIGlobalAccess, IViewOtherNotifications, IViewHistory, IViewAccountBalance
     {

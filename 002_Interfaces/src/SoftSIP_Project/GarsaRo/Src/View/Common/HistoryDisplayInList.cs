@@ -16,6 +16,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using System.Drawing.Imaging;
 using AppData;
+using RennoZa.GarsaRo.AddressBook.DisplayControls;
 
 
 namespace RennoZa.GarsaRo.View.Common

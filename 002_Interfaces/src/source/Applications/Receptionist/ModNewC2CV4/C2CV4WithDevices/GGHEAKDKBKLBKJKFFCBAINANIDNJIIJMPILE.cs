@@ -1,4 +1,4 @@
-namespace C2CV4WithDevices {
+namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN {
     using System;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
@@ -9,7 +9,7 @@ namespace C2CV4WithDevices {
     using WebApiResponses;
     using System.Collections.Generic;
 
-    internal partial class DevicesSettingsControl : XtraUserControl {
+    internal partial class GGHEAKDKBKLBKJKFFCBAINANIDNJIIJMPILE : XtraUserControl {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AnimationTimer_Tick(object b, EventArgs c) {
             bool flag = false;

@@ -1,4 +1,4 @@
-namespace RennoZa.GarsaRo.GUI
+namespace RennoZa.GarsaRo
 {
     using DevExpress.XtraBars.Ribbon;
     using RennoZa.App.Interfaces;
@@ -11,14 +11,13 @@ namespace RennoZa.GarsaRo.GUI
     using RennoZa.Common.Sip;
     using RennoZa.Common.Translation;
     using RennoZa.DraneVex.WebApiClient;
-    using RennoZa.SipEngine;
     using RennoZa.GarsaRo.WebApi;
     using System;
     using System.IO;
     using System.Timers;
     using System.Windows.Forms;
 
-    internal partial class MainFormNotUsed : RibbonForm, IViewConnectVideo, IViewChatMessage, IPlaceholder, IViewCallState, IVippieIIWebApi, IViewAppStatus, IViewCloseAppNotify, RennoZa.GarsaRo.Common.IWindowCenterer, IGlobalAccess, IViewContact, IViewPresence, RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess, IViewOtherNotifications, IViewHistory, IViewAccountBalance
+    internal partial class MainForm : RibbonForm, IViewConnectVideo, IViewChatMessage, IPlaceholder, IViewCallState, IVippieIIWebApi, IViewAppStatus, IViewCloseAppNotify, RennoZa.GarsaRo.Common.IWindowCenterer, IGlobalAccess, IViewContact, IViewPresence, RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess, IViewOtherNotifications, IViewHistory, IViewAccountBalance
     {
         #region IVippieIIWebApi Members
 

@@ -1,0 +1,31 @@
+// The tutorial overlay under the names that the main window's pieces call it by (the designer creates it as
+// EHFBLKIB…, see GlobalAliases.cs): the scrambled setters and events, setContent and getCurrentIndex.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
+{
+    internal partial class TutorialPanel
+    {
+        public void MAAEEPDJFFMKPBBOOCCGHDPBFODHNNGEMBBH(ILanmeniaIIGlobalAccess value) { SetGlobalAccess(value); }
+
+        public void PIDMLEJJJCPPFFLJJBCCDKFJEODHMGHKGGAM(RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient value) { SetHint(value); }
+
+        public event EventHandler DNLKODHANFJBIBIDHBALAHDGGNDKGNAKJJOD
+        {
+            add { NextClicked += value; }
+            remove { NextClicked -= value; }
+        }
+
+        public event EventHandler ILGMOMMADOJCNNKOMHPEDABJHFCGDAHAHJKE
+        {
+            add { SkipClicked += value; }
+            remove { SkipClicked -= value; }
+        }
+
+        public bool setContent(Control source, Point location, int step) { return ShowStep(source, location, step); }
+
+        public int getCurrentIndex() { return GetCurrentStep(); }
+    }
+}

@@ -1,0 +1,20 @@
+namespace RennoZa.GarsaRo
+{
+    /// <summary>
+    /// The splash screen as the main window shows it (ShowSplashScreen): AppForms.FormSplash, given its status by Init.
+    /// The window closes itself once Status.CanClose is set.
+    /// </summary>
+    internal class SplashForm : AppForms.FormSplash
+    {
+        public SplashForm()
+        {
+            Status = new AppForms.SplashStatus();
+        }
+
+        /// <summary>Takes the status to wait on from the configuration when it is one, else a new one.</summary>
+        public void Init(object configuration)
+        {
+            Status = configuration as AppForms.SplashStatus ?? Status;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+// The change-password box under the setter names that the profile panel (which holds it) calls.
+namespace RennoZa.GarsaRo.Panels
+{
+    partial class PanelPassword
+    {
+        public void MAAEEPDJFFMKPBBOOCCGHDPBFODHNNGEMBBH(IVippieIIGlobalAccess value) { SetGlobalAccess(value); }
+
+        public void PIDMLEJJJCPPFFLJJBCCDKFJEODHMGHKGGAM(RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient value) { SetApiAccess(value); }
+    }
+}
