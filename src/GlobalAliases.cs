@@ -1,35 +1,71 @@
 // Names under which the files use one interface of the program (see MAP.md "One class, one name").
+global using IVippieIIGlobalAccess = RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess;
+global using ILanmeniaIIGlobalAccess = RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess;
 global using UserControlCountry = SyraTia.Controls.CountryItemControl;
+global using FormCountries = RennoZa.GarsaRo.Contacts.FormCountries;
 global using CountryClickedEventArgs = RennoZa.GarsaRo.Contacts.CountryClickedEventArgs;
-// Chat (area E): the text layout reads an emoticon and a laid-out piece under these names.
+// Chat (area E): the text layout reads an emoticon under this name.
 global using Emoticon = SyraTia.Chat.EmoticonInfo;
-global using TextSegment = SyraTia.Chat.ChatElement;
 global using DragData = AppData.AppDragData;
 global using PanelMenu = RennoZa.LanmeniaII.Contacts.ContactDisplayInListMenu;
 global using CommonMsgAttachControl = PanelControls.PanelAttControls;
 global using FELOPDAJGHFNHHHLFCCEIKABOKMPJEFMPNEN = PanelControls.PanelAttControls;
 global using PanelAttachmentBase = PanelControls.PanelAttControls;
+global using PanelAttPhoto = RennoZa.DraneVex.Message.EditAttPhotoControlsII;
+global using PanelAttVideo = IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA.CBJLNPCDDFAMIDJIHLKGNPPIMMIAFPFACPGE;
+global using PanelBottomMenu = RennoZa.LanmeniaII.Controls.MessageDetailsMenu;
+global using PanelPhoneOSLP = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
+global using ChatHandler = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
 global using ChatWebDefinition = ChatHistory.ChatListEntry;
 global using ChatWebDefType = ChatHistory.ChatListEntryKind;
 global using MessageElement = SyraTia.Chat.ChatElement;
 // Recents and voicemail (area F): list row, call-history row, voicemail row and voicemail details under these names.
+global using HistoryItemView = RennoZa.GarsaRo.View.Common.HistoryItemDisplayInList;
 global using ContactDetailsRow = RennoZa.GarsaRo.Controls.HistoryOneItem;
+global using VoicemailItem = MAAIPLLMNABHKBGAGNODPEEOEECPCENDFDHF.VoicemailOneItem;
+global using CommonCallHistory = SyraTia.VoicemailViewDetails;
 global using PhoneNumberHelper = NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA.ABDPLBKKKAJCPAPBLHNFACGBFLOHEAHNFCEF;
 global using KKBNEALHCLDLHFILKFCBIICLGDDDALCHNNJO = VippieII.FormPhoneType;
+global using ContactEditPhone = HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI.ContactItemEditPhone;
+global using ContactPhoneEditor = HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI.ContactItemEditPhone;
+global using PhoneContactItemEdit = HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI.ContactItemEditPhone;
+global using CustomContactItemEdit = RennoZa.ContactEdit.ContactItemEditCustom;
+global using HHDGPNIPBPJPLEODDKLPMDNJGDOOJDAIKAKC = RennoZa.Common.ContactEditing.EditorChangedHandler;
+global using PICGCCDNCELGHKLOEMOHLKCDCKMLAHEBGLNP = RennoZa.Common.ContactEditing.EditorClosedHandler;
+global using FMNFKAPKGNGGLHDBDFNEKINILCAAKKNINCPK = RennoZa.Common.ContactEditing.PhoneRemovedHandler;
+global using AGOIMMIOMEKLBOPOPGAJHLNKBCGELJJOJHLN = RennoZa.Common.ContactEditing.EditorValidateHandler;
+global using ContactDetailsPhone = HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI.ContactItemViewPhone;
+global using ContactItemEdit = SyraTia.Contacts.ContactItemEdit;
 global using ContactItemDragData = SyraTia.Contacts.ContactItemDragData;
 global using ContactDragItem = SyraTia.Contacts.ContactItemDragData;
 global using ContactItemIndexHolder = SyraTia.Contacts.ContactItemDragData;
+global using ContactItemDropHandler = RennoZa.Common.ContactEditing.ItemMovedHandler;
+global using ItemControlMoveEventHandler = RennoZa.Common.ContactEditing.ItemMovedHandler;
 global using RecentItem = SyraTia.Contacts.DatedContactEntry;
+global using PnlSearchContactItem = RennoZa.GarsaRo.Forms.PnlSearchItem;
+global using PanelSearchResults = RennoZa.UI.Search.PnlSearchContactResult;
 global using EmptyContactsPanel = AppPanels.PnlContactsEmptyList;
+global using PnlSearchContact = RennoZa.GarsaRo.Panels.PanelNewSearchContact;
 global using AppDragData = AppData.AppDragData;
 // Main window (area I): the one class RennoZa.GarsaRo.MainForm under its other names; the 5th interface slot of its pieces
 // (IMainInterface, IGlobalLocale, …) is the web API client interface it implements; the designer's control types.
+global using IMainInterface = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
+global using IGlobalLocale = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
+global using IEventLogger = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
+global using IMainFormView = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
+global using IMainFormAccess = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
+global using IViewFileSharing = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
+global using IViewUserProfile = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
+global using IViewContactAdd = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
+global using KFLCAOPEHBEIEJHBACIMOCINGHHOGPAAPMMD = NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA.DialpadBase;
 global using OPHJPMHIMLFFJBPNFGDLKCEIKHGJNHNGMIEG = RennoZa.Controls.PanelReturnToCall;
 global using ALJHGLMCHJKFKGGDJKADPMEPMHNMGEIPMMJC = UiControls.RoundedPanel;
+global using EHFBLKIBMPJKKHBODKABCBPPAHEPLEIDAMGC = ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN.TutorialPanel;
 global using BNPHCIPAPGFCOMNABNJAALCCHHLCOEGALBJC = AppPanels.PnlContactsEmptyList;
 global using CNBBMDDFJDPGDEBIBCMCKPHIFNNDLIODLAFF = RennoZa.LanmeniaII.TopMainMenuUser;
 global using JALEKMECHBMNFHGJIMGGBPIGMICPHFNOEDBL = Softphone.Controls.PanelNoInternet;
 global using ODCKFHOMGGEHDLCLNAFOGGOLKNEANLAOOAOO = SyraTia.Controls.PanelConfirm;
+global using MPKJEJGGNOCEBDKACBMFKLFHAOGKMMOIBFPI = RennoZa.GarsaRo.MainMenuMenu;
 // Login, settings, tutorial (area H): the login conditions, the tutorial overlay and its five step overlays, the phone object of BH.cs.
 global using LoginConditions = LoginModels.LoginConditions;
 global using PHBOMMINPKBAEIJJFKFMGHMJGIENLBCEJGNL = ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN.PanelTutorial01;
@@ -44,3 +80,22 @@ global using ICallContactView = RennoZa.LanmeniaII.Callpad.ICallContactView;
 global using CCViewStyleEnum = RennoZa.GarsaRo.Callpad.CCViewStyleEnum;
 global using ECallInfoViewType = RennoZa.GarsaRo.Callpad.ECallInfoViewType;
 global using ReturnToCallItem = SipWindowsPhone.PanelReturnToCallOne;
+global using ClassCallpadDragData = AppData.AppDragData;
+// the detached call window, the call tile, the "new call" slot, the volume pop-up, the in-call controls under their other names
+global using FormDetachedCall = RennoZa.LanmeniaII.CallWindow.FormOneCall;
+global using CallContactView = RennoZa.LanmeniaII.Callpad.CallContactViewUniversal;
+global using ContactAlternativeView = RennoZa.LanmeniaII.Callpad.CallContactViewUniversal;
+global using NewCallView = RennoZa.GarsaRo.Callpad.View.ClassStationCallContactViewEmpty;
+global using PanelVolume = RennoZa.GarsaRo.PanelVolume;
+global using VolumePanel = RennoZa.GarsaRo.PanelVolume;
+global using VolumeChangedEventArgs = RennoZa.GarsaRo.VolumeChangedEventArgs;
+global using VolumeEventArgs = RennoZa.GarsaRo.VolumeChangedEventArgs;
+global using PanelCallControls = UI.PanelCallControls;
+global using CallControlsPanel = UI.PanelCallControls;
+global using AskVideoPanel = RennoZa.LanmeniaII.Callpad.PanelAskVideo;
+global using HDDFKCFLIHHJBKBKNPKHEHCLOIKLLDHJCNID = RennoZa.GarsaRo.HelpPanel;
+global using DJAJBBHBGBFNKFHPKICAAPAJIPJAAEHAHHPI = RennoZa.GarsaRo.InvitePanel;
+global using AddContactControl = Xlite.PnlAddContact;
+global using DPCEJLBLLPBAIDCMNIOPDHNENNICIKIHHMHH = RennoZa.LanmeniaII.PhoneCalls.CustomCallPopupManager;
+global using LongProcessInfoManager = RennoZa.Forms.ManagerProgress;
+global using ContactEntry = RennoZa.Common.Contacts.Contact;

@@ -1,5 +1,14 @@
 // Names under which the files use the web API client interface, its holder and the web API request classes (see MAP.md
 // "One class, one name" and map part 8): each name stands for the one readable type.
+global using IVippieIIWebApi = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
+global using GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
+global using LanmeniaIIWebApi = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
+global using VippieIIWebApiClient = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
+global using VippieWebAccess = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
+global using WebServiceAccess = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
+global using IRennoZaComponentsAccess = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
+global using ILanmeniaIIAccessProvider = RennoZa.Common.GlobalAccess.IGlobalAccessHolder;
+global using EPDNCCDFCGBGGEJAPFLOEOOMJECGGLLLDMGD = RennoZa.Common.GlobalAccess.IGlobalAccessHolder;
 
 global using HelloRequest = Softphone.WebApi.WebApiDataHello;
 global using CheckAvatarsRequest = Softphone.WebApi.WebApiDataAvatarCheck;

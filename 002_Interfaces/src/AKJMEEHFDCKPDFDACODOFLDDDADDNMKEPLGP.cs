@@ -17,7 +17,7 @@ namespace RennoZa.LanmeniaII.Callpad {
 	/// <summary>
 	/// Дисплей контакта и команд.
 	/// </summary>
-	internal class CallContactViewUniversal : UserControl, ICallContactView {
+	internal partial class CallContactViewUniversal : UserControl, ICallContactView {
 		#region копия CallContactAbstract
 
 		/// <summary>

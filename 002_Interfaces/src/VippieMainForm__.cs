@@ -30,6 +30,7 @@ namespace RennoZa.GarsaRo {
     using RennoZa.App.DataTypes;
     using RennoZa.DraneVex.WebApiClient;
     using RennoZa.Common.Logger;
+    using RennoZa.Forms;
 
     internal partial class MainForm :  
         DevExpress.XtraBars.Ribbon.RibbonForm, 

@@ -15,6 +15,7 @@ namespace CallPopUpPainting
         AppCallInfo callInfo;
         readonly Label lblName = new Label(), lblStatus = new Label();
         readonly Button[] buttons = new Button[6];
+        readonly bool[] shown = new bool[6];
 
         public event PopUpButtonHandler FirstButtonClicked, SecondButtonClicked, ThirdButtonClicked, FourthButtonClicked, FifthButtonClicked, SixthButtonClicked;
         public event MouseEventHandler BodyMouseDown, BodyMouseUp, BodyMouseMove;
@@ -64,9 +65,9 @@ namespace CallPopUpPainting
         }
 
         /// <summary> pressing button number 0..5 as a click does </summary>
-        public void PerformButton(int button) { if (buttons[button].Visible) Raise(button); }
+        public void PerformButton(int button) { if (shown[button]) Raise(button); }
 
-        public bool IsButtonVisible(int button) { return buttons[button].Visible; }
+        public bool IsButtonVisible(int button) { return shown[button]; }
 
         public string GetCallerName() { return lblName.Text; }
         public void SetCallerName(string value) { lblName.Text = value; }
@@ -80,13 +81,13 @@ namespace CallPopUpPainting
         {
             callInfo = value;
             if (value == null) return;
-            SetCallerName(value.contact != null ? value.contact.DisplayName : !string.IsNullOrEmpty(value.dispName) ? value.dispName : value.remote_info);
+            SetCallerName(RennoZa.LanmeniaII.Callpad.CallName.Of(value));
             AppCallState st = value.currState;
             bool ended = st == null || st.IsEnded, ringing = !ended && st.IsIncoming && !st.IsConfirmed, active = !ended && st.IsConfirmed;
             lblStatus.Text = ended ? "Call ended" : ringing ? "Incoming call" : active ? (st.IsLocalHold ? "On hold" : "In call") : "Calling";
             bool[] show = { ended || ringing, ringing, !ended, active && !st.IsLocalHold, active && st.IsLocalHold, !ringing };
             for (int i = 0; i < buttons.Length; i++)
-                buttons[i].Visible = show[i];
+                buttons[i].Visible = shown[i] = show[i];
         }
     }
 }

@@ -17,8 +17,7 @@ namespace SipWindowsPhone
         public void SetCall(AppCallInfo ci)
         {
             UpdateCallInfo(ci);
-            if (ci.contact == null)
-                lblName.Text = !string.IsNullOrEmpty(ci.dispName) ? ci.dispName : ci.remote_info;
+            lblName.Text = RennoZa.LanmeniaII.Callpad.CallName.Of(ci);
         }
 
         public void UpdateLayout(bool conf, bool isFirstCall, bool isLastCall) { SetState(conf, isFirstCall, isLastCall); }

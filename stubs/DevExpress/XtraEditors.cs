@@ -224,6 +224,7 @@ namespace DevExpress.XtraEditors {
             properties.Appearance.Bind(this);
         }
         public RepositoryItemComboBox Properties => properties;
+        public BorderStyles BorderStyle { get; set; }   // the look of the frame; a ComboBox draws its own
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public object EditValue {
             get => SelectedItem ?? Text;
@@ -287,6 +288,7 @@ namespace DevExpress.XtraEditors {
         public event EventHandler EditValueChanged;
         public DateEdit() { Properties.owner = this; EditValue = null; }
         public RepositoryItemDateEdit Properties { get; } = new RepositoryItemDateEdit();
+        public BorderStyles BorderStyle { get; set; }   // the look of the frame; a DateTimePicker draws its own
         public event EventHandler Popup { add => DropDown += value; remove => DropDown -= value; }
         public DateTime DateTime { get => editValue is DateTime d ? d : DateTime.MinValue; set => EditValue = value; }
         public object EditValue {
@@ -321,6 +323,7 @@ namespace DevExpress.XtraEditors.Controls {
         public EditorButton() { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
         public ButtonPredefines Kind { get; set; }
+        public bool Visible { get; set; } = true;
     }
     public class EditorButtonCollection : System.Collections.ObjectModel.Collection<EditorButton> {
         public void AddRange(EditorButton[] buttons) { foreach (var b in buttons) Add(b); }

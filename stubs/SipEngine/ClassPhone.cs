@@ -353,7 +353,10 @@ namespace SipEngine
 
         public bool WasCallTransferred(int call_id) { lock (calls) return transferred.Contains(call_id); }
 
-        public void SendDTMF(sbyte digit, int call_id) { }
+        // the tones sent in a call, kept so that they can be read back (no media here)
+        readonly Dictionary<int, string> dtmfSent = new Dictionary<int, string>();
+        public void SendDTMF(sbyte digit, int call_id) { if (Find(call_id) != null) lock (dtmfSent) dtmfSent[call_id] = GetSentDtmf(call_id) + (char)digit; }
+        public string GetSentDtmf(int call_id) { lock (dtmfSent) return dtmfSent.TryGetValue(call_id, out string s) ? s : ""; }
 
         public void SetDtmfType(int type) { dtmfType = type; }
 

@@ -19,7 +19,7 @@ using RennoZa.Common.Chat;
 
 namespace RennoZa.LanmeniaII.CallWindow
 {
-    internal class FormOneCall : RibbonForm
+    internal partial class FormOneCall : RibbonForm
     {
         private System.ComponentModel.IContainer components;
         private PanelControl pnlMain;

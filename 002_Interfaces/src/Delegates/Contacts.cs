@@ -5,7 +5,7 @@ namespace RennoZa.Common.Contacts
 {
     public enum EnumPhoneType
     {
-        Sip, Mobile, Home, Work, Other, noNumber, MobilePhone, IM, PHONE_INT, GOOSEBOTA
+        Sip, Mobile, Home, Work, Other, noNumber
     }
 
     public delegate void ModifyCompletedEvenHandler(IItemEngine<ContactItemPhone> engine);   

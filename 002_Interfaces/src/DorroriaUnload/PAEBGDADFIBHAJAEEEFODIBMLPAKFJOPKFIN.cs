@@ -57,7 +57,7 @@ namespace RennoZa.LanmeniaII.DorroriaUnload {
             } else if (phone != null) {
                 this.isResolved = true;
                 this.isExternal = phone.PhoneType != EnumPhoneType.Sip;
-                this.address = ((phone.PhoneType == EnumPhoneType.MobilePhone) ? "" : ConfigurationSettings.Default.INT_PREFIX) + phone.Number;
+                this.address = ((phone.PhoneType == EnumPhoneType.Sip) ? "" : ConfigurationSettings.Default.INT_PREFIX) + phone.Number;
             }
         }
 
@@ -95,7 +95,7 @@ namespace RennoZa.LanmeniaII.DorroriaUnload {
             } else if (phone != null) {
                 this.isResolved = true;
                 this.isExternal = phone.PhoneType != EnumPhoneType.Sip;
-                this.address = ((phone.PhoneType == EnumPhoneType.MobilePhone) ? "" : ConfigurationSettings.Default.INT_PREFIX) + phone.Number;
+                this.address = ((phone.PhoneType == EnumPhoneType.Sip) ? "" : ConfigurationSettings.Default.INT_PREFIX) + phone.Number;
             }
         }
 

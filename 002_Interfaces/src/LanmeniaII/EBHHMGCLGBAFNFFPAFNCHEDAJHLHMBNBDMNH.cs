@@ -45,6 +45,8 @@ using RennoZa.LanmeniaII.AppControlsExtr;
 using System.Runtime.CompilerServices;
 
 using DevExpress.XtraBars.Ribbon;
+using RennoZa.GarsaRo.Common;
+using RennoZa.GarsaRo.Menus;
 
 namespace RennoZa.GarsaRo
 {
@@ -730,7 +732,7 @@ namespace RennoZa.GarsaRo
              hideEditViews(false, false);
              if (!scrExists)
              {
-                 cw.ChatClosed += onDetachedChatClosed;
+                 cw.CloseRequested += onDetachedChatClosed;
                  cw.startChat(cont);
                  detachedChats.Add(cw);
              }

@@ -7,7 +7,7 @@ using DevExpress.XtraEditors.Controls;
 
 namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
 {
-    internal class DialpadBase : XtraUserControl
+    internal partial class DialpadBase : XtraUserControl
     {
         private IContainer components;
         private LabelControl btnKey1;
@@ -876,6 +876,7 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
         }
         public void SetNumber(string number)
         {
+            if (globalAccess == null) { currentNumber = number; txtNumber.Text = number; return; }   // no country list before the main window hands its services
             RennoZa.GarsaRo.Contacts.FormCountries countries = globalAccess.FrmCountries.getReplacingClicked(OnCountryClicked);
             countries.ShowNumber = true;
             if (ABDPLBKKKAJCPAPBLHNFACGBFLOHEAHNFCEF.MDBOCPMPGCHMKGHKMCDJLKBGBEDHHBHPENDI(number))

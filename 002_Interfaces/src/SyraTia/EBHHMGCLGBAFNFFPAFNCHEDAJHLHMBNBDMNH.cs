@@ -17,6 +17,7 @@ using GHILABLINCBEEMCBACFPGFBMGCIBNFBCFBIC;
 using GJKEIPBGNABDJEGLJPKHEBDANDNBNHHEEMLI;
 using DevExpress.XtraBars.Ribbon;
 using Microsoft.Win32;
+using RennoZa.App.DataTypes;
 namespace RennoZa.GarsaRo {
     using OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP;
 	internal partial class MainForm : RibbonForm, IViewConnectVideo, IViewChatMessage, IPlaceholder, IViewCallState, GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND, IViewCloseAppNotify, IViewAppStatus, IWindowCenterer, IGlobalAccess, IViewContact, IViewPresence, IVippieIIGlobalAccess, IViewOtherNotifications, IViewHistory, IViewAccountBalance {

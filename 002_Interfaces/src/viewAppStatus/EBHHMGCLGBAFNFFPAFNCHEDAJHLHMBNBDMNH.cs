@@ -11,6 +11,7 @@ using RennoZa.Common.Enumerations;
 using RennoZa.Common.Contacts;
 using RennoZa.LanmeniaII.Common;
 using RennoZa.LanmeniaII.Menus;
+using RennoZa.GarsaRo.Menus;
 
 namespace RennoZa.GarsaRo
 {
@@ -19,7 +20,7 @@ namespace RennoZa.GarsaRo
     /// @class MainForm
     /// @brief Main application window
     /// </summary>
-    internal partial class MainForm : DevExpress.XtraBars.Ribbon.RibbonForm, RennoZa.App.Interfaces.IViewConnectVideo, RennoZa.App.Interfaces.IViewChatMessage, RennoZa.Common.Interfaces.IPlaceholder, RennoZa.App.Interfaces.IViewCallState, RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient, RennoZa.App.Interfaces.IViewCloseAppNotify, RennoZa.App.Interfaces.IViewAppStatus, RennoZa.LanmeniaII.Common.IWindowCenterer, RennoZa.Common.Interfaces.IGlobalAccess, RennoZa.App.Interfaces.IViewContact, RennoZa.App.Interfaces.IViewPresence, RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess, RennoZa.App.Interfaces.IViewOtherNotifications, RennoZa.App.Interfaces.IViewHistory, RennoZa.App.Interfaces.IViewAccountBalance
+    internal partial class MainForm : DevExpress.XtraBars.Ribbon.RibbonForm, RennoZa.App.Interfaces.IViewConnectVideo, RennoZa.App.Interfaces.IViewChatMessage, RennoZa.Common.Interfaces.IPlaceholder, RennoZa.App.Interfaces.IViewCallState, RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient, RennoZa.App.Interfaces.IViewCloseAppNotify, RennoZa.App.Interfaces.IViewAppStatus, RennoZa.GarsaRo.Common.IWindowCenterer, RennoZa.Common.Interfaces.IGlobalAccess, RennoZa.App.Interfaces.IViewContact, RennoZa.App.Interfaces.IViewPresence, RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess, RennoZa.App.Interfaces.IViewOtherNotifications, RennoZa.App.Interfaces.IViewHistory, RennoZa.App.Interfaces.IViewAccountBalance
 	{
         /// <summary>
         /// FullName: MainForm.ShowSettingsDialog
@@ -125,8 +126,8 @@ namespace RennoZa.GarsaRo
             JBGEIGANJOOEPOFGDEDBKBBPEEBCOMMDCOFG.ContactStatusChanged += new EventHandler<ContactStatusEventArgs>(EMHFNGMHDLNPMBKCLCHCMFGLKLGGPNEJEMBF.HJBKIJJKONCOHAPKGPBAFOBLMMJHDIFADLBN);
             JBGEIGANJOOEPOFGDEDBKBBPEEBCOMMDCOFG.getAvatarD = new Action<string, DateTime>(EPCLHADPKNJOMDDIKPFMIDNCBADBHMNKNPEE);
 
-            PNFCLBIMENFNPBMCIGKCHGBPEPBPBNOKMFMM.JBGEIGANJOOEPOFGDEDBKBBPEEBCOMMDCOFG = JBGEIGANJOOEPOFGDEDBKBBPEEBCOMMDCOFG;
-            FCCOMNAACJLGEPJCBGJJMJOECEFFDHCODAKK.JBGEIGANJOOEPOFGDEDBKBBPEEBCOMMDCOFG = JBGEIGANJOOEPOFGDEDBKBBPEEBCOMMDCOFG;
+            PNFCLBIMENFNPBMCIGKCHGBPEPBPBNOKMFMM.StatusManager = JBGEIGANJOOEPOFGDEDBKBBPEEBCOMMDCOFG;
+            FCCOMNAACJLGEPJCBGJJMJOECEFFDHCODAKK.StatusManager = JBGEIGANJOOEPOFGDEDBKBBPEEBCOMMDCOFG;
             CommonLogger.Debug("MainForm, InitializePresenceModule(): finished");
         }
         /// <summary>

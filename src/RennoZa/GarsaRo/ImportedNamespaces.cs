@@ -54,3 +54,4 @@ namespace RennoZa.LanmeniaII.Menus { }
 namespace RennoZa.LanmeniaII.Tooltips { }
 namespace RennoZa.SIP.Engine.Media.Audio { }
 namespace SyraTia.Core { }
+namespace VippieWin32.ChatWindows { }

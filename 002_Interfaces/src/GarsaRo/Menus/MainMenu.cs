@@ -14,7 +14,8 @@ namespace RennoZa.GarsaRo.Menus
     public enum MainMenuSelectionEnum
     {
         mmsNone, mmsContacts, mmsChat, mmsDialpad, mmsRecents,
-        mmsRecordings, mmsMore, mmsInvite, mmsHelp
+        mmsRecordings, mmsMore, mmsInvite, mmsHelp,
+        mmsSettings
     }
 
 }

@@ -164,7 +164,7 @@ namespace RennoZa.GarsaRo
                         if (a.AttachmentType == "0")
                         {
                             string name = getFileName(FolderType.ftThumb, a.AttachmentExtension);
-                            downloadImageWebApi(name, c, pnlChat.GetThumbnailSize().Width, this.pnlChat.GetThumbnailSize().Height);
+                            downloadImageWebApi(name, c, ThumbnailHelper.GetThumbnailSize().Width, ThumbnailHelper.GetThumbnailSize().Height);
                         }
                     }
                 }
@@ -195,7 +195,7 @@ namespace RennoZa.GarsaRo
 
                 bool isNewIncoming = c.Incoming && c.Status == "New" && (fun == null || fun.Function != EChatFunction.ecfCONF);
 
-                if (isNewIncoming && ForeWindowData.FormType == ForeWindowType.None)
+                if (isNewIncoming && ForeWindowData.FormType == EnumFormType.eftNone)
                 {
                     chatNotifier.ShowMessage(c);
                     ShowForeWindow();

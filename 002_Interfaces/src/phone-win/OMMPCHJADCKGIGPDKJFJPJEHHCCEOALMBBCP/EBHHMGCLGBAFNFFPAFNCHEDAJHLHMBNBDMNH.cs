@@ -47,7 +47,7 @@ namespace RennoZa.GarsaRo
                     string addr = e.StrNumber;
                     if (!String.IsNullOrEmpty(addr))
                     {
-                        addr = AppUTL.CAUTL.CPXtl.normalizeNumber(addr);
+                        addr = PhoneNumberHelper.normalizePhoneNumber(addr);
                         if (addr.Length > 0)
                         {
                             Contact ce = PNFCLBIMENFNPBMCIGKCHGBPEPBPBNOKMFMM.getContactByInt(addr, false, "");
@@ -70,7 +70,7 @@ namespace RennoZa.GarsaRo
                         string addrChat = e.StrNumber;
                         if (!String.IsNullOrEmpty(addrChat))
                         {
-                            addrChat = AppUTL.CAUTL.CPXtl.normalizeNumber(addrChat);
+                            addrChat = PhoneNumberHelper.normalizePhoneNumber(addrChat);
                             if (addrChat.Length > 0)
                             {
                                 Contact ceChat = PNFCLBIMENFNPBMCIGKCHGBPEPBPBNOKMFMM.getContactByInt(addrChat, false, "");

@@ -7,6 +7,11 @@ namespace RennoZa.Common.AnyShape
     /// </summary>
     public class AnyShapeFormMarker : Control
     {
+        public AnyShapeFormMarker()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);   // the designers give it a transparent back colour
+        }
+
         /// <summary>Border, in pixels, kept around the marked area.</summary>
         public uint FillBorder { get; set; }
     }

@@ -24,7 +24,7 @@ namespace RennoZa.GarsaRo.Callpad.View
     /// <summary>
     /// Call contact view control.
     /// </summary>
-    class ClassStationCallContactViewEmpty : XtraUserControl, ICallContactView
+    partial class ClassStationCallContactViewEmpty : XtraUserControl, ICallContactView
     {
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraEditors.LabelControl lblDrag01;

@@ -98,6 +98,8 @@ namespace RennoZa.Common.Contacts {
 					if (c.Value.GroupID == id) {
 						
 						c.Value.GroupID = "Buddy";
+						c.Value.DateEdited = DateTime.Now > c.Value.DateEdited.AddSeconds(1) ? DateTime.Now : c.Value.DateEdited.AddSeconds(1);
+						SQLite3Contacts.getInstance().updateContact(c.Value);
 					}
 				}
 

@@ -1178,7 +1178,7 @@ namespace RennoZa.LanmeniaII.IftBaseClasses
                     {
                         if (!string.IsNullOrEmpty(MyAttFilePath))
                         {
-                            new ThreadedMessageBox(this, RennoZa.LanmeniaII.Properties.Resources.AppTitle(), RennoZa.LanmeniaII.Properties.Resources.AttachmentViaGsmNotAllowed(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            new ThreadedMessageBox(this, RennoZa.LanmeniaII.Properties.Resources.AttachmentViaGsmNotAllowed(), RennoZa.LanmeniaII.Properties.Resources.AppTitle(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
                         else
                         {

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace RennoZa.GarsaRo
 {
-    class PanelVolume : System.Windows.Forms.UserControl
+    partial class PanelVolume : System.Windows.Forms.UserControl
     {
         public event EventHandler<VolumeChangedEventArgs> VolumeChanged;
         public event EventHandler VolumeButtonClick;
@@ -169,7 +169,7 @@ namespace RennoZa.GarsaRo
         }
     }
 
-    internal class VolumeChangedEventArgs : EventArgs
+    internal partial class VolumeChangedEventArgs : EventArgs
     {
         int volume;
 

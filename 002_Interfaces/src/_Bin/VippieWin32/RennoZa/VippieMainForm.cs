@@ -11,6 +11,7 @@ namespace RennoZa.GarsaRo
     using RennoZa.Common.Interfaces;
     using RennoZa.Common.Logger;
     using RennoZa.GarsaRo.Common;
+    using RennoZa.GarsaRo.AddressBook.DisplayControls;
     using RennoZa.GarsaRo.Properties;
     using RennoZa.GarsaRo.WebApi;
     using System;
@@ -365,7 +366,7 @@ namespace RennoZa.GarsaRo
                 {
                     using (Bitmap bitmap = new Bitmap((Image)SkinImages.PhoneFavChecked()))
                     {
-                        Cursor c = CreateCursor.CreateNewCursor(bitmap, 0, 0);
+                        Cursor c = CreateCursor.CreateNewCursorTransp(bitmap, bitmap);
                         if (c != null)
                         {
                             this.fStarOnCursor = c;
@@ -385,7 +386,7 @@ namespace RennoZa.GarsaRo
                 {
                     using (Bitmap bitmap = new Bitmap((Image)SkinImages.PhoneFavUnchecked()))
                     {
-                        Cursor c = CreateCursor.CreateNewCursor(bitmap, 0, 0);
+                        Cursor c = CreateCursor.CreateNewCursorTransp(bitmap, bitmap);
                         if (c != null)
                         {
                             this.fStarOffCursor = c;
@@ -503,7 +504,7 @@ namespace RennoZa.GarsaRo
         {
             if (json.Contains("phones"))
             {
-                VippieMainForm.ContactChangeJson jsonContact = JsonConvert.DeserializeObject<VippieMainForm.ContactChangeJson>(json);
+                ContactChangeJson jsonContact = JsonConvert.DeserializeObject<ContactChangeJson>(json);
                 for (int i = 0; i < jsonContact.Phones.Count; i++)
                 {
                     List<Contact> list = this.contactsData.itemsFindByNumber(jsonContact.Phones[i].Number);
@@ -527,7 +528,7 @@ namespace RennoZa.GarsaRo
         {
             if (json.Contains("phones"))
             {
-                VippieMainForm.ContactChangeJson jsonContact = JsonConvert.DeserializeObject<VippieMainForm.ContactChangeJson>(json);
+                ContactChangeJson jsonContact = JsonConvert.DeserializeObject<ContactChangeJson>(json);
                 for (int i = 0; i < jsonContact.Phones.Count; i++)
                 {
                     List<Contact> list = this.contactsData.itemsFindByNumber(jsonContact.Phones[i].Number);

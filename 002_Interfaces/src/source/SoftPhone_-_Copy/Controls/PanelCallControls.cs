@@ -9,7 +9,7 @@ using RennoZa.Common.Contacts;
 using RennoZa.Common.Logger;
 using RennoZa.GarsaRo.Common;
 
-namespace SoftPhone.Controls
+namespace UI
 {
     /// <summary>
     /// UserControl - Panel with call controls
@@ -254,7 +254,7 @@ namespace SoftPhone.Controls
             }
             catch (Exception ex)
             {
-                Logger.CommonLogger.Warn("PanelCallControls: timerSliding_Tick: error: ", ex);
+                CommonLogger.Warn("PanelCallControls: timerSliding_Tick: error: ", ex);
             }
 
             slideMutex.ReleaseMutex();

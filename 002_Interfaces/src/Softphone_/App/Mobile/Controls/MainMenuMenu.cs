@@ -7,7 +7,7 @@ using RennoZa.GarsaRo.Menus;
 
 namespace RennoZa.GarsaRo
 {
-    internal class MainMenuMenu : DevExpress.XtraEditors.XtraUserControl
+    internal partial class MainMenuMenu : DevExpress.XtraEditors.XtraUserControl
     {
         private MainMenuSelectionEnum _LastSelection;
         private MainMenuEventHandler MainMenuEvent;

@@ -21,6 +21,7 @@ using RennoZa.App;
 using RennoZa.DraneVex;
 using RennoZa.GarsaRo.Common;
 using RennoZa.GarsaRo.Helpers;
+using RennoZa.LanmeniaII.Common;
 
 namespace RennoZa.GarsaRo
 {

@@ -30,7 +30,7 @@ namespace RennoZa.GarsaRo
                 contactsEngine.EditsParent = null;
                 contactsEngine.ListParent = null;
             }
-            contactsEngine = new ContactsEngine<ContactView, ContactEdit, ContactListItem, GenericListDisplay<ContactListItem, Contact>>(contactsListPanel, panelRight, this);
+            contactsEngine = new ContactsEngine(contactsListPanel, panelRight, this);
             GlobalEngines.contactsEngine = contactsEngine;
             contactsEngine.SetGlobalAccess(this);
             contactsEngine.SetVippieIIGlobalAccess(this);
@@ -55,7 +55,7 @@ namespace RennoZa.GarsaRo
                 selectContactsEngine.EditsParent = null;
                 selectContactsEngine.ListParent = null;
             }
-            selectContactsEngine = new ContactsEngine<ContactView, ContactView, SelectContactListItem, GenericListDisplay<SelectContactListItem, Contact>>(selectContactsControl.GetListPanel(), selectContactsControl.GetListPanel(), this);
+            selectContactsEngine = new ContactsEngine(selectContactsControl.GetListPanel(), selectContactsControl.GetListPanel(), this);
             selectContactsEngine.SetMultiSelect(true);
             selectContactsEngine.SetGlobalAccess(this);
             selectContactsEngine.SetVippieIIGlobalAccess(this);
@@ -73,7 +73,7 @@ namespace RennoZa.GarsaRo
                 historyEngine.ListParent = null;
                 historyEngine.itemSelectedCallback -= new ItemSelectedCallback<HistoryDataItem>(OnHistoryItemSelected);
             }
-            historyEngine = new HistoryEngine<HistoryView, HistoryItemDisplayBase, HistoryItemEdit, HistoryListDisplay>(historyListPanel, panelRight, this);
+            historyEngine = new RecentsEngine(historyListPanel, panelRight, this);
             GlobalEngines.historyEngine = historyEngine;
             historyEngine.ApplyFilterByCallType(CallTypeE.CtAll);
             historyEngine.ContactFinder = contactsEngine;
@@ -86,7 +86,7 @@ namespace RennoZa.GarsaRo
                 voicemailEngine.ListParent = null;
                 voicemailEngine.itemSelectedCallback -= new ItemSelectedCallback<HistoryDataItem>(OnVoicemailItemSelected);
             }
-            voicemailEngine = new VoicemailEngine<VoicemailView, HistoryItemDisplayBase, HistoryItemEdit, HistoryListDisplay>(voicemailListPanel, panelRight, this);
+            voicemailEngine = new VoicemailsEngine(voicemailListPanel, panelRight, this);
             GlobalEngines.voicemailEngine = voicemailEngine;
             voicemailEngine.ContactFinder = contactsEngine;
             voicemailEngine.SetGlobalAccess(this);
@@ -106,7 +106,7 @@ namespace RennoZa.GarsaRo
                 chatEngine.setCountChangedListener(null);
                 chatEngine.itemSelectedCallback -= new ItemSelectedCallback<ChatMessage>(OnChatItemSelected);
             }
-            chatEngine = new ChatEngine<ChatView, MessageItemDisplayBase, ChatMessageEdit, ChatListDisplay>(chatListPanel, panelRight, this);
+            chatEngine = new MessagesEngine(chatListPanel, panelRight, this);
             GlobalEngines.chatEngine = chatEngine;
             chatEngine.ContactFinder = contactsEngine;
             chatEngine.SetGlobalAccess(this);

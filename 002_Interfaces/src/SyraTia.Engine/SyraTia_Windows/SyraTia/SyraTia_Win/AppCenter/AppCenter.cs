@@ -244,7 +244,7 @@ namespace RennoZa.App
 				initiationContact.DisplayName = initiationContact.Username;
 				ContactItemPhone newCIP = new ContactItemPhone(initiationContact.Id,
 					ce.IsInt?"Home":"Sip", 
-					0, ce.IsInt ? EnumPhoneType.Mobile: EnumPhoneType.IM, ce.Ident, true, !ce.IsInt, 0d);
+					0, ce.IsInt ? EnumPhoneType.Mobile: EnumPhoneType.Sip, ce.Ident, true, !ce.IsInt, 0d);
 				initiationContact.Phones.itemAdd(newCIP);
 			}
             return initiationContact;

@@ -186,7 +186,7 @@ namespace RennoZa.GarsaRo
                 CTitemShort ctis = new CTitemShort();
                 RennoZa.Common.Contacts.ContactItemPhone cip = item.Phones.itemAt(phonesCount);
 
-                if (cip.PhoneType == PhoneType.Own)
+                if (cip.PhoneType == EnumPhoneType.Sip)
                 {
                     ctis.type = 0;
                     ctis.label = "1:" + RennoZa.GarsaRo.Properties.ConfigurationSettings.Default.APPLICATION_NAME_SHORT;

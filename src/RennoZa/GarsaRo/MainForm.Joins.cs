@@ -1,0 +1,64 @@
+// Methods that one piece of the main window calls under one name and another piece declares under another
+// (a readable name in one, a scrambled one in the other, or another spelling): each line joins a pair.
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using RennoZa.App.DataTypes;
+using RennoZa.Common.Chat;
+using RennoZa.Common.Contacts;
+using RennoZa.DraneVex.WebApiClient;
+using RennoZa.GarsaRo.Common;
+using RennoZa.GarsaRo.Menus;
+
+namespace RennoZa.GarsaRo
+{
+    internal partial class MainForm
+    {
+        // start-up (MainFormReinitialize) and shut-down
+        private void ConnectListenersToAppCenter() => GCBFLAIOODOCHNJJJDGKKNKKEIPAOEPAMJII();
+        private void MainViewAndSizeInitialization() => HFKFJEPKOANMIDBGNGKJHEEJICNHPOHPFAJN();
+        private void initializeSearch() => InitializeSearch();
+        private void initializeSettings() => InitializeSettings();
+        private void initializePersonalData() => InitializePersonalData();
+        private void initializeHelp() => InitializeHelp();
+        private void showLoginForm() => ShowLoginForm();
+        private void showMainForm(bool show) => ShowHideMainView(show);
+        private void createNotifyIcon() => CreateTrayIcon();
+        private void destroyNotifyIcon() => DestroyTrayIcon();
+        private void CheckInternetConnection(bool force) => MNGLCIECABNFODNIAOLIKDNJHBJIEGHAMFAO(force);
+        private void PowerModeChanged(object sender, Microsoft.Win32.PowerModeChangedEventArgs e) => HNEIDMDHDIOIKCEJADDDNOMJKAGBNPEMBNBC(sender, e);
+        private void IJAOMINDEEMJEGOMDFDFKHKAAOAENELLGBHH() => DoLogout();
+        private void EFCGDLDABCCEJDCEOCLJMFOILJLICMBIFJPB() => UpdateInternetState();
+        private void BDGBOMDPGFBMHHDJIKAABIGACFONBMBGKACJ(bool showRight, bool tutorView) => ShowHideRightPanel(showRight, tutorView);
+        private void GLJBAELJDCCOFCELPKIEJDBLGHDJCAEEHNJF() => UpdateSettingsData();
+
+        // sign-in and the web API
+        private void KJFBPJCPJGIAENCFNHJLGAAEPKHKOJOLHAPL(string login, string password, string clientKeyId, Action<AuthorizeRequest> result) => WebApiAuthorize(login, password, clientKeyId, result);
+        private string BCHBPCFMOBBBDPNIAFMNCGCGNONKPJCIDLAL(string login) => getRegDomain(login);
+        private void FBFMBBPPPMBOCOBFMJNFHDEHBJPNBJPLLHMB() => startLoginThread();
+        private void KNBBHCDNAENAMMOCDJHDPPBBLEDDCFNDPELB() => performLogin();
+        private void BABCKNNFLEDOCGJHLCKIHOLLHBEOFGPGIGLM(int appInstance) => checkAppInstanceID(appInstance);
+        private void ABNGLMMPFEADJPFINNBDONMOOCJADCOOBFMJ(string login, bool typing) => typingStateChanged(login, typing);
+        private void OBDBNABKGIBGGLJNBIPDDAJCGLDGLGLKGAIG(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => ShowSkinnedMessageBox(text, caption, buttons, icon);
+        private void OBBNHJOFIDAAMDAMINALKGGHNLCBMPKLENAE(WebApiDataDownload download) => _handleDownloadFile(download);
+        private void WebApiGetProfile() => webApiGetProfile();
+        private void sendWepApiBalancing() => WebApiBalancing();
+        private void PJPNFLIBKKNIAJHHPLCIJMIBNLCJLJBMOIGI() => WebApiBalancing();
+        private void delayedReadContactsTmrFunc() => DelayedReadContacts();
+        private void ILBIGAMGDGJFKHAMCDDBFNBHHCODKENKHJLL(string userId) => ReadContactFromWebAPI(userId);
+        private void resAddContactWebApi(AddContactRequest result) => resAddContact(result);
+        private void EPCLHADPKNJOMDDIKPFMIDNCBADBHMNKNPEE(string contactId, DateTime changed) => updateContactAvatar(contactId, changed);
+        private void GMIFIHDLDDDIPCNJKNIOBAFFIPNPOBBMDOHF() => LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.PublishUserComment(0);
+
+        // navigation, right panel, calls
+        private void hideAllOnPanelRight(bool keepVisible) => HideAllOnPanelRight(keepVisible);
+        private void ShowHideReturnToCall() => showHideReturnToCall();
+        private void PopUpCallNewUpdate(AppCallInfo call) => PopUpAddNewCall(call);
+        private void VMStateEvent(AppCallInfo call) => VoicemailStateNotify(call);
+        private void UpdateUnreadMessagesCount() => updateUnreadMessagesCount();
+        private void contactDelete(Contact contact) => deleteContactWebApi(contact);
+        private void showContentPanels(bool show, bool unused) { if (!show) hideAllOnPanelRight(false); }
+        private void JMENKAEAEAKBPJBLAKICAJOHLGOAFJJOEMPN() => ReadContactFromWebAPI("0");
+        private void AFNCCMOAKAGLMPPAHICPEFKFDJGIMOPIBAIG() => CheckAvatars();
+    }
+}
