@@ -48,22 +48,4 @@ namespace CallPanels
             if (FileAction != null) FileAction(this, new LabelEditEventArgs(0, path));
         }
     }
-
-    internal class AttPhotoPanel : AttachmentPanel
-    {
-        public AttPhotoPanel() : base("Send a photo...", "Images|*.jpg;*.jpeg;*.png;*.bmp;*.gif|All files|*.*") { }
-        public event EventHandler<LabelEditEventArgs> PhotoAction { add { FileAction += value; } remove { FileAction -= value; } }
-    }
-
-    internal class AttVideoPanel : AttachmentPanel
-    {
-        public AttVideoPanel() : base("Send a video...", "Videos|*.avi;*.mp4;*.wmv;*.mov|All files|*.*") { }
-        public event EventHandler<LabelEditEventArgs> VideoAction { add { FileAction += value; } remove { FileAction -= value; } }
-    }
-
-    internal class AttVoicePanel : AttachmentPanel
-    {
-        public AttVoicePanel() : base("Send a voice message...", "Sounds|*.wav;*.mp3;*.ogg|All files|*.*") { }
-        public event EventHandler<LabelEditEventArgs> VoiceAction { add { FileAction += value; } remove { FileAction -= value; } }
-    }
 }

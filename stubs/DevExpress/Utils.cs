@@ -89,9 +89,14 @@ namespace DevExpress.Utils {
 
     /// <summary>A list of images, like an ImageList that keeps full-size images.</summary>
     public class ImageCollection : Component, ISupportInitialize {
+        /// <summary>The images, each with an optional key name.</summary>
+        public class ImageList : System.Collections.Generic.List<Image> {
+            readonly System.Collections.Generic.Dictionary<int, string> keys = new System.Collections.Generic.Dictionary<int, string>();
+            public void SetKeyName(int index, string name) => keys[index] = name;
+        }
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
-        public System.Collections.Generic.List<Image> Images { get; } = new System.Collections.Generic.List<Image>();
+        public ImageList Images { get; } = new ImageList();
         public ImageCollectionStreamer ImageStream { get; set; }
         public Size ImageSize { get; set; } = new Size(16, 16);
         public void InsertImage(Image image, string name, Type resourceType, int index) => Images.Insert(Math.Min(index, Images.Count), image);

@@ -1,12 +1,14 @@
-// The ImageResources name of the image resources class; these members differ in shape from the same names in the base.
+// The ImageResources name of the image resources class, with the phone-type icons of the contact's number row.
+using System.Drawing;
+using RennoZa.Common;
+
 namespace RennoZa.LanmeniaII.Properties
 {
     internal class ImageResources : OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB
     {
-        // LoggerStrings
-        internal new static string PhoneTypeHome() => "Home";
-        internal new static string PhoneTypeMobile() => "Mobile";
-        internal new static string PhoneTypeWork() => "Work";
-        internal new static string PhoneTypeOther() => "Other";
+        internal static Bitmap PhoneTypeHome() => BlankResourceManager.Img(16);
+        internal static Bitmap PhoneTypeMobile() => BlankResourceManager.Img(16);
+        internal static Bitmap PhoneTypeWork() => BlankResourceManager.Img(16);
+        internal static Bitmap PhoneTypeOther() => BlankResourceManager.Img(16);
     }
 }
