@@ -91,8 +91,11 @@ namespace Softphone.Tests
         public void Dispose() { Center.EndAllCalls(); }
     }
 
+    [CollectionDefinition("AppCenter")]
+    public class AppCenterCollection : ICollectionFixture<SignedIn> { }
+
     [Collection("AppCenter")]
-    public class AppCenterTests : IClassFixture<SignedIn>
+    public class AppCenterTests
     {
         readonly SignedIn s;
 

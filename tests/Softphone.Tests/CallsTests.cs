@@ -1,0 +1,81 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using RennoZa.App.DataTypes;
+using RennoZa.Common.Delegates;
+using Xunit;
+using PhoneNumberHelper = NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA.ABDPLBKKKAJCPAPBLHNFACGBFLOHEAHNFCEF;
+
+namespace Softphone.Tests
+{
+    [Collection("AppCenter")]
+    public class CallsTests
+    {
+        readonly SignedIn s;
+
+        public CallsTests(SignedIn signedIn) { s = signedIn; }
+
+        static void Click(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        static bool WaitUi(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(8);
+            while (DateTime.Now < end && !condition())
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return condition();
+        }
+
+        [Fact]
+        public void PhoneNumbersLoseTheirPrefixes()
+        {
+            Assert.Equal("4930123", PhoneNumberHelper.normalizePhoneNumber("+4930123"));
+            Assert.Equal("1 555", PhoneNumberHelper.normalizePhoneNumber("011 1 555"));
+            Assert.Equal("30", PhoneNumberHelper.normalizePhoneNumber("030"));
+            Assert.True(PhoneNumberHelper.isEmptyPhoneNumber("00"));
+            Assert.False(PhoneNumberHelper.isEmptyPhoneNumber("+1"));
+            Assert.Equal("4930123", PhoneNumberHelper.GetCleanNumber("+49 (30) 12-3"));
+        }
+
+        [Fact]
+        public void DialPadCallIsHeldFromTheControlsAndHungUp()
+        {
+            Assert.True(SignedIn.Wait(() => s.Center.IsLoggedIn));
+            s.Center.EndAllCalls();
+            Assert.True(SignedIn.Wait(() => s.Center.CiTable.Count == 0));
+            var pad = new NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA.DialpadBase();
+            pad.DialpadClick += (o, e) =>
+            {
+                if (e.DpButton == enumDialpadButton.eDBaudio)
+                    s.Center.MakeCall(PhoneNumberHelper.normalizePhoneNumber(e.StrNumber), false);
+            };
+            foreach (char key in "0049301a")
+                pad.PressKey(key);
+            Assert.True(SignedIn.Wait(() => s.Center.CiTable.Values.Any(c => c.currState.IsConfirmed)));
+            AppCallInfo call = s.Center.CiTable.Values.Single();
+            Assert.Contains("49301", call.remote_info);
+
+            var controls = new UI.PanelCallControls { Calls = s.Center.CiTable };
+            controls.UpdateButtons();
+            Click(controls.Controls.Find("btnMainHold", true).Single());
+            Assert.True(WaitUi(() => call.currState.IsLocalHold));
+            controls.UpdateButtons();
+            Assert.True(controls.Controls.Find("btnMainUnhold", true).Single().Visible);
+
+            var bar = new RennoZa.Controls.PanelReturnToCall();
+            bar.setCalls(s.Center.CiTable);
+            Assert.Equal(1, bar.CallCount);
+            Click(controls.Controls.Find("btnHangup", true).Single());
+            Assert.True(WaitUi(() => s.Center.CiTable.Count == 0));
+            bar.setCalls(s.Center.CiTable);
+            Assert.Equal(0, bar.CallCount);
+        }
+    }
+}
