@@ -61,6 +61,8 @@ namespace Softphone.Tests
             Assert.True(SignedIn.Wait(() => s.Center.CiTable.Values.Any(c => c.currState.IsConfirmed)));
             AppCallInfo call = s.Center.CiTable.Values.Single();
             Assert.Contains("49301", call.remote_info);
+            var tile = new RennoZa.LanmeniaII.Callpad.PanelCallHandler(0, call);
+            Assert.Equal(RennoZa.GarsaRo.Callpad.ECallInfoViewType.Active, tile.CallInfoViewType);
 
             var controls = new UI.PanelCallControls { Calls = s.Center.CiTable };
             controls.UpdateButtons();
@@ -69,13 +71,18 @@ namespace Softphone.Tests
             controls.UpdateButtons();
             Assert.True(controls.Controls.Find("btnMainUnhold", true).Single().Visible);
 
+            s.Center.MakeCall("carol", false);
+            Assert.True(SignedIn.Wait(() => s.Center.CiTable.Count == 2 && s.Center.CiTable.Values.All(c => c.currState.IsConfirmed)));
             var bar = new RennoZa.Controls.PanelReturnToCall();
             bar.setCalls(s.Center.CiTable);
-            Assert.Equal(1, bar.CallCount);
+            Assert.Equal(2, bar.CallCount);
+            controls.UpdateButtons();
             Click(controls.Controls.Find("btnHangup", true).Single());
-            Assert.True(WaitUi(() => s.Center.CiTable.Count == 0));
+            Assert.True(WaitUi(() => s.Center.CiTable.Count == 1));
+            Assert.True(s.Center.CiTable.ContainsKey(call.call_id));
             bar.setCalls(s.Center.CiTable);
-            Assert.Equal(0, bar.CallCount);
+            Assert.Equal(1, bar.CallCount);
+            s.Center.EndAllCalls();
         }
     }
 }

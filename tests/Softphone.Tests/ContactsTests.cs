@@ -69,6 +69,9 @@ namespace Softphone.Tests
 
             Assert.Equal(anna.Id, engine.getIDbySipID("anna.sip"));
             Assert.Equal(bob.Id, engine.getIDbyPhone("4420000"));
+            engine.ApplyFilter(new Contact { DisplayName = "BO" });
+            Assert.False(engine.Li.getItem(anna).Visible);
+            Assert.True(engine.Li.getItem(bob).Visible);
             engine.ApplyFilter("Friends");
             Assert.True(engine.Li.getItem(anna).Visible);
             Assert.False(engine.Li.getItem(bob).Visible);

@@ -69,7 +69,14 @@ namespace Softphone.Tests
             }
             var list = new VoicemailList(new Panel(), new Panel(), null);
             list.readFromDataBase();
-            Assert.Equal("v2", list.Items.Values.Single().Id);
+            HistoryDataItem row = list.Items.Values.Single();
+            Assert.Equal("v2", row.Id);
+            HistoryDataItem heard = Call("v2", "unknowncarol", "Carol", CallTypeE.CtVoicemailOld, t0.AddMinutes(25));
+            heard.DateEdited = t0.AddMinutes(30);
+            heard.Contact = row.Contact;
+            list.itemAddOrUpdate(heard, true);
+            db.oneCallTable_update("v2");
+            Assert.Equal(CallTypeE.CtVoicemailOld, db.getHistoryItemAtInd(0, EHistoryTableType.httOneItemTable).CallType);
 
             list.removeAllItemsWithDisplayName("unknowncarol");
             db.updateHistoryTable("", "unknowncarol", EHistoryTableType.httCurrentVoicemail);
