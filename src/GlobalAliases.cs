@@ -4,23 +4,28 @@ global using ILanmeniaIIGlobalAccess = RennoZa.GarsaRo.Common.IGarsaRoGlobalAcce
 global using UserControlCountry = SyraTia.Controls.CountryItemControl;
 global using FormCountries = RennoZa.GarsaRo.Contacts.FormCountries;
 global using CountryClickedEventArgs = RennoZa.GarsaRo.Contacts.CountryClickedEventArgs;
-// Chat (area E): the text layout reads an emoticon under this name.
+// Chat (area E): the text layout's emoticon; the attachment panels, their base, the input bar, the conversation panel and
+// the chat window under the names their callers use; the web API client as the chat panels' download and upload service.
 global using Emoticon = SyraTia.Chat.EmoticonInfo;
-global using DragData = AppData.AppDragData;
-global using PanelMenu = RennoZa.LanmeniaII.Contacts.ContactDisplayInListMenu;
-global using ContactDisplayInList = RennoZa.GarsaRo.AddressBook.DisplayControls.ContactDisplayInList;
-global using ContactsEngine = RennoZa.LanmeniaII.Core.ContactsEngine;
 global using CommonMsgAttachControl = PanelControls.PanelAttControls;
 global using FELOPDAJGHFNHHHLFCCEIKABOKMPJEFMPNEN = PanelControls.PanelAttControls;
 global using PanelAttachmentBase = PanelControls.PanelAttControls;
 global using PanelAttPhoto = RennoZa.DraneVex.Message.EditAttPhotoControlsII;
 global using PanelAttVideo = IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA.CBJLNPCDDFAMIDJIHLKGNPPIMMIAFPFACPGE;
+global using PanelAttVoice = IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA.OFEIEFBAKEAJOENILBEJFMINPGLPCCMDJJPO;
 global using PanelBottomMenu = RennoZa.LanmeniaII.Controls.MessageDetailsMenu;
 global using PanelPhoneOSLP = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
 global using ChatHandler = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
 global using ChatWebDefinition = ChatHistory.ChatListEntry;
 global using ChatWebDefType = ChatHistory.ChatListEntryKind;
 global using MessageElement = SyraTia.Chat.ChatElement;
+global using ChatMessagesPanel = RennoZa.LanmeniaII.IftBaseClasses.PanelMessageOperator;
+global using MessageOperatorPanel = RennoZa.LanmeniaII.IftBaseClasses.PanelMessageOperator;
+global using FormChat = RennoZa.GarsaRo.Forms.FormChat;
+global using DragData = AppData.AppDragData;
+global using PanelMenu = RennoZa.LanmeniaII.Contacts.ContactDisplayInListMenu;
+global using ContactDisplayInList = RennoZa.GarsaRo.AddressBook.DisplayControls.ContactDisplayInList;
+global using ContactsEngine = RennoZa.LanmeniaII.Core.ContactsEngine;
 // Recents and voicemail (area F): list row, call-history row, voicemail row and voicemail details under these names.
 global using HistoryItemView = RennoZa.GarsaRo.View.Common.HistoryItemDisplayInList;
 global using ContactDetailsRow = RennoZa.GarsaRo.Controls.HistoryOneItem;
@@ -99,6 +104,9 @@ global using AskVideoPanel = RennoZa.LanmeniaII.Callpad.PanelAskVideo;
 global using HDDFKCFLIHHJBKBKNPKHEHCLOIKLLDHJCNID = RennoZa.GarsaRo.HelpPanel;
 global using DJAJBBHBGBFNKFHPKICAAPAJIPJAAEHAHHPI = RennoZa.GarsaRo.InvitePanel;
 global using AddContactControl = Xlite.PnlAddContact;
+global using ConversationWindow = RennoZa.GarsaRo.Forms.FormChat;
+global using DetachedChat = RennoZa.GarsaRo.Forms.FormChat;
+global using ConversationDetails = MessageViews.MessageViewDetails;
 global using DPCEJLBLLPBAIDCMNIOPDHNENNICIKIHHMHH = RennoZa.LanmeniaII.PhoneCalls.CustomCallPopupManager;
 global using LongProcessInfoManager = RennoZa.Forms.ManagerProgress;
 global using ContactEntry = RennoZa.Common.Contacts.Contact;

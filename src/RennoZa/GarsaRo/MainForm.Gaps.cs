@@ -68,7 +68,12 @@ namespace RennoZa.GarsaRo
         private Contact ContactFromFilter()
         {
             string text = txtFilterContacts.Text.Trim();
-            return text.Length == 0 ? null : new Contact { DisplayName = text };
+            if (text.Length == 0)
+                return null;
+            var contact = new Contact { DisplayName = text };
+            if (System.Text.RegularExpressions.Regex.IsMatch(text, @"^\+?[0-9 ]{3,}$"))
+                contact.Phones.itemAdd(new ContactItemPhone { Number = text.Replace(" ", ""), PhoneType = EnumPhoneType.Mobile });
+            return contact;
         }
 
         /// <summary>Adds a phone number (from the add panel) to the contacts on the server; the list gets it back from there.</summary>

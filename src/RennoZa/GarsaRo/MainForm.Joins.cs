@@ -16,7 +16,11 @@ namespace RennoZa.GarsaRo
     {
         // start-up (MainFormReinitialize) and shut-down
         private void ConnectListenersToAppCenter() => GCBFLAIOODOCHNJJJDGKKNKKEIPAOEPAMJII();
-        private void MainViewAndSizeInitialization() => HFKFJEPKOANMIDBGNGKJHEEJICNHPOHPFAJN();
+        private void MainViewAndSizeInitialization()
+        {
+            tabMainPages.ShowTabHeader = DevExpress.Utils.DefaultBoolean.False;   // the left menu chooses the section page
+            HFKFJEPKOANMIDBGNGKJHEEJICNHPOHPFAJN();
+        }
         private void initializeSearch() => InitializeSearch();
         private void initializeSettings() => InitializeSettings();
         private void initializePersonalData() => InitializePersonalData();

@@ -15,6 +15,18 @@ namespace RennoZa.GarsaRo
         /// <summary>The window stays hidden until the user has signed in (the login window shows first).</summary>
         protected override void SetVisibleCore(bool value) => base.SetVisibleCore(value && appState.UserLoggedIn);
 
+        // the title bar's buttons are image labels whose art is blank placeholders: they show their sign as text
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            foreach (var (button, sign) in new[] { (minimizeButton, "_"), (maximizeButton, "[ ]"), (restoreButton, "[=]"), (closeButton, "X"), (menuButton, ">>") })
+            {
+                button.Text = sign;
+                button.ForeColor = Color.White;
+            }
+            titleLabel.ForeColor = Color.White;
+        }
+
         // the thin border above the title bar resizes the window upwards
         private void topBorder_MouseDown(object sender, MouseEventArgs e)
         {
