@@ -25,6 +25,8 @@ namespace DevExpress.XtraBars {
         public event ItemClickEventHandler ItemClick;
         public BarManager Manager { get; set; }
         public string Caption { get; set; }
+        public string Text { get => Caption; set => Caption = value; }
+        public bool Enabled { get; set; } = true;
         internal void PerformClick(BarItemLink link) => ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
     }
     public class BarButtonItem : BarItem {
@@ -75,6 +77,7 @@ namespace DevExpress.XtraBars.Ribbon {
         RibbonViewInfo viewInfo;
         public RibbonQuickAccessToolbar Toolbar { get; } = new RibbonQuickAccessToolbar();
         public RibbonControlStyle RibbonStyle { get; set; }
+        public DefaultBoolean ShowTabHeader { get; set; }
         public RibbonViewInfo ViewInfo => viewInfo ?? (viewInfo = CreateViewInfo());
         protected virtual RibbonViewInfo CreateViewInfo() => new RibbonViewInfo(this);
     }

@@ -112,7 +112,7 @@ namespace DevExpress.XtraEditors {
     }
 
     public class XtraScrollableControl : ScrollableControl {
-        public XtraScrollableControl() { AutoScroll = true; Appearance.Bind(this); }
+        public XtraScrollableControl() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); AutoScroll = true; Appearance.Bind(this); }
         public bool AlwaysScrollActiveControlIntoView { get; set; } = true;
         public bool FireScrollEventOnMouseWheel { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -120,7 +120,7 @@ namespace DevExpress.XtraEditors {
     }
 
     public class XtraForm : Form {
-        public XtraForm() { Appearance.Bind(this); }
+        public XtraForm() { }
         protected Image BackgroundImageStore { get => BackgroundImage; set => BackgroundImage = value; }
         protected ImageLayout BackgroundImageLayoutStore { get => BackgroundImageLayout; set => BackgroundImageLayout = value; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();

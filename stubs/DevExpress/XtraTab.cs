@@ -9,6 +9,19 @@ namespace DevExpress.XtraTab {
     public class XtraTabControl : TabControl, ISupportInitialize {
         public BorderStyles BorderStyle { get; set; }
         public DefaultBoolean HeaderAutoFill { get; set; }
+        public new AppearanceObject Appearance { get; } = new AppearanceObject();
+        DefaultBoolean showTabHeader;
+        /// <summary>False hides the tab headers: the pages are chosen from code.</summary>
+        public DefaultBoolean ShowTabHeader {
+            get => showTabHeader;
+            set {
+                showTabHeader = value;
+                if (value != DefaultBoolean.False) return;
+                base.Appearance = TabAppearance.FlatButtons;
+                ItemSize = new System.Drawing.Size(0, 1);
+                SizeMode = TabSizeMode.Fixed;
+            }
+        }
         public void BeginInit() { }
         public void EndInit() { }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
