@@ -57,6 +57,8 @@ global using PnlSearchContact = RennoZa.GarsaRo.Panels.PanelNewSearchContact;
 global using AppDragData = AppData.AppDragData;
 // Main window (area I): the one class RennoZa.GarsaRo.MainForm under its other names; the 5th interface slot of its pieces
 // (IMainInterface, IGlobalLocale, …) is the web API client interface it implements; the designer's control types.
+global using FormMain = RennoZa.GarsaRo.MainForm;
+global using EBHHMGCLGBAFNFFPAFNCHEDAJHLHMBNBDMNH = RennoZa.GarsaRo.MainForm;
 global using IMainInterface = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
 global using IGlobalLocale = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
 global using IEventLogger = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;

@@ -97,12 +97,13 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
             LastMessage = l1;
             if (globalAccess != null)
                 return globalAccess.vgaShowGlobalConfirmation(l1, l2, okClicked, cancelClicked);
-            messageBox = new RennoZa.Common.Threading.ThreadedMessageBox(this, l1, l2, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            warning.Show(l1, this, labelControl14.Left, labelControl14.Bottom + 4, 6000);
             return true;
         }
 
         private void vgaHideGlobalConfirmation() { globalAccess?.vgaHideGlobalConfirmation(); }
 
+        private readonly ToolTip warning = new ToolTip();
         private FormCountries countries;
         private FormCountries FrmCountries => globalAccess != null ? globalAccess.FrmCountries : countries ?? (countries = new FormCountries());
 
@@ -305,8 +306,8 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
             textEdit5 = Editor(new TextEdit()); labelControl5 = Caption();
             labelControl13 = Link(10, y, PasswordLink_Click);
             labelControl13.Text = RennoZa.GarsaRo.Properties.Resources.ChangePasswordTitle();
-            checkEdit = Put(this, new CheckEdit { AutoSize = true }, 10, y + 26);
-            checkEdit.Text = "Show my profile to others";
+            checkEdit = Put(this, new CheckEdit { AutoSize = true }, 130, y - 3);   // shown with the phone number
+            checkEdit.Text = "Show my profile";
 
             customPanel = new RennoZa.GarsaRo.Panels.PanelPassword();
             customPanel.Finished += (s, e) => panelControl2.Visible = false;
