@@ -38,12 +38,19 @@ namespace Softphone.Tests
         public readonly Form Ui;
         public readonly string Dev = "dev1";
 
-        public WebApiServer()
+        public WebApiServer() : this(FreePort()) { }
+
+        static int FreePort()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
+            return port;
+        }
+
+        protected WebApiServer(int port)
+        {
             string exe = Path.Combine(Path.GetDirectoryName(new Uri(typeof(WebApiServer).Assembly.CodeBase).LocalPath), "WebApiServer.exe");
             string data = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".json");
             server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --port " + port + " --data \"" + data + "\"") { UseShellExecute = false });

@@ -11,7 +11,7 @@ namespace RennoZa.GarsaRo
             Status = new AppForms.SplashStatus();
         }
 
-        /// <summary>Takes the status to wait on from the configuration when it is one, else a new one.</summary>
+        /// <summary>Waits on the given status when the configuration is one; else on its own, which the owner sets.</summary>
         public void Init(object configuration)
         {
             Status = configuration as AppForms.SplashStatus ?? Status;

@@ -1,0 +1,84 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using RennoZa.App;
+using RennoZa.GarsaRo;
+using RennoZa.GarsaRo.Forms;
+using Xunit;
+
+namespace Softphone.Tests
+{
+    // The web API stand-in on the port that the program's settings name (this machine), and the program started as
+    // Softphone.Program starts it: the main window on its own UI thread, which shows the splash and the login form.
+    public class RunningProgram : WebApiServer
+    {
+        internal MainForm Main;
+
+        public RunningProgram() : base(8770)
+        {
+            var started = new ManualResetEvent(false);
+            var ui = new Thread(() =>
+            {
+                RennoZa.Common.Logger.CommonLogger.Setup(0);
+                Main = new MainForm();
+                started.Set();
+                Application.Run(Main);
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            started.WaitOne();
+        }
+
+        public static T Find<T>() where T : Form
+        {
+            for (int i = 0; i < 300; i++)
+            {
+                T form = null;
+                try { form = Application.OpenForms.OfType<T>().FirstOrDefault(f => !f.IsDisposed && f.Visible); } catch (InvalidOperationException) { }
+                if (form != null) return form;
+                Thread.Sleep(100);
+            }
+            return null;
+        }
+
+        public bool PostLoginDone
+        {
+            get
+            {
+                object state = typeof(MainForm).GetField("appState", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Main);
+                return (bool)state.GetType().GetField("PostLoginDone").GetValue(state);
+            }
+        }
+    }
+
+    [Collection("MainWindow")]
+    public class MainWindowTests : IClassFixture<RunningProgram>
+    {
+        readonly RunningProgram program;
+
+        public MainWindowTests(RunningProgram running) { program = running; }
+
+        [Fact]
+        public void NewUserSignsUpSignsInAndOut()
+        {
+            LoginForm login = RunningProgram.Find<LoginForm>();
+            Assert.NotNull(login);
+            string user = "user" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            login.Invoke(new Action(() => login.Register(user, "secret", user + "@example.org")));
+            Thread.Sleep(1500);
+            login.Invoke(new Action(() => login.SignIn(user, "wrong")));
+            Thread.Sleep(1500);
+            Assert.False(program.Main.Visible);
+            login.Invoke(new Action(() => login.SignIn(user, "secret")));
+            Assert.True(SignedIn.Wait(() => program.PostLoginDone && program.Main.Visible, 20000));
+            Assert.True(SignedIn.Wait(() => AppCenter.Instance.IsLoggedIn));
+
+            program.Main.DoLogout();
+            Assert.True(SignedIn.Wait(() => !program.PostLoginDone && !program.Main.Visible));
+            Assert.NotNull(RunningProgram.Find<LoginForm>());
+        }
+    }
+}
