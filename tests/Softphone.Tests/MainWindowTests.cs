@@ -61,16 +61,38 @@ namespace Softphone.Tests
 
         public MainWindowTests(RunningProgram running) { program = running; }
 
+        static void SetText(object view, string field, string text)
+        {
+            ((Control)view.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(view)).Text = text;
+        }
+
+        static void Click(object view, string handler)
+        {
+            view.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(view, new object[] { null, EventArgs.Empty });
+        }
+
         [Fact]
         public void NewUserSignsUpSignsInAndOut()
         {
             LoginForm login = RunningProgram.Find<LoginForm>();
             Assert.NotNull(login);
             string user = "user" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            login.Invoke(new Action(() => login.Register(user, "secret", user + "@example.org")));
-            Thread.Sleep(1500);
+            var create = login.CreateView;
+            login.Invoke(new Action(() =>
+            {
+                login.SwitchView(RennoZa.GarsaRo.UI.ELoginViews.lvCreateUser);
+                SetText(create, "txtUsername", user);
+                SetText(create, "txtEmail", "not-an-email");
+                SetText(create, "txtPassword1", "secret");
+                SetText(create, "txtPassword2", "secret");
+                Click(create, "btnCreateNew_Click");
+            }));
+            Assert.Equal(RennoZa.GarsaRo.Properties.Resources.Error_EmailInvalid(), login.HintText);
+            login.Invoke(new Action(() => { SetText(create, "txtEmail", user + "@example.org"); Click(create, "btnCreateNew_Click"); }));
+            Assert.True(SignedIn.Wait(() => login.CurrentView == RennoZa.GarsaRo.UI.ELoginViews.lvCreateConfirm));
+
             login.Invoke(new Action(() => login.SignIn(user, "wrong")));
-            Thread.Sleep(1500);
+            Assert.True(SignedIn.Wait(() => login.HintText != null && login.HintText.Length > 0 && login.HintText != RennoZa.GarsaRo.Properties.Resources.Error_EmailInvalid()));
             Assert.False(program.Main.Visible);
             login.Invoke(new Action(() => login.SignIn(user, "secret")));
             Assert.True(SignedIn.Wait(() => program.PostLoginDone && program.Main.Visible, 20000));
