@@ -13,14 +13,16 @@ using VoicemailList = RennoZa.App.BusinessLogicLayer.CommonVoicemailList<SyraTia
 
 namespace Softphone.Tests
 {
-    [Collection("History")]
+    [Collection("AppCenter")]
     public class HistoryTests
     {
         readonly SQLite3History db = SQLite3History.getInstance();
         readonly DateTime t0 = DateTime.Now.Date.AddHours(9);
+        readonly SignedIn s;
 
-        public HistoryTests()
+        public HistoryTests(SignedIn signedIn)
         {
+            s = signedIn;
             db.setFile(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".db"));
             db.Initialize();
             db.initializeTables();
@@ -84,6 +86,23 @@ namespace Softphone.Tests
             Assert.Equal(0, list.getCount());
             db.updateHistoryTable();
             Assert.Equal(1, db.getHistoryCount());
+        }
+
+        [Fact]
+        public void CallEndedThroughAppCenterLandsInRecents()
+        {
+            Assert.True(SignedIn.Wait(() => s.Center.IsLoggedIn));
+            var recents = new RecentsEngine(new Panel(), new Panel(), null);
+            recents.ContactFinder = recents;
+            s.Center.historyEngine = recents;
+            s.Center.MakeCall("dave", false);
+            Assert.True(SignedIn.Wait(() => s.Center.CiTable.Values.Any(c => c.currState.IsConfirmed)));
+            s.Center.EndAllCalls();
+            Assert.True(SignedIn.Wait(() => recents.getCount() == 1));
+            HistoryDataItem item = recents.Items.Values.Single();
+            Assert.Equal(CallTypeE.CtCallDialed, item.CallType);
+            Assert.Contains("dave", item.Address);
+            s.Center.historyEngine = null;
         }
 
         [Fact]
