@@ -92,7 +92,8 @@ namespace Softphone.Tests
             Assert.True(SignedIn.Wait(() => login.CurrentView == RennoZa.GarsaRo.UI.ELoginViews.lvCreateConfirm));
 
             login.Invoke(new Action(() => login.SignIn(user, "wrong")));
-            Assert.True(SignedIn.Wait(() => login.HintText != null && login.HintText.Length > 0 && login.HintText != RennoZa.GarsaRo.Properties.Resources.Error_EmailInvalid()));
+            string failed = RennoZa.GarsaRo.Properties.Resources.LoginFailedHint().Replace("$APPLICATION_NAME_SHORT", RennoZa.GarsaRo.Properties.ConfigurationSettings.Default.APPLICATION_NAME_SHORT);
+            Assert.True(SignedIn.Wait(() => login.HintText == failed));
             Assert.False(program.Main.Visible);
             login.Invoke(new Action(() => login.SignIn(user, "secret")));
             Assert.True(SignedIn.Wait(() => program.PostLoginDone && program.Main.Visible, 20000));
