@@ -56,8 +56,9 @@ namespace Softphone.Tests
                 if (e.DpButton == enumDialpadButton.eDBaudio)
                     s.Center.MakeCall(PhoneNumberHelper.normalizePhoneNumber(e.StrNumber), false);
             };
-            foreach (char key in "0049301a")
-                pad.PressKey(key);
+            MethodInfo keyClick = pad.GetType().GetMethod("btnKey_Click", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            foreach (string key in new[] { "btnKey0", "btnKey0", "btnKey4", "btnKey9", "btnKey3", "btnKey0", "btnKey1", "btnKeyAudio" })
+                keyClick.Invoke(pad, new[] { pad.GetType().GetField(key, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(pad), EventArgs.Empty });
             Assert.True(SignedIn.Wait(() => s.Center.CiTable.Values.Any(c => c.currState.IsConfirmed)));
             AppCallInfo call = s.Center.CiTable.Values.Single();
             Assert.Contains("49301", call.remote_info);

@@ -122,7 +122,7 @@ namespace ChatWindowsManager
             if (chatMessage == null || chatMessage.Contact == null)
                 return;
             ChatMessage item = findItemByContact(chatMessage.Contact);
-            if (item != null)
+            if (item != null || items.TryGetValue(chatMessage.Id, out item))   // a sent message comes back under its id
             {
                 if ((item.DateAdded.Ticks < chatMessage.DateAdded.Ticks))
                 {

@@ -197,7 +197,7 @@ namespace AppHistory
 
             itemsMut.WaitOne();
 
-            if (m != null)
+            if (m != null || items.TryGetValue(item.Id, out m))   // read again (a second sign-in): the same entry
             {
                 item.Id = m.Id;
 

@@ -37,6 +37,15 @@ namespace RennoZa.App
         private PjsuaAccConfig[] IJICLADHMOGBGJJGCHKHPAICIMJBEOGBEJJO => accConfigs;
         private PjsuaAccConfig[] _accounts => accConfigs;
         private PjsuaAccConfig[] appAccIds => accConfigs;
+
+        // as LoginWebAPI does: a second account without registration, which calls to phone numbers go on (acc_id 1)
+        public void AddSecondAccount()
+        {
+            if (accConfigs[0] == null) return;
+            PjsuaAccConfig second = new PjsuaAccConfig(accConfigs[0]);
+            setDoRegistration(false, ref second);
+            AddAccount(ref second);
+        }
         private PjsuaAccConfig[] Accounts => accConfigs;
         private ref PjsuaAccConfig cfg2 => ref accConfig;
         private ref PjsuaAccConfig JJFCGEGCILFBCHGMMLGIKJEFDENKJNMLIDPK => ref accConfig;

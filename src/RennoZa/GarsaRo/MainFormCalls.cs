@@ -21,7 +21,6 @@ namespace RennoZa.GarsaRo
         // the call and chat pop-ups (popUpFormsManager, popupsManager, chatNotifier, voicemailPopup)
         public static void AddCall(this CustomCallPopupManager popups, AppCallInfo call) => popups.showAppCallPopup(call);
         public static void CallStateChanged(this CustomCallPopupManager popups, AppCallInfo call) => popups.showAppCallPopup(call);
-        public static void CallEnded(this CustomCallPopupManager popups, AppCallInfo call) => popups.CheckCallList();
         public static void UpdateVoicemail(this CustomCallPopupManager popups, AppCallInfo call) => popups.showAppCallPopup(call);
         public static void ShowMessage(this CustomCallPopupManager popups, ChatMessage message) => popups.showChatPopup(message);
         public static void setCallsMain(this CustomCallPopupManager popups, List<string> callIds) => popups.updateCallList(callIds);

@@ -183,7 +183,7 @@ namespace RennoZa.GarsaRo
 		{
 			if (webSynchSetUserAccountBalanceMessage.ResCode == 200)
 			{
-				webSynchSetUserAccountBalanceMessage.CDGBLDHPAFIBMKPJMAEPCPMMFAHIJPELCBFP();
+				accountBalanceChangedAction(webSynchSetUserAccountBalanceMessage.CDGBLDHPAFIBMKPJMAEPCPMMFAHIJPELCBFP()?.bv.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			}
 		}
 

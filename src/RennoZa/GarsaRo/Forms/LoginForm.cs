@@ -156,6 +156,7 @@ namespace RennoZa.GarsaRo
             app.AppConf.AutoLogin = LoginView.GetAutoLogin() ? id : "";
             app.AppConf.SaveAppDataLogin();
             app.AddAccount(app.userData);
+            app.AddSecondAccount();
 
             SignedIn = true;
             LoginConditions.State = LoginCnditionsStates.lcsOK;

@@ -138,7 +138,7 @@ namespace RennoZa.GarsaRo.Properties
         internal static string JNOPDNOMFBOBMCKLLCHJGDLNNEPEILLMNKHE() => "Delete";
         internal static string AONEFDPEAHGLGIFGMOEDDKPKGHHMAEFAILKK() => "Call";
         internal static string EBNAONBGDBIIDNLPCJOOHEAPFBDNCMPEKNDP() => "Send message";
-        internal static string DHJEJGLLKNBLCEGFKNFPFEOEKNDAOCFGEPCK() => "SMS cost";
+        internal static string DHJEJGLLKNBLCEGFKNFPFEOEKNDAOCFGEPCK() => "Balance";
 
         // KHPOKNIMNLHDGKCPMJNDPFMJKHCIMAGCEHEG
         internal static string HEMCINEJLDDCPEFFBNHLEEBEDPOGOJFGKBLK() => "First name";

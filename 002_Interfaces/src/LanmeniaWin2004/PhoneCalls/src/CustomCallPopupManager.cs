@@ -10,7 +10,7 @@ using RennoZa.LanmeniaII.Properties;
 
 namespace RennoZa.LanmeniaII.PhoneCalls
 {
-    class CustomCallPopupManager
+    partial class CustomCallPopupManager
     {
         #region Properties
 
