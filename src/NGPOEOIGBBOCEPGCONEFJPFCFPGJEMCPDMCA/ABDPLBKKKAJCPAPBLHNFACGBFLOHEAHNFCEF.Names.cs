@@ -7,10 +7,11 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
     /// </summary>
     internal partial class ABDPLBKKKAJCPAPBLHNFACGBFLOHEAHNFCEF
     {
-        /// <summary> the number without its international prefix ("+", "00", "011", "0"), digits only </summary>
+        /// <summary> the text without its international prefix ("+", "00", "011", "0"); the directory search sends
+        /// what is left as a number, an e-mail or a name </summary>
         internal static string OIFGLOPIMFKPLCDLEEGFIIHLINGPIDAFNGAG(string number)
         {
-            return new string(normalizePhoneNumber(number).Where(char.IsDigit).ToArray());
+            return normalizePhoneNumber(number);
         }
 
         /// <summary> true when nothing but an international prefix was entered </summary>
@@ -19,9 +20,10 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
             return isEmptyPhoneNumber(number ?? "");
         }
 
+        /// <summary> the number without its international prefix, digits only </summary>
         internal static string GetCleanNumber(string number)
         {
-            return OIFGLOPIMFKPLCDLEEGFIIHLINGPIDAFNGAG(number);
+            return new string(normalizePhoneNumber(number).Where(char.IsDigit).ToArray());
         }
     }
 }

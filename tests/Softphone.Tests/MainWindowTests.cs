@@ -99,6 +99,11 @@ namespace Softphone.Tests
             Assert.True(SignedIn.Wait(() => program.PostLoginDone && program.Main.Visible, 20000));
             Assert.True(SignedIn.Wait(() => AppCenter.Instance.IsLoggedIn));
 
+            RennoZa.DraneVex.WebApi.WebApiSearch found = null;
+            program.Main.Invoke(new Action(() => program.Main.searchContacts(user, r => found = r, program.Main)));
+            Assert.True(SignedIn.Wait(() => found != null));
+            Assert.Contains(found.GetContacts(), c => c.un == user);
+
             program.Main.DoLogout();
             Assert.True(SignedIn.Wait(() => !program.PostLoginDone && !program.Main.Visible));
             Assert.NotNull(RunningProgram.Find<LoginForm>());
