@@ -25,7 +25,9 @@ namespace RennoZa.GarsaRo
         private LabelControl lblFavorites => MHFKOCAGOGDFABIEODAABGPGOHOFLEKEMKOK;
         private LabelControl btnEditFavorites => MHFKOCAGOGDFABIEODAABGPGOHOFLEKEMKOK;
         private PanelTilesFromImageHor pnlContactsFilter => GMHIHNGELKDIHGMKPILHECIDNLAAAJEPMIPO;
-        private PanelControl contactsToolbar => NJHIMPODLDHJGLOFOOENHEKLEGAGFPGIMPMD;
+        // InitializeContacts brings it to the front once the engine has put its list (docked Fill) into pnlContacts:
+        // docked last, the list fills the space under the add-contact bar (docked Top) instead of lying under it.
+        private Control contactsToolbar => contactsEngine.Li;
         private PanelControl pnlContacs => FGBMPKIBMPKPCOABKECBEOHKGJNHCEGNPCOP;
         private PanelControl contactsListPanel => FGBMPKIBMPKPCOABKECBEOHKGJNHCEGNPCOP;
         private PanelControl pnlContactsContainer => HLEEHLBPDNFMJINFPGCCBGLDJDMAIJMNJFND;

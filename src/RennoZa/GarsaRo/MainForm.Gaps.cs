@@ -39,10 +39,14 @@ namespace RennoZa.GarsaRo
         private SelectContactsControl selectContactsControl;
         private SelectContactsControl selectContactView => selectContactsControl;
 
-        /// <summary>The engines as the contacts, chat and recents code of the older layout looked them up.</summary>
+        /// <summary>Where the main window registers its engines: the contacts, recents and chat engines are handed on to
+        /// AppCenter, which finds the contact of a call or message through them and adds ended calls to the recents.</summary>
         private static class GlobalEngines
         {
-            public static object contactsEngine, groupsEngine, historyEngine, voicemailEngine, chatEngine;
+            public static object groupsEngine, voicemailEngine;
+            public static ContactsEngine contactsEngine { set { RennoZa.App.AppCenter.Instance.contactsEngine = value; } }
+            public static RecentsEngine historyEngine { set { RennoZa.App.AppCenter.Instance.historyEngine = value; } }
+            public static MessagesEngine chatEngine { set { RennoZa.App.AppCenter.Instance.chatEngine = value; } }
         }
 
         /// <summary>A contact change the server pushes (IViewContact): the phone numbers it concerns.</summary>

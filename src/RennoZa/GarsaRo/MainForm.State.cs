@@ -122,7 +122,8 @@ namespace RennoZa.GarsaRo
 
         // ---- the user: profile, balance
         private CTpresonalData EDILBNHBIEPAEEOAJEMHBEAABDGLJPAMHDHG;
-        private CTpresonalData currentProfile => EDILBNHBIEPAEEOAJEMHBEAABDGLJPAMHDHG;
+        // the profile as showResUserData last read it from the web API (and the profile panel last saved it)
+        private CTpresonalData currentProfile => new CTpresonalData { fn = UserProfile.fn, ln = UserProfile.ln, un = UserProfile.un, em = UserProfile.em, co = UserProfile.co, ci = UserProfile.ci, sx = UserProfile.sx, tz = UserProfile.tz, bd = UserProfile.bd, sp = UserProfile.sp, pn = UserProfile.pn, cc = UserProfile.cc };
         private double accountBalance;
         private double currentBalance => accountBalance;
         private int instanceID;

@@ -75,7 +75,6 @@ namespace RennoZa.GarsaRo
             }
             historyEngine = new RecentsEngine(historyListPanel, panelRight, this);
             GlobalEngines.historyEngine = historyEngine;
-            if (RennoZa.App.AppCenter.Instance != null) RennoZa.App.AppCenter.Instance.historyEngine = historyEngine;   // ended calls go into the recents
             historyEngine.ApplyFilterByCallType(CallTypeE.CtAll);
             historyEngine.ContactFinder = contactsEngine;
             historyEngine.SetGlobalAccess(this);
