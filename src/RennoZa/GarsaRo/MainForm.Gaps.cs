@@ -174,16 +174,9 @@ namespace RennoZa.GarsaRo
         private void openWebphoneTitleBottomLink() => vgaShowInvite();
         private IntPtr getForegroundWindow() => Form.ActiveForm != null ? Form.ActiveForm.Handle : IntPtr.Zero;
 
-        /// <summary>Shows help page 1..3 on the "more" page, or (0) leaves help.</summary>
-        private void showHelp(int page)
-        {
-            helpVisible = page > 0;
-            if (!helpVisible)
-                return;
-            tabMainPages.SelectedTabPageIndex = 5;
-            MainMenuMoreHelp_Clicked();
-            pnlHelp.ShowPage(page);
-        }
+        /// <summary>The main menu's help button starts the tutorial at step 1 (or 3 with a contact open); 0 closes it.</summary>
+        private void showHelp(int step) => showTutor(step);
+        private bool helpVisible => tutorialShown;
 
         /// <summary>The tutorial shows over the left panel (small tips) or with the right panel (the last tips).</summary>
         private void setTutorialSelected(bool showRight, bool tutorView) => ShowHideRightPanel(showRight, tutorView);

@@ -151,7 +151,6 @@ namespace RennoZa.GarsaRo
         private int currentRecentsTab => currentMenuSelection == MainMenuSelectionEnum.mmsRecents ? Math.Max(1, currentMenuSubSelection) : 0;
         private MainMenuSelectionEnum helpReturnSelection;
         private int helpReturnSubSelection;
-        private bool helpVisible;
         private bool tutorialShown;
         private bool APLBPKKCFBHIFHHFCEOBCJEICDHICBOHENJL { get => tutorialShown; set => tutorialShown = value; }
         private bool isAppActive = true;
