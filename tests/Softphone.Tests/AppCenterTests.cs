@@ -88,7 +88,8 @@ namespace Softphone.Tests
             return condition();
         }
 
-        public void Dispose() { Center.EndAllCalls(); }
+        // signed out as the main window signs out, so that the program's tests start with no account
+        public void Dispose() { Center.EndAllCalls(); Center.RemoveAllAccounts(); }
     }
 
     [CollectionDefinition("AppCenter")]

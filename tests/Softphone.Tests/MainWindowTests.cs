@@ -1,12 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using RennoZa.App;
+using RennoZa.Common.Contacts;
 using RennoZa.GarsaRo;
 using RennoZa.GarsaRo.Forms;
+using RennoZa.GarsaRo.Menus;
 using Xunit;
+using ContactsEngine = RennoZa.LanmeniaII.Core.ContactsEngine;
 
 namespace Softphone.Tests
 {
@@ -15,8 +19,9 @@ namespace Softphone.Tests
     public class RunningProgram : WebApiServer
     {
         internal MainForm Main;
+        internal string User;
 
-        public RunningProgram() : base(8770)
+        public RunningProgram() : base(8770, false)
         {
             var started = new ManualResetEvent(false);
             var ui = new Thread(() =>
@@ -44,12 +49,74 @@ namespace Softphone.Tests
             return null;
         }
 
-        public bool PostLoginDone
+        public bool PostLoginDone => (bool)Get(Get(Main, "appState"), "PostLoginDone");
+
+        /// <summary>A new user, created and signed in through the login form, unless one is signed in.</summary>
+        public void SignIn()
         {
-            get
+            if (User != null && PostLoginDone && Main.Visible) return;
+            LoginForm login = Find<LoginForm>();
+            string user = "user" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            login.Invoke(new Action(() => login.Register(user, "secret", user + "@example.org")));
+            Assert.True(SignedIn.Wait(() => login.CurrentView == RennoZa.GarsaRo.UI.ELoginViews.lvCreateConfirm));
+            login.Invoke(new Action(() => login.SignIn(user, "secret")));
+            Assert.True(SignedIn.Wait(() => PostLoginDone && Main.Visible, 20000));
+            User = user;
+        }
+
+        public void Ui(Action action) => Main.Invoke(action);
+
+        public void Menu(MainMenuSelectionEnum page, int sub) => Ui(() => Call(Main, "selectMenuPage", null, new MainMenuEventArgs(page, sub)));
+
+        const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        /// <summary>A field or property by name, searched up the class hierarchy.</summary>
+        public static object Get(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
             {
-                object state = typeof(MainForm).GetField("appState", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Main);
-                return (bool)state.GetType().GetField("PostLoginDone").GetValue(state);
+                FieldInfo f = t.GetField(name, All | BindingFlags.DeclaredOnly);
+                if (f != null) return f.GetValue(o);
+                PropertyInfo p = t.GetProperty(name, All | BindingFlags.DeclaredOnly);
+                if (p != null) return p.GetValue(o);
+            }
+            throw new MissingMemberException(o.GetType().Name, name);
+        }
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethods(All | BindingFlags.DeclaredOnly).FirstOrDefault(x => x.Name == name && x.GetParameters().Length == args.Length);
+                if (m != null) return m.Invoke(o, args);
+            }
+            throw new MissingMethodException(o.GetType().Name, name);
+        }
+
+        public static void Click(object control) => Call(control, "OnClick", EventArgs.Empty);
+
+        /// <summary>The first visible control under the main window (and its other forms) that matches.</summary>
+        public Control Visible(Func<Control, bool> match, Control root = null)
+        {
+            Control found = null;
+            Ui(() => found = (root == null ? Application.OpenForms.Cast<Form>().SelectMany(Under) : Under(root)).FirstOrDefault(c => c.Visible && match(c)));
+            return found;
+        }
+
+        /// <summary>The first control under root, shown or not, that matches.</summary>
+        public Control Under(Control root, Func<Control, bool> match)
+        {
+            Control found = null;
+            Ui(() => found = Under(root).FirstOrDefault(match));
+            return found;
+        }
+
+        static IEnumerable<Control> Under(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (Control d in Under(c)) yield return d;
             }
         }
     }
@@ -61,21 +128,61 @@ namespace Softphone.Tests
 
         public MainWindowTests(RunningProgram running) { program = running; }
 
+        MainForm Main => program.Main;
+        static object Get(object o, string name) => RunningProgram.Get(o, name);
+        static object Call(object o, string name, params object[] args) => RunningProgram.Call(o, name, args);
+        static void Click(object control) => RunningProgram.Click(control);
+        ContactsEngine Contacts => (ContactsEngine)Get(Main, "contactsEngine");
+        Contact ContactNamed(string name) => Contacts.Items.Values.FirstOrDefault(c => c.DisplayName == name);
+
         static void SetText(object view, string field, string text)
         {
-            ((Control)view.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(view)).Text = text;
+            ((Control)Get(view, field)).Text = text;
         }
 
-        static void Click(object view, string handler)
+        // "add new / search contact" with a number in the filter box, then "Add to contacts"
+        void AddNumber(string number)
         {
-            view.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(view, new object[] { null, EventArgs.Empty });
+            program.Ui(() =>
+            {
+                ((Control)Get(Main, "txtFilterContacts")).Text = number;
+                Click(Get(Main, "btnAddContact"));
+                Call(Get(Get(Main, "addContactControl"), "pnlAddCont"), "btnAdd_Click", null, EventArgs.Empty);
+            });
+            Assert.True(SignedIn.Wait(() => ContactNamed(number) != null));
+            program.Ui(() => ((Control)Get(Main, "txtFilterContacts")).Text = "");
+        }
+
+        // the user's own name searched in the directory and the result added
+        Contact AddSelfFromDirectory()
+        {
+            Contact self = ContactNamed(program.User);
+            if (self != null) return self;
+            program.Ui(() =>
+            {
+                ((Control)Get(Main, "txtFilterContacts")).Text = program.User;
+                Click(Get(Main, "btnAddContact"));
+            });
+            Control found = null, panel = (Control)Get(Main, "addContactControl");
+            Assert.True(SignedIn.Wait(() => (found = program.Under(panel, c => c is PnlSearchItem && ((RennoZa.DraneVex.WebApiClient.CTsearch)Get(c, "searchContact")).un == program.User)) != null));
+            program.Ui(() => ((PnlSearchItem)found).AddContact());
+            Assert.True(SignedIn.Wait(() => (self = ContactNamed(program.User)) != null && self.Profiles.Count() == 1));
+            program.Ui(() => ((Control)Get(Main, "txtFilterContacts")).Text = "");
+            return self;
+        }
+
+        Control RowOf(Contact contact)
+        {
+            Control row = null;
+            program.Ui(() => row = Contacts.Li.Controls.Cast<Control>().First(r => ((RennoZa.Common.UI.GenericDisplay<Contact>)r).item.Id == contact.Id));
+            return row;
         }
 
         [Fact]
-        public void NewUserSignsUpSignsInAndOut()
+        public void NewUserSignsUpSignsInAndOutAndInAgain()
         {
+            if (program.PostLoginDone) Main.DoLogout();
             LoginForm login = RunningProgram.Find<LoginForm>();
-            Assert.NotNull(login);
             string user = "user" + Guid.NewGuid().ToString("N").Substring(0, 6);
             var create = login.CreateView;
             login.Invoke(new Action(() =>
@@ -85,28 +192,196 @@ namespace Softphone.Tests
                 SetText(create, "txtEmail", "not-an-email");
                 SetText(create, "txtPassword1", "secret");
                 SetText(create, "txtPassword2", "secret");
-                Click(create, "btnCreateNew_Click");
+                Call(create, "btnCreateNew_Click", null, EventArgs.Empty);
             }));
             Assert.Equal(RennoZa.GarsaRo.Properties.Resources.Error_EmailInvalid(), login.HintText);
-            login.Invoke(new Action(() => { SetText(create, "txtEmail", user + "@example.org"); Click(create, "btnCreateNew_Click"); }));
+            login.Invoke(new Action(() => { SetText(create, "txtEmail", user + "@example.org"); Call(create, "btnCreateNew_Click", null, EventArgs.Empty); }));
             Assert.True(SignedIn.Wait(() => login.CurrentView == RennoZa.GarsaRo.UI.ELoginViews.lvCreateConfirm));
 
             login.Invoke(new Action(() => login.SignIn(user, "wrong")));
             string failed = RennoZa.GarsaRo.Properties.Resources.LoginFailedHint().Replace("$APPLICATION_NAME_SHORT", RennoZa.GarsaRo.Properties.ConfigurationSettings.Default.APPLICATION_NAME_SHORT);
             Assert.True(SignedIn.Wait(() => login.HintText == failed));
-            Assert.False(program.Main.Visible);
+            Assert.False(Main.Visible);
             login.Invoke(new Action(() => login.SignIn(user, "secret")));
-            Assert.True(SignedIn.Wait(() => program.PostLoginDone && program.Main.Visible, 20000));
+            Assert.True(SignedIn.Wait(() => program.PostLoginDone && Main.Visible, 20000));
             Assert.True(SignedIn.Wait(() => AppCenter.Instance.IsLoggedIn));
+            program.User = user;
+            AddNumber("4930555555");
 
-            RennoZa.DraneVex.WebApi.WebApiSearch found = null;
-            program.Main.Invoke(new Action(() => program.Main.searchContacts(user, r => found = r, program.Main)));
-            Assert.True(SignedIn.Wait(() => found != null));
-            Assert.Contains(found.GetContacts(), c => c.un == user);
+            Main.DoLogout();
+            Assert.True(SignedIn.Wait(() => !program.PostLoginDone && !Main.Visible));
+            login = RunningProgram.Find<LoginForm>();
+            Assert.NotNull(login);
+            login.Invoke(new Action(() => login.SignIn(user, "secret")));
+            Assert.True(SignedIn.Wait(() => program.PostLoginDone && Main.Visible, 20000));
+            // the contacts are read from the server again
+            Assert.True(SignedIn.Wait(() => ContactNamed("4930555555") != null));
+        }
 
-            program.Main.DoLogout();
-            Assert.True(SignedIn.Wait(() => !program.PostLoginDone && !program.Main.Visible));
-            Assert.NotNull(RunningProgram.Find<LoginForm>());
+        [Fact]
+        public void ContactsAreAddedEditedFoundInTheDirectoryAndDeleted()
+        {
+            program.SignIn();
+            program.Menu(MainMenuSelectionEnum.mmsContacts, 0);
+            AddNumber("4930111111");
+            AddNumber("4930222222");
+            // both rows are shown below the add-contact bar, none under it
+            program.Ui(() =>
+            {
+                Control bar = (Control)Get(Main, "ANJOKFPKJLFFOEBEPOBMPHFLFKEJLGACGPLM");
+                Assert.Same(bar.Parent, Contacts.Li.Parent);
+                Assert.True(Contacts.Li.Top >= bar.Bottom);
+            });
+            Assert.True(RowOf(ContactNamed("4930111111")).Visible && RowOf(ContactNamed("4930222222")).Visible);
+
+            Contact second = ContactNamed("4930222222");
+            program.Ui(() =>
+            {
+                Call(RowOf(second), "showItemView");
+                object details = Get(Contacts, "itemViewDetails");
+                Call(details, "pnlContactHeader_EditClicked", null, EventArgs.Empty);
+                object header = Get(details, "pnlContactHeader");
+                SetText(header, "txtFirstName", "Carol");
+                SetText(header, "txtLastName", "Smith");
+                Call(details, "pnlContactHeader_SaveClicked", null, EventArgs.Empty);
+            });
+            Assert.True(SignedIn.Wait(() => Contacts.Items.ContainsKey(second.Id) && Contacts.Items[second.Id].DisplayName == "Carol Smith"));
+
+            Contact self = AddSelfFromDirectory();
+            Assert.False(string.IsNullOrEmpty(self.Profiles.itemAt(0).Login));
+
+            Contact first = ContactNamed("4930111111");
+            program.Ui(() =>
+            {
+                Main.vgaDeleteContact(first.Id);
+                Call(Main, "deleteContactConfirm", null, EventArgs.Empty);
+            });
+            Assert.True(SignedIn.Wait(() => !Contacts.Items.ContainsKey(first.Id)));
+            Assert.True(Contacts.Items.ContainsKey(second.Id));
+        }
+
+        [Fact]
+        public void DialPadShowsTheBalanceThenTheRateOfTheNumber()
+        {
+            program.SignIn();
+            program.Menu(MainMenuSelectionEnum.mmsDialpad, 0);
+            object pad = Get(Main, "dialpadMain");
+            Func<string> cost = () => { string s = null; program.Ui(() => s = ((Control)Get(pad, "lblCostVal")).Text); return s; };
+            program.Ui(() => Call(pad, "ClearNumber"));
+            Assert.True(SignedIn.Wait(() => cost() == "5.00$"), cost());
+            program.Ui(() => ((Control)Get(pad, "txtNumber")).Text = "4930765432");
+            Assert.True(SignedIn.Wait(() => cost() == "0.03$/min"), cost());
+        }
+
+        [Fact]
+        public void CallsFromTheDialPadAndAContactAreHeldHungUpAndDeletedFromRecents()
+        {
+            program.SignIn();
+            AppCenter app = AppCenter.Instance;
+            program.Menu(MainMenuSelectionEnum.mmsDialpad, 0);
+            object pad = Get(Main, "dialpadMain");
+            program.Ui(() =>
+            {
+                ((Control)Get(pad, "txtNumber")).Text = "4930123456";
+                Click(Get(pad, "btnKeyAudio"));
+            });
+            Assert.True(SignedIn.Wait(() => app.CiTable.Values.Any(c => c.currState.IsConfirmed)));
+            var call = app.CiTable.Values.Single();
+            program.Ui(() => Click(Main.Controls.Find("btnMainHold", true).First()));
+            Assert.True(SignedIn.Wait(() => call.currState.IsLocalHold));
+            program.Ui(() => Click(Main.Controls.Find("btnHangup", true).First()));
+            Assert.True(SignedIn.Wait(() => app.CiTable.Count == 0));
+
+            var recents = (MainForm.RecentsEngine)Get(Main, "historyEngine");
+            RennoZa.Common.History.HistoryDataItem ended = null;
+            Assert.True(SignedIn.Wait(() => (ended = recents.Items.Values.FirstOrDefault(h => (h.Address ?? "").Contains("4930123456"))) != null));
+            program.Menu(MainMenuSelectionEnum.mmsRecents, 1);
+            program.Ui(() =>
+            {
+                Main.vgaDeleteHistoryWithContact(ended.Id);
+                Call(Main, "deleteHistoryConfirm", null, EventArgs.Empty);
+            });
+            Assert.True(SignedIn.Wait(() => !recents.Items.ContainsKey(ended.Id)));
+
+            program.Menu(MainMenuSelectionEnum.mmsContacts, 0);
+            AddNumber("4930444444");
+            program.Ui(() => Call(RowOf(ContactNamed("4930444444")), "pnlSimpleCall"));
+            Assert.True(SignedIn.Wait(() => app.CiTable.Values.Any(c => c.currState.IsConfirmed && c.remote_info.Contains("4930444444"))));
+            program.Ui(() => Click(Main.Controls.Find("btnHangup", true).First()));
+            Assert.True(SignedIn.Wait(() => app.CiTable.Count == 0));
+        }
+
+        [Fact]
+        public void MessageToYourselfArrivesFromYourContact()
+        {
+            program.SignIn();
+            program.Menu(MainMenuSelectionEnum.mmsContacts, 0);
+            Contact self = AddSelfFromDirectory();
+            program.Ui(() => Call(RowOf(self), "pnlSendMessage"));
+            var chat = (MainForm.MessagesEngine)Get(Main, "chatEngine");
+            var conversation = (Control)Get(chat, "itemEditDetails");
+            Control input = null, send = null;
+            Assert.True(SignedIn.Wait(() => (input = program.Visible(c => c.Name == "txtMessage", conversation)) != null));
+            send = program.Visible(c => c.Name == "btnSend", conversation);
+            program.Ui(() => { input.Text = "hello me"; Click(send); });
+            // the copy that comes back is stored in the conversation with the contact (found through the engines that the
+            // main window hands to AppCenter), not with an unknown sender
+            var db = RennoZa.Common.Chat.SQLite3Chat.getInstance();
+            Func<bool> arrived = () =>
+            {
+                db.updateChatTable(self.DisplayName, self.Id);
+                return Enumerable.Range(0, db.getChatCount()).Select(n => db.getChatItemAtInd(n, RennoZa.Common.Chat.EMessageTableType.httCurrentMessage)).Any(m => m.Incoming && m.MessageText == "hello me");
+            };
+            Assert.True(SignedIn.Wait(arrived));
+        }
+
+        [Fact]
+        public void VoicemailPageShowsItsList()
+        {
+            program.SignIn();
+            program.Menu(MainMenuSelectionEnum.mmsRecents, 2);
+            var voicemail = (MainForm.VoicemailsEngine)Get(Main, "voicemailEngine");
+            bool shown = false;
+            program.Ui(() => shown = voicemail.Li.Visible && ((Control)Get(Main, "voicemailListPanel")).Visible);
+            Assert.True(shown);
+        }
+
+        [Fact]
+        public void ProfileShowsTheEmailAndKeepsAnEdit()
+        {
+            program.SignIn();
+            string email = program.User + "@example.org", shown = null;
+            Assert.True(SignedIn.Wait(() => UserProfile.em == email));   // read from the web API after sign-in
+            program.Menu(MainMenuSelectionEnum.mmsMore, 1);
+            object profile = Get(Main, "pnlPersonalData");
+            program.Ui(() => shown = ((Control)Get(profile, "emailTextEdit")).Text);
+            Assert.Equal(email, shown);
+            program.Ui(() =>
+            {
+                Call(profile, "EditLink_Click", null, EventArgs.Empty);
+                SetText(profile, "firstNameTextEdit", "Anna");
+                Call(profile, "SaveButton_Click", null, EventArgs.Empty);
+            });
+            Assert.True(SignedIn.Wait(() => UserProfile.fn == "Anna"));
+            Assert.Equal(email, UserProfile.em);
+        }
+
+        [Fact]
+        public void HelpButtonStepsThroughTheTutorial()
+        {
+            program.SignIn();
+            program.Menu(MainMenuSelectionEnum.mmsContacts, 0);
+            program.Menu(MainMenuSelectionEnum.mmsHelp, 0);
+            var tutorial = (Control)Get(Main, "pnlTutorial");
+            var steps = new List<int>();
+            Func<int> step = () => { int i = 0; program.Ui(() => i = tutorial.Visible ? (int)Call(tutorial, "getCurrentIndex") : 0); return i; };
+            steps.Add(step());
+            for (int i = 0; i < 5; i++)
+            {
+                program.Ui(() => Call(tutorial, "OnNextClick", null, EventArgs.Empty));
+                steps.Add(step());
+            }
+            Assert.Equal(new[] { 1, 2, 3, 4, 5, 0 }, steps);
         }
     }
 }

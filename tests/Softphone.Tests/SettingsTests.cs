@@ -26,6 +26,7 @@ namespace Softphone.Tests
         [Fact]
         public void LevelsAreSavedByAppConfObjAndReadBack()
         {
+            Assert.True(SignedIn.Wait(() => s.Center.IsLoggedIn));   // the levels are kept in the signed-in user's store
             s.Center.AppConf.SetMicLevel(0.55f);
             s.Center.AppConf.SaveAppData();
             s.Center.AppConf.SetMicLevel(0.1f);

@@ -49,16 +49,22 @@ namespace Softphone.Tests
             return port;
         }
 
-        protected WebApiServer(int port)
+        // withUi: a form on a thread of its own for the handlers; the running program brings its own (two threads that
+        // pump X11 events would take each other's events under Mono)
+        protected WebApiServer(int port, bool withUi = true)
         {
             string exe = Path.Combine(Path.GetDirectoryName(new Uri(typeof(WebApiServer).Assembly.CodeBase).LocalPath), "WebApiServer.exe");
             string data = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".json");
+            // SIP logins of their own, so that the program's per-login stores of other runs are not read
+            File.WriteAllText(data, "{\"nextLogin\": " + new Random().Next(200000, 900000) + "}");
             server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --port " + port + " --data \"" + data + "\"") { UseShellExecute = false });
             for (int i = 0; i < 100; i++)
             {
                 try { using (new TcpClient("127.0.0.1", port)) break; }
                 catch (SocketException) { Thread.Sleep(100); }
             }
+            SetWebApiAddress(port);
+            if (!withUi) return;
             var started = new ManualResetEvent(false);
             Form ui = null;
             var t = new Thread(() => { ui = new Form(); ui.Load += (s, e) => started.Set(); ui.Show(); Application.Run(ui); });
@@ -67,6 +73,10 @@ namespace Softphone.Tests
             t.Start();
             started.WaitOne();
             Ui = ui;
+        }
+
+        static void SetWebApiAddress(int port)
+        {
             WebApiDataBase.serwerAddr = "http://127.0.0.1:" + port + "/";
             WebApiDataBase.user = "softphone";
             WebApiDataBase.password = "softphone";
@@ -99,7 +109,7 @@ namespace Softphone.Tests
         public void Dispose()
         {
             try { server.Kill(); } catch (Exception) { }
-            Ui.Invoke((MethodInvoker)Ui.Close);
+            Ui?.Invoke((MethodInvoker)Ui.Close);
         }
     }
 
