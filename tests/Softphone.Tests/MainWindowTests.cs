@@ -294,7 +294,7 @@ namespace Softphone.Tests
 
             var recents = (MainForm.RecentsEngine)Get(Main, "historyEngine");
             RennoZa.Common.History.HistoryDataItem ended = null;
-            Assert.True(SignedIn.Wait(() => (ended = recents.Items.Values.FirstOrDefault(h => (h.Address ?? "").Contains("4930123456"))) != null));
+            Assert.True(SignedIn.Wait(() => (ended = recents.Items.Values.FirstOrDefault(h => (h.DisplayName ?? "").Contains("4930123456"))) != null));   // listed under its number
             program.Menu(MainMenuSelectionEnum.mmsRecents, 1);
             program.Ui(() =>
             {

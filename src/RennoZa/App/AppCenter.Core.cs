@@ -51,7 +51,7 @@ namespace RennoZa.App
             entry.AddressInt = ce.IsInt;
             entry.Contact = aci.contact;
             entry.ContactID = aci.contact != null ? aci.contact.Id : "";
-            entry.DisplayName = aci.contact != null ? aci.contact.DisplayName : aci.dispName;
+            entry.DisplayName = aci.contact != null && !string.IsNullOrEmpty(aci.contact.DisplayName) ? aci.contact.DisplayName : !string.IsNullOrEmpty(aci.dispName) ? aci.dispName : ce.Ident;
             bool connected = aci.Connect_time.Year > 1000;
             entry.Duration = connected ? DateTime.Now - aci.Connect_time : TimeSpan.Zero;
             if (aci.currState.IsIncoming)
