@@ -51,6 +51,17 @@ namespace Softphone.Tests
 
         public bool PostLoginDone => (bool)Get(Get(Main, "appState"), "PostLoginDone");
 
+        /// <summary>Signs in through the login form and waits until the post-login set-up has read the contacts from
+        /// the server (a contact added before that answer would be dropped by it).</summary>
+        internal void SignInAs(LoginForm login, string user, string password)
+        {
+            object read = Get(Main, "webContacts");
+            login.Invoke(new Action(() => login.SignIn(user, password)));
+            Assert.True(SignedIn.Wait(() => PostLoginDone && Main.Visible && !ReferenceEquals(read, Get(Main, "webContacts")), 30000));
+            Thread.Sleep(500);
+            Ui(() => { });
+        }
+
         /// <summary>A new user, created and signed in through the login form, unless one is signed in.</summary>
         public void SignIn()
         {
@@ -59,8 +70,7 @@ namespace Softphone.Tests
             string user = "user" + Guid.NewGuid().ToString("N").Substring(0, 6);
             login.Invoke(new Action(() => login.Register(user, "secret", user + "@example.org")));
             Assert.True(SignedIn.Wait(() => login.CurrentView == RennoZa.GarsaRo.UI.ELoginViews.lvCreateConfirm));
-            login.Invoke(new Action(() => login.SignIn(user, "secret")));
-            Assert.True(SignedIn.Wait(() => PostLoginDone && Main.Visible, 20000));
+            SignInAs(login, user, "secret");
             User = user;
         }
 
@@ -158,13 +168,20 @@ namespace Softphone.Tests
         {
             Contact self = ContactNamed(program.User);
             if (self != null) return self;
-            program.Ui(() =>
+            Control found = null, panel = null;
+            // the page is set up again when the registration's answer comes after sign-in, which may close the search
+            // panel just opened: open it again then
+            for (int i = 0; i < 3 && found == null; i++)
             {
-                ((Control)Get(Main, "txtFilterContacts")).Text = program.User;
-                Click(Get(Main, "btnAddContact"));
-            });
-            Control found = null, panel = (Control)Get(Main, "addContactControl");
-            Assert.True(SignedIn.Wait(() => (found = program.Under(panel, c => c is PnlSearchItem && ((RennoZa.DraneVex.WebApiClient.CTsearch)Get(c, "searchContact")).un == program.User)) != null));
+                program.Ui(() =>
+                {
+                    ((Control)Get(Main, "txtFilterContacts")).Text = program.User;
+                    Click(Get(Main, "btnAddContact"));
+                    panel = (Control)Get(Main, "addContactControl");
+                });
+                SignedIn.Wait(() => (found = program.Under(panel, c => c is PnlSearchItem && ((RennoZa.DraneVex.WebApiClient.CTsearch)Get(c, "searchContact")).un == program.User)) != null, 4000);
+            }
+            Assert.NotNull(found);
             program.Ui(() => ((PnlSearchItem)found).AddContact());
             Assert.True(SignedIn.Wait(() => (self = ContactNamed(program.User)) != null && self.Profiles.Count() == 1));
             program.Ui(() => ((Control)Get(Main, "txtFilterContacts")).Text = "");
@@ -202,9 +219,8 @@ namespace Softphone.Tests
             string failed = RennoZa.GarsaRo.Properties.Resources.LoginFailedHint().Replace("$APPLICATION_NAME_SHORT", RennoZa.GarsaRo.Properties.ConfigurationSettings.Default.APPLICATION_NAME_SHORT);
             Assert.True(SignedIn.Wait(() => login.HintText == failed));
             Assert.False(Main.Visible);
-            login.Invoke(new Action(() => login.SignIn(user, "secret")));
-            Assert.True(SignedIn.Wait(() => program.PostLoginDone && Main.Visible, 20000));
-            Assert.True(SignedIn.Wait(() => AppCenter.Instance.IsLoggedIn));
+            program.SignInAs(login, user, "secret");
+            Assert.True(AppCenter.Instance.IsLoggedIn);
             program.User = user;
             AddNumber("4930555555");
 
@@ -212,8 +228,7 @@ namespace Softphone.Tests
             Assert.True(SignedIn.Wait(() => !program.PostLoginDone && !Main.Visible));
             login = RunningProgram.Find<LoginForm>();
             Assert.NotNull(login);
-            login.Invoke(new Action(() => login.SignIn(user, "secret")));
-            Assert.True(SignedIn.Wait(() => program.PostLoginDone && Main.Visible, 20000));
+            program.SignInAs(login, user, "secret");
             // the contacts are read from the server again
             Assert.True(SignedIn.Wait(() => ContactNamed("4930555555") != null));
         }
