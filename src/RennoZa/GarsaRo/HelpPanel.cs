@@ -8,20 +8,14 @@ using RennoZa.GarsaRo.Common;
 namespace RennoZa.GarsaRo
 {
     /// <summary>
-    /// The help page of the main window's "more" section (pnlHelp): a short help text per page and a box to send
-    /// feedback to the provider through the web API.
+    /// The help page of the main window's "more" section (pnlHelp): a short help text and a box to send feedback to
+    /// the provider through the web API.
     /// </summary>
     internal class HelpPanel : XtraUserControl
     {
-        private static readonly string[] Pages =
-        {
-            "Use the menu on the left: contacts, chat, keypad, recents and more.",
-            "Contacts: add a contact with +, search the directory by name, phone or e-mail, drag a contact onto the bin to delete it.",
-            "Calls: dial a number on the keypad or call a contact; the bar above the menu takes you back to a running call.",
-            "Favourites: drag the star onto a contact to make it a favourite; the favourites list shows them first.",
-        };
+        private const string HelpText = "Use the menu on the left: contacts, chat, keypad, recents and more. Contacts: add a contact with +, search the directory by name, phone or e-mail. Calls: dial a number on the keypad or call a contact; the bar above the menu takes you back to a running call.";
 
-        private readonly LabelControl lblText = new LabelControl { Dock = DockStyle.Top, AutoSizeMode = LabelAutoSizeMode.Vertical, Padding = new Padding(8) };
+        private readonly LabelControl lblText = new LabelControl { Dock = DockStyle.Top, AutoSizeMode = LabelAutoSizeMode.Vertical, Padding = new Padding(8), Text = HelpText };
         private readonly MemoEdit txtFeedback = new MemoEdit { Dock = DockStyle.Top, Height = 80 };
         private readonly SimpleButton btnSend = new SimpleButton { Text = "Send feedback", Dock = DockStyle.Top };
         private readonly LabelControl lblResult = new LabelControl { Dock = DockStyle.Top, Padding = new Padding(8) };
@@ -31,7 +25,6 @@ namespace RennoZa.GarsaRo
         {
             Controls.AddRange(new Control[] { lblResult, btnSend, txtFeedback, lblText });
             btnSend.Click += OnSendClick;
-            ShowPage(0);
         }
 
         public IGarsaRoGlobalAccess GlobalAccess { get; private set; }
@@ -41,8 +34,6 @@ namespace RennoZa.GarsaRo
         public void SetVippieIIGlobalAccess(IGarsaRoGlobalAccess value) => GlobalAccess = value;
 
         public void SetWebApi(ILanmeniaIIWebApiClient value) => webApi = value;
-
-        public void ShowPage(int page) => lblText.Text = Pages[Math.Max(0, Math.Min(page, Pages.Length - 1))];
 
         private void OnSendClick(object sender, EventArgs e)
         {
