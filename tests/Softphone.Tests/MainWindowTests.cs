@@ -286,6 +286,17 @@ namespace Softphone.Tests
             Assert.True(SignedIn.Wait(() => cost() == "5.00$"), cost());
             program.Ui(() => ((Control)Get(pad, "txtNumber")).Text = "4930765432");
             Assert.True(SignedIn.Wait(() => cost() == "0.03$/min"), cost());
+            // Shift+8 and Shift+3 in the number box (under Mono the key's value carries the Shift bit) are '*' and '#'
+            var keys = new List<RennoZa.Common.Delegates.enumDialpadButton>();
+            EventHandler<RennoZa.Common.Delegates.DialpadEventArgs> listen = (o, e) => keys.Add(e.DpButton);
+            program.Ui(() =>
+            {
+                ((NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA.DialpadBase)pad).DialpadClick += listen;
+                Call(Get(pad, "txtNumber"), "OnKeyDown", new KeyEventArgs(Keys.Shift | Keys.D8));
+                Call(Get(pad, "txtNumber"), "OnKeyDown", new KeyEventArgs(Keys.Shift | Keys.D3));
+                ((NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA.DialpadBase)pad).DialpadClick -= listen;
+            });
+            Assert.Equal(new[] { RennoZa.Common.Delegates.enumDialpadButton.eDBast, RennoZa.Common.Delegates.enumDialpadButton.eDBhas }, keys.ToArray());
         }
 
         [Fact]
@@ -324,6 +335,36 @@ namespace Softphone.Tests
             Assert.True(SignedIn.Wait(() => app.CiTable.Values.Any(c => c.currState.IsConfirmed && c.remote_info.Contains("4930444444"))));
             program.Ui(() => Click(Main.Controls.Find("btnHangup", true).First()));
             Assert.True(SignedIn.Wait(() => app.CiTable.Count == 0));
+        }
+
+        [Fact]
+        public void ACallEndedInItsDetachedWindowEndsThereAndStaysOutOfTheCallPanel()
+        {
+            program.SignIn();
+            AppCenter app = AppCenter.Instance;
+            program.Menu(MainMenuSelectionEnum.mmsContacts, 0);
+            Contact self = AddSelfFromDirectory();
+            program.Ui(() => Call(RowOf(self), "pnlSimpleCall"));
+            // the call to one's own name comes back incoming: answered from its pop-up
+            Control answer = null;
+            Assert.True(SignedIn.Wait(() => (answer = program.Visible(c => c.Text == "Call" && c is Button)) != null));
+            program.Ui(() => Click(answer));
+            Assert.True(SignedIn.Wait(() => app.CiTable.Count == 2 && app.CiTable.Values.All(c => c.currState.IsConfirmed)));
+            var callView = (RennoZa.GarsaRo.CallViews.MainCallView)Get(Main, "mainCallView");
+            program.Ui(() => Click(Get(callView, "btnDetachCurrent")));
+            RennoZa.LanmeniaII.CallWindow.FormOneCall detached = null;
+            Assert.True(SignedIn.Wait(() => (detached = callView.CallForms.FirstOrDefault()) != null));
+            string leg = null;
+            program.Ui(() => leg = detached.GetCall().call_id);
+            // the other leg ends from its pop-up, and so the detached one ends too
+            var popup = Application.OpenForms.OfType<RennoZa.LanmeniaII.PhoneCalls.AppCallPopupForm>().First(f => f.Visible && f.GetCallId() != leg && f.GetCallId() != "");
+            program.Ui(() => Click(program.Under(popup, c => c.Text == "End" && c is Button)));
+            Assert.True(SignedIn.Wait(() => app.CiTable.Count == 0));
+            bool owns = true, calls = true;
+            program.Ui(() => owns = detached.OwnsCall(leg));
+            Assert.False(owns);
+            program.Ui(() => { Click(Get(detached, "btnFormClose")); calls = callView.HasCalls(); });
+            Assert.False(calls);
         }
 
         [Fact]

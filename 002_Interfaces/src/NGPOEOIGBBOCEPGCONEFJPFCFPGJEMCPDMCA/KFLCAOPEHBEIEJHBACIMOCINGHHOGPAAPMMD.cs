@@ -760,7 +760,7 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
         private void txtNumber_KeyDown(object sender, KeyEventArgs e)
         {
             int button = -1;
-            char key = Convert.ToChar(e.KeyValue);
+            char key = Convert.ToChar((int)e.KeyCode);
             if (key >= '1' && key <= '9' && !e.Shift)
             {
                 button = 1 + e.KeyValue - Convert.ToUInt16('1');

@@ -32,8 +32,9 @@ namespace RennoZa.GarsaRo.CallViews
                 BringToFront();
         }
 
-        /// <summary>Shows the call's new state (an ended call leaves the panel); true while the panel has calls.</summary>
-        public bool UpdateCallInfo(AppCallInfo call) => call.currState.IsEnded ? RemoveCall(call.call_id) : UpdateCall(call);
+        /// <summary>Shows the call's new state (an ended call leaves the panel, or goes to the detached window that shows
+        /// it); true while the panel has calls.</summary>
+        public bool UpdateCallInfo(AppCallInfo call) => call.currState.IsEnded && !DetachedForms.Any(f => f.OwnsCall(call.call_id)) ? RemoveCall(call.call_id) : UpdateCall(call);
 
         public void RefreshView() => RefreshCalls();
 
