@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -150,12 +151,27 @@ namespace Softphone.Tests
             ((Control)Get(view, field)).Text = text;
         }
 
-        // "add new / search contact" with a number in the filter box, then "Add to contacts"
-        void AddNumber(string number)
+        // a click where the filter box stands in its bar, then the text typed into the control under the mouse
+        void TypeInFilter(string text)
         {
             program.Ui(() =>
             {
-                ((Control)Get(Main, "txtFilterContacts")).Text = number;
+                Control bar = ((Control)Get(Main, "pnlContactsFilter")).Parent, under = Main;
+                Point at = bar.PointToScreen(new Point(bar.Width / 3, bar.Height / 2));
+                for (Control c = under; c != null; c = c.GetChildAtPoint(c.PointToClient(at), GetChildAtPointSkip.Invisible)) under = c;
+                Assert.Same(Get(Main, "txtFilterContacts"), under);
+                under.Text = "";
+                foreach (char key in text)
+                    Call(under, "WndProc", Message.Create(under.Handle, 0x102, (IntPtr)key, IntPtr.Zero));   // WM_CHAR
+            });
+        }
+
+        // "add new / search contact" with a number typed in the filter box, then "Add to contacts"
+        void AddNumber(string number)
+        {
+            TypeInFilter(number);
+            program.Ui(() =>
+            {
                 Click(Get(Main, "btnAddContact"));
                 Call(Get(Get(Main, "addContactControl"), "pnlAddCont"), "btnAdd_Click", null, EventArgs.Empty);
             });
@@ -261,6 +277,10 @@ namespace Softphone.Tests
                 Call(details, "pnlContactHeader_SaveClicked", null, EventArgs.Empty);
             });
             Assert.True(SignedIn.Wait(() => Contacts.Items.ContainsKey(second.Id) && Contacts.Items[second.Id].DisplayName == "Carol Smith"));
+            // part of a name typed in the filter leaves the matching rows
+            TypeInFilter("Caro");
+            Assert.True(SignedIn.Wait(() => RowOf(Contacts.Items[second.Id]).Visible && !RowOf(ContactNamed("4930111111")).Visible));
+            program.Ui(() => ((Control)Get(Main, "txtFilterContacts")).Text = "");
 
             Contact self = AddSelfFromDirectory();
             Assert.False(string.IsNullOrEmpty(self.Profiles.itemAt(0).Login));

@@ -25,6 +25,7 @@ namespace RennoZa.GarsaRo
         private LabelControl lblFavorites => MHFKOCAGOGDFABIEODAABGPGOHOFLEKEMKOK;
         private LabelControl btnEditFavorites => MHFKOCAGOGDFABIEODAABGPGOHOFLEKEMKOK;
         private PanelTilesFromImageHor pnlContactsFilter => GMHIHNGELKDIHGMKPILHECIDNLAAAJEPMIPO;
+        private LabelControl lblMenuContactsBin => HJJKNICDDPMBPOBMJAPJBOGBGOFGGIHIELPJ;
         // InitializeContacts brings it to the front once the engine has put its list (docked Fill) into pnlContacts:
         // docked last, the list fills the space under the add-contact bar (docked Top) instead of lying under it.
         private Control contactsToolbar => contactsEngine.Li;

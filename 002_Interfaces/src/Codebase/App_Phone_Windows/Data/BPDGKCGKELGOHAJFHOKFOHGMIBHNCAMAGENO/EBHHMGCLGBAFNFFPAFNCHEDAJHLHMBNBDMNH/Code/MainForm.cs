@@ -173,7 +173,7 @@ namespace RennoZa.GarsaRo
                 this.myContactsEngine.SortItems();
             }
             this.btnEditFavorites.Visible = false;
-            this.pnlContactsFilter.Width = this.btnAddContact.Left;
+            this.pnlContactsFilter.Width = this.lblMenuContactsBin.Left;
             this.myContactsEngine.ListViewType = RennoZa.Common.Enumerations.EnumEngineListViewType.elvtBase;
             RennoZa.Common.Logger.CommonLogger.Debug(@"MainForm, MainMenuContactsAll_Clicked(): finished");
         }
@@ -194,7 +194,7 @@ namespace RennoZa.GarsaRo
                 this.myContactsEngine.SortItems();
             }
             this.btnEditFavorites.Visible = false;
-            this.pnlContactsFilter.Width = this.btnAddContact.Left;
+            this.pnlContactsFilter.Width = this.lblMenuContactsBin.Left;
             this.myContactsEngine.ListViewType = RennoZa.Common.Enumerations.EnumEngineListViewType.elvtBase;
             RennoZa.Common.Logger.CommonLogger.Debug(@"MainForm, MainMenuContactsVippie_Clicked(): finished");
         }
