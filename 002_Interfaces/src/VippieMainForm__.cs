@@ -116,6 +116,8 @@ namespace RennoZa.GarsaRo {
 
             CommonLogger.Debug("MainForm, VippieMainForm(): MainFormReinitialize starting");
             this.MainFormReinitialize();
+            this.WebApiHello();
+            this.StartWorkerThread();
             
             CommonLogger.Debug("MainForm, VippieMainForm(): Finished");
         }

@@ -40,7 +40,7 @@ namespace WebApiServer
     class FileRec { public string id, owner, to, type, name, time; }
     class Feedback { public string l, os, osvn, d, vvn, msg, time; }
     class Rate { public string prefix, country; public double call, sms; }
-    class Server { public string prefix, dns; }
+    class Server { public string prefix, dns; }  // the client takes the first server whose prefix begins the SIP login
     class Hello { public string mv = "000.00.0", cv = "", rn = ""; }  // cv empty: every client version is current
 
     class Data
@@ -51,7 +51,7 @@ namespace WebApiServer
         public List<FileRec> files = new List<FileRec>();
         public List<Feedback> feedback = new List<Feedback>();
         public Hello hello = new Hello();
-        public List<Server> servers = new List<Server> { new Server { prefix = "*", dns = "127.0.0.1" } };
+        public List<Server> servers = new List<Server> { new Server { prefix = "", dns = "127.0.0.1" } };
         public List<Rate> rates = new List<Rate>
         {
             R("1", "United States", 0.02, 0.05), R("44", "United Kingdom", 0.03, 0.06), R("49", "Germany", 0.03, 0.07),

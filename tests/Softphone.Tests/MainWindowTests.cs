@@ -14,14 +14,15 @@ using ContactsEngine = RennoZa.LanmeniaII.Core.ContactsEngine;
 
 namespace Softphone.Tests
 {
-    // The web API stand-in on the port that the program's settings name (this machine), and the program started as
-    // Softphone.Program starts it: the main window on its own UI thread, which shows the splash and the login form.
+    // The web API stand-in on the port that the program's settings name (this machine), offering a newer version (an
+    // optional update), and the program started as Softphone.Program starts it: the main window on its own UI thread,
+    // which shows the splash and the login form.
     public class RunningProgram : WebApiServer
     {
         internal MainForm Main;
         internal string User;
 
-        public RunningProgram() : base(8770, false)
+        public RunningProgram() : base(8770, false, ", \"hello\": {\"cv\": \"999.0.0\"}")
         {
             var started = new ManualResetEvent(false);
             var ui = new Thread(() =>
@@ -234,6 +235,29 @@ namespace Softphone.Tests
         }
 
         [Fact]
+        public void NewerVersionIsOfferedBeforeSignInAndAskLaterLeadsToIt()
+        {
+            if (program.PostLoginDone) Main.DoLogout();
+            LoginForm login = RunningProgram.Find<LoginForm>();
+            Assert.True(SignedIn.Wait(() => login.CurrentView == RennoZa.GarsaRo.UI.ELoginViews.lvWelcome));
+            login.Invoke(new Action(() => Click(Get(login.WelcomeView, "btnGoToLogin"))));
+            Assert.Equal(RennoZa.GarsaRo.UI.ELoginViews.lvUsersList, login.CurrentView);
+        }
+
+        [Fact]
+        public void RemovedAccountIsSignedOutAndNoLongerSignsIn()
+        {
+            program.SignIn();
+            // Settings -> Remove account (the page is not shown: see the README on Mono and the settings page)
+            program.Ui(() => Click(Get(Get(Main, "settingsControl"), "MAEJLCFHFFIKNEBADADGIEJHHJLKGLPFOPHJ")));
+            Assert.True(SignedIn.Wait(() => !program.PostLoginDone && !Main.Visible));
+            LoginForm login = RunningProgram.Find<LoginForm>();
+            login.Invoke(new Action(() => login.SignIn(program.User, "secret")));
+            string failed = RennoZa.GarsaRo.Properties.Resources.LoginFailedHint().Replace("$APPLICATION_NAME_SHORT", RennoZa.GarsaRo.Properties.ConfigurationSettings.Default.APPLICATION_NAME_SHORT);
+            Assert.True(SignedIn.Wait(() => login.HintText == failed));
+        }
+
+        [Fact]
         public void ContactsAreAddedEditedFoundInTheDirectoryAndDeleted()
         {
             program.SignIn();
@@ -379,6 +403,18 @@ namespace Softphone.Tests
             });
             Assert.True(SignedIn.Wait(() => UserProfile.fn == "Anna"));
             Assert.Equal(email, UserProfile.em);
+        }
+
+        [Fact]
+        public void HelpPageSendsFeedbackToTheServer()
+        {
+            program.SignIn();
+            program.Menu(MainMenuSelectionEnum.mmsMore, 3);
+            object help = Get(Main, "pnlHelp");
+            string text = "feedback " + Guid.NewGuid().ToString("N"), shown = null;
+            program.Ui(() => { SetText(help, "txtFeedback", text); Click(Get(help, "btnSend")); });
+            Assert.True(SignedIn.Wait(() => { program.Ui(() => shown = ((Control)Get(help, "lblResult")).Text); return shown == "Thank you for your feedback."; }), shown);
+            Assert.Contains(text, System.IO.File.ReadAllText(program.Data));
         }
 
         [Fact]

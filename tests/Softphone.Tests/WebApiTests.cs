@@ -37,6 +37,7 @@ namespace Softphone.Tests
         readonly Process server;
         public readonly Form Ui;
         public readonly string Dev = "dev1";
+        public readonly string Data = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".json");
 
         public WebApiServer() : this(FreePort()) { }
 
@@ -51,13 +52,13 @@ namespace Softphone.Tests
 
         // withUi: a form on a thread of its own for the handlers; the running program brings its own (two threads that
         // pump X11 events would take each other's events under Mono)
-        protected WebApiServer(int port, bool withUi = true)
+        // more: further settings of the server's data, e.g. the client version it offers
+        protected WebApiServer(int port, bool withUi = true, string more = "")
         {
             string exe = Path.Combine(Path.GetDirectoryName(new Uri(typeof(WebApiServer).Assembly.CodeBase).LocalPath), "WebApiServer.exe");
-            string data = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".json");
             // SIP logins of their own, so that the program's per-login stores of other runs are not read
-            File.WriteAllText(data, "{\"nextLogin\": " + new Random().Next(200000, 900000) + "}");
-            server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --port " + port + " --data \"" + data + "\"") { UseShellExecute = false });
+            File.WriteAllText(Data, "{\"nextLogin\": " + new Random().Next(200000, 900000) + more + "}");
+            server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --port " + port + " --data \"" + Data + "\"") { UseShellExecute = false });
             for (int i = 0; i < 100; i++)
             {
                 try { using (new TcpClient("127.0.0.1", port)) break; }

@@ -31,7 +31,7 @@ namespace RennoZa.GarsaRo
 
         public void SetGlobalAccess(IGarsaRoGlobalAccess value) => GlobalAccess = value;
 
-        public void SetVippieIIGlobalAccess(IGarsaRoGlobalAccess value) => GlobalAccess = value;
+        public void SetVippieIIGlobalAccess(IGarsaRoGlobalAccess value) { GlobalAccess = value; webApi = value as ILanmeniaIIWebApiClient; }
 
         public void SetWebApi(ILanmeniaIIWebApiClient value) => webApi = value;
 

@@ -231,12 +231,13 @@ namespace RennoZa.GarsaRo
                 public uint NetworkInfo;
                 public bool LoginRequested, AccountSwitchRequested, ProfileReloadRequested, LoginConditionsAccepted;
                 public bool IsLoggingOut, ConnectionLost, PostLoginDone, IsShown, isFormClosing, definitivelyClose;
-                public bool RegistrationRunning, isLoginOk, isLoginOkShowForm, isLoginOkShowConfigForm;
+                public bool RegistrationRunning, isLoginOkShowForm, isLoginOkShowConfigForm;
                 public bool ShowTitleIcon = true, IsDragging, CloseRequested;
                 public Point FormStartLocation, MouseStartLocation;
                 public LoginCnditionsStates LoginConditionsState;
 
                 public bool IsLoggedIn { get => UserLoggedIn; set => UserLoggedIn = value; }
+                public bool isLoginOk => UserLoggedIn;
                 public bool isInitialized { get => AppCenterInitialized; set => AppCenterInitialized = value; }
                 public bool isInitializedForm => MainFormInitialized;
                 public bool OHCPJFBILJMDKHJABIHOGKCNDJOFGMMLNBOG { get => InternetUnavailable; set => InternetUnavailable = value; }

@@ -35,6 +35,7 @@ namespace RennoZa.GarsaRo
         public Action<Point> OnFormLocationChanged;
         public Action<string> OnFinalizeAccountDelegate;
 
+        private readonly MainForm main;
         private readonly ToolTip hint = new ToolTip();
         private bool hintIsHelp;
         private string signingUser, signingPassword;
@@ -54,6 +55,7 @@ namespace RennoZa.GarsaRo
 
         public LoginForm(Form owner, int x, int y)
         {
+            main = owner as MainForm;
             if (owner != null)
                 Icon = owner.Icon;
             Text = RennoZa.GarsaRo.Properties.ConfigurationSettings.Default.APPLICATION_NAME_SHORT;
@@ -107,6 +109,11 @@ namespace RennoZa.GarsaRo
         /// <summary>Shows the new-version prompt when the server said that an update is available (with "ask later") or required.</summary>
         public void RefreshLoginConditions()
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action(RefreshLoginConditions));
+                return;
+            }
             bool must = LoginConditions.UpdateMust, may = LoginConditions.UpdateNeeded;
             if (!must && !may)
                 return;
@@ -144,8 +151,8 @@ namespace RennoZa.GarsaRo
 
             AppCenter app = AppCenter.Instance;
             bool remember = LoginView.GetRememberPassword();
-            // the SIP server is the web API's host (the stand-ins run side by side)
-            string id = app.CreateOrUpdateDbSipUserProfile(new Uri(WebApiDataBase.serwerAddr).Host, SipPort, sip.l, sip.p, signingUser);
+            // the SIP server of this login, from the server list that the balancing answer gave the main window
+            string id = app.CreateOrUpdateDbSipUserProfile(main.getRegDomain(sip.l), SipPort, sip.l, sip.p, signingUser);
             UserDef user = app.getUserDataFromFile(id);
             user.AppUser = signingUser;
             user.AppPasswordRem = remember;
