@@ -393,7 +393,15 @@ namespace Softphone.Tests
             steps.Add(step());
             for (int i = 0; i < 5; i++)
             {
-                program.Ui(() => Call(tutorial, "OnNextClick", null, EventArgs.Empty));
+                // the step's own Next (End on the last step), clicked where the mouse reaches it: inside the panels that show it
+                Control next = program.Visible(c => c.Name == "btnNext" || c.Name == "btnFinish", tutorial);
+                program.Ui(() =>
+                {
+                    var centre = next.PointToScreen(new System.Drawing.Point(next.Width / 2, next.Height / 2));
+                    for (Control c = next.Parent; c != null; c = c.Parent)
+                        if (!c.RectangleToScreen(c.ClientRectangle).Contains(centre)) return;
+                    Click(next);
+                });
                 steps.Add(step());
             }
             Assert.Equal(new[] { 1, 2, 3, 4, 5, 0 }, steps);
