@@ -482,9 +482,23 @@ namespace SipEngine
 
         public void SetActiveChatCallId(int call_id) { activeChatCallId = call_id; }
 
-        public void sendSubscribe(int acc_id) { }
+        // presence: what an account publishes (online or offline, its status line and time, the avatar's last change) is
+        // kept and answers that account's subscription: the user's own name comes back, other names stay offline
+        readonly Dictionary<string, string> published = new Dictionary<string, string>();
 
-        public void sendPublish(int state, int acc_id) { }
+        public void sendSubscribe(int acc_id) { Post(0, () => Notify(Account(acc_id))); }
+
+        public void sendPublish(int state, int acc_id)
+        {
+            PjsuaAccConfig acc = Account(acc_id);
+            if (acc == null) return;
+            string pidf = "<presence entity=\"sip:" + acc.userName + "@" + HostOf(acc.domain) + "\"><tuple id=\"" + acc.userName
+                + "\"><status><basic>" + (state == 0 ? "open" : "closed") + "</basic></status><alc>" + CurrentALC.ToString("o")
+                + "</alc><text>" + CurrentStatus + "</text><timestamp>" + CurrentStatusTime.ToString("o") + "</timestamp></tuple></presence>";
+            Post(0, () => { published[acc.userName] = pidf; Notify(acc); });
+        }
+
+        void Notify(PjsuaAccConfig acc) { if (acc != null && published.TryGetValue(acc.userName, out string pidf)) onRxStateDelegate?.Invoke(pidf); }
 
         public void sendUpdateAccountBalance() { }
 

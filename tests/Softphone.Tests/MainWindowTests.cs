@@ -351,6 +351,25 @@ namespace Softphone.Tests
         }
 
         [Fact]
+        public void OwnStatusLineShowsOnYourOwnContact()
+        {
+            program.SignIn();
+            program.Menu(MainMenuSelectionEnum.mmsContacts, 0);
+            Contact self = AddSelfFromDirectory();
+            object top = Get(Main, "pnlTopMenuUser");
+            string line = "at lunch " + Guid.NewGuid().ToString("N").Substring(0, 4);
+            program.Ui(() =>
+            {
+                Click(Get(top, "btnCommentEdit"));
+                ((Control)Get(top, "txtComment")).Text = line;
+                Click(Get(top, "btnCommentOK"));
+            });
+            // published through the SIP engine, it comes back as the presence of your own name: the row draws it, online
+            Control row = RowOf(self);
+            Assert.True(SignedIn.Wait(() => (string)Get(row, "PrevStatusLine") == line && self.Profiles.itemAt(0).CurrentState == RennoZa.Common.Enumerations.EnumContactState.ecsOnline));
+        }
+
+        [Fact]
         public void VoicemailPageShowsItsList()
         {
             program.SignIn();
