@@ -436,6 +436,25 @@ namespace Softphone.Tests
         }
 
         [Fact]
+        public void OwnStatusLineShowsOnYourOwnContact()
+        {
+            program.SignIn();
+            program.Menu(MainMenuSelectionEnum.mmsContacts, 0);
+            Contact self = AddSelfFromDirectory();
+            object top = Get(Main, "pnlTopMenuUser");
+            string line = "at lunch " + Guid.NewGuid().ToString("N").Substring(0, 4);
+            program.Ui(() =>
+            {
+                Click(Get(top, "btnCommentEdit"));
+                ((Control)Get(top, "txtComment")).Text = line;
+                Click(Get(top, "btnCommentOK"));
+            });
+            // published through the SIP engine, it comes back as the presence of your own name: the row draws it, online
+            Control row = RowOf(self);
+            Assert.True(SignedIn.Wait(() => (string)Get(row, "PrevStatusLine") == line && self.Profiles.itemAt(0).CurrentState == RennoZa.Common.Enumerations.EnumContactState.ecsOnline));
+        }
+
+        [Fact]
         public void VoicemailPageShowsItsList()
         {
             program.SignIn();
@@ -490,7 +509,15 @@ namespace Softphone.Tests
             steps.Add(step());
             for (int i = 0; i < 5; i++)
             {
-                program.Ui(() => Call(tutorial, "OnNextClick", null, EventArgs.Empty));
+                // the step's own Next (End on the last step), clicked where the mouse reaches it: inside the panels that show it
+                Control next = program.Visible(c => c.Name == "btnNext" || c.Name == "btnFinish", tutorial);
+                program.Ui(() =>
+                {
+                    var centre = next.PointToScreen(new System.Drawing.Point(next.Width / 2, next.Height / 2));
+                    for (Control c = next.Parent; c != null; c = c.Parent)
+                        if (!c.RectangleToScreen(c.ClientRectangle).Contains(centre)) return;
+                    Click(next);
+                });
                 steps.Add(step());
             }
             Assert.Equal(new[] { 1, 2, 3, 4, 5, 0 }, steps);
