@@ -461,7 +461,15 @@ namespace SipEngine
             });
         }
 
-        public void sendINFO(string message, string toWhom, int destIndex, int token, int acc_id) { }
+        public void sendINFO(string message, string toWhom, int destIndex, int token, int acc_id)
+        {
+            Post(0, () =>   // a typing notice to the user's own name comes back as that user's typing state
+            {
+                PjsuaAccConfig acc = Account(acc_id);
+                if (acc != null && message.Contains("<typing_state>") && OwnAccount(UserOf(toWhom)) >= 0)
+                    typingStateDelegate?.Invoke(acc.userName, message.Contains("<typing_state>start<"));
+            });
+        }
 
         public void sendSipIM(string message, int call_id) { ToPeer(call_id, peer => newChatMessage2?.Invoke(Guid.NewGuid().ToString("N"), peer.info.id, message, peer.info.local_info)); }
 

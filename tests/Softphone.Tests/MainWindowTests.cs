@@ -335,10 +335,13 @@ namespace Softphone.Tests
             program.Ui(() => Call(RowOf(self), "pnlSendMessage"));
             var chat = (MainForm.MessagesEngine)Get(Main, "chatEngine");
             var conversation = (Control)Get(chat, "itemEditDetails");
-            Control input = null, send = null;
+            Control input = null;
             Assert.True(SignedIn.Wait(() => (input = program.Visible(c => c.Name == "txtMessage", conversation)) != null));
-            send = program.Visible(c => c.Name == "btnSend", conversation);
-            program.Ui(() => { input.Text = "hello me"; Click(send); });
+            // typed as the keyboard types into the box (a character message each); the typing notice comes back from the contact
+            Action<string> type = keys => { foreach (char key in keys) program.Ui(() => Call(input, "WndProc", Message.Create(input.Handle, 0x0102, (IntPtr)key, IntPtr.Zero))); };
+            type("hello me");
+            Assert.True(SignedIn.Wait(() => (string)Get(Get(conversation, "pnlMessageOperator"), "sTypingContactId") == self.Id));
+            type("\r");   // Enter sends
             // the copy that comes back is stored in the conversation with the contact (found through the engines that the
             // main window hands to AppCenter), not with an unknown sender
             var db = RennoZa.Common.Chat.SQLite3Chat.getInstance();

@@ -20,7 +20,10 @@ namespace RennoZa.GarsaRo
             CommonLogger.Debug("MainForm, OnLoginNotification: " + signedIn);
             AppState.LoginRequested = signedIn;
             if (signedIn)
+            {
                 signedOutByUser = false;
+                appCe.setTypingStateDelegate(ABNGLMMPFEADJPFINNBDONMOOCJADCOOBFMJ);   // as performLogin does: the engine's typing notices reach the chats
+            }
         }
 
         /// <summary>The saved user signs in by itself at start, not after the user signed out.</summary>
