@@ -9,7 +9,7 @@ namespace PhoneSystemTray
 {
     /// <summary>
     /// One row of the conversation list: the contact, the latest message, its time and the count of unread messages.
-    /// A click selects the conversation.
+    /// A click opens the conversation (which marks it read).
     /// </summary>
     internal class ViewModelChatEntryView : MessageItemDisplayBase
     {
@@ -68,7 +68,7 @@ namespace PhoneSystemTray
             base.OnClick(e);
             if (engine != null && item != null)
             {
-                selectItem();
+                showItemEdit();
             }
         }
     }

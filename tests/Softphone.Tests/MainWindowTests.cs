@@ -354,6 +354,22 @@ namespace Softphone.Tests
         }
 
         [Fact]
+        public void ConversationClickedInTheChatListOpensAndIsRead()
+        {
+            program.SignIn();
+            program.Menu(MainMenuSelectionEnum.mmsContacts, 0);
+            Contact self = AddSelfFromDirectory();
+            AddNumber("5550142");
+            program.Ui(() => Call(RowOf(ContactNamed("5550142")), "pnlSendMessage"));   // another conversation is open
+            AppCenter.Instance.GetClassPhone().sendSMS("unread", self.Profiles.itemAt(0).Login, -1, 0, 0);   // one from yourself arrives
+            var chat = (MainForm.MessagesEngine)Get(Main, "chatEngine");
+            PhoneSystemTray.ViewModelChatEntryView row = null;
+            Assert.True(SignedIn.Wait(() => (row = chat.Li.views.Values.FirstOrDefault(r => r.item.ContactID == self.Id)) != null && row.UnreadCount > 0));
+            program.Ui(() => Click(row));
+            Assert.True(SignedIn.Wait(() => row.UnreadCount == 0 && chat.Ed.item != null && chat.Ed.item.ContactID == self.Id));
+        }
+
+        [Fact]
         public void VoicemailPageShowsItsList()
         {
             program.SignIn();
