@@ -6,5 +6,15 @@ namespace MessageViews
     {
         public ILanmeniaIIGlobalAccess LanmeniaIIGlobalAccess { get { return VippieIIGlobalAccess; } set { VippieIIGlobalAccess = value; } }
         public RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient LanmeniaIIWebApi { get { return VippieIIWebApi; } set { VippieIIWebApi = value; } }
+
+        // The view's updates run on a thread of their own and hand over to the UI thread when InvokeRequired says so. .NET
+        // asks the nearest parent with a window; Mono only the view itself: the view makes its window when it is placed, so
+        // that its controls are made on the UI thread (made on the update thread they would get no mouse input under Mono).
+        protected override void OnParentChanged(System.EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (Parent != null && !IsHandleCreated)
+                CreateHandle();
+        }
     }
 }
