@@ -420,10 +420,13 @@ namespace Softphone.Tests
             program.Ui(() => Call(RowOf(self), "pnlSendMessage"));
             var chat = (MainForm.MessagesEngine)Get(Main, "chatEngine");
             var conversation = (Control)Get(chat, "itemEditDetails");
-            Control input = null, send = null;
+            Control input = null;
             Assert.True(SignedIn.Wait(() => (input = program.Visible(c => c.Name == "txtMessage", conversation)) != null));
-            send = program.Visible(c => c.Name == "btnSend", conversation);
-            program.Ui(() => { input.Text = "hello me"; Click(send); });
+            // typed as the keyboard types into the box (a character message each); the typing notice comes back from the contact
+            Action<string> type = keys => { foreach (char key in keys) program.Ui(() => Call(input, "WndProc", Message.Create(input.Handle, 0x0102, (IntPtr)key, IntPtr.Zero))); };
+            type("hello me");
+            Assert.True(SignedIn.Wait(() => (string)Get(Get(conversation, "pnlMessageOperator"), "sTypingContactId") == self.Id));
+            type("\r");   // Enter sends
             // the copy that comes back is stored in the conversation with the contact (found through the engines that the
             // main window hands to AppCenter), not with an unknown sender
             var db = RennoZa.Common.Chat.SQLite3Chat.getInstance();
@@ -452,6 +455,22 @@ namespace Softphone.Tests
             // published through the SIP engine, it comes back as the presence of your own name: the row draws it, online
             Control row = RowOf(self);
             Assert.True(SignedIn.Wait(() => (string)Get(row, "PrevStatusLine") == line && self.Profiles.itemAt(0).CurrentState == RennoZa.Common.Enumerations.EnumContactState.ecsOnline));
+        }
+
+        [Fact]
+        public void ConversationClickedInTheChatListOpensAndIsRead()
+        {
+            program.SignIn();
+            program.Menu(MainMenuSelectionEnum.mmsContacts, 0);
+            Contact self = AddSelfFromDirectory();
+            AddNumber("5550142");
+            program.Ui(() => Call(RowOf(ContactNamed("5550142")), "pnlSendMessage"));   // another conversation is open
+            AppCenter.Instance.GetClassPhone().sendSMS("unread", self.Profiles.itemAt(0).Login, -1, 0, 0);   // one from yourself arrives
+            var chat = (MainForm.MessagesEngine)Get(Main, "chatEngine");
+            PhoneSystemTray.ViewModelChatEntryView row = null;
+            Assert.True(SignedIn.Wait(() => (row = chat.Li.views.Values.FirstOrDefault(r => r.item.ContactID == self.Id)) != null && row.UnreadCount > 0));
+            program.Ui(() => Click(row));
+            Assert.True(SignedIn.Wait(() => row.UnreadCount == 0 && chat.Ed.item != null && chat.Ed.item.ContactID == self.Id));
         }
 
         [Fact]
