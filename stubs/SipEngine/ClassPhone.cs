@@ -15,7 +15,7 @@ using static SipEngine.e_pjmedia_dir;
 
 namespace SipEngine
 {
-    public class ClassPhone : IDisposable
+    public partial class ClassPhone : IDisposable
     {
         public DRegStateDelegate regStateDelegate;
         public DCallStateDelegate callStateDelegate;
@@ -159,6 +159,7 @@ namespace SipEngine
                     expires = ok ? acc.expires : 0, status = ok ? 200 : 401, status_text = ok ? "OK" : "Unauthorized",
                     online_status = ok, online_status_text = ok ? "Online" : "Offline"
                 });
+                if (ok) AnnounceVoicemails();
             });
         }
 
@@ -265,6 +266,7 @@ namespace SipEngine
                 text = code == 200 ? "Normal call clearing" : code == 603 ? "Decline" : "Request Terminated";
             }
             Change(call, PJSIP_INV_STATE_DISCONNECTED(), code, text);
+            if (call.info.role == 1 && call.connected == default(DateTime)) LeaveVoicemail(call.info.remote_info);
             Hangup(call.peer, code, text);
         }
 
@@ -487,8 +489,6 @@ namespace SipEngine
         public void sendPublish(int state, int acc_id) { }
 
         public void sendUpdateAccountBalance() { }
-
-        public void sendVoicemailDelete(string messageId) { }
 
         // ---- recording and playback ----
         public int RecordStart(int call_id, int rec_id, string fileName, bool isVideo, bool withPreview)

@@ -147,7 +147,11 @@ namespace SipEngine
         public uint server_addr, interface_addr;
     }
 
-    public class SipVoicemail { }
+    public class SipVoicemail   // a voicemail left for the user: its id on the server, when and by whom it was left
+    {
+        public string id, from;
+        public DateTime time;
+    }
 
     public delegate void DRegStateDelegate(PjsuaAccInfo accInfo);
     public delegate void DCallStateDelegate(PjsuaCallInfo callInfo);
