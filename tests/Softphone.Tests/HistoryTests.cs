@@ -89,20 +89,26 @@ namespace Softphone.Tests
         }
 
         [Fact]
-        public void CallEndedThroughAppCenterLandsInRecents()
+        public void CallEndedThroughAppCenterGoesToTheHistoryView()
         {
             Assert.True(SignedIn.Wait(() => s.Center.IsLoggedIn));
-            var recents = new RecentsEngine(new Panel(), new Panel(), null);
-            recents.ContactFinder = recents;
-            s.Center.historyEngine = recents;
+            var view = new HistoryView();
+            s.Center.setConnectHistory(view);
             s.Center.MakeCall("dave", false);
             Assert.True(SignedIn.Wait(() => s.Center.CiTable.Values.Any(c => c.currState.IsConfirmed)));
             s.Center.EndAllCalls();
-            Assert.True(SignedIn.Wait(() => recents.getCount() == 1));
-            HistoryDataItem item = recents.Items.Values.Single();
+            Assert.True(SignedIn.Wait(() => view.Items.Count > 0));
+            HistoryDataItem item = view.Items.Last();
             Assert.Equal(CallTypeE.CtCallDialed, item.CallType);
             Assert.Contains("dave", item.Address);
-            s.Center.historyEngine = null;
+            s.Center.setConnectHistory(null);
+        }
+
+        class HistoryView : RennoZa.App.Interfaces.IViewHistory
+        {
+            public readonly System.Collections.Generic.List<HistoryDataItem> Items = new System.Collections.Generic.List<HistoryDataItem>();
+            public Form TheStatusForm => null;
+            public void UpdateHistory(HistoryDataItem entry) { lock (Items) Items.Add(entry); }
         }
 
         [Fact]

@@ -39,11 +39,11 @@ namespace RennoZa.App
 
         private void OnCallState(PjsuaCallInfo newPjsuaCallInfo) { CallState(newPjsuaCallInfo); }
 
-        // The history entry of a call follows its state; an ended call is stored in the history.
+        // The history entry of a call follows its state; an ended call, with its recording, goes to the history view.
         private void updateHistoryCallState(ref AppCallInfo aci)
         {
             HistoryDataItem entry = aci.currState.historyEntry;
-            if (entry == null || historyEngine == null || !aci.currState.IsEnded)
+            if (entry == null || !aci.currState.IsEnded)
                 return;
             ContactExtractor ce = new ContactExtractor(aci.remote_info ?? "");
             if (string.IsNullOrEmpty(entry.Id)) entry.Id = aci.call_id;
@@ -58,7 +58,24 @@ namespace RennoZa.App
                 entry.CallType = connected ? CallTypeE.CtCallRecieved : CallTypeE.CtCallMissed;
             else
                 entry.CallType = connected ? CallTypeE.CtCallDialed : CallTypeE.CtCallNotAnswered;
-            historyEngine.itemAddOrUpdate(entry);
+            if (aci.rec != null)
+            {
+                entry.RecFilename = aci.rec.FileName;
+                entry.RecDuration = aci.rec.Duration;
+                entry.RecIsVideo = aci.rec.IsVideo;
+            }
+            HistoryNotify(entry);
+        }
+
+        // the registered history view (the main window) gets each history entry on its own thread
+        private void HistoryNotify(HistoryDataItem entry)
+        {
+            IViewHistory view = historyView;
+            if (view == null) return;
+            if (view.TheStatusForm != null && view.TheStatusForm.InvokeRequired)
+                view.TheStatusForm.Invoke(new Action<HistoryDataItem>(view.UpdateHistory), entry);
+            else
+                view.UpdateHistory(entry);
         }
         #endregion
 
@@ -109,7 +126,14 @@ namespace RennoZa.App
 
         private BindingList<SipVoicemail> sipVoicemailList = new BindingList<SipVoicemail>();
 
-        private void updateHistoryVoicemail(SipVoicemail newVoicemail) { sipVoicemailList.Add(newVoicemail); }
+        // a voicemail the server holds for the user: a new voicemail entry of its caller, handed to the history view
+        private void updateHistoryVoicemail(SipVoicemail newVoicemail)
+        {
+            sipVoicemailList.Add(newVoicemail);
+            ContactExtractor ce = new ContactExtractor(newVoicemail.from);
+            Contact caller = getCallInitiationContact(ce);
+            HistoryNotify(new HistoryDataItem { Id = newVoicemail.id, DateAdded = newVoicemail.time, DateEdited = newVoicemail.time, CallType = CallTypeE.CtVoicemailNew, Address = ce.Ident, AddressInt = ce.IsInt, Contact = caller, ContactID = caller.Id, DisplayName = string.IsNullOrEmpty(caller.DisplayName) ? ce.Ident : caller.DisplayName });
+        }
         #endregion
 
         #region Chat

@@ -40,7 +40,7 @@ namespace RennoZa.GarsaRo
         private SelectContactsControl selectContactView => selectContactsControl;
 
         /// <summary>Where the main window registers its engines: the contacts, recents and chat engines are handed on to
-        /// AppCenter, which finds the contact of a call or message through them and adds ended calls to the recents.</summary>
+        /// AppCenter, which finds the contact of a call or message through them.</summary>
         private static class GlobalEngines
         {
             public static object groupsEngine, voicemailEngine;
