@@ -194,8 +194,8 @@ namespace RennoZa.GarsaRo
             public void historyItemDelete(string contactId) => DeleteHistoryWithContact(contactId);
         }
 
-        /// <summary>The voicemail list with the voicemail details panel.</summary>
-        internal sealed class VoicemailsEngine : AppHistory.AppHistoryEngine<SyraTia.VoicemailViewDetails, SyraTia.VoicemailViewDetails, RennoZa.GarsaRo.View.Common.HistoryItemDisplayInList, RennoZa.UI.History.HistoryListDisplay>
+        /// <summary>The voicemail list (the voicemail rows of the history) with the voicemail details panel.</summary>
+        internal sealed class VoicemailsEngine : RennoZa.App.BusinessLogicLayer.CommonVoicemailList<SyraTia.VoicemailViewDetails, SyraTia.VoicemailViewDetails, RennoZa.GarsaRo.View.Common.HistoryItemDisplayInList, RennoZa.UI.History.HistoryListDisplay>
         {
             public VoicemailsEngine(Control listParent, Control editsParent, RennoZa.Common.Interfaces.IPlaceholder placeholder) : base(listParent, editsParent, placeholder) { }
             public void SetGlobalAccess(IGarsaRoGlobalAccess access) => LanmeniaIIGlobalAccess = access;
@@ -204,7 +204,7 @@ namespace RennoZa.GarsaRo
             public void UpdateContact(Contact contact) => UpdateItemsOfContact(contact);
             public RennoZa.Common.History.HistoryDataItem findItemForContact(Contact contact) => FindItemByContact(contact);
             public void HJBKIJJKONCOHAPKGPBAFOBLMMJHDIFADLBN(object sender, ContactStatusEventArgs e) => OnContactStatusChanged(sender, e);
-            public void voicemailItemDelete(string contactId) => DeleteHistoryWithContact(contactId);
+            public void voicemailItemDelete(string contactId) => removeAllItemsWithDisplayName(contactId);
         }
 
         /// <summary>The conversations list with the conversation panel.</summary>
