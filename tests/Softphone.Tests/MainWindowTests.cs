@@ -354,11 +354,67 @@ namespace Softphone.Tests
         public void VoicemailPageShowsItsList()
         {
             program.SignIn();
-            program.Menu(MainMenuSelectionEnum.mmsRecents, 2);
+            program.Menu(MainMenuSelectionEnum.mmsContacts, 0);
+            Contact self = AddSelfFromDirectory();
+            // a call to yourself declined on its incoming pop-up: a missed call, and a voicemail that you left
+            program.Ui(() => Call(RowOf(self), "pnlSimpleCall"));
+            Control decline = null;
+            Assert.True(SignedIn.Wait(() => (decline = program.Visible(c => c.Text == "End" && c.Parent is CallPopUpPainting.PopUpBackDrop p && p.GetStatusText() == "Incoming call")) != null));
+            program.Ui(() => Click(decline));
             var voicemail = (MainForm.VoicemailsEngine)Get(Main, "voicemailEngine");
+            RennoZa.Common.History.HistoryDataItem left = null;
+            Assert.True(SignedIn.Wait(() => (left = voicemail.Items.Values.FirstOrDefault(h => h.ContactID == self.Id)) != null));
+            Assert.Equal(RennoZa.Common.History.CallTypeE.CtVoicemailNew, left.CallType);
+            Assert.All(voicemail.Items.Values, h => Assert.StartsWith("CtVoicemail", h.CallType.ToString()));
+            var badges = (Dictionary<int, bool>)Get(Get(Main, "mainMenu"), "sections");   // Recents (3): missed calls (1), voicemail (2)
+            Func<int, bool> badge = key => { bool on = false; program.Ui(() => on = badges.TryGetValue(key, out bool v) && v); return on; };
+            Assert.True(SignedIn.Wait(() => badge(31) && badge(32)));
+
+            program.Menu(MainMenuSelectionEnum.mmsRecents, 2);
             bool shown = false;
             program.Ui(() => shown = voicemail.Li.Visible && ((Control)Get(Main, "voicemailListPanel")).Visible);
             Assert.True(shown);
+            // deleted with the delete button of its details and the confirmation
+            program.Ui(() => voicemail.showItemView(left));
+            Control delete = null;
+            Assert.True(SignedIn.Wait(() => (delete = program.Visible(c => c.Text == "Delete", voicemail.Vi)) != null));
+            program.Ui(() =>
+            {
+                Click(delete);
+                Call(Main, "deleteVoicemailConfirm", null, EventArgs.Empty);
+            });
+            Assert.True(SignedIn.Wait(() => voicemail.Items.Count == 0));
+            var db = RennoZa.Common.History.SQLite3History.getInstance();
+            db.updateHistoryTable("", self.Id, RennoZa.Common.History.EHistoryTableType.httCurrentVoicemail);
+            Assert.Equal(0, db.getHistoryCount());
+        }
+
+        [Fact]
+        public void RecordedCallIsPlayedFromItsRecentsDetails()
+        {
+            program.SignIn();
+            AppCenter app = AppCenter.Instance;
+            program.Menu(MainMenuSelectionEnum.mmsDialpad, 0);
+            object pad = Get(Main, "dialpadMain");
+            program.Ui(() =>
+            {
+                ((Control)Get(pad, "txtNumber")).Text = "4930765000";
+                Click(Get(pad, "btnKeyAudio"));
+            });
+            Assert.True(SignedIn.Wait(() => app.CiTable.Values.Any(c => c.currState.IsConfirmed)));
+            program.Ui(() => Click(Main.Controls.Find("btnMainRecord", true).First()));
+            program.Ui(() => Click(Main.Controls.Find("btnHangup", true).First()));
+            var recents = (MainForm.RecentsEngine)Get(Main, "historyEngine");
+            RennoZa.Common.History.HistoryDataItem ended = null;
+            Assert.True(SignedIn.Wait(() => (ended = recents.Items.Values.FirstOrDefault(h => h.Address.Contains("4930765000"))) != null));
+            Assert.True(System.IO.File.Exists(ended.RecFilename) && ended.RecDuration > TimeSpan.Zero);
+            // its details show Play, which plays the recording (the row shows Stop while it plays)
+            program.Menu(MainMenuSelectionEnum.mmsRecents, 1);
+            program.Ui(() => recents.showItemView(ended));
+            Control play = null;
+            Assert.True(SignedIn.Wait(() => (play = program.Visible(c => c.Name == "btnPlay" && c.Parent is RennoZa.GarsaRo.Controls.HistoryOneItem)) != null));
+            program.Ui(() => Click(play));
+            Assert.True(SignedIn.Wait(() => program.Visible(c => c.Name == "btnStop", play.Parent) != null));
         }
 
         [Fact]
