@@ -205,6 +205,14 @@ namespace Softphone.Tests
             return self;
         }
 
+        // a history details view is drawn (its updates, which let other events run between their steps, are done), as
+        // the user sees it before clicking in it
+        void Settle(object details)
+        {
+            var updates = (System.Collections.ICollection)Get(details, "updateViewUpdatersList");
+            Assert.True(SignedIn.Wait(() => { int n = 1; program.Ui(() => n = updates.Count); return n == 0; }));
+        }
+
         Control RowOf(Contact contact)
         {
             Control row = null;
@@ -501,6 +509,7 @@ namespace Softphone.Tests
             program.Ui(() => voicemail.showItemView(left));
             Control delete = null;
             Assert.True(SignedIn.Wait(() => (delete = program.Visible(c => c.Text == "Delete", voicemail.Vi)) != null));
+            Settle(voicemail.Vi);
             program.Ui(() =>
             {
                 Click(delete);
@@ -536,6 +545,7 @@ namespace Softphone.Tests
             program.Ui(() => recents.showItemView(ended));
             Control play = null;
             Assert.True(SignedIn.Wait(() => (play = program.Visible(c => c.Name == "btnPlay" && c.Parent is RennoZa.GarsaRo.Controls.HistoryOneItem)) != null));
+            Settle(recents.Vi);
             program.Ui(() => Click(play));
             Assert.True(SignedIn.Wait(() => program.Visible(c => c.Name == "btnStop", play.Parent) != null));
         }
