@@ -117,6 +117,15 @@ namespace DevExpress.XtraEditors {
         public bool FireScrollEventOnMouseWheel { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        // a Value set scrolls within the content, as DevExpress does (Mono's own keeps one set while its bar is hidden, counts it
+        // as content when the page grows, then scrolls past the end)
+        public new ScrollPosition VerticalScroll => new ScrollPosition(this);
+        public class ScrollPosition {
+            readonly ScrollableControl owner;
+            internal ScrollPosition(ScrollableControl owner) { this.owner = owner; }
+            public int Maximum => owner.VerticalScroll.Maximum;
+            public int Value { get => -owner.AutoScrollPosition.Y; set => owner.AutoScrollPosition = new Point(-owner.AutoScrollPosition.X, value); }
+        }
     }
 
     public class XtraForm : Form {

@@ -382,6 +382,24 @@ namespace Softphone.Tests
         }
 
         [Fact]
+        public void SettingsSectionOpensUnderItsHeaderWithEveryHeaderInView()
+        {
+            program.SignIn();
+            program.Menu(MainMenuSelectionEnum.mmsMore, 2);
+            var settings = (Control)Get(Main, "pnlSettings");
+            var page = (Control)Get(settings, "scrollableContainer");
+            var timer = (System.Windows.Forms.Timer)Get(settings, "animationTimer");
+            Func<string, Control> named = text => program.Under(settings, c => c.Text == text);
+            program.Ui(() => Click(named("Devices")));
+            Assert.True(SignedIn.Wait(() => !timer.Enabled));
+            foreach (string text in new[] { "Account", "Devices", "Microphone", "Speaker", "Voicemail", "About" })
+            {
+                Control c = named(text);
+                program.Ui(() => Assert.True(page.ClientRectangle.Contains(page.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))), text));
+            }
+        }
+
+        [Fact]
         public void HelpButtonStepsThroughTheTutorial()
         {
             program.SignIn();
