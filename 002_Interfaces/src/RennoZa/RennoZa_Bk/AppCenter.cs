@@ -617,7 +617,7 @@ namespace RennoZa.App
             CommonLogger.Debug("AppCente.CallState, CallStateDelegate(PjsuaCallInfo newPjsuaCallInfo): called");
             AppCallInfo tmpData = convertPjsuaInfoToApp(newPjsuaCallInfo);
             CallStateQueueDef newReq = new CallStateQueueDef(CallStateQueueReq.callChange, tmpData);
-            MPIJNMLPHBPLPPPCDPEGFOPFHKJDMMIEHBPP.Enqueue(newReq);
+            lock (MPIJNMLPHBPLPPPCDPEGFOPFHKJDMMIEHBPP) MPIJNMLPHBPLPPPCDPEGFOPFHKJDMMIEHBPP.Enqueue(newReq);
             CheckCallStateQueue(true);
         }
 

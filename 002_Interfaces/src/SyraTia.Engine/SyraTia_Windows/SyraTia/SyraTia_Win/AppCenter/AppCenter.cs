@@ -46,7 +46,7 @@ namespace RennoZa.App
 				CommonLogger.Debug("AppCente.CallState, CallStateDelegate(Object): called with wrong parameter type, exiting");
 				return;
 			}
-			callStateQueue.Enqueue(new RennoZa.App.DataTypes.CallStateQueueDef(RennoZa.App.DataTypes.CallStateQueueReq.callChange, newPjsuaCallInfo));
+			lock (callStateQueue) callStateQueue.Enqueue(new RennoZa.App.DataTypes.CallStateQueueDef(RennoZa.App.DataTypes.CallStateQueueReq.callChange, newPjsuaCallInfo));
 			startAimingTimer(true);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -408,7 +408,7 @@ namespace RennoZa.App
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void CallNotifyUpdateAllQueued()
 		{
-			callStateQueue.Enqueue(new RennoZa.App.DataTypes.CallStateQueueDef(RennoZa.App.DataTypes.CallStateQueueReq.callUpdate));
+			lock (callStateQueue) callStateQueue.Enqueue(new RennoZa.App.DataTypes.CallStateQueueDef(RennoZa.App.DataTypes.CallStateQueueReq.callUpdate));
 			startAimingTimer(true);
 		}
 

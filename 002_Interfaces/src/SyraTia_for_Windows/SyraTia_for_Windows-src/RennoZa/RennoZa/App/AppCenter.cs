@@ -541,7 +541,7 @@ namespace RennoZa.App
                 try
                 {
 
-                    CallStateQueueDef newQueueDef = callQueue.Dequeue();
+                    CallStateQueueDef newQueueDef; lock (callQueue) newQueueDef = callQueue.Dequeue();
 
                     Console.WriteLine("--" + newQueueDef.reqType);
 
