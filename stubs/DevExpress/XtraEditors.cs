@@ -77,6 +77,16 @@ namespace DevExpress.XtraEditors {
         protected override void OnMouseLeave(EventArgs e) { hover = pressed = false; UpdateLook(); base.OnMouseLeave(e); }
         protected override void OnMouseDown(MouseEventArgs e) { pressed = e.Button == MouseButtons.Left; UpdateLook(); base.OnMouseDown(e); }
         protected override void OnMouseUp(MouseEventArgs e) { pressed = false; UpdateLook(); base.OnMouseUp(e); }
+
+        // Mono's layout moves only the visible anchored controls, .NET's the hidden ones as well (their place is read while
+        // hidden, e.g. as the place of other buttons): a hidden label keeps its distance to the right of its panel here.
+        bool hidden;
+        int distRight;
+        protected override void SetVisibleCore(bool value) { hidden = !value; base.SetVisibleCore(value); }
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified) { base.SetBoundsCore(x, y, width, height, specified); KeepDistance(); }
+        protected override void OnParentChanged(EventArgs e) { base.OnParentChanged(e); KeepDistance(); }
+        void KeepDistance() { if (Parent != null) distRight = Parent.DisplayRectangle.Right - Right; }
+        internal void LayoutHidden() { if (hidden && (Anchor & (AnchorStyles.Left | AnchorStyles.Right)) == AnchorStyles.Right) Left = Parent.DisplayRectangle.Right - distRight - Width; }
     }
 
     public class PanelControl : Panel, ISupportInitialize {
@@ -91,6 +101,7 @@ namespace DevExpress.XtraEditors {
         public ContentAlignment ContentImageAlignment { get => contentImageAlignment; set { contentImageAlignment = value; Invalidate(); } }
         public void BeginInit() { }
         public void EndInit() { }
+        protected override void OnLayout(LayoutEventArgs e) { base.OnLayout(e); foreach (Control c in Controls) (c as LabelControl)?.LayoutHidden(); }
         protected override void OnPaint(PaintEventArgs e) {
             base.OnPaint(e);
             if (contentImage != null) e.Graphics.DrawImage(contentImage, Dx.Align(contentImage.Size, ClientRectangle, contentImageAlignment));

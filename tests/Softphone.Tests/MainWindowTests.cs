@@ -473,6 +473,38 @@ namespace Softphone.Tests
             Assert.True(SignedIn.Wait(() => row.UnreadCount == 0 && chat.Ed.item != null && chat.Ed.item.ContactID == self.Id));
         }
 
+        // the messages with yourself that came back with this text, from the store
+        static RennoZa.Common.Chat.ChatMessage[] Arrived(Contact self, string text)
+        {
+            var db = RennoZa.Common.Chat.SQLite3Chat.getInstance();
+            db.updateChatTable(self.DisplayName, self.Id);
+            return Enumerable.Range(0, db.getChatCount()).Select(n => db.getChatItemAtInd(n, RennoZa.Common.Chat.EMessageTableType.httCurrentMessage)).Where(m => m.Incoming && m.MessageText == text).ToArray();
+        }
+
+        [Fact]
+        public void ConversationIsDeletedFromItsHeader()
+        {
+            program.SignIn();
+            program.Menu(MainMenuSelectionEnum.mmsContacts, 0);
+            Contact self = AddSelfFromDirectory();
+            AppCenter.Instance.GetClassPhone().sendSMS("to delete", self.Profiles.itemAt(0).Login, -1, 0, 0);
+            Assert.True(SignedIn.Wait(() => Arrived(self, "to delete").Length > 0));
+            program.Ui(() => Call(RowOf(self), "pnlSendMessage"));
+            var header = (Control)Get(Get(Get(Main, "chatEngine"), "itemEditDetails"), "pnlChatHeader");
+            Control delete = null;
+            Assert.True(SignedIn.Wait(() => (delete = program.Visible(c => c.Name == "btnChatDelete", header)) != null));
+            program.Ui(() =>
+            {
+                // where the mouse reaches it: inside the header and the panels that show it
+                var centre = delete.PointToScreen(new Point(delete.Width / 2, delete.Height / 2));
+                for (Control c = delete.Parent; c != null; c = c.Parent)
+                    Assert.True(c.RectangleToScreen(c.ClientRectangle).Contains(centre), c.Name);
+                Click(delete);
+                Call(Main, "deleteChatConfirm", null, EventArgs.Empty);   // confirmed
+            });
+            Assert.True(SignedIn.Wait(() => Arrived(self, "to delete").Length == 0));
+        }
+
         [Fact]
         public void VoicemailPageShowsItsList()
         {
