@@ -506,6 +506,34 @@ namespace Softphone.Tests
         }
 
         [Fact]
+        public void MessageIsForwardedToAContactTickedInThePicker()
+        {
+            program.SignIn();
+            program.Menu(MainMenuSelectionEnum.mmsContacts, 0);
+            Contact self = AddSelfFromDirectory();
+            string text = "forward me " + Guid.NewGuid().ToString("N").Substring(0, 4);
+            AppCenter.Instance.GetClassPhone().sendSMS(text, self.Profiles.itemAt(0).Login, -1, 0, 0);
+            Assert.True(SignedIn.Wait(() => Arrived(self, text).Length == 1));
+            program.Ui(() => Call(RowOf(self), "pnlSendMessage"));
+            object pane = Get(Get(Get(Main, "chatEngine"), "itemEditDetails"), "pnlMessageOperator");
+            // a right-click on the message as the conversation page reports it (Mono shows no page), then the menu's Forward
+            program.Ui(() =>
+            {
+                Call(Get(pane, "oHelper"), "rightClicked", Arrived(self, text)[0].Id, "");
+                Call(pane, "reSendMenuItem_ItemClick", null, null);
+            });
+            // in the contact picker your own contact is ticked, then Send
+            var picker = (ContactsEngine)Get(Main, "selectContactsEngine");
+            program.Ui(() =>
+            {
+                Control row = picker.Li.Controls.Cast<Control>().First(r => ((RennoZa.Common.UI.GenericDisplay<Contact>)r).item.Id == self.Id);
+                Click(Get(row, "chkSelected"));
+                Click(Get(Get(Main, "selectContactsControl"), "btnOk"));
+            });
+            Assert.True(SignedIn.Wait(() => Arrived(self, text).Length == 2));
+        }
+
+        [Fact]
         public void VoicemailPageShowsItsList()
         {
             program.SignIn();

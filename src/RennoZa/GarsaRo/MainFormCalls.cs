@@ -84,7 +84,7 @@ namespace RennoZa.GarsaRo
         // the contact engines (the list and the picker)
         public static void SetGlobalAccess(this ContactsEngine engine, IGarsaRoGlobalAccess access) => engine.GlobalAccess = access;
         public static void SetVippieIIGlobalAccess(this ContactsEngine engine, IGarsaRoGlobalAccess access) { engine.GlobalAccess = access; engine.WebApi = access as RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient; }
-        public static void SetMultiSelect(this ContactsEngine engine, bool multiSelect) { }
+        public static void SetMultiSelect(this ContactsEngine engine, bool multiSelect) => engine.Li.MultiSelect = multiSelect;
         public static List<Contact> getSelectedList(this ContactsEngine engine) => engine.TakeSelectedContacts();
         public static List<Contact> itemsFindByNumber(this ContactsEngine engine, string number) => engine.FindContactsByNumber(number);
         public static void itemAdd(this ContactsEngine engine, Contact contact) => engine.itemAddOrUpdate(contact);

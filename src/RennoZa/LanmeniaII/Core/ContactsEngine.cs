@@ -13,7 +13,7 @@ namespace RennoZa.LanmeniaII.Core
     /// store SQLite3Contacts (through AppContactsEngine). The views reach the main window's services and the
     /// web API client through it, under the names they use.
     /// </summary>
-    internal class ContactsEngine : AppContactsEngine<ContactEditDetails, ContactEditDetails, ContactDisplayInList, GenericListDisplay<ContactDisplayInList, Contact>>, LanmeniaIIEngine
+    internal class ContactsEngine : AppContactsEngine<ContactEditDetails, ContactEditDetails, ContactDisplayInList, ContactListDisplay>, LanmeniaIIEngine
     {
         public ContactsEngine()
         {
