@@ -146,5 +146,24 @@ namespace Softphone.Tests
             s.Center.sendSMS(m, 0);
             Assert.True(SignedIn.Wait(() => { lock (s.Views.Chat) return s.Views.Chat.Any(c => c.Incoming && c.MessageText == "hello me"); }));
         }
+
+        // The engine's thread and the program's threads queue call-state changes at once; each is worked off,
+        // and a call made after them still reaches the views.
+        [Fact]
+        public void CallStatesQueuedFromSeveralThreadsAllReachTheViews()
+        {
+            Assert.True(SignedIn.Wait(() => s.Center.IsLoggedIn));
+            for (int round = 0; round < 200; round++)
+            {
+                var threads = Enumerable.Range(0, 4).Select(_ => new Thread(() => s.Center.CallNotifyUpdateAllQueued())).ToList();
+                threads.ForEach(t => t.Start());
+                threads.ForEach(t => t.Join());
+                Thread.Sleep(round % 3);
+            }
+            s.Center.MakeCall("carol", false);
+            Assert.True(SignedIn.Wait(() => s.Views.Last(c => c.remote_info.Contains("carol") && c.currState.IsConfirmed) != null));
+            s.Center.EndAllCalls();
+            Assert.True(SignedIn.Wait(() => s.Center.CiTable.Count == 0));
+        }
     }
 }

@@ -28,6 +28,18 @@ namespace RennoZa.App
         private void CheckCallStateQueue(bool start) { aciThreadChange(start); }
         private void startAimingTimer(bool start) { aciThreadChange(start); }
 
+        // The call thread goes on while changes wait; when none does, it stops in the same step as it says so,
+        // so that a change queued just then starts a new one (checked apart, a change was left with no thread).
+        private bool callQueueWaiting()
+        {
+            lock (this)
+            {
+                if (callQueue.Count > 0) return true;
+                aciThreadChange(false);
+                return false;
+            }
+        }
+
         // One queued call-state change: merged into the call's AppCallInfo, acted on and shown to the views.
         // A view clears threadedProcessing when it has shown the change; with no view nothing else would.
         private void aciThreadWork(AppCallInfo newInfo)

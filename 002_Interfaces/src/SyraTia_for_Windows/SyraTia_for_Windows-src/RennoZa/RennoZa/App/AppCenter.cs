@@ -535,7 +535,7 @@ namespace RennoZa.App
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void aciThreadMain()
         {
-            while (callQueue.Count > 0)
+            while (callQueueWaiting())
             {
                 threadedProcessing = true;
                 try
@@ -575,10 +575,6 @@ namespace RennoZa.App
                 while (threadedProcessing)
                 {
                     Thread.Sleep(5);
-                }
-                if (callQueue.Count == 0)
-                {
-                    aciThreadChange(false);
                 }
             }
         }
