@@ -26,7 +26,8 @@ namespace Softphone.Tests
         [Fact]
         public void LevelsAreSavedByAppConfObjAndReadBack()
         {
-            Assert.True(SignedIn.Wait(() => s.Center.IsLoggedIn));   // the levels are kept in the signed-in user's store
+            // the levels are kept in the signed-in user's store, read in before the status views are told of the sign-in
+            Assert.True(SignedIn.Wait(() => { lock (s.Views.Status) return s.Views.Status.Count > 0; }));
             s.Center.AppConf.SetMicLevel(0.55f);
             s.Center.AppConf.SaveAppData();
             s.Center.AppConf.SetMicLevel(0.1f);
