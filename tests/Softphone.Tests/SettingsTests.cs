@@ -27,7 +27,7 @@ namespace Softphone.Tests
         public void LevelsAreSavedByAppConfObjAndReadBack()
         {
             // the levels are kept in the signed-in user's store, read in before the status views are told of the sign-in
-            Assert.True(SignedIn.Wait(() => { lock (s.Views.Status) return s.Views.Status.Count > 0; }));
+            Assert.True(SignedIn.Wait(() => { lock (s.Views.Status) return s.Views.Status.Contains(RennoZa.App.Enums.pjsip_status_code.PJSIP_SC_OK.ToString()); }));
             s.Center.AppConf.SetMicLevel(0.55f);
             s.Center.AppConf.SaveAppData();
             s.Center.AppConf.SetMicLevel(0.1f);
