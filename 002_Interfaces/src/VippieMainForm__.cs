@@ -79,6 +79,7 @@ namespace RennoZa.GarsaRo {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MainForm() {
             CommonLogger.Debug("MainForm, VippieMainForm(): Starting");
+            Application.ThreadException += this.HandleUnhandledException;
 
             Thread threadSplash = new Thread(ShowSplashScreen);
             CommonLogger.Debug("MainForm, VippieMainForm(): ShowSplashScreen Thread created");
