@@ -167,7 +167,7 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
 
         private static TrackBarControl Level(Control parent, int y, EventHandler changed)
         {
-            var level = new TrackBarControl { Location = new Point(110, y), Width = 160, Minimum = 0, Maximum = 100, TickStyle = TickStyle.None };
+            var level = new TrackBarControl { Location = new Point(110, y), AutoSize = false, Size = new Size(160, 26), Minimum = 0, Maximum = 100, TickStyle = TickStyle.None };
             level.ValueChanged += changed;
             parent.Controls.Add(level);
             return level;
@@ -176,11 +176,11 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
         private PanelControl Section(int contentHeight, out PanelControl content, out LabelControl header)
         {
             var panel = new PanelControl { Dock = DockStyle.Top, BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder };
-            header = Label(panel, 10, 8, Section_Click);
+            header = Label(panel, 10, 6, Section_Click);
             header.Font = new Font(Font.FontFamily, 10f, FontStyle.Bold);
-            content = new PanelControl { Location = new Point(0, 34), Size = new Size(280, contentHeight), BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder };
+            content = new PanelControl { Location = new Point(0, 29), Size = new Size(280, contentHeight), BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder };
             panel.Controls.Add(content);
-            panel.Height = 34 + contentHeight;
+            panel.Height = 29 + contentHeight;
             return panel;
         }
 
@@ -196,22 +196,22 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
             ILMDKIOOKOAOJNMKJMFFLKLADDIJNGBBFJDB.ImageAlign = ContentAlignment.MiddleLeft;
             MAEJLCFHFFIKNEBADADGIEJHHJLKGLPFOPHJ = Label(section1Content, 10, 30, CONKKJKLNCKIOMIENIMFMKDIKOJNIEKGKHJF);
 
-            section2Panel = Section(170, out section2Content, out JDBMKKAGAIIFLFECJIHJGBHOIGFPPOGOJGBD);
-            ELCCCJPMKGDOKENLLJPHPBJDGHCAOACKKDIH = Label(section2Content, 10, 7);
-            videoDeviceCombo = Combo(section2Content, 4, HBKDEGBKJBOBAINPNAHKICINNHIGAGLOBJKO);
-            JHMPBMIPBEOMKJDCKABEMFMINDFLBIFJPOGM = Label(section2Content, 10, 41);
-            micDeviceCombo = Combo(section2Content, 38, HLAAAAPHNPDBIDHJIJLGCMGOAHJEEDPGLDPK);
-            AOAEEAAMGCGLLHOKIAJJEAMOBDOBNHAFMHDE = Level(section2Content, 64, FKGCBAOFJOLMPKFCBKDIBCPPOKJKGEIEAGMF);
-            MAHKNIICPAKMKIGAFLLACNAFMJGABOMPCPIB = Label(section2Content, 10, 107);
-            speakerDeviceCombo = Combo(section2Content, 104, HEDLKIIMMEKBHAOGDIPANMAEIONNPIPMICFF);
-            MBGNFFNJHDOIIMNBDLPHGFPFLMNPFIEMCLLM = Level(section2Content, 130, CGEOMJODAHHAJGKGOFNAPICHKKANCNFCOFPK);
+            section2Panel = Section(128, out section2Content, out JDBMKKAGAIIFLFECJIHJGBHOIGFPPOGOJGBD);
+            ELCCCJPMKGDOKENLLJPHPBJDGHCAOACKKDIH = Label(section2Content, 10, 3);
+            videoDeviceCombo = Combo(section2Content, 0, HBKDEGBKJBOBAINPNAHKICINNHIGAGLOBJKO);
+            JHMPBMIPBEOMKJDCKABEMFMINDFLBIFJPOGM = Label(section2Content, 10, 29);
+            micDeviceCombo = Combo(section2Content, 26, HLAAAAPHNPDBIDHJIJLGCMGOAHJEEDPGLDPK);
+            AOAEEAAMGCGLLHOKIAJJEAMOBDOBNHAFMHDE = Level(section2Content, 50, FKGCBAOFJOLMPKFCBKDIBCPPOKJKGEIEAGMF);
+            MAHKNIICPAKMKIGAFLLACNAFMJGABOMPCPIB = Label(section2Content, 10, 81);
+            speakerDeviceCombo = Combo(section2Content, 78, HEDLKIIMMEKBHAOGDIPANMAEIONNPIPMICFF);
+            MBGNFFNJHDOIIMNBDLPHGFPFLMNPFIEMCLLM = Level(section2Content, 102, CGEOMJODAHHAJGKGOFNAPICHKKANCNFCOFPK);
 
-            section3Panel = Section(90, out section3Content, out AIJIMOIAKIAJJDCFNJJCNAIDMBKCKDNNEFOK);
-            LMDAPEFFKJDALHOLGLLLOIDFGOOLBJDMHIEF = Label(section3Content, 10, 4, KIJKDKHNEEFDGFFPJAFBJDCBDHJMFMOCPAGO);
-            FAMPNADHEBGNABGNBEKMHEBDBAHLFGEHBHIL = Label(section3Content, 34, 6, KIJKDKHNEEFDGFFPJAFBJDCBDHJMFMOCPAGO);
-            IAFHICNGFFIJKLDGAKHLKOJFCKGINPMMOJCJ = Label(section3Content, 10, 30, EJMDEKALLOIPGLEDIKEBDEKGIIEBIHBJLCMP);
-            LOEHHLBPMJOFPOEOEPNABBDLFHHFGOCBBOGB = Label(section3Content, 34, 32, EJMDEKALLOIPGLEDIKEBDEKGIIEBIHBJLCMP);
-            ADPMFKPJPAOONGGEPNGEMEHNCOJAOCPMLCCD = new TextEdit { Location = new Point(10, 60), Width = 260 };
+            section3Panel = Section(74, out section3Content, out AIJIMOIAKIAJJDCFNJJCNAIDMBKCKDNNEFOK);
+            LMDAPEFFKJDALHOLGLLLOIDFGOOLBJDMHIEF = Label(section3Content, 10, 0, KIJKDKHNEEFDGFFPJAFBJDCBDHJMFMOCPAGO);
+            FAMPNADHEBGNABGNBEKMHEBDBAHLFGEHBHIL = Label(section3Content, 34, 2, KIJKDKHNEEFDGFFPJAFBJDCBDHJMFMOCPAGO);
+            IAFHICNGFFIJKLDGAKHLKOJFCKGINPMMOJCJ = Label(section3Content, 10, 24, EJMDEKALLOIPGLEDIKEBDEKGIIEBIHBJLCMP);
+            LOEHHLBPMJOFPOEOEPNABBDLFHHFGOCBBOGB = Label(section3Content, 34, 26, EJMDEKALLOIPGLEDIKEBDEKGIIEBIHBJLCMP);
+            ADPMFKPJPAOONGGEPNGEMEHNCOJAOCPMLCCD = new TextEdit { Location = new Point(10, 52), Width = 260 };
             ADPMFKPJPAOONGGEPNGEMEHNCOJAOCPMLCCD.TextChanged += KNOINJCAPOJHNFGHFNBENPECKBNNGGBEOCAD;
             section3Content.Controls.Add(ADPMFKPJPAOONGGEPNGEMEHNCOJAOCPMLCCD);
 
@@ -225,20 +225,20 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
             savePanel.Controls.Add(btnSave);
             savePanel.Controls.Add(btnCancel);
 
-            section5Panel = Section(110, out section5Content, out HDFIPFIMEIPFKKKPDGGFCEFDBLFFANFBPBHD);
-            DDNLFBDPKPGDNOBIAPBEGOKEMLOPHBBKJBMD = Label(section5Content, 10, 4);
-            FFKKGEOIPMDCDFDFAMPAEFILALOMKGLPEKIJ = Label(section5Content, 10, 24, IHFBKEMLAIJABCGOMMDOPPEDOGNCGFJDJJFA);
+            section5Panel = Section(86, out section5Content, out HDFIPFIMEIPFKKKPDGGFCEFDBLFFANFBPBHD);
+            DDNLFBDPKPGDNOBIAPBEGOKEMLOPHBBKJBMD = Label(section5Content, 10, 0);
+            FFKKGEOIPMDCDFDFAMPAEFILALOMKGLPEKIJ = Label(section5Content, 10, 17, IHFBKEMLAIJABCGOMMDOPPEDOGNCGFJDJJFA);
             FFKKGEOIPMDCDFDFAMPAEFILALOMKGLPEKIJ.MouseEnter += labelControlLinkDialer_MouseEnter;
             FFKKGEOIPMDCDFDFAMPAEFILALOMKGLPEKIJ.MouseLeave += labelControlLinkDialer_MouseLeave;
-            IANCPCHBGPAMEAJPADMEBPLDMFBCCNKPALKH = Label(section5Content, 10, 44, DBOOGEGMNFGGLBIACAJLDOHJIJBIFHKBDDLC);
+            IANCPCHBGPAMEAJPADMEBPLDMFBCCNKPALKH = Label(section5Content, 10, 34, DBOOGEGMNFGGLBIACAJLDOHJIJBIFHKBDDLC);
             IANCPCHBGPAMEAJPADMEBPLDMFBCCNKPALKH.MouseEnter += labelControlLinkCompany_MouseEnter;
             IANCPCHBGPAMEAJPADMEBPLDMFBCCNKPALKH.MouseLeave += labelControlLinkCompany_MouseLeave;
-            HHMLEEDHOMNALLJHCOEPNDKGJDMPLNJKHGMF = Label(section5Content, 10, 64, KDJGENHAKECLJJOLPIFEDKBCMBKCEOKKKBLL);
+            HHMLEEDHOMNALLJHCOEPNDKGJDMPLNJKHGMF = Label(section5Content, 10, 51, KDJGENHAKECLJJOLPIFEDKBCMBKCEOKKKBLL);
             HHMLEEDHOMNALLJHCOEPNDKGJDMPLNJKHGMF.MouseEnter += labelControlFooterCompanyName_MouseEnter;
             HHMLEEDHOMNALLJHCOEPNDKGJDMPLNJKHGMF.MouseLeave += labelControlFooterCompanyName_MouseLeave;
-            lblGooglePlus = Label(section5Content, 10, 86, ECPALCCFFGLEFGLABNELJNLPPALIGHIOHGHL);
-            lblTwitter = Label(section5Content, 90, 86, EIMCOLGNKHBOGMJLCPBEIFKFJNHDOCFGFMOL);
-            lblFacebook = Label(section5Content, 170, 86, CHMHLCNGCNPIHILGFBMEPJENOFKFOIPMMLGG);
+            lblGooglePlus = Label(section5Content, 10, 70, ECPALCCFFGLEFGLABNELJNLPPALIGHIOHGHL);
+            lblTwitter = Label(section5Content, 90, 70, EIMCOLGNKHBOGMJLCPBEIFKFJNHDOCFGFMOL);
+            lblFacebook = Label(section5Content, 170, 70, CHMHLCNGCNPIHILGFBMEPJENOFKFOIPMMLGG);
             lblGooglePlus.Text = "Google+";
             lblTwitter.Text = "Twitter";
             lblFacebook.Text = "Facebook";

@@ -651,12 +651,17 @@ namespace Softphone.Tests
             var page = (Control)Get(settings, "scrollableContainer");
             var timer = (System.Windows.Forms.Timer)Get(settings, "animationTimer");
             Func<string, Control> named = text => program.Under(settings, c => c.Text == text);
-            program.Ui(() => Click(named("Devices")));
-            Assert.True(SignedIn.Wait(() => !timer.Enabled));
-            foreach (string text in new[] { "Account", "Devices", "Microphone", "Speaker", "Voicemail", "About" })
+            // Devices, Voicemail, About opened in turn, then Devices closed: every header and the open sections' controls in view
+            foreach (var step in new[] { new[] { "Devices", "Microphone", "Speaker" }, new[] { "Voicemail", "Microphone", "Voicemail off" },
+                new[] { "About", "Speaker", "Voicemail off", "Privacy policy" }, new[] { "Devices", "Voicemail off", "Privacy policy" } })
             {
-                Control c = named(text);
-                program.Ui(() => Assert.True(page.ClientRectangle.Contains(page.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))), text));
+                program.Ui(() => Click(named(step[0])));
+                Assert.True(SignedIn.Wait(() => !timer.Enabled));
+                foreach (string text in new[] { "Account", "Devices", "Voicemail", "About" }.Concat(step.Skip(1)))
+                {
+                    Control c = named(text);
+                    program.Ui(() => Assert.True(c.Visible && page.ClientRectangle.Contains(page.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))), step[0] + ": " + text));
+                }
             }
         }
 
