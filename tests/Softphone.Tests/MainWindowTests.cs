@@ -430,6 +430,7 @@ namespace Softphone.Tests
             var conversation = (Control)Get(chat, "itemEditDetails");
             Control input = null;
             Assert.True(SignedIn.Wait(() => (input = program.Visible(c => c.Name == "txtMessage", conversation)) != null));
+            program.Ui(() => input.Focus());   // as a click in the box does
             // typed as the keyboard types into the box (a character message each); the typing notice comes back from the contact
             Action<string> type = keys => { foreach (char key in keys) program.Ui(() => Call(input, "WndProc", Message.Create(input.Handle, 0x0102, (IntPtr)key, IntPtr.Zero))); };
             type("hello me");
@@ -444,6 +445,21 @@ namespace Softphone.Tests
                 return Enumerable.Range(0, db.getChatCount()).Select(n => db.getChatItemAtInd(n, RennoZa.Common.Chat.EMessageTableType.httCurrentMessage)).Any(m => m.Incoming && m.MessageText == "hello me");
             };
             Assert.True(SignedIn.Wait(arrived));
+            // its pop-up shows; Enter in the now empty box, sent where the keyboard sends it (the focused control, through
+            // the forms' dialog keys), sends nothing, and the conversation's row keeps the latest message
+            Assert.NotNull(RunningProgram.Find<RennoZa.LanmeniaII.PhoneCalls.ChatPopupForm>());
+            program.Ui(() =>
+            {
+                Control focused = program.Visible(c => c.Focused);
+                Message down = Message.Create(focused.Handle, 0x0100, (IntPtr)Keys.Return, IntPtr.Zero);   // WM_KEYDOWN
+                if (focused.PreProcessControlMessage(ref down) != PreProcessControlState.MessageProcessed)
+                    Call(focused, "WndProc", Message.Create(focused.Handle, 0x0102, (IntPtr)'\r', IntPtr.Zero));
+            });
+            Thread.Sleep(1000);
+            var row = chat.Li.views.Values.First(r => r.item.ContactID == self.Id);
+            string shown = null;
+            program.Ui(() => shown = ((Control)Get(row, "lblText")).Text);
+            Assert.Equal("hello me", shown);
         }
 
         [Fact]
@@ -476,7 +492,7 @@ namespace Softphone.Tests
             AppCenter.Instance.GetClassPhone().sendSMS("unread", self.Profiles.itemAt(0).Login, -1, 0, 0);   // one from yourself arrives
             var chat = (MainForm.MessagesEngine)Get(Main, "chatEngine");
             PhoneSystemTray.ViewModelChatEntryView row = null;
-            Assert.True(SignedIn.Wait(() => (row = chat.Li.views.Values.FirstOrDefault(r => r.item.ContactID == self.Id)) != null && row.UnreadCount > 0));
+            Assert.True(SignedIn.Wait(() => (row = chat.Li.views.Values.FirstOrDefault(r => r.item.ContactID == self.Id)) != null && row.UnreadCount > 0 && ((Control)Get(row, "lblText")).Text == "unread"));
             program.Ui(() => Click(row));
             Assert.True(SignedIn.Wait(() => row.UnreadCount == 0 && chat.Ed.item != null && chat.Ed.item.ContactID == self.Id));
         }

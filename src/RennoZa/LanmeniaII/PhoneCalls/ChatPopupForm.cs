@@ -33,6 +33,28 @@ namespace RennoZa.LanmeniaII.PhoneCalls
 
         public bool PopupVisible { get; set; }
 
+        /// <summary> a notice: the control the user types in keeps the keyboard (Mono focuses every form it shows) </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            Control typing = null;
+            foreach (Form form in Application.OpenForms)
+            {
+                typing = typing ?? FocusedIn(form);
+            }
+            base.SetVisibleCore(value);
+            typing?.Focus();
+        }
+
+        static Control FocusedIn(Control parent)
+        {
+            Control focused = parent.Focused ? parent : null;
+            foreach (Control child in parent.Controls)
+            {
+                focused = focused ?? FocusedIn(child);
+            }
+            return focused;
+        }
+
         public int GetPopupId() { return popupId; }
         public string GetMessageId() { return lastMessage.Id; }
         public ChatMessage GetLastMessage() { return lastMessage; }
