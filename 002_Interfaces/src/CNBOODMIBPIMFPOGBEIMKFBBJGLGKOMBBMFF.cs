@@ -392,9 +392,9 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
             {
                 FormCountries temp = globalAccess.FrmCountries.getReplacingClicked(null);
                 temp.ShowNumber = true;
-                String remainder = "";
-                String prefix = "";
                 String digits = NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA.ABDPLBKKKAJCPAPBLHNFACGBFLOHEAHNFCEF.OIFGLOPIMFKPLCDLEEGFIIHLINGPIDAFNGAG(text);
+                String remainder = digits;   // all of them while no country code matches
+                String prefix = "";
                 String acronym = temp.getAcronimForNumber(digits, ref prefix, ref remainder);
                 if (prefix != this.countryPrefix)
                 {

@@ -246,6 +246,7 @@ namespace Softphone.Tests
             Assert.False(Main.Visible);
             program.SignInAs(login, user, "secret");
             Assert.True(AppCenter.Instance.IsLoggedIn);
+            Assert.Equal("Softphone", ((Control)Get(Main, "lblCaption")).Text.Trim());   // the window's caption
             program.User = user;
             AddNumber("4930555555");
 
@@ -298,17 +299,32 @@ namespace Softphone.Tests
             Assert.True(RowOf(ContactNamed("4930111111")).Visible && RowOf(ContactNamed("4930222222")).Visible);
 
             Contact second = ContactNamed("4930222222");
+            object details = Get(Contacts, "itemViewDetails");
+            program.Ui(() => Call(RowOf(second), "showItemView"));
+            Assert.True(SignedIn.Wait(() => ((System.Collections.IList)Get(details, "updatersList")).Count == 0));   // shown
+            TextBox box = null;
             program.Ui(() =>
             {
-                Call(RowOf(second), "showItemView");
-                object details = Get(Contacts, "itemViewDetails");
                 Call(details, "pnlContactHeader_EditClicked", null, EventArgs.Empty);
                 object header = Get(details, "pnlContactHeader");
                 SetText(header, "txtFirstName", "Carol");
                 SetText(header, "txtLastName", "Smith");
+                // a second number, in the empty number row below the first, typed key by key after the caret
+                var rows = (System.Collections.IList)Get(details, "editPhonePanels");
+                box = (TextBox)Get(rows[rows.Count - 1], "txtNumber");
+                box.Focus();
+                box.SelectionStart = box.Text.Length;
+            });
+            foreach (char key in "4930111222")
+                program.Ui(() => Call(box, "WndProc", Message.Create(box.Handle, 0x102, (IntPtr)key, IntPtr.Zero)));   // WM_CHAR
+            program.Ui(() =>
+            {
+                Assert.Equal("+4930111222", box.Text);
                 Call(details, "pnlContactHeader_SaveClicked", null, EventArgs.Empty);
             });
-            Assert.True(SignedIn.Wait(() => Contacts.Items.ContainsKey(second.Id) && Contacts.Items[second.Id].DisplayName == "Carol Smith"));
+            Func<string[]> numbers = () => Enumerable.Range(0, Contacts.Items[second.Id].Phones.Count()).Select(i => Contacts.Items[second.Id].Phones.itemAt(i).Number.TrimStart('+')).ToArray();
+            Assert.True(SignedIn.Wait(() => Contacts.Items.ContainsKey(second.Id) && Contacts.Items[second.Id].DisplayName == "Carol Smith" && numbers().Contains("4930111222")));
+            Assert.Equal(new[] { "4930222222", "4930111222" }, numbers());
             // part of a name typed in the filter leaves the matching rows
             TypeInFilter("Caro");
             Assert.True(SignedIn.Wait(() => RowOf(Contacts.Items[second.Id]).Visible && !RowOf(ContactNamed("4930111111")).Visible));
