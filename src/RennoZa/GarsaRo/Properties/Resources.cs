@@ -325,7 +325,7 @@ namespace RennoZa.GarsaRo.Properties
         internal static string GetHelpAboutText() => "About $APPLICATION_NAME_SHORT";
         internal static string GetKeypadMenuText() => "Keypad";
         internal static string GetHelpOnlineText() => "$APPLICATION_NAME_SHORT online help";
-        internal static string GetCaptionText() => "New message";
+        internal static string GetCaptionText() => ConfigurationSettings.Default.APPLICATION_NAME_SHORT;
         internal static string GetActionButtonToolTip() => "Open";
         internal static string GetAlternateButtonToolTip() => "Close";
 
