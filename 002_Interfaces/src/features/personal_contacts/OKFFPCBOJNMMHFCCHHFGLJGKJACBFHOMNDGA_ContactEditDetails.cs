@@ -687,9 +687,10 @@ namespace RennoZa.LanmeniaII.PersonalContacts
                 if (owner == null)
                     return;
 
-                if (owner.InvokeRequired)
+                Control ui = owner.TopLevelControl ?? owner;   // the form's thread: under Mono the view's InvokeRequired answers false here
+                if (ui.InvokeRequired)
                 {
-                    owner.Invoke( new Action(doUpdate));
+                    ui.Invoke( new Action(doUpdate));
                 }
                 else
                 {
