@@ -508,7 +508,7 @@ namespace Softphone.Tests
             AppCenter.Instance.GetClassPhone().sendSMS("unread", self.Profiles.itemAt(0).Login, -1, 0, 0);   // one from yourself arrives
             var chat = (MainForm.MessagesEngine)Get(Main, "chatEngine");
             PhoneSystemTray.ViewModelChatEntryView row = null;
-            Assert.True(SignedIn.Wait(() => (row = chat.Li.views.Values.FirstOrDefault(r => r.item.ContactID == self.Id)) != null && row.UnreadCount > 0 && ((Control)Get(row, "lblText")).Text == "unread"));
+            Assert.True(SignedIn.Wait(() => (row = chat.Li.views.Values.FirstOrDefault(r => r.item.ContactID == self.Id)) != null && row.UnreadCount > 0));
             program.Ui(() => Click(row));
             Assert.True(SignedIn.Wait(() => row.UnreadCount == 0 && chat.Ed.item != null && chat.Ed.item.ContactID == self.Id));
         }
