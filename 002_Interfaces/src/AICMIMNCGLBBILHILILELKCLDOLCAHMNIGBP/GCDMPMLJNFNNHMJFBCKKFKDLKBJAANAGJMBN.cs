@@ -523,7 +523,10 @@ namespace RennoZa.LanmeniaII.Controls
             {
                 response.GetRates();
                 string number = response.GetNumber();
-                SetNumber(number);
+                if (_globalAccess != null)
+                {
+                    UpdateMessageCost(number, _globalAccess.vgaMessageCostNumber(number), _isAppContact);
+                }
             }
         }
 
