@@ -436,7 +436,10 @@ namespace RennoZa.LanmeniaII.Callpad {
 		public Bitmap newEmptyBitmap(Size s) {
 			Bitmap result = new Bitmap(s.Width, s.Height);
 			Graphics g = Graphics.FromImage(result);
-			g.FillRectangle(new SolidBrush(BackColor), 0, 0, result.Width, result.Height);
+			SolidBrush backBrush = new SolidBrush(BackColor);
+			g.FillRectangle(backBrush, 0, 0, result.Width, result.Height);
+			backBrush.Dispose();
+			g.Dispose();
 			return result;
 		}
 
@@ -448,6 +451,7 @@ namespace RennoZa.LanmeniaII.Callpad {
 			if (backImageBitmap != null) {
 				g.DrawImage(backImageBitmap, new Rectangle(0, 0, backImageBitmap.Width, backImageBitmap.Height));
 			}
+			g.Dispose();
 		}
 
 		/// <summary>
@@ -472,11 +476,19 @@ namespace RennoZa.LanmeniaII.Callpad {
 
 			Bitmap tmpVid = newEmptyBitmap(new Size(this.Width, this.Height));
 			if (tmpVid != null) {
+				Bitmap oldBuffer = bufferBitmap;
 				bufferBitmap = new Bitmap(tmpVid);
+				tmpVid.Dispose();
+				if (backImageBitmap != null) {
+					backImageBitmap.Dispose();
+				}
 				backImageBitmap = createBackBitmap(oldValue, 0);
 				if (backImageBitmap != null) {
 					Set_Foreground_Bord();
 					applyBackground();
+				}
+				if (oldBuffer != null && oldBuffer != BackgroundImage && (backImages == null || !backImages.Contains(oldBuffer))) {
+					oldBuffer.Dispose();
 				}
 			}
 			updateDisplayInfo();
@@ -518,7 +530,9 @@ namespace RennoZa.LanmeniaII.Callpad {
 			if (bufferBitmap == null) return null;
 			Bitmap clone = bufferBitmap.Clone(new Rectangle(0, 0, viewWidth, viewHeight), bufferBitmap.PixelFormat);
 			Graphics g2 = Graphics.FromImage(clone);
-			g2.FillRectangle(new SolidBrush(IsSelected?colorFrameSelected:colorFrameBack), new Rectangle(oldStep, oldStep, viewWidth - 2*oldStep, viewHeight - 2*oldStep));
+			SolidBrush frameBrush = new SolidBrush(IsSelected?colorFrameSelected:colorFrameBack);
+			g2.FillRectangle(frameBrush, new Rectangle(oldStep, oldStep, viewWidth - 2*oldStep, viewHeight - 2*oldStep));
+			frameBrush.Dispose();
 			int i = 0;
 			foreach (KeyValuePair<string, AppCallInfo> pair in calls_info) {
 				Contact lAvatar = pair.Value.contact;
@@ -529,6 +543,7 @@ namespace RennoZa.LanmeniaII.Callpad {
 				}
 				i++;
 			}
+			g2.Dispose();
 			Bitmap clone2 = bufferBitmap.Clone(new Rectangle(0, 0, viewWidth, viewHeight), bufferBitmap.PixelFormat);
 			Graphics g3 = Graphics.FromImage(clone2);
 			if (Math.Abs(angle) > 0.1) {
@@ -550,6 +565,8 @@ namespace RennoZa.LanmeniaII.Callpad {
 			} else {
 				g3.DrawImage(clone, new Rectangle(0, 0, clone.Width, clone.Height));
 			}
+			g3.Dispose();
+			clone.Dispose();
 			return clone2;
 		}
 
@@ -582,10 +599,14 @@ namespace RennoZa.LanmeniaII.Callpad {
 				float a = (backEffectFromDefault - i) * angle;
 				bufferBitmap = new Bitmap(tmpVid);
 				Bitmap rbm = createBackBitmap(oldAlpha, a);
+				if (backImageBitmap != null) {
+					backImageBitmap.Dispose();
+				}
 				backImageBitmap = rbm;
 				Set_Foreground_Bord();
 				backImages.Add(bufferBitmap);
 			}
+			tmpVid.Dispose();
 		}
 
 		/// <summary>
