@@ -54,7 +54,7 @@ namespace SipWindowsPhone
             {
                 btnPrev.Visible = !isfirstcall;
                 lblName.Left = btnPrev.Left + btnPrev.Width;
-                lblName.Width = this.Width - lblName.Left - btnHold.Left;
+                lblName.Width = btnHold.Left - lblName.Left;
                 lblTime.Left = lblName.Left;
 
                 btnNext.Visible = !isLastCall;
