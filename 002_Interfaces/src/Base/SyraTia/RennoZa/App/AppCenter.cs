@@ -64,6 +64,7 @@ namespace RennoZa.App
         private Queue<CallConditionDef> condRequests = null;// Requested conditions ...
         private List<CallConditionDef> condProcessing = null;  // Requested conditions processed in Condition Thread ...
         private Thread condThread = null;     // Condition Thread
+        private readonly object condLock = new object(); // guards condRequests
         #endregion
 
         #region Singleton
@@ -234,6 +235,7 @@ namespace RennoZa.App
             if (condThreadRunning == true)
                 return;
             condThreadRunning = true;
+            condThreadStop = false;
 
             condRequests = new Queue<CallConditionDef>();
             condProcessing = new List<CallConditionDef>();
@@ -253,8 +255,9 @@ namespace RennoZa.App
         {
             while (condThreadStop == false)
             {
-                while (condRequests.Count > 0)
-                    condProcessing.Add(condRequests.Dequeue());
+                lock (condLock)
+                    while (condRequests.Count > 0)
+                        condProcessing.Add(condRequests.Dequeue());
                 foreach (CallConditionDef ccd in condProcessing)
                     processCondition(ccd);
                 for (int i = condProcessing.Count - 1; i >= 0; i--)
@@ -264,7 +267,8 @@ namespace RennoZa.App
             }
             condThreadRunning = false;
             condProcessing.Clear();
-            condRequests.Clear();
+            lock (condLock)
+                condRequests.Clear();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -335,7 +339,8 @@ namespace RennoZa.App
             ccd.call_id = call_id;
             ccd.par1s = call_id;
             ccd.par2b = withVideo;
-            condRequests.Enqueue(ccd);
+            lock (condLock)
+                condRequests.Enqueue(ccd);
         }
 
         /// <summary>
@@ -351,7 +356,8 @@ namespace RennoZa.App
             ccd.call_id = call_id;
             ccd.par1i = _id;
             ccd.par2i = conf_slot;
-            condRequests.Enqueue(ccd);
+            lock (condLock)
+                condRequests.Enqueue(ccd);
         }
 
         /// <summary>
@@ -366,7 +372,8 @@ namespace RennoZa.App
             ccd.nextAction = EnumCallConditionAction.ccaConnectVideo;
             ccd.call_id = call_id;
             ccd.par1i = _id;
-            condRequests.Enqueue(ccd);
+            lock (condLock)
+                condRequests.Enqueue(ccd);
         }
         #endregion
 
