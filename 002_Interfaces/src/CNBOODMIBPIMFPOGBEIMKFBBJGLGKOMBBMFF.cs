@@ -283,7 +283,7 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
                 if (i >= 0)
                 {
                     string suffix = "";
-                    if ((i + oldPrefix.Length) < number.Length - 1)
+                    if ((i + oldPrefix.Length) < number.Length)
                     {
                         suffix = number.Substring(i + oldPrefix.Length);
                     }
