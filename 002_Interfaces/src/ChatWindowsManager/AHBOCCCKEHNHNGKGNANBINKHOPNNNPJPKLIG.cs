@@ -327,6 +327,11 @@ namespace ChatWindowsManager
 					    }
 				    }
 
+                    if (contact == null)
+                        contact = chatItem.AddressInt
+                            ? getContactByInt(chatItem.Address, true, chatItem.ContactID)
+                            : getContactBySip(chatItem.Address, true, chatItem.ContactID);
+
                     chatItem.Contact = contact;
                     chatItem.ContactID = contact.Id;
 					if (!String.IsNullOrEmpty(contact.DisplayName))
