@@ -217,7 +217,7 @@ namespace SyraTia.Client
 					text2 = this.Text.Substring(0, num3);
 					width = this.Graphics.MeasureString(text2, this.Font, TextSplitter.MeasureSize, TextSplitter.measureFormat).Width;
 				}
-				while (width > (float)(this.MaxWidth - TextSplitter.WidthMargin));
+				while (num3 > 1 && width > (float)(this.MaxWidth - TextSplitter.WidthMargin));
 				if (num3 < this.Text.Length)
 				{
 					this.hasLeft = true;
