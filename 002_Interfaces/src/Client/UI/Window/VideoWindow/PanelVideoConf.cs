@@ -357,7 +357,9 @@ namespace RennoZa.DraneVex.Video
       if (_vidList.ContainsKey(newCallID))
       {
         CommonLogger.Warn("PanelVideoConf, addVid: Vid Key error - " + newCallID);
+        RemoveWin32WndProcHandler(_vidList[newCallID]);
         _vidList[newCallID] = VidDat;
+        CreateWin32WndProcHandler(VidDat);
         return;
       }
 
@@ -387,7 +389,9 @@ namespace RennoZa.DraneVex.Video
       if (_prevList.ContainsKey(newCallID))
       {
         CommonLogger.Warn("PanelVideoConf, addPrev: Prev Key error - " + newCallID);
+        RemoveWin32WndProcHandler(_prevList[newCallID]);
         _prevList[newCallID] = PrevDat;
+        CreateWin32WndProcHandler(PrevDat);
         return;
       }
 
