@@ -73,12 +73,16 @@ namespace RennoZa.DraneVex.WebApiClient
                 return 500;
             }
             if (contentType.Length == 0)
+            {
+                webrequestResponse.Close();
                 return 0;
+            }
             if (contentType.Length == 3)
             {
                 try
                 {
                     int httpErrCode = Convert.ToInt32(contentType);
+                    webrequestResponse.Close();
                     return httpErrCode;
                 }
                 catch
