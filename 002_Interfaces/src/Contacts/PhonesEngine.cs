@@ -37,13 +37,13 @@ namespace RennoZa.Common.Contacts
             itemsMut.ReleaseMutex();
 
             
-            ModifyCompleted(this);
+            ModifyCompleted?.Invoke(this);
         }
 
         public override void actionDelete()
         {
             base.actionDelete();
-            ModifyCompleted(this);
+            ModifyCompleted?.Invoke(this);
         }
     }
 }
