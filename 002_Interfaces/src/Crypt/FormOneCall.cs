@@ -658,7 +658,7 @@ namespace RennoZa.LanmeniaII.CallWindow
 				{
 					cav = new ContactAlternativeView( pair.Value, CCViewStyleEnum.ccvsDetached );
 					cav.contactNameLabelEdit += new LabelEditEventHandler(ContactAlternatives_contactNameLabelEdit);
-					cav.contactNameLabelEditDone += new LabelEditEventHandler(contactAlternative_contactNameLabelEdit);
+					cav.contactNameLabelEditDone += new LabelEditEventHandler(ContactAlternatives_contactNameLabelEditDone);
 					cav.ILanmeniaIIAccess = globalAccess;
 					cav.RennoZaComponentsAccess = rennoZaComponentsAccess;
 					cav.Parent = pnlMain;
@@ -808,7 +808,7 @@ namespace RennoZa.LanmeniaII.CallWindow
                 {
                     if( pnlCalls.ContainsKey( callId ) )
                     {
-                        if( ! pnlCalls[callId].currState.IsLocalHold )
+                        if( pnlCalls[callId].currState.IsLocalHold )
                         {
                             displayingHasAPartyOnHold = true;
                         }
