@@ -373,7 +373,7 @@ namespace RennoZa.GarsaRo.Forms
 
             Bitmap newBackgroundImage = new Bitmap(lastWidth, iH);
             Graphics gr = Graphics.FromImage(newBackgroundImage);
-            gr.FillRectangle(new SolidBrush(Color.White), new Rectangle(0, 0, newBackgroundImage.Width, newBackgroundImage.Height));
+            gr.FillRectangle(Brushes.White, new Rectangle(0, 0, newBackgroundImage.Width, newBackgroundImage.Height));
 
             Bitmap bmpPersonImage;
 
@@ -387,6 +387,7 @@ namespace RennoZa.GarsaRo.Forms
             }
 
             gr.DrawImage(bmpPersonImage, new Rectangle(photoMargin, photoMargin, bmpPersonImage.Width, bmpPersonImage.Height));
+            bmpPersonImage.Dispose();
 
             Int32 iLeft = this.Height /* free space for picture */;
             Int32 iWidth = this.Width - 2 * photoMargin;
@@ -503,13 +504,25 @@ namespace RennoZa.GarsaRo.Forms
                     gr.DrawString(sThis, f, col, new PointF(iLeft, 3 + iTop));
                 }
 
+                if ((col != NameBrush) && (col != TextBrush))
+                {
+                    col.Dispose();
+                }
+
                 iTop = iTop + iHi;
             }
 
             gr.DrawLine(SeparatorPen, 20, 0, this.Width - 20, 0);
+            gr.Dispose();
 
+            Bitmap oldBackgroundBitmap = BackgroundBitmap;
             BackgroundBitmap = new Bitmap(newBackgroundImage);
             this.BackgroundImage = BackgroundBitmap;
+            newBackgroundImage.Dispose();
+            if (oldBackgroundBitmap != null)
+            {
+                oldBackgroundBitmap.Dispose();
+            }
 
             Application.DoEvents();
         }
