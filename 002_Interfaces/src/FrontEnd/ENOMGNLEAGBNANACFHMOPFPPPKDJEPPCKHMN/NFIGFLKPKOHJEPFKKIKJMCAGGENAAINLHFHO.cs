@@ -1104,59 +1104,65 @@ namespace RennoZa.GarsaRo.Controls
         }
 
         public int AnimationStep = 5;
+
+        private static Bitmap PickBadgeImage(int mode, Bitmap plain, Bitmap badge1, Bitmap badge2)
+        {
+            return mode == 1 ? badge1 : (mode == 2 ? badge2 : plain);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetSelectedIndex(int b)
         {
             this.selectedIndex = b;
             if (b < 0)
             {
-                this.btnMain.Appearance.Image = this.mainImage;
-                this.btnMain.Appearance.HoverImage = this.mainHoverImage;
+                this.btnMain.Appearance.Image = PickBadgeImage(this.mainBadgeMode, this.mainImage, this.mainImageBadge1, this.mainImageBadge2);
+                this.btnMain.Appearance.HoverImage = PickBadgeImage(this.mainBadgeMode, this.mainHoverImage, this.mainHoverImageBadge1, this.mainHoverImageBadge2);
             }
             else
             {
-                this.btnMain.Appearance.Image = this.mainPressedImage;
-                this.btnMain.Appearance.HoverImage = this.mainPressedImage;
+                this.btnMain.Appearance.Image = PickBadgeImage(this.mainBadgeMode, this.mainPressedImage, this.mainPressedImageBadge1, this.mainPressedImageBadge2);
+                this.btnMain.Appearance.HoverImage = PickBadgeImage(this.mainBadgeMode, this.mainPressedImage, this.mainPressedImageBadge1, this.mainPressedImageBadge2);
             }
             if (b != 1)
             {
-                this.btnSub01.Appearance.Image = this.sub01Image;
-                this.btnSub01.Appearance.HoverImage = this.sub01HoverImage;
+                this.btnSub01.Appearance.Image = PickBadgeImage(this.sub01BadgeMode, this.sub01Image, this.sub01ImageBadge1, this.sub01ImageBadge2);
+                this.btnSub01.Appearance.HoverImage = PickBadgeImage(this.sub01BadgeMode, this.sub01HoverImage, this.sub01HoverImageBadge1, this.sub01HoverImageBadge2);
             }
             else
             {
-                this.btnSub01.Appearance.Image = this.sub01PressedImage;
-                this.btnSub01.Appearance.HoverImage = this.sub01PressedImage;
+                this.btnSub01.Appearance.Image = PickBadgeImage(this.sub01BadgeMode, this.sub01PressedImage, this.sub01PressedImageBadge1, this.sub01PressedImageBadge2);
+                this.btnSub01.Appearance.HoverImage = PickBadgeImage(this.sub01BadgeMode, this.sub01PressedImage, this.sub01PressedImageBadge1, this.sub01PressedImageBadge2);
             }
             if (b != 2)
             {
-                this.btnSub02.Appearance.Image = this.sub02Image;
-                this.btnSub02.Appearance.HoverImage = this.sub02HoverImage;
+                this.btnSub02.Appearance.Image = PickBadgeImage(this.sub02BadgeMode, this.sub02Image, this.sub02ImageBadge1, this.sub02ImageBadge2);
+                this.btnSub02.Appearance.HoverImage = PickBadgeImage(this.sub02BadgeMode, this.sub02HoverImage, this.sub02HoverImageBadge1, this.sub02HoverImageBadge2);
             }
             else
             {
-                this.btnSub02.Appearance.Image = this.sub02PressedImage;
-                this.btnSub02.Appearance.HoverImage = this.sub02PressedImage;
+                this.btnSub02.Appearance.Image = PickBadgeImage(this.sub02BadgeMode, this.sub02PressedImage, this.sub02PressedImageBadge1, this.sub02PressedImageBadge2);
+                this.btnSub02.Appearance.HoverImage = PickBadgeImage(this.sub02BadgeMode, this.sub02PressedImage, this.sub02PressedImageBadge1, this.sub02PressedImageBadge2);
             }
             if (b != 3)
             {
-                this.btnSub03.Appearance.Image = this.sub03Image;
-                this.btnSub03.Appearance.HoverImage = this.sub03HoverImage;
+                this.btnSub03.Appearance.Image = PickBadgeImage(this.sub03BadgeMode, this.sub03Image, this.sub03ImageBadge1, this.sub03ImageBadge2);
+                this.btnSub03.Appearance.HoverImage = PickBadgeImage(this.sub03BadgeMode, this.sub03HoverImage, this.sub03HoverImageBadge1, this.sub03HoverImageBadge2);
             }
             else
             {
-                this.btnSub03.Appearance.Image = this.sub03PressedImage;
-                this.btnSub03.Appearance.HoverImage = this.sub03PressedImage;
+                this.btnSub03.Appearance.Image = PickBadgeImage(this.sub03BadgeMode, this.sub03PressedImage, this.sub03PressedImageBadge1, this.sub03PressedImageBadge2);
+                this.btnSub03.Appearance.HoverImage = PickBadgeImage(this.sub03BadgeMode, this.sub03PressedImage, this.sub03PressedImageBadge1, this.sub03PressedImageBadge2);
             }
             if (b != 4)
             {
-                this.btnSub04.Appearance.Image = this.sub04Image;
-                this.btnSub04.Appearance.HoverImage = this.sub04HoverImage;
+                this.btnSub04.Appearance.Image = PickBadgeImage(this.sub04BadgeMode, this.sub04Image, this.sub04ImageBadge1, this.sub04ImageBadge2);
+                this.btnSub04.Appearance.HoverImage = PickBadgeImage(this.sub04BadgeMode, this.sub04HoverImage, this.sub04HoverImageBadge1, this.sub04HoverImageBadge2);
             }
             else
             {
-                this.btnSub04.Appearance.Image = this.sub04PressedImage;
-                this.btnSub04.Appearance.HoverImage = this.sub04PressedImage;
+                this.btnSub04.Appearance.Image = PickBadgeImage(this.sub04BadgeMode, this.sub04PressedImage, this.sub04PressedImageBadge1, this.sub04PressedImageBadge2);
+                this.btnSub04.Appearance.HoverImage = PickBadgeImage(this.sub04BadgeMode, this.sub04PressedImage, this.sub04PressedImageBadge1, this.sub04PressedImageBadge2);
             }
             if (b < 0)
             {
