@@ -152,7 +152,7 @@ namespace RennoZa.GarsaRo
 				CallStateNewCallAction(newACI);
 				return;
 			}
-			var localCallInfo = localCiTable[newACI.call_id];
+			var localCallInfo = localCiTable.ContainsKey(newACI.call_id) ? localCiTable[newACI.call_id] : localConfCiTable[newACI.call_id];
 			newACI.CopyTo(ref localCallInfo);
 			if (localCallInfo.needAction.askCanVideo)
 			{
