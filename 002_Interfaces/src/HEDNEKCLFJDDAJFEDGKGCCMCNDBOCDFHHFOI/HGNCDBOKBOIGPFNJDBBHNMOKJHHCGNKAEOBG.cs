@@ -52,7 +52,10 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
                     lblPriceMessage.Text = "      ";
                 }
                 ShowPrices(false);
-                UpdatePhoneInfo();
+                if (phone != null)
+                {
+                    UpdatePhoneInfo();
+                }
             }
         }
 
