@@ -414,6 +414,10 @@ namespace AppHistory
                     }
 
 
+                    if (con == null)
+                    {
+                        con = item3.AddressInt ? getContactByInt(item3.Address, true, item3.ContactID) : getContactBySip(item3.Address, true, item3.ContactID);
+                    }
                     item3.Contact = con;
                     item3.ContactID = con.Id;
                     if (!String.IsNullOrEmpty(con.DisplayName))
