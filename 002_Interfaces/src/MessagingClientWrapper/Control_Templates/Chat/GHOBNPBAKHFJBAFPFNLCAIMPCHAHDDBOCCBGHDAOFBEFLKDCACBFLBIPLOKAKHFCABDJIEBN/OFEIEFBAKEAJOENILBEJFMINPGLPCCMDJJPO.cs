@@ -107,6 +107,10 @@ namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
             if (!isRecording && attachVoiceRec == 1)
             {
                 animTimer.Stop();
+
+                btnAttachVoiceRec.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.BBBLBCGMFMIAIIAAFJAHIDHODMAOLOCHCPOA;
+                btnAttachVoiceRec.Appearance.HoverImage = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.NEFGEDAIFHJBGONBKBEBOJPGODCOFGLIBNDH;
+                btnAttachVoiceRec.Appearance.PressedImage = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.GBFLKFPCBCBGJANEPMGDGNPCFELNOCGIPLPG;
                 return;
             }
 
