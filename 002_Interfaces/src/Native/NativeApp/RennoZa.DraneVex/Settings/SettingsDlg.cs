@@ -759,9 +759,12 @@ namespace RennoZa.DraneVex.Settings
 			mc.AppConf.SetVideoBandwidth(m_videoBandwidth);
 
 			//Audio and video device selection
-			mc.AppConf.SetWebcamID(m_webCamDeviceList[cmbCamera.SelectedIndex].ID);
-			mc.AppConf.SetAudioInID(m_audioInDeviceList[cmbRecDevice.SelectedIndex].ID);
-			mc.AppConf.SetAudioOutID(m_audioOutDeviceList[cmbOutDevice.SelectedIndex].ID);
+			if (cmbCamera.SelectedIndex >= 0 && cmbCamera.SelectedIndex < m_webCamDeviceList.Count)
+				mc.AppConf.SetWebcamID(m_webCamDeviceList[cmbCamera.SelectedIndex].ID);
+			if (cmbRecDevice.SelectedIndex >= 0 && cmbRecDevice.SelectedIndex < m_audioInDeviceList.Count)
+				mc.AppConf.SetAudioInID(m_audioInDeviceList[cmbRecDevice.SelectedIndex].ID);
+			if (cmbOutDevice.SelectedIndex >= 0 && cmbOutDevice.SelectedIndex < m_audioOutDeviceList.Count)
+				mc.AppConf.SetAudioOutID(m_audioOutDeviceList[cmbOutDevice.SelectedIndex].ID);
 
 			mc.SaveAppData();
 
