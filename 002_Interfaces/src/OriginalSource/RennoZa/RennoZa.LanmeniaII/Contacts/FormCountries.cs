@@ -413,6 +413,7 @@ namespace RennoZa.GarsaRo.Contacts
         #region private void timer1_Tick(object sender, EventArgs e)
         private void timer1_Tick(object sender, EventArgs e)
         {
+            timer1.Stop();
             hideForm();
         }
 
