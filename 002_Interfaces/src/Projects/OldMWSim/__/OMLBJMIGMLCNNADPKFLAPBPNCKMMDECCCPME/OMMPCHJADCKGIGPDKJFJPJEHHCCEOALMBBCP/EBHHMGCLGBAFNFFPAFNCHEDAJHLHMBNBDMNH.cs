@@ -191,6 +191,7 @@ namespace RennoZa.GarsaRo
             addContactControl.SetContact(contact);
             addContactControl.Parent = panelRight;
             addContactControl.Visible = true;
+            currentViewPage = EnumAppViewPage.eavpAddContact;
             CommonLogger.Debug("MainForm, showAddContact(Contact): finished");
         }
 
