@@ -75,7 +75,7 @@ namespace RennoZa.App
 
     public void ChangeLocalCameraPreview(int newWebcamID)
     {
-      if (newWebcamID == this.appClassPhone.GetWebcamID())
+      if (this.appClassPhone == null || newWebcamID == this.appClassPhone.GetWebcamID())
         return;
       new Thread(new ParameterizedThreadStart(this.ChangeLocalCameraPreviewTHREAD))
       {
@@ -418,7 +418,7 @@ namespace RennoZa.App
       {
         for (int index = 0; index < 8; ++index)
         {
-          if (this.appAccInfo != null && this.appAccInfo[0].status == pjsip_status_code.PJSIP_SC_OK)
+          if (this.appAccInfo != null && this.appAccInfo[index].status == pjsip_status_code.PJSIP_SC_OK)
             return true;
         }
         return false;
