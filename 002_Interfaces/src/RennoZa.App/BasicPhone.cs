@@ -70,17 +70,17 @@ namespace RennoZa.App
         public override bool Equals(object obj)
         {
             if (obj is AudioDevice)
-                return description.Equals(((AudioDevice)obj).Description, StringComparison.InvariantCultureIgnoreCase);
+                return string.Equals(description, ((AudioDevice)obj).Description, StringComparison.InvariantCultureIgnoreCase);
 
             if (obj is string)
-                return description.Equals(obj.ToString(), StringComparison.InvariantCultureIgnoreCase);
+                return string.Equals(description, obj.ToString(), StringComparison.InvariantCultureIgnoreCase);
 
             return false;
         }
 
         public override int GetHashCode()
         {
-            return description.GetHashCode();
+            return description == null ? 0 : description.GetHashCode();
         }
 
         string Name { get { return name; } }
@@ -105,13 +105,13 @@ namespace RennoZa.App
                     devs[i].name = vInCaps.vName;
 
                     Marshal.WriteInt32(strSize, 0);
-                    waveOutMessage(i, 0x80b, strSize, IntPtr.Zero);
+                    waveOutMessage(i, 0x80D, strSize, IntPtr.Zero);
 
                     int cch = Marshal.ReadInt32(strSize);
                     if (cch > 0)
                     {
                         strPtr = Marshal.AllocHGlobal(cch);
-                        waveOutMessage(i, 0x80A, strPtr, new IntPtr(cch));
+                        waveOutMessage(i, 0x80C, strPtr, new IntPtr(cch));
                         devs[i].description = Marshal.PtrToStringUni(strPtr, cch / 2);
 
                         Marshal.FreeHGlobal(strPtr);
@@ -131,13 +131,13 @@ namespace RennoZa.App
                     devs[i].name = vInCaps.vName;
 
                     Marshal.WriteInt32(strSize, 0);
-                    waveInMessage(i, 0x80b, strSize, IntPtr.Zero);
+                    waveInMessage(i, 0x80D, strSize, IntPtr.Zero);
 
                     int cch = Marshal.ReadInt32(strSize);
                     if (cch > 0)
                     {
                         strPtr = Marshal.AllocHGlobal(cch);
-                        waveInMessage(i, 0x80A, strPtr, new IntPtr(cch));
+                        waveInMessage(i, 0x80C, strPtr, new IntPtr(cch));
                         devs[i].description = Marshal.PtrToStringUni(strPtr, cch / 2);
 
                         Marshal.FreeHGlobal(strPtr);
