@@ -115,7 +115,7 @@ namespace RennoZa.App.DataTypes
             newACI.call_id = oldPCI.call_id;
 
             int pos1 = newACI.remote_info.IndexOf("\"");
-            int pos2 = newACI.remote_info.IndexOf("\"", 2);
+            int pos2 = pos1 >= 0 ? newACI.remote_info.IndexOf("\"", pos1 + 1) : -1;
             if (pos1 >= 0 && pos2 >= 0)
                 newACI.remote_display_name = newACI.remote_info.Substring(pos1 + 1, pos2 - pos1 - 1);
             else
