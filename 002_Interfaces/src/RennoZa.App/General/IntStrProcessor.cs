@@ -66,6 +66,7 @@ namespace RennoZa.App
             {
                 while (s.Length > 0 && s[s.Length - 1] == ';')                
                     s = s.Substring(0, s.Length - 1);
+                s = s.TrimStart(';');
                     
                 int i = s.IndexOf(";");
                 string res;
@@ -118,7 +119,7 @@ namespace RennoZa.App
             if (diff != 0)
                 return diff;
             else
-                return x.Name.CompareTo(y.Name);
+                return String.Compare(x.Name, y.Name);
         }
 
     }
