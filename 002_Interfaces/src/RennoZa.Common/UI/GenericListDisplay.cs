@@ -147,6 +147,9 @@ namespace RennoZa.Common.UI
 
             if (views.ContainsKey(item.Id))
             {
+                T oldView = views[item.Id];
+                oldView.Parent = null;
+                oldView.Dispose();
                 views.Remove(item.Id);
             }
 
