@@ -431,11 +431,11 @@ namespace RennoZa.Common.Chat
 
                     string mainRequest = "Select ID, dateAdded, incoming, messageText, status, address, addressInt, displayname, contactID, messID, attID, attType, pathThumb, pathFull, custom1, custom2 from ChatHistory where id = @par_ID order by dateAdded desc;" ;
 
-                    currentData = this.executeDataQuery(mainRequest, parameters);
+                    this.oneMessageTable = this.executeDataQuery(mainRequest, parameters);
 
-                    if (currentData.Rows.Count > 0)
+                    if ((this.oneMessageTable != null) && (this.oneMessageTable.Rows.Count > 0))
                     {
-                        theMessage = this.getChatItemAtInd(0, EMessageTableType.httCurrentMessage);
+                        theMessage = this.getChatItemAtInd(0, EMessageTableType.httOneItemTable);
                     }
                 }
             }
