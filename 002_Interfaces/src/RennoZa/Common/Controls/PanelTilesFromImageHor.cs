@@ -92,7 +92,7 @@ namespace RennoZa.Common.Controls
                 return false;
             }
 
-            if (img.Width < marginLeft + marginRight)
+            if (img.Width <= marginLeft + marginRight)
             {
                 return false;
             }
