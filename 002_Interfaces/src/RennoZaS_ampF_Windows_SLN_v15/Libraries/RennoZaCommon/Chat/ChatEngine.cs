@@ -78,6 +78,8 @@ namespace RennoZa.Common.Chat
 		{
 			// Wait until we can access items list
 			itemsMut.WaitOne();
+			try
+			{
 
 			// try to update item
 			if (newItem != null && items.ContainsKey(newItem.Id))
@@ -98,8 +100,12 @@ namespace RennoZa.Common.Chat
 				itemService.AddListener(itemListView.addItem(currItem, visible, false, scrollToThisItem));
 			}
 
+			}
+			finally
+			{
 			// Release items list mutex
 			itemsMut.ReleaseMutex();
+			}
 
 			// update item in the view
 			itemUpdateView(currItem);
