@@ -288,7 +288,7 @@ namespace RennoZa.GarsaRo.AddressBook.DisplayControls
 				_IsChangingViewType = true;
 				if (engine.ListViewType == EnumEngineListViewType.elvtFav)
 				{
-					if (!PanelMenuEnterEventLocked)
+					if (!PanelMenuEnterEventLocked && btnsStars == null)
 					{
 						CreateBTNStars();
 					}
@@ -338,7 +338,7 @@ namespace RennoZa.GarsaRo.AddressBook.DisplayControls
 				return "";
 			}
 			string text = sourceString;
-			while (g.MeasureString(text, f).Width > pixelWidth && sourceString.Length > 4)
+			while (g.MeasureString(text, f).Width > pixelWidth && text.Length > 4)
 			{
 				text = text.Substring(0, text.Length - 4) + "...";
 			}
