@@ -388,6 +388,11 @@ namespace SipExtension {
                 lblComment.Text = contact.StatusLine.Replace("&", "&&");
             }
 
+            if (contact == null) {
+                (lblState.Appearance as DevExpress.Utils.AppearanceObject).Image = ApplicationSkins.Properties.Resources.StateOffline;
+                return;
+            }
+
             switch (contact.CurrentState) {
                 case EnumContactState.ecsOnline:
                     (lblState.Appearance as DevExpress.Utils.AppearanceObject).Image = ApplicationSkins.Properties.Resources.StateOnline;
