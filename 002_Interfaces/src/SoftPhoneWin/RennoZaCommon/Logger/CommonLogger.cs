@@ -37,6 +37,7 @@ namespace RennoZa.Common.Logger
 
 			// create in-memory appender
 			MemoryAppender memory = new MemoryAppender();
+			memory.Threshold = log4net.Core.Level.Off;
 			memory.ActivateOptions();
 			hierarchy.Root.AddAppender(memory);
 
