@@ -341,6 +341,7 @@ namespace RennoZa.Common.SQLite3
                     m_dbConnection.Close();
                     return count;
                 }
+                return count;
             }
             return -1;
         }
