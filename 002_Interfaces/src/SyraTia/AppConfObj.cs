@@ -129,7 +129,7 @@ namespace RennoZa.App.DataTypes
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public void SetVidCodecsPriority(string codecsPriorities)
         {
-            this.videoCodecsList = IntStrProcessor.Decode(this.videoCodecsPriorities);
+            this.videoCodecsList = IntStrProcessor.Decode(codecsPriorities);
 
             for (int i = 0; i < videoCodecsList.Count; i++)
             {
@@ -157,7 +157,7 @@ namespace RennoZa.App.DataTypes
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public void SetAudioCodecsPriority(string codecsPriorities)
         {
-            this.audioCodecsList = IntStrProcessor.Decode(this.audioCodecsPriorities);
+            this.audioCodecsList = IntStrProcessor.Decode(codecsPriorities);
 
             for (int i = 0; i < audioCodecsList.Count; i++)
             {
