@@ -197,10 +197,10 @@ namespace GJKEIPBGNABDJEGLJPKHEBDANDNBNHHEEMLI
             }
 
             ContactItemList<ContactItemProfile> pres;
-            pres = _msg.Contact.Profiles;
+            pres = _msg.Contact != null ? _msg.Contact.Profiles : null;
 
             int ActiveProf = -1;
-            if (pres.Count() > 0)
+            if (pres != null && pres.Count() > 0)
             {
                 ActiveProf = _msg.Contact.CurrentProfile;
                 ActiveProf = ActiveProf >= pres.Count() ? 0 : ActiveProf;
@@ -231,7 +231,7 @@ namespace GJKEIPBGNABDJEGLJPKHEBDANDNBNHHEEMLI
             		}
 
 
-            		for (int k = 0; k < pres.Count(); k++)
+            		for (int k = 0; pres != null && k < pres.Count(); k++)
             		{
             			if (k != ActiveProf)
             			{
