@@ -45,6 +45,7 @@ namespace RennoZa.Common.Contacts
             this.phoneType = ph.phoneType;
             this.currentState = ph.currentState;
             this.hasInt = ph.hasInt;
+            this.displayName = ph.displayName;
         }
 
         public string Country
