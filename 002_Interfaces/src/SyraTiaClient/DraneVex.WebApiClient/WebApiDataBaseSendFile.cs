@@ -108,6 +108,7 @@ namespace RennoZa.DraneVex.WebApiClient
             try
             {
                 streamToUpload = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read);
+                streamToUpload.Dispose();
                 string fileContentType = GetContentType(file);
                 wc.Headers.Add("Content-Type", fileContentType);
 
