@@ -87,8 +87,9 @@ namespace RennoZa.Common.Contacts
         }
 
         public ContactItemCustom(ContactItemCustom cu)
-            : this(cu.contactID, cu.Name, cu.Rank, cu.CustomText)
+            : base(cu)
         {
+            customText = cu.customText;
         }
 
         public string CustomText
