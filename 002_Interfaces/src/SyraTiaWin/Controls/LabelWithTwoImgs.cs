@@ -519,6 +519,8 @@ namespace RennoZa.Common.Controls
             height = bottom - top;
             Bitmap canvas = new Bitmap(width, height);
             Bitmap backImage = null;
+            try
+            {
             if (base.Appearance.Image != null)
             {
                 backImage = new Bitmap(base.Appearance.Image);
@@ -596,6 +598,15 @@ namespace RennoZa.Common.Controls
                 }
             }
             e.Graphics.DrawImageUnscaled(canvas, left, top);
+            }
+            finally
+            {
+                canvas.Dispose();
+                if (backImage != null)
+                {
+                    backImage.Dispose();
+                }
+            }
         }
 
 
