@@ -55,6 +55,8 @@ namespace RennoZa.UI.Search {
             if (searchResult == null || searchResult.GetContacts() == null)
                 return;
             populating = true;
+            while (resultItems.Count > 0)
+                RemoveLastItem();
             resultItems = new List<PnlSearchContactItem>();
             List<CTsearch> contacts = searchResult.GetContacts();
             if (contacts.Count == 0)
@@ -71,7 +73,10 @@ namespace RennoZa.UI.Search {
                 }
                 resultItem.SetContact(contacts[i], contacts[i].fe == "1" ? true : false, false, no_lanmenia_user);
                 resultItems.Add(resultItem);
-                if (abortPopulate) return;
+                if (abortPopulate) {
+                    populating = false;
+                    return;
+                }
             }
             populating = false;
         }
