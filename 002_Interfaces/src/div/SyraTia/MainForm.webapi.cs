@@ -76,6 +76,12 @@ namespace RennoZa.GarsaRo
 
             }
 
+            if (c.Contact == null)
+            {
+                CommonLogger.Debug("MainForm.IChatMessage, onNewMessageAction(ChatMessage newMessage): contact not found");
+                return;
+            }
+
             c.ContactID = c.Contact.Id;
 
             if (String.IsNullOrEmpty(c.Contact.DisplayName))
