@@ -405,7 +405,7 @@ namespace RennoZa.LanmeniaII.PersonalContacts
                 }
             }
 
-            if (item.CurrentProfile < 0 && item.Profiles.Count() > 0)
+            if (currentProfile < 0 && item.Profiles.Count() > 0)
             {
                 // user deleted primary profile -> make first one as primary
                 item.CurrentProfile = 0;
