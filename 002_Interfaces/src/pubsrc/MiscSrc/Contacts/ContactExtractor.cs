@@ -38,7 +38,7 @@ namespace RennoZa.Common.Contacts
             if (index2 > 1)
             {
                 username = defLine.Substring(index + 1, index2 - 1 - index);
-                if (username.Length > 2 && Regex.IsMatch(username, @"^([0-9]*)+$")
+                if (username.Length > 2 && Regex.IsMatch(username, @"^[0-9]*$")
                     && username[0] != '+')
                 {
                     username = '+' + username;
