@@ -85,8 +85,9 @@ namespace RennoZa.DraneVex.WebApiClient
                 }
                 return 500;
             }
+            using (webResponse)
             {
-                StreamReader acceptStream = new StreamReader(webResponse.GetResponseStream(), Encoding.UTF8);
+                using (StreamReader acceptStream = new StreamReader(webResponse.GetResponseStream(), Encoding.UTF8))
                 {
                     string result = acceptStream.ReadToEnd();
                     if (result.Length == 0)
