@@ -384,7 +384,7 @@ namespace RennoZa.Common.UI
                 {
                     if (enumerator.MoveNext())
                     {
-                        historyItems.Add(enumerator.Current.Key, enumerator.Current.Value);
+                        historyItems[enumerator.Current.Key] = enumerator.Current.Value;
                         itemListView.removeItem(enumerator.Current.Value);
                         items.Remove(enumerator.Current.Key);
                     }
