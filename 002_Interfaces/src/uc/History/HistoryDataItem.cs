@@ -77,6 +77,9 @@ namespace RennoZa.Common.History
             hdi._DisplayName = this._DisplayName;
             hdi._RecFilename = this._RecFilename;
             hdi._RecDuration = new TimeSpan(this._RecDuration.Ticks);
+            hdi._Domain = this._Domain;
+            hdi._ContactId = this._ContactId;
+            hdi._RecIsVideo = this._RecIsVideo;
         }
 
         /// <summary>
