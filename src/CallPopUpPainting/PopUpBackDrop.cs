@@ -60,7 +60,7 @@ namespace CallPopUpPainting
         {
             PopUpButtonHandler[] handlers = { FirstButtonClicked, SecondButtonClicked, ThirdButtonClicked, FourthButtonClicked, FifthButtonClicked, SixthButtonClicked };
             // an ended call has no call id any more: "call" then dials the remote address again
-            string callId = callInfo == null || callInfo.currState.IsEnded ? "" : callInfo.call_id;
+            string callId = callInfo == null || callInfo.currState == null || callInfo.currState.IsEnded ? "" : callInfo.call_id;
             handlers[button]?.Invoke(this, new CallPopupEvents.PopupActionEventArgs(callId, callInfo?.remote_info ?? "", callInfo?.contact));
         }
 
