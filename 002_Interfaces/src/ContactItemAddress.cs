@@ -25,8 +25,14 @@ namespace RennoZa.Common.Contacts
         }
 
         public ContactItemAddress(ContactItemAddress addr)
-            :this(addr.contactID, addr.name, addr.rank, addr.Country, addr.State, addr.City,addr.Street, addr.PostalCode)
-        {}
+            : base(addr)
+        {
+            country = addr.country;
+            state = addr.state;
+            city = addr.city;
+            street = addr.street;
+            postalCode = addr.postalCode;
+        }
 
         public string Country
         {
