@@ -287,7 +287,7 @@ namespace RennoZa.GarsaRo {
                     }
                 }
             }
-            if (contact.CurrentProfile < 0 && contact.Profiles.Count() > 0)
+            if (curr_pos < 0 && contact.Profiles.Count() > 0)
             {
                 contact.CurrentProfile = 0;
                 contact.Profiles.itemAt(0).Primary = true;
