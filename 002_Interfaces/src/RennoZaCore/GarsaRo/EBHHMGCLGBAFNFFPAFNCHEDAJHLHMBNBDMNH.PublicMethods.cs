@@ -153,7 +153,7 @@ namespace RennoZa.GarsaRo
 			queryText = queryText.Replace(" ", "");
 			queryText = queryText.Replace("-", "");
 			queryText = NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA.ABDPLBKKKAJCPAPBLHNFACGBFLOHEAHNFCEF.OIFGLOPIMFKPLCDLEEGFIIHLINGPIDAFNGAG(queryText);
-			if (queryText.Length > 2 && Regex.IsMatch(queryText, "^([1-9][0-9]*)+$"))
+			if (queryText.Length > 2 && Regex.IsMatch(queryText, "^[1-9][0-9]*$"))
 			{
 				isDone = true;
 				searchType = "pn";
