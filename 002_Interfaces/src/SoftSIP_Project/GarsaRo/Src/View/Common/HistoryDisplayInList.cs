@@ -226,7 +226,7 @@ namespace RennoZa.GarsaRo.View.Common
 
             string _tmp_empty2 = s;
 
-            while (gr.MeasureString(_tmp_empty2, f).Width > max_width && s.Length > 4)
+            while (gr.MeasureString(_tmp_empty2, f).Width > max_width && _tmp_empty2.Length > 4)
             {
                 _tmp_empty2 = _tmp_empty2.Substring(0, _tmp_empty2.Length - 4) + "...";
             }
