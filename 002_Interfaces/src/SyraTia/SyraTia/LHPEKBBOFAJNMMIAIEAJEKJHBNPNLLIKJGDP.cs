@@ -274,7 +274,7 @@ namespace GJKEIPBGNABDJEGLJPKHEBDANDNBNHHEEMLI
 
             string result = source;
 
-            while (g.MeasureString(result, font).Width > newWidth && source.Length > 4)
+            while (g.MeasureString(result, font).Width > newWidth && result.Length > 4)
             {
                 // For short text
                 result = result.Substring(0, result.Length - 4) + "...";
