@@ -225,6 +225,8 @@ namespace RennoZa.Common.Contacts
         public override void itemAddOrUpdate(Contact newItem, bool visible)
         {
             itemsMut.WaitOne();
+            try
+            {
             if (newItem != null && items.ContainsKey(newItem.Id))
             {
                 Contact contact = items[newItem.Id];
@@ -238,7 +240,11 @@ namespace RennoZa.Common.Contacts
                 items.Add(currItem.Id, currItem);
                 itemService.AddListener(((T)itemListView).addItem(currItem, visible));
             }
+            }
+            finally
+            {
             itemsMut.ReleaseMutex();
+            }
             DBupdateContact();
             itemUpdateView(currItem);
             doUpdateListeners();

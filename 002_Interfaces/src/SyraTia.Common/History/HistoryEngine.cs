@@ -53,6 +53,8 @@ namespace RennoZa.Common.History
         public override void itemAddOrUpdate(HistoryDataItem newItem, bool visible)
         {
             itemsMut.WaitOne();
+            try
+            {
             if ((newItem != null) && (items.ContainsKey(newItem.Id)))
             {
                 var currItem = items[newItem.Id];
@@ -65,7 +67,11 @@ namespace RennoZa.Common.History
                 items.Add(currItem.Id, currItem);
                 itemService.AddListener(itemListView.addItem(currItem, true, false, false));
             }
+            }
+            finally
+            {
             itemsMut.ReleaseMutex();
+            }
             itemUpdateView(currItem);
 
             DBUpdateHistoryItem();
