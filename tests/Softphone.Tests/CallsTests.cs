@@ -83,7 +83,17 @@ namespace Softphone.Tests
             Assert.True(s.Center.CiTable.ContainsKey(call.call_id));
             bar.setCalls(s.Center.CiTable);
             Assert.Equal(1, bar.CallCount);
+            // the caller's name spans the return bar up to its hold button
+            Assert.Equal(bar.Controls.Find("btnHold", true).Single().Left, bar.Controls.Find("lblName", true).Single().Right);
             s.Center.EndAllCalls();
+        }
+
+        [Fact]
+        public void CallerNameOfManyDigitsAndALetterIsReadAtOnce()
+        {
+            var read = System.Threading.Tasks.Task.Run(() => new RennoZa.Common.Contacts.ContactExtractor("\"123456789012345678901234567890x\" <sip:bob@127.0.0.1>"));
+            Assert.True(read.Wait(TimeSpan.FromSeconds(5)));
+            Assert.Equal("123456789012345678901234567890x", read.Result.Username);
         }
     }
 }

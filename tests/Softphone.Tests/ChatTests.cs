@@ -56,6 +56,18 @@ namespace Softphone.Tests
         }
 
         [Fact]
+        public void ConfirmationOfASentMessageKeepsTheLoadedConversation()
+        {
+            var sent = Msg("c-anna", "Anna", "hi anna", t.AddMinutes(1), false, "Sent");
+            sent.MessID = "m-7";
+            db.updateChatItem(sent);
+            db.updateChatItem(Msg("c-anna", "Anna", "hi bob", t.AddMinutes(2), true, "New"));
+            db.updateChatTable("Anna", "c-anna");
+            Assert.Equal("hi anna", db.getMessageForConfirmation("m-7").MessageText);
+            Assert.Equal(2, db.getChatCount());
+        }
+
+        [Fact]
         public void TextWithEmoticonCodesSplitsIntoParts()
         {
             var splitter = new TextSplitter();
