@@ -1,10 +1,10 @@
-// Names under which the files use one interface of the program (see MAP.md "One class, one name").
+// Names under which the files use one interface of the program.
 global using IVippieIIGlobalAccess = RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess;
 global using ILanmeniaIIGlobalAccess = RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess;
 global using UserControlCountry = SyraTia.Controls.CountryItemControl;
 global using FormCountries = RennoZa.GarsaRo.Contacts.FormCountries;
 global using CountryClickedEventArgs = RennoZa.GarsaRo.Contacts.CountryClickedEventArgs;
-// Chat (area E): the text layout's emoticon; the attachment panels, their base, the input bar, the conversation panel and
+// Chat: the text layout's emoticon; the attachment panels, their base, the input bar, the conversation panel and
 // the chat window under the names their callers use; the web API client as the chat panels' download and upload service.
 global using Emoticon = SyraTia.Chat.EmoticonInfo;
 global using CommonMsgAttachControl = PanelControls.PanelAttControls;
@@ -26,7 +26,7 @@ global using DragData = AppData.AppDragData;
 global using PanelMenu = RennoZa.LanmeniaII.Contacts.ContactDisplayInListMenu;
 global using ContactDisplayInList = RennoZa.GarsaRo.AddressBook.DisplayControls.ContactDisplayInList;
 global using ContactsEngine = RennoZa.LanmeniaII.Core.ContactsEngine;
-// Recents and voicemail (area F): list row, call-history row, voicemail row and voicemail details under these names.
+// Recents and voicemail: list row, call-history row, voicemail row and voicemail details under these names.
 global using HistoryItemView = RennoZa.GarsaRo.View.Common.HistoryItemDisplayInList;
 global using ContactDetailsRow = RennoZa.GarsaRo.Controls.HistoryOneItem;
 global using VoicemailItem = MAAIPLLMNABHKBGAGNODPEEOEECPCENDFDHF.VoicemailOneItem;
@@ -55,7 +55,7 @@ global using PanelSearchResults = RennoZa.UI.Search.PnlSearchContactResult;
 global using EmptyContactsPanel = AppPanels.PnlContactsEmptyList;
 global using PnlSearchContact = RennoZa.GarsaRo.Panels.PanelNewSearchContact;
 global using AppDragData = AppData.AppDragData;
-// Main window (area I): the one class RennoZa.GarsaRo.MainForm under its other names; the 5th interface slot of its pieces
+// Main window: the one class RennoZa.GarsaRo.MainForm under its other names; the 5th interface slot of its pieces
 // (IMainInterface, IGlobalLocale, …) is the web API client interface it implements; the designer's control types.
 global using FormMain = RennoZa.GarsaRo.MainForm;
 global using EBHHMGCLGBAFNFFPAFNCHEDAJHLHMBNBDMNH = RennoZa.GarsaRo.MainForm;
@@ -76,7 +76,7 @@ global using CNBBMDDFJDPGDEBIBCMCKPHIFNNDLIODLAFF = RennoZa.LanmeniaII.TopMainMe
 global using JALEKMECHBMNFHGJIMGGBPIGMICPHFNOEDBL = Softphone.Controls.PanelNoInternet;
 global using ODCKFHOMGGEHDLCLNAFOGGOLKNEANLAOOAOO = SyraTia.Controls.PanelConfirm;
 global using MPKJEJGGNOCEBDKACBMFKLFHAOGKMMOIBFPI = RennoZa.GarsaRo.MainMenuMenu;
-// Login, settings, tutorial (area H): the login conditions, the tutorial overlay and its five step overlays, the phone object of BH.cs.
+// Login, settings, tutorial: the login conditions, the tutorial overlay and its five step overlays, the phone object of BH.cs.
 global using LoginConditions = LoginModels.LoginConditions;
 global using PHBOMMINPKBAEIJJFKFMGHMJGIENLBCEJGNL = ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN.PanelTutorial01;
 global using BMDGNBFPNBLPGIJHBPIIDHMMIKBBNLNBMFIO = ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN.PanelTutorial02;
@@ -84,7 +84,7 @@ global using EFNEBLBNMENJAJGIMDIEKHBPAHHNLODDPELN = ENOMGNLEAGBNANACFHMOPFPPPKDJ
 global using BNDACOFHKPNBDBKHGFCMDGIACNAMBKECGDCE = RennoZa.GarsaRo.Skins.SyraTia.Main.PanelTutorial04;
 global using NLINLMHLCPFBABGKKDJCIJPCHNBBNDMIFCBH = RennoZa.GarsaRo.PanelTutorial05;
 global using PhoneManager = SipEngine.ClassPhone;
-// Calls (area G): the call pad's types, declared under RennoZa.GarsaRo.Callpad / RennoZa.LanmeniaII.Callpad and used under the other;
+// Calls: the call pad's types, declared under RennoZa.GarsaRo.Callpad / RennoZa.LanmeniaII.Callpad and used under the other;
 // the return-to-call bar item under its other name.
 global using ICallContactView = RennoZa.LanmeniaII.Callpad.ICallContactView;
 global using CCViewStyleEnum = RennoZa.GarsaRo.Callpad.CCViewStyleEnum;

@@ -1,5 +1,5 @@
-// Names under which the files use the web API client interface, its holder and the web API request classes (see MAP.md
-// "One class, one name" and map part 8): each name stands for the one readable type.
+// Names under which the files use the web API client interface, its holder and the web API request classes: each name
+// stands for the one readable type.
 global using IVippieIIWebApi = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
 global using GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
 global using LanmeniaIIWebApi = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;

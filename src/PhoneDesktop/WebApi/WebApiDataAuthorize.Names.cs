@@ -1,4 +1,4 @@
-// Names under which callers read this web API request (see map part 8).
+// Names under which callers read this web API request.
 using RennoZa.DraneVex.WebApiClient;
 
 namespace PhoneDesktop.WebApi

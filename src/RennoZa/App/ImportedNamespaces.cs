@@ -1,4 +1,4 @@
-// Namespaces that files of the application core (area B) import but in which no class of the program stands.
+// Namespaces that files of the application core import but in which no class of the program stands.
 namespace RennoZa.Networking { }
 namespace RennoZa.Common.DaysOff { }
 namespace RennoZa.Common.DBAccess { }

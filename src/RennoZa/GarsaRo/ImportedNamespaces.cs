@@ -1,4 +1,4 @@
-// Namespaces that the main window's files (area I) import but in which no class of the program stands.
+// Namespaces that the main window's files import but in which no class of the program stands.
 namespace AppChat { }
 namespace AppContacts { }
 namespace AppInterfaces { }

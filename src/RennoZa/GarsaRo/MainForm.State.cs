@@ -181,7 +181,7 @@ namespace RennoZa.GarsaRo
         private NavigationPages navigationPages;
         private MainWindowSizes DGNJGNBNKBFAPKBNFAAMHIJMJMAFIPCPEPCI = new MainWindowSizes();
 
-        /// <summary>The recents list with its details panel (the list rows are the recents rows of area F).</summary>
+        /// <summary>The recents list with its details panel (the list rows are the recents rows).</summary>
         internal sealed class RecentsEngine : AppHistory.AppHistoryEngine<RennoZa.Common.History.HistoryViewDetails, RennoZa.Common.History.HistoryViewDetails, RennoZa.GarsaRo.View.Common.HistoryItemDisplayInList, RennoZa.UI.History.HistoryListDisplay>
         {
             public RecentsEngine(Control listParent, Control editsParent, RennoZa.Common.Interfaces.IPlaceholder placeholder) : base(listParent, editsParent, placeholder) { }

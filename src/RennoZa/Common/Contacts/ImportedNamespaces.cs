@@ -1,4 +1,4 @@
-// Namespaces that files of the contacts area (area D) import but in which no class of the program stands.
+// Namespaces that contacts files import but in which no class of the program stands.
 namespace RennoZa.Common.Services { }
 namespace RennoZa.Common.Configuration { }
 namespace RennoZa.Common.SipData { }

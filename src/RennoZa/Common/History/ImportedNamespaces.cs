@@ -1,4 +1,4 @@
-// Namespaces that files of the recents/voicemail area (area F) import but in which no class of the program stands.
+// Namespaces that files of the recents and voicemail import but in which no class of the program stands.
 namespace RennoZa.LanmeniaII.Common.Interfaces { }
 namespace RennoZa.Contacts.Beans { }
 namespace RennoZa.Network { }

@@ -1,4 +1,4 @@
-// Names under which callers read this web API request (see map part 8).
+// Names under which callers read this web API request.
 using System.Collections.Generic;
 using RennoZa.DraneVex.WebApiClient;
 

@@ -1,5 +1,5 @@
 // Flags of the countries in the country picker (ClassCountryList). The first commit holds no art:
-// each flag is a blank placeholder of the picker's flag size (MAP.md "What no file holds").
+// each flag is a blank placeholder of the picker's flag size.
 using System.Drawing;
 
 namespace RennoZa.GarsaRo.Contacts
