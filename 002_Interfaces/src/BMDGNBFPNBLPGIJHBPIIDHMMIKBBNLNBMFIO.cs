@@ -91,7 +91,7 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
             // PanelTutorial02
             // 
             this.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
-            this.Appearance.Image = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.JCGNCDNFELJCIGKDPOBDCDDPECFLLDEFJIIN();
+            this.Appearance.Image = Softphone.AppImages.tutorial_step2();
             this.Appearance.Options.UseBackColor = true;
             this.Appearance.Options.UseImage = true;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
@@ -142,7 +142,7 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
                 return false;
             }
 
-            System.Drawing.Bitmap header = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.JCGNCDNFELJCIGKDPOBDCDDPECFLLDEFJIIN();
+            System.Drawing.Bitmap header = Softphone.AppImages.tutorial_step2();
             System.Drawing.Bitmap BACKGROUND = new System.Drawing.Bitmap(
                 header.Width,
                 header.Height

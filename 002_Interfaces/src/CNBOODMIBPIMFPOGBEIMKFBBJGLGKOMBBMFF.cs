@@ -13,7 +13,7 @@ using TextResources = RennoZa.GarsaRo.Properties.Resources;
 
 namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
 {
-    using ImageResources = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB;
+    using ImageResources = Softphone.AppImages;
 
     partial class ContactItemEditPhone : XtraUserControl
     {
@@ -71,11 +71,11 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
             this.btnType.Appearance.ForeColor =
                 Color.FromArgb(100, 100, 100);
             this.btnType.Appearance.HoverImage =
-                ImageResources.IFNPPFOOCHDCNEGIIODDICPJDFIPPOEFCIPD();
+                ImageResources.phone_type_mobile_hover();
             this.btnType.Appearance.Image =
-                ImageResources.DIECDAHHFFFJIBKEKPPLKGILMPHIIPFANJCH();
+                ImageResources.phone_type_mobile();
             this.btnType.Appearance.PressedImage =
-                ImageResources.FBGGOFKOJFPDENEIBEIHLMEIGDNNGEPPFJHC();
+                ImageResources.phone_type_mobile_pressed();
             this.btnType.AutoSizeMode = LabelAutoSizeMode.None;
             this.btnType.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.btnType.ImageAlignToText = ImageAlignToText.LeftCenter;
@@ -94,11 +94,11 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
             // btnDelete
             this.btnDelete.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.btnDelete.Appearance.HoverImage =
-                ImageResources.PNAIGDNJJIFEKPOOCMMFNEHGEKNFLPFNPGOF();
+                ImageResources.contact_phone_delete_hover();
             this.btnDelete.Appearance.Image =
-                ImageResources.GDCKIJKEPKFIENKEBJBAHILPMLPNEBBDICPA();
+                ImageResources.contact_phone_delete();
             this.btnDelete.Appearance.PressedImage =
-                ImageResources.PIBJBIBEJJKGGDPNKCFDNJAJGMMNAMIMGBOH();
+                ImageResources.contact_phone_delete_pressed();
             this.btnDelete.AutoSizeMode = LabelAutoSizeMode.None;
             this.btnDelete.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.btnDelete.Location = new Point(315, 17);
@@ -322,16 +322,16 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
             {
                 graphics.FillRectangle(new SolidBrush(Color.White), new Rectangle(0, 0, 16, 11));
             }
-            graphics.DrawImage(ImageResources.MMJGDBEJJMPNKJANILJAOPOGMFPPJIELLGLI(), new Rectangle(17, 0, 5, 11));
+            graphics.DrawImage(ImageResources.country_arrow(), new Rectangle(17, 0, 5, 11));
             btnCountry.Appearance.Image = image;
             Bitmap hoverImage = new Bitmap(image);
             graphics = Graphics.FromImage(hoverImage);
-            graphics.DrawImage(ImageResources.DEOCFLKEIBFHEMEBJAELDEGCOLIMNDJBEKLF(), new Rectangle(17, 0, 5, 11));
+            graphics.DrawImage(ImageResources.country_arrow_hover(), new Rectangle(17, 0, 5, 11));
             graphics.FillRectangle(new SolidBrush(Color.FromArgb(40, Color.White)), new Rectangle(0, 0, 16, 11));
             btnCountry.Appearance.HoverImage = hoverImage;
             Bitmap pressedImage = new Bitmap(image);
             graphics = Graphics.FromImage(pressedImage);
-            graphics.DrawImage(ImageResources.NPLBHGPONJNGINCGBNFIKLAFBPNHGBOFNLAF(), new Rectangle(17, 0, 5, 11));
+            graphics.DrawImage(ImageResources.country_arrow_pressed(), new Rectangle(17, 0, 5, 11));
             graphics.FillRectangle(new SolidBrush(Color.FromArgb(80, Color.White)), new Rectangle(0, 0, 16, 11));
             btnCountry.Appearance.PressedImage = pressedImage;
         }
@@ -445,31 +445,31 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
             switch (phoneType)
             {
                 case EnumPhoneType.Home:
-                    btnType.Appearance.Image = ImageResources.EJFBEFHNOMIJCGEPPBJBLBPDFJCGEJDJEMKD();
-                    btnType.Appearance.PressedImage = ImageResources.LPJFDJBHLKBJEAIHHCLOMDJAKFFEDCKOAFKF();
-                    btnType.Appearance.HoverImage = ImageResources.MNFGJJMLHABIANEPFOILILDJAALGLJENKJCB();
+                    btnType.Appearance.Image = ImageResources.phone_type_home();
+                    btnType.Appearance.PressedImage = ImageResources.phone_type_home_pressed();
+                    btnType.Appearance.HoverImage = ImageResources.phone_type_home_hover();
                     btnType.Text = TextResources.FDMAGKHOABIGBHOHIGDHPNJIEAADCHDEMDAN();
                     break;
                 case EnumPhoneType.Mobile:
-                    btnType.Appearance.Image = ImageResources.DIECDAHHFFFJIBKEKPPLKGILMPHIIPFANJCH();
-                    btnType.Appearance.PressedImage = ImageResources.FBGGOFKOJFPDENEIBEIHLMEIGDNNGEPPFJHC();
-                    btnType.Appearance.HoverImage = ImageResources.IFNPPFOOCHDCNEGIIODDICPJDFIPPOEFCIPD();
+                    btnType.Appearance.Image = ImageResources.phone_type_mobile();
+                    btnType.Appearance.PressedImage = ImageResources.phone_type_mobile_pressed();
+                    btnType.Appearance.HoverImage = ImageResources.phone_type_mobile_hover();
                     btnType.Text = TextResources.LOOPGLGOGAOPBDKHHMMLIAHLIFGOHPGADGEJ();
                     break;
                 case EnumPhoneType.Other:
-                    btnType.Appearance.Image = ImageResources.DHGPLDHFJFKDCLMOMCNLGCHGDHGMBLIFLOBL();
-                    btnType.Appearance.PressedImage = ImageResources.PBNMEGBKPIFCIJFADMMINKJOJKOKFGEADOCI();
-                    btnType.Appearance.HoverImage = ImageResources.LHIGBFIIKKBFFCCJHOBEAGECCLOKNGNHEDPA();
+                    btnType.Appearance.Image = ImageResources.phone_type_other();
+                    btnType.Appearance.PressedImage = ImageResources.phone_type_other_pressed();
+                    btnType.Appearance.HoverImage = ImageResources.phone_type_other_hover();
                     btnType.Text = TextResources.EIIENMGMLPIFICLGFEGOBECIKHPJOGAIEOED();
                     break;
                 case EnumPhoneType.Sip:
-                    btnType.Appearance.DisabledImage = ImageResources.OBLLHEHDOONKPKAJIPNHALGCLKFGLKOGODKO();
+                    btnType.Appearance.DisabledImage = ImageResources.phone_type_app();
                     btnType.Text = RennoZa.GarsaRo.Properties.ConfigurationSettings.Default.APPLICATION_NAME_SHORT;
                     break;
                 case EnumPhoneType.Work:
-                    btnType.Appearance.Image = ImageResources.PLOAHELKAGDKOKDHLICMHKIGLHKNEPILHMKL();
-                    btnType.Appearance.PressedImage = ImageResources.JFGHDFAGCIGNPEFBONDLOFHPNBMOBFMAKJKE();
-                    btnType.Appearance.HoverImage = ImageResources.EOPBFEHDPEBGDDKKFEBOCCIIGDEHNFGHOAJP();
+                    btnType.Appearance.Image = ImageResources.phone_type_work();
+                    btnType.Appearance.PressedImage = ImageResources.phone_type_work_pressed();
+                    btnType.Appearance.HoverImage = ImageResources.phone_type_work_hover();
                     btnType.Text = TextResources.NFILOLMMGNEHMPIEKDMNHHHNPKGMAAPNPDAF();
                     break;
                 default:
@@ -494,7 +494,7 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
             typeForm.LEEMNODDJFBINJJJGJPNAAPIDPHGKOLNHNAD += new EventHandler<PhoneTypeEventArgs>(OnPhoneTypeSelected);
             typeForm.Show();
 
-            typeForm.Size = new Size(ImageResources.IODOGBOLNDEOOJEJJNJLGGDJHJGMPHJNIPAJ().Width, ImageResources.IODOGBOLNDEOOJEJJNJLGGDJHJGMPHJNIPAJ().Height);
+            typeForm.Size = new Size(ImageResources.phone_type_list_background().Width, ImageResources.phone_type_list_background().Height);
             typeForm.Location = btnType.PointToScreen(new Point(0, 0));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]

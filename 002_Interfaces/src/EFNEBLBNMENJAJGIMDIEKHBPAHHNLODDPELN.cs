@@ -52,7 +52,7 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
                 return false;
             }
 
-            System.Drawing.Bitmap header = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.HMMCBMAPPEDOFNPLNOEALDMDMOABINBMKJLO();
+            System.Drawing.Bitmap header = Softphone.AppImages.tutorial_step3();
             System.Drawing.Bitmap BACKGROUND = new System.Drawing.Bitmap(
                 header.Width,
                 header.Height
@@ -178,7 +178,7 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
             // PanelTutorial03
             // 
             this.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
-            this.Appearance.Image = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.HMMCBMAPPEDOFNPLNOEALDMDMOABINBMKJLO();
+            this.Appearance.Image = Softphone.AppImages.tutorial_step3();
             this.Appearance.Options.UseBackColor = true;
             this.Appearance.Options.UseImage = true;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;

@@ -4,7 +4,7 @@ using static RennoZa.Common.BlankResourceManager;
 
 namespace ApplicationSkins
 {
-    internal class Images : OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB
+    internal class Images : Softphone.AppImages
     {
         // LoginCtl.Designer
         internal new static Bitmap CheckboxUnchecked() => Img(17);

@@ -15,7 +15,7 @@ using RennoZa.DraneVex.WebApiClient;
 using RennoZa.GarsaRo.Common;
 using RennoZa.LanmeniaII.Controls;
 
-namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
+namespace Softphone
 {
     internal partial class KHPOKNIMNLHDGKCPMJNDPFMJKHCIMAGCEHEG
     {

@@ -5,51 +5,49 @@ using System.Globalization;
 using System.Resources;
 using static RennoZa.Common.BlankResourceManager;
 
-namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
+namespace Softphone
 {
-    internal partial class NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB
+    internal partial class AppImages
     {
-        static NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB() { resourceMan = new RennoZa.Common.BlankResourceManager(); }
+        static AppImages() { resourceMan = new RennoZa.Common.BlankResourceManager(); }
 
-        internal static ResourceManager FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP => ResourceManager;
 
-        internal static CultureInfo IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM => resourceCulture;
 
         // 210_EBHHMGCLGBAFNFFPAFNCHEDAJHLHMBNBDMNH.Designer
-        internal static Bitmap JNENMJKBJACOLDNOMCMNMJBPDKPGNIMGGJBM() => Img(295, 32);
-        internal static Bitmap FEIMLOLBAGACEGJAADBDHFCFMLNECBFCCACJ() => Img(295, 32);
-        internal static Bitmap CJKCOKMMMPEJIAPDAGLCJDOLCJKCNFHONAGF() => Img(295, 32);
-        internal static Bitmap CMKEDOOMHKJHMIFIGJBHEMCNMPKPEGECBJND() => Img(31);
-        internal static Bitmap JLOPKOEKMNINEMJADBPNGNDPJKJPBFMGLFNI() => Img(31);
-        internal static Bitmap MDAGADGELMFNDONIBOJEFCLGACICGKMGBBLE() => Img(31);
-        internal static Bitmap EOHJDHNCIOIJPGBOGCMJLGAEGBDMJLIFKDGD() => Img(266, 31);
-        internal static Bitmap PKIKPJHOPPADIOFKHGDFAOFJKKFJCGIJNPLL() => Img(20);
-        internal static Bitmap LPKIMCDHBIACCPNCANPPOENEHJGCBGICMLJN() => Img(20);
-        internal static Bitmap COLPJEFJNOJCNNCGMCFHEFIMPBOLLFOMCOEP() => Img(20);
-        internal static Bitmap CLIHJNCKOCGBFONJBMLFMNBIMEHGHIKPOMAC() => Img(31);
-        internal static Bitmap LEANLNKFHOAADGJBIIPDJILABPENNGJIIFPP() => Img(31);
-        internal static Bitmap HGDFNNMCHHGBCBBNMKMLGECMDEBGFLMCLGEF() => Img(31);
-        internal static Bitmap DBCPNCBPFCHLGHIIJIPHKGIOJIJLDNPFDILA() => Img(24);
-        internal static Bitmap MCCKPDIOLJDLKPNBHEKBFPEENMOAFBDHCKPE() => Img(20);
-        internal static Bitmap PBLEKDPDKEJKOKDLCFJLBNMEAHJADJHOHCHJ() => Img(20);
-        internal static Bitmap FEMALNCLCEKINFCBCANFPJENJIBJLENOIJMJ() => Img(20);
-        internal static Bitmap CCDHLFJHAJEHEFFFKBENMANDNCELJNKLLFBP() => Img(20);
-        internal static Bitmap CNICEKGJIFBKNOHOGOLNKHMDMEGNNJDBMNFJ() => Img(20);
-        internal static Bitmap FGEBPCMFHKFDOABANFEGJKEMDALFOFHHGAMC() => Img(20);
-        internal static Bitmap BLFNAKGFCIAKHEOAJBOMFIMFHKFPNDMHPHCH() => Img(20);
-        internal static Bitmap MBEBGJDJJKKGIJGANHKHAFIGLAFECPCPKDCH() => Img(20);
-        internal static Bitmap PBKJGCPHGCEAKKJLCIPIFHNEMLIIFJHNEFLF() => Img(20);
-        internal static Bitmap HAFFOMABPIDHLIJFLNONMMMHKMPGCMCIEDDA() => Img(20);
-        internal static Bitmap JEICJAJEFOCNNHJELNOMCPMFNGIMDNBGLAMI() => Img(20);
-        internal static Bitmap BDLPABHLDHCCOCJMAFKIGINCGBALJPKNMCIN() => Img(20);
-        internal static Bitmap JIOONKFBHOLDMNJJBHHODEKDNKENODACFEOC() => Img(20);
-        internal static Bitmap EBFIONBGOLCKDFCJBCNIOMPBPNLAMDLNPHEG() => Img(20);
-        internal static Bitmap LGIPKLGKOBKCBIAOMJNOAEEMPMELCDJMMCIM() => Img(20);
-        internal static Bitmap FJNFABMCPLIDKLEFNHLDHCLNAHPBDPKMBOPH() => Img(24);
-        internal static Bitmap PMNKCNCEJMJAGEBJNPCNELBKKGLKHILFHGHE() => Img(100, 22);
-        internal static Bitmap DKMCDFNJALADAGEJHIDIJGNAENOHANOPAPKC() => Img(133, 22);
-        internal static Bitmap ANEHIDEDLOOFHKNOILLINIBBKAOPAOPKCBOB() => Img(133, 22);
-        internal static Bitmap ACPHHNONBOGNJPIGDKBMNAOOKBOIPOEEBJIO() => Img(133, 22);
+        internal static Bitmap main_add_contact_hover() => Img(295, 32);
+        internal static Bitmap main_add_contact() => Img(295, 32);
+        internal static Bitmap main_add_contact_pressed() => Img(295, 32);
+        internal static Bitmap main_menu_bin_hover() => Img(31);
+        internal static Bitmap main_menu_bin() => Img(31);
+        internal static Bitmap main_menu_bin_pressed() => Img(31);
+        internal static Bitmap main_menu_filter_background() => Img(266, 31);
+        internal static Bitmap main_menu_filter_clear_hover() => Img(20);
+        internal static Bitmap main_menu_filter_clear() => Img(20);
+        internal static Bitmap main_menu_filter_clear_pressed() => Img(20);
+        internal static Bitmap main_menu_favorites_hover() => Img(31);
+        internal static Bitmap main_menu_favorites() => Img(31);
+        internal static Bitmap main_menu_favorites_pressed() => Img(31);
+        internal static Bitmap top_menu_user_background() => Img(24);
+        internal static Bitmap main_form_hide_right() => Img(20);
+        internal static Bitmap main_form_hide_right_hover() => Img(20);
+        internal static Bitmap main_form_hide_right_pressed() => Img(20);
+        internal static Bitmap main_form_minimize() => Img(20);
+        internal static Bitmap main_form_minimize_hover() => Img(20);
+        internal static Bitmap main_form_minimize_pressed() => Img(20);
+        internal static Bitmap main_form_restore() => Img(20);
+        internal static Bitmap main_form_restore_hover() => Img(20);
+        internal static Bitmap main_form_restore_pressed() => Img(20);
+        internal static Bitmap main_form_maximize_hover() => Img(20);
+        internal static Bitmap main_form_maximize() => Img(20);
+        internal static Bitmap main_form_maximize_pressed() => Img(20);
+        internal static Bitmap main_form_close() => Img(20);
+        internal static Bitmap main_form_close_hover() => Img(20);
+        internal static Bitmap main_form_close_pressed() => Img(20);
+        internal static Bitmap main_form_icon() => Img(24);
+        internal static Bitmap main_form_caption() => Img(100, 22);
+        internal static Bitmap tray_menu_open() => Img(133, 22);
+        internal static Bitmap tray_menu_quit() => Img(133, 22);
+        internal static Bitmap tray_menu_sign_out() => Img(133, 22);
 
         // AKJMEEHFDCKPDFDACODOFLDDDADDNMKEPLGP
         internal static Bitmap call_video_hover => Img(24);
@@ -75,7 +73,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
         internal static Bitmap BtnPressed2 => Img(200, 40);
 
         // BMDGNBFPNBLPGIJHBPIIDHMMIKBBNLNBMFIO
-        internal static Bitmap JCGNCDNFELJCIGKDPOBDCDDPECFLLDEFJIIN() => Img(300, 525);
+        internal static Bitmap tutorial_step2() => Img(300, 525);
 
         // BVAIKIBABBMACFOLPALPOHCJLBGFHCJM
         internal static Bitmap Progress06() => Img(32);
@@ -96,38 +94,38 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
         internal static Bitmap Progress05() => Img(32);
 
         // CBJLNPCDDFAMIDJIHLKGNPPIMMIAFPFACPGE
-        internal static Bitmap BBBLBCGMFMIAIIAAFJAHIDHODMAOLOCHCPOA() => Img(25);
-        internal static Bitmap NEFGEDAIFHJBGONBKBEBOJPGODCOFGLIBNDH() => Img(25);
-        internal static Bitmap GBFLKFPCBCBGJANEPMGDGNPCFELNOCGIPLPG() => Img(25);
-        internal static Bitmap MHMLKDIPICBKCJHDHPNKGHHPEILDGMEODHPB() => Img(25);
-        internal static Bitmap PIEBEFOCJGIFDODAFKMBNILBDIJDBPJNGEKE() => Img(25);
-        internal static Bitmap KIMHGALINLMBFGDDCJNMIDOCBHPFGLEDFFJH() => Img(25);
-        internal static Bitmap DCBABHEHLIKNFOOPJGOKIBDNOAMIOGLAMCAO() => Img(25);
-        internal static Bitmap NBHJKKGDBGKJOMJGBBELHGKKEJPAMILBDELM() => Img(25);
-        internal static Bitmap AHLLPMPBNIOOAEBMOJHDLGABLOMADIIEIEHM() => Img(25);
-        internal static Bitmap MOHJCCCFNMFNPPDCEIBFOKDGMNECNAKDCHPF() => Img(25);
+        internal static Bitmap attach_record() => Img(25);
+        internal static Bitmap attach_record_hover() => Img(25);
+        internal static Bitmap attach_record_pressed() => Img(25);
+        internal static Bitmap attach_recording1() => Img(25);
+        internal static Bitmap attach_recording2() => Img(25);
+        internal static Bitmap attach_recording3() => Img(25);
+        internal static Bitmap attach_recording4() => Img(25);
+        internal static Bitmap attach_send_hover() => Img(25);
+        internal static Bitmap attach_send() => Img(25);
+        internal static Bitmap attach_send_pressed() => Img(25);
 
         // CNBOODMIBPIMFPOGBEIMKFBBJGLGKOMBBMFF
-        internal static Bitmap PIBJBIBEJJKGGDPNKCFDNJAJGMMNAMIMGBOH() => Img(7);
-        internal static Bitmap MMJGDBEJJMPNKJANILJAOPOGMFPPJIELLGLI() => Img(24);
-        internal static Bitmap DEOCFLKEIBFHEMEBJAELDEGCOLIMNDJBEKLF() => Img(24);
-        internal static Bitmap NPLBHGPONJNGINCGBNFIKLAFBPNHGBOFNLAF() => Img(24);
-        internal static Bitmap EJFBEFHNOMIJCGEPPBJBLBPDFJCGEJDJEMKD() => Img(68, 14);
-        internal static Bitmap LPJFDJBHLKBJEAIHHCLOMDJAKFFEDCKOAFKF() => Img(68, 14);
-        internal static Bitmap MNFGJJMLHABIANEPFOILILDJAALGLJENKJCB() => Img(68, 14);
-        internal static Bitmap DIECDAHHFFFJIBKEKPPLKGILMPHIIPFANJCH() => Img(68, 14);
-        internal static Bitmap FBGGOFKOJFPDENEIBEIHLMEIGDNNGEPPFJHC() => Img(68, 14);
-        internal static Bitmap IFNPPFOOCHDCNEGIIODDICPJDFIPPOEFCIPD() => Img(68, 14);
-        internal static Bitmap DHGPLDHFJFKDCLMOMCNLGCHGDHGMBLIFLOBL() => Img(68, 14);
-        internal static Bitmap PBNMEGBKPIFCIJFADMMINKJOJKOKFGEADOCI() => Img(68, 14);
-        internal static Bitmap LHIGBFIIKKBFFCCJHOBEAGECCLOKNGNHEDPA() => Img(68, 14);
-        internal static Bitmap OBLLHEHDOONKPKAJIPNHALGCLKFGLKOGODKO() => Img(72, 17);
-        internal static Bitmap PLOAHELKAGDKOKDHLICMHKIGLHKNEPILHMKL() => Img(68, 14);
-        internal static Bitmap JFGHDFAGCIGNPEFBONDLOFHPNBMOBFMAKJKE() => Img(68, 14);
-        internal static Bitmap EOPBFEHDPEBGDDKKFEBOCCIIGDEHNFGHOAJP() => Img(68, 14);
-        internal static Bitmap IODOGBOLNDEOOJEJJNJLGGDJHJGMPHJNIPAJ() => Img(24);
-        internal static Bitmap PNAIGDNJJIFEKPOOCMMFNEHGEKNFLPFNPGOF() => Img(7);
-        internal static Bitmap GDCKIJKEPKFIENKEBJBAHILPMLPNEBBDICPA() => Img(7);
+        internal static Bitmap contact_phone_delete_pressed() => Img(7);
+        internal static Bitmap country_arrow() => Img(24);
+        internal static Bitmap country_arrow_hover() => Img(24);
+        internal static Bitmap country_arrow_pressed() => Img(24);
+        internal static Bitmap phone_type_home() => Img(68, 14);
+        internal static Bitmap phone_type_home_pressed() => Img(68, 14);
+        internal static Bitmap phone_type_home_hover() => Img(68, 14);
+        internal static Bitmap phone_type_mobile() => Img(68, 14);
+        internal static Bitmap phone_type_mobile_pressed() => Img(68, 14);
+        internal static Bitmap phone_type_mobile_hover() => Img(68, 14);
+        internal static Bitmap phone_type_other() => Img(68, 14);
+        internal static Bitmap phone_type_other_pressed() => Img(68, 14);
+        internal static Bitmap phone_type_other_hover() => Img(68, 14);
+        internal static Bitmap phone_type_app() => Img(72, 17);
+        internal static Bitmap phone_type_work() => Img(68, 14);
+        internal static Bitmap phone_type_work_pressed() => Img(68, 14);
+        internal static Bitmap phone_type_work_hover() => Img(68, 14);
+        internal static Bitmap phone_type_list_background() => Img(24);
+        internal static Bitmap contact_phone_delete_hover() => Img(7);
+        internal static Bitmap contact_phone_delete() => Img(7);
 
         // ContactDisplayInList
         internal static Bitmap star_disabled => Img(24);
@@ -207,12 +205,12 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
         internal static Icon GetApplicationIcon() => Ico();
 
         // EFNEBLBNMENJAJGIMDIEKHBPAHHNLODDPELN
-        internal static Bitmap HMMCBMAPPEDOFNPLNOEALDMDMOABINBMKJLO() => Img(300, 525);
+        internal static Bitmap tutorial_step3() => Img(300, 525);
 
         // EHFBLKIBMPJKKHBODKABCBPPAHEPLEIDAMGC
-        internal static Bitmap MHHAAEIDAJIOGNNCALFIBEJGCNBFOEBADOCH() => Img(608, 525);
-        internal static Bitmap DCAHDAPDJFLPHDIBKJDFCOIDGLIKOCKBAPBE() => Img(608, 525);
-        internal static Bitmap BOAJAGDKLDEGOKHBLHKFEEHBKBKMEAJKMLNI() => Img(300, 525);
+        internal static Bitmap tutorial_step4() => Img(608, 525);
+        internal static Bitmap tutorial_step5() => Img(608, 525);
+        internal static Bitmap tutorial_step1() => Img(300, 525);
 
         // ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM
         internal static Bitmap blank_videocontainer_320x240 => Img(320, 240);
@@ -351,17 +349,17 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
         internal static Bitmap CallVideoPressed() => Img(22);
 
         // HGNCDBOKBOIGPFNJDBBHNMOKJHHCGNKAEOBG
-        internal static Bitmap KBGDGPOBDMHCKDKBIMCGHNPCFDABJGKGGJFB() => Img(24);
-        internal static Bitmap IPCOIDHIIMFCJENFOBMBFLKOMJIKMCMBDKJP() => Img(24);
-        internal static Bitmap EGHEMJKEOLDGBFHKMCIEGGKCAJPBEBDKBPJK() => Img(24);
-        internal static Bitmap JONOMNCHFDBMCNBJJNDGLKJJLIDLCCJMEGLP() => Img(24);
-        internal static Bitmap MDHJPIFBDBNBDIDGANKEIKDJFMJCCFBCDKIM() => Img(24);
-        internal static Bitmap BHFDAPODDAEJEKAJONBGBKFOJALPCGLDANIF() => Img(24);
-        internal static Bitmap FNEDBDFNKKEGPJDBDCBDLAGLNKBCDKGEGDEN() => Img(24);
-        internal static Bitmap NGGGGHNHGKKAGOBOOGEAOBOJFKAOCDAOOABO() => Img(24);
-        internal static Bitmap MELECBJHICMNJNEPPJLGABNHBIHAPAJLKFLB() => Img(24);
-        internal static Bitmap NCMHMIKAFOOJFMDDFOKGNFKNHLPHHCGNHNKG() => Img(21, 13);
-        internal static Bitmap BILKOFFPBDMKKCPFDENNOIOAHNHIBKEDLLKP() => Img(21, 13);
+        internal static Bitmap contact_details_rates_pressed() => Img(24);
+        internal static Bitmap contact_details_rates() => Img(24);
+        internal static Bitmap contact_details_rates_hover() => Img(24);
+        internal static Bitmap contact_details_paid_message_hover() => Img(24);
+        internal static Bitmap contact_details_paid_message() => Img(24);
+        internal static Bitmap contact_details_paid_message_pressed() => Img(24);
+        internal static Bitmap contact_details_paid_call_hover() => Img(24);
+        internal static Bitmap contact_details_paid_call() => Img(24);
+        internal static Bitmap contact_details_paid_call_pressed() => Img(24);
+        internal static Bitmap contact_details_price_message() => Img(21, 13);
+        internal static Bitmap contact_details_price_call() => Img(21, 13);
 
         // HistoryDisplayInList
         internal static Bitmap call_missed => Img(24);
@@ -386,15 +384,15 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
         internal static Bitmap PhotoPlaceholder() => Img(24);
 
         // JIBPHBCENGDIBGMAEJEPBEKJDNABMAIJCIJG
-        internal static Bitmap GBBJFGIHFILFLOJMHLAIBHKFKKENEADLDJBK() => Img(24);
-        internal static Bitmap IEPBEKDEAHHGEIEFCININMFEEGADJHFCJKCI() => Img(24);
-        internal static Bitmap EAAJBOPJHMCKDCJNHANJIAANNLKBKMOMBPJB() => Img(24);
-        internal static Bitmap LKMJPFIBLKCFACCPCMPDFOMELILMIPKBMOPK() => Img(24);
-        internal static Bitmap HMDGOJGOMFPFIDOEEGGEJDHGJJGKENPCCAPL() => Img(24);
-        internal static Bitmap KIDHAHEMKMCCPNMEOMFEKOLONGGLMDLDPOJL() => Img(24);
-        internal static Bitmap EKDBPBOKOMDOIJGDAIFMEINJPJNLEIKHLPLK() => Img(24);
-        internal static Bitmap FCHHCECLMDCCKNFEGIIECEBKALGAJOEIBMKJ() => Img(24);
-        internal static Bitmap ABFNJMFCOPLCMFHENNPFBJPBEHMKDPNJOHCG() => Img(24);
+        internal static Bitmap voicemail_play_new() => Img(24);
+        internal static Bitmap voicemail_play_new_pressed() => Img(24);
+        internal static Bitmap voicemail_play_new_hover() => Img(24);
+        internal static Bitmap voicemail_play() => Img(24);
+        internal static Bitmap voicemail_play_pressed() => Img(24);
+        internal static Bitmap voicemail_play_hover() => Img(24);
+        internal static Bitmap voicemail_stop() => Img(24);
+        internal static Bitmap voicemail_stop_hover() => Img(24);
+        internal static Bitmap voicemail_stop_pressed() => Img(24);
 
         // KEHODPMCMHKJEEKBPMBABEIMEBPDPPANFLGP
         internal static Bitmap UserDefaultAvatar => Img(50);
@@ -414,65 +412,65 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
         internal static Bitmap HangupBigPressed => Img(30);
 
         // KFLCAOPEHBEIEJHBACIMOCINGHHOGPAAPMMD
-        internal static Bitmap HLAGNLAMEDCMOBCMAGAIHOPMHPOOJOMLHBJJ() => Img(54);
-        internal static Bitmap OKOGOEOIBEKOABHIAEJFLJLGKIKAOEHMNLFB() => Img(54);
-        internal static Bitmap OLBHBMKDOLACKKGEOFNHDMCDJHOGDIBGKHPO() => Img(54);
-        internal static Bitmap AHGPKIPMGMPOOCOONIPEGMBDDGBPJDKOCDGO() => Img(54);
-        internal static Bitmap DGFAFECCELGIMFAJJAGGCLLDDMABNONIKPLA() => Img(54);
-        internal static Bitmap CLOMLIMPDAKFABMOEJPHDNLLLNGMBHJILPKE() => Img(54);
-        internal static Bitmap DCPBOIIGLGHENGMFEPMFGCNIMLEKGMFMEGIH() => Img(54);
-        internal static Bitmap LHCLCKHHKMJDPPJJAIAAPJOBMLFHDOHBCBIN() => Img(54);
-        internal static Bitmap IKJLDPNPCMOBIIHMCADJFJOLLOHJHOBHAICI() => Img(54);
-        internal static Bitmap BMFGOBDEMLBONCPFLCAAKKGKAODFNIDLKFJE() => Img(54);
-        internal static Bitmap APJBABBODEOINOKELPOCAOPAJGKJECAPBPJN() => Img(54);
-        internal static Bitmap GPJEGCHINCOGKJCAAFIBEFBMAGIFEDCGMKPB() => Img(54);
-        internal static Bitmap OMBJIMCGLPPNIEJHBEEGEGAKBJIOJMLNJLJP() => Img(54);
-        internal static Bitmap KACHPHOHIFIOACCPBICOHGIEIJAMKIGILJDH() => Img(54);
-        internal static Bitmap NLGNIEBLNNDHJNKKPDFKCOEOHFAEIKMHABHB() => Img(54);
-        internal static Bitmap LNJGPOAHHNFHIBABGJDMBAOCIGBCCKNNDDIE() => Img(54);
-        internal static Bitmap IFBOOJPBHAIGFNJGBJFNHFEHHDPADHGDBALO() => Img(54);
-        internal static Bitmap IFAFEECJAHJGIPDOCBJJMNEOJMLHGMHGNLGP() => Img(54);
-        internal static Bitmap AIAOBPDEKGFFDDPKOPIFAAFKIILKIIFHDKJB() => Img(54);
-        internal static Bitmap JABCOODDMAHKMNNNIPDLMCBDNFPGBLOEEMMI() => Img(54);
-        internal static Bitmap HJCFDFIIBODBONMNMJAMDIMICKICNOKOLPDJ() => Img(54);
-        internal static Bitmap OBLMFDAGOGNNNPEDJPFNPNKAHDPOKGMBPOHG() => Img(54);
-        internal static Bitmap OKBAFNHMGPEOEHEJNAIIPBNFJGFHJNPGDHAK() => Img(54);
-        internal static Bitmap NPDPGLLBODOHDHLEAJGFIONHMJAIEKALLGPN() => Img(54);
-        internal static Bitmap NOLKGNHCKDPEKMGNHDPCBAMFFKLHHHKMNAJH() => Img(54);
-        internal static Bitmap ECNHGGKCNLOLDCIJMHKIFLFPOBEPGPNHCOKO() => Img(54);
-        internal static Bitmap DBPEGJHIIDKPAKHKKOAKOLMNALOMNAPCBJLG() => Img(54);
-        internal static Bitmap ALPODFDKGAIJKKGDHAPOMPDOOLLNLEFBEPJC() => Img(54);
-        internal static Bitmap GJJNPJFEMALIMHFCEPFGDGKBOAEEHIEHHNPL() => Img(54);
-        internal static Bitmap HFOGBGFCGHKFIBMHBHICOPOKJFHGDDJPGMHO() => Img(54);
-        internal static Bitmap EAODGMOOJJJGCHIFLGBKIJJFFHAMABJJOOJM() => Img(54);
-        internal static Bitmap KPIMJGNHGOKJCIILGBJHDPPDPHPCFDKFIIAE() => Img(54);
-        internal static Bitmap GHHAGENOBAMNEBIIFLCLNJHFOKKFDFJINCDG() => Img(54);
-        internal static Bitmap LEGKJBMIFBLLCGKBLNHNIBJNIJLIOPICAKLO() => Img(45, 28);
-        internal static Bitmap AGICDHIMECGNCEIGKBFAMJLMHNOAALGJFDHM() => Img(45, 28);
-        internal static Bitmap CLMINBCDOEHKOLOLKBLONIJAFPDEKHGPBBKF() => Img(45, 28);
-        internal static Bitmap HBLBONKHGLKAIEKBJPNFBCCMIFHKKLOHBDGD() => Img(49, 28);
-        internal static Bitmap GGBBJMBHJLIGHHFKAJFMAGOMLHDNHNNLKAPM() => Img(49, 28);
-        internal static Bitmap EHMHLFMIKHIHNDAOEEBIAKKLMMIFDGGOLFKA() => Img(49, 28);
-        internal static Bitmap GEPJKFNIJEDIOGMDMNKLAAHPFMHEKLLIAKMK() => Img(149, 40);
-        internal static Bitmap FFGBOMNPOILBAABJJIFPJGDGIDHNPNMCIBCA() => Img(149, 40);
-        internal static Bitmap DMFKMEDEGCJDIMJGNAOALNHOGEJKFILAAHKN() => Img(149, 40);
-        internal static Bitmap ABBJAKNCCBDFOLHEIHCHELOHPEPOENAHHIHC() => Img(149, 40);
-        internal static Bitmap ECFDOBPMOMPLACAMCINMJHFDIHMPPAHEAEIE() => Img(149, 40);
-        internal static Bitmap FEMLCKKANBIOOCJCMCJIEOJGHGMLNECLAJEL() => Img(149, 40);
-        internal static Bitmap BOGJKHDGJOIABECMJGKKFCMIKHAGDFJOHANH() => Img(24);
-        internal static Bitmap DCDKFGHCNIAKNPIHLLLFHDIFFAEHEDLNOKGC() => Img(54);
-        internal static Bitmap IPHNFKNHBNMDEONFIICGKMLEPCKBBDPHAEJK() => Img(54);
-        internal static Bitmap KNEJOGDLDMDJPCJGHNNPHHPKGMEEPBKNHELJ() => Img(54);
-        internal static Bitmap CJKEIDHCIPNPNLOEBENBECLLMIOMEMHNOHKP() => Img(24);
+        internal static Bitmap dialpad_key2_hover() => Img(54);
+        internal static Bitmap dialpad_key2() => Img(54);
+        internal static Bitmap dialpad_key2_pressed() => Img(54);
+        internal static Bitmap dialpad_key_hash_hover() => Img(54);
+        internal static Bitmap dialpad_key_hash() => Img(54);
+        internal static Bitmap dialpad_key_hash_pressed() => Img(54);
+        internal static Bitmap dialpad_key9_hover() => Img(54);
+        internal static Bitmap dialpad_key9() => Img(54);
+        internal static Bitmap dialpad_key9_pressed() => Img(54);
+        internal static Bitmap dialpad_key6_hover() => Img(54);
+        internal static Bitmap dialpad_key6() => Img(54);
+        internal static Bitmap dialpad_key6_pressed() => Img(54);
+        internal static Bitmap dialpad_key0_hover() => Img(54);
+        internal static Bitmap dialpad_key0() => Img(54);
+        internal static Bitmap dialpad_key0_pressed() => Img(54);
+        internal static Bitmap dialpad_key8_hover() => Img(54);
+        internal static Bitmap dialpad_key8() => Img(54);
+        internal static Bitmap dialpad_key8_pressed() => Img(54);
+        internal static Bitmap dialpad_key5_hover() => Img(54);
+        internal static Bitmap dialpad_key5() => Img(54);
+        internal static Bitmap dialpad_key5_pressed() => Img(54);
+        internal static Bitmap dialpad_key_star_hover() => Img(54);
+        internal static Bitmap dialpad_key_star() => Img(54);
+        internal static Bitmap dialpad_key_star_pressed() => Img(54);
+        internal static Bitmap dialpad_key7_hover() => Img(54);
+        internal static Bitmap dialpad_key7() => Img(54);
+        internal static Bitmap dialpad_key7_pressed() => Img(54);
+        internal static Bitmap dialpad_key4_hover() => Img(54);
+        internal static Bitmap dialpad_key4() => Img(54);
+        internal static Bitmap dialpad_key4_pressed() => Img(54);
+        internal static Bitmap dialpad_key1_hover() => Img(54);
+        internal static Bitmap dialpad_key1() => Img(54);
+        internal static Bitmap dialpad_key1_pressed() => Img(54);
+        internal static Bitmap dialpad_add_contact_hover() => Img(45, 28);
+        internal static Bitmap dialpad_add_contact() => Img(45, 28);
+        internal static Bitmap dialpad_add_contact_pressed() => Img(45, 28);
+        internal static Bitmap dialpad_delete_hover() => Img(49, 28);
+        internal static Bitmap dialpad_delete() => Img(49, 28);
+        internal static Bitmap dialpad_delete_pressed() => Img(49, 28);
+        internal static Bitmap dialpad_call_audio_hover() => Img(149, 40);
+        internal static Bitmap dialpad_call_audio() => Img(149, 40);
+        internal static Bitmap dialpad_call_audio_pressed() => Img(149, 40);
+        internal static Bitmap dialpad_chat_hover() => Img(149, 40);
+        internal static Bitmap dialpad_chat() => Img(149, 40);
+        internal static Bitmap dialpad_chat_pressed() => Img(149, 40);
+        internal static Bitmap dialpad_background() => Img(24);
+        internal static Bitmap dialpad_key3() => Img(54);
+        internal static Bitmap dialpad_key3_hover() => Img(54);
+        internal static Bitmap dialpad_key3_pressed() => Img(54);
+        internal static Bitmap dialpad_flag_default() => Img(24);
 
         // LHPEKBBOFAJNMMIAIEAJEKJHBNPNLLIKJGDP
-        internal static Bitmap JHFJJOEIKPCCGOOKFJFJMJAEHHNCBLGABLIA() => Img(24);
-        internal static Bitmap JJBPGFNFBMLJBBFMDLGHLMBLHPKNLGMOMCMD() => Img(24);
-        internal static Bitmap DONHDDKPLMIJHLDEPEODFLJOJNEGPCNJCPIH() => Img(24);
-        internal static Bitmap BBPCJHBEGOCOOBNBHBCMNMNEGGDHMBOJFPFP() => Img(24);
-        internal static Bitmap KAFGCCONNHNIEEDNCENBGENBAPPAEBOMMMBB() => Img(24);
-        internal static Bitmap PMOFDJFOFFPHEHOKOBENAMPJLMPAGJJBNNIN() => Img(24);
-        internal static Bitmap HIMIJHPHBMKBBFJHEFJGJPFNCEGHFMDLFGGN() => Img(24);
+        internal static Bitmap popup_avatar_default() => Img(24);
+        internal static Bitmap popup_state_online() => Img(24);
+        internal static Bitmap popup_state_push() => Img(24);
+        internal static Bitmap popup_state_offline() => Img(24);
+        internal static Bitmap popup_other_state_online() => Img(24);
+        internal static Bitmap popup_other_state_push() => Img(24);
+        internal static Bitmap popup_other_state_offline() => Img(24);
 
         // LoggerStrings
         internal static Bitmap SwitchToFreeHover() => Img(15, 24);
@@ -594,13 +592,13 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
         internal static Bitmap INVITE_BUTTON => Img(40);
 
         // NFIGFLKPKOHJEPFKKIKJMCAGGENAAINLHFHO
-        internal static Bitmap LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN() => Img(24);
-        internal static Bitmap LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI() => Img(24);
+        internal static Bitmap menu_badge1() => Img(24);
+        internal static Bitmap menu_badge2() => Img(24);
 
         // NKNEIGEJMEFPDFECCIEDKIDEPGOMDFMHIBJF
-        internal static Bitmap GCJPLBHIKEAKNDLIJLPAHKDJEDDOKONDOIOA() => Img(200, 40);
-        internal static Bitmap NPCJCNHDFJMLPFGOOHLHMELBKLKFGAJCIJLG() => Img(200, 40);
-        internal static Bitmap EPBKPNHMCMIFEKIFIMHFFGLGCHMPEIDFGPOM() => Img(200, 40);
+        internal static Bitmap login_confirm_ok_hover() => Img(200, 40);
+        internal static Bitmap login_confirm_ok() => Img(200, 40);
+        internal static Bitmap login_confirm_ok_pressed() => Img(200, 40);
 
         // NOMAMADJEMLNOBHCPDMGHLFAAMNOGAMBKNDB
         internal static Bitmap CallMissedImage() => Img(18, 11);
@@ -865,24 +863,24 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
         internal static Bitmap ThumbImage() => Img(24);
 
         // WelcomeWizardUS
-        internal static Bitmap FLPGDAIAMGNPPKFJKDBJEJFLMFIDGBLILGFK() => Img(24);
-        internal static Bitmap MLGNMJDCNMOLLOKBIKPKCNHKBBBFFICKODME() => Img(24);
-        internal static Bitmap PPPEFNCAEKIJMEHGDFNMOCHJFDAOJLANKDAF() => Img(24);
-        internal static Bitmap NKJAPNHNAOJALFPPNGDKAALOEBPKHKOGPLPA() => Img(24);
-        internal static Bitmap BPMLPGKGHKELNNPHIONHDADGOKLFFOKMPBIM() => Img(24);
-        internal static Bitmap KMODMMEJJFJCEMKNPDPOJPDILGFGDHIHJLFC() => Img(24);
-        internal static Bitmap LJOFLBBOLMBEDJKBGAPDIBMAEHCCAPJAGJPE() => Img(24);
-        internal static Bitmap CDFGBOEJLPEBKFDCKGACOPOBMEMJCHDHOPAL() => Img(24);
-        internal static Bitmap FAEDKNKFDDJCLFOIGJJHCNOJKCKFDBHCDDDG() => Img(24);
-        internal static Bitmap AJHKALJEGLABFPJBLJKHFKLMOPJANHBCPHDP() => Img(24);
-        internal static Bitmap FCDMPAHEMKHKNBABDEJMPDJBMJFGAGJNHOPJ() => Img(24);
-        internal static Bitmap JJOJIJOEIALPLBAPGJGECDHOPMAJCLIDIDKC() => Img(24);
+        internal static Bitmap settings_label_normal() => Img(24);
+        internal static Bitmap settings_label_normal_hover() => Img(24);
+        internal static Bitmap settings_label_normal_pressed() => Img(24);
+        internal static Bitmap settings_label_selected() => Img(24);
+        internal static Bitmap settings_label_selected_hover() => Img(24);
+        internal static Bitmap settings_label_selected_pressed() => Img(24);
+        internal static Bitmap settings_label_right() => Img(24);
+        internal static Bitmap settings_label_right_hover() => Img(24);
+        internal static Bitmap settings_label_right_pressed() => Img(24);
+        internal static Bitmap settings_label_right_selected() => Img(24);
+        internal static Bitmap settings_label_right_selected_hover() => Img(24);
+        internal static Bitmap settings_label_right_selected_pressed() => Img(24);
 
         // YQ
-        internal static Bitmap BAEGCMBFHHKECDMECIFDOHCIBLOFKDPFIJMI() => Img(24);
-        internal static Bitmap INBIEKLCLLMFFKKHFEBPKEPCNPBNICACNFCL() => Img(24);
-        internal static Bitmap FABKJHMEBLJHOPFJIBKBPCDLAEBCGECHJBDH() => Img(24);
-        internal static Bitmap JBNLMJIMLJIFDOBMHFDNHMPLCKJAGDJCMNEH() => Img(24);
+        internal static Bitmap voicemail_email_radio_checked() => Img(24);
+        internal static Bitmap voicemail_off_radio_unchecked() => Img(24);
+        internal static Bitmap voicemail_email_radio_unchecked() => Img(24);
+        internal static Bitmap voicemail_off_radio_checked() => Img(24);
 
         // visual.cs
         internal static Bitmap GetHeaderBackground() => Img(549, 100);

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
+namespace Softphone {
     
     
     /// <summary>
@@ -8,13 +8,13 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    internal partial class NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB {
+    internal partial class AppImages {
         private static global::System.Resources.ResourceManager resourceMan;
         
         private static global::System.Globalization.CultureInfo resourceCulture;
 
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
-        internal NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB() {
+        internal AppImages() {
         }
 
         /// <summary>
@@ -24,7 +24,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB", typeof(NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB", typeof(AppImages).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;

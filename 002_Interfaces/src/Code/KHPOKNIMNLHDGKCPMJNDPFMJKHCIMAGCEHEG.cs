@@ -20,7 +20,7 @@ using System.Web.UI.WebControls;
 
 
 
-namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
+namespace Softphone
 {
 	internal partial class KHPOKNIMNLHDGKCPMJNDPFMJKHCIMAGCEHEG : XtraUserControl
 	{

@@ -14,7 +14,7 @@ using System.Security.Cryptography;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
-namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
+namespace Softphone
 {
 	internal partial class KHPOKNIMNLHDGKCPMJNDPFMJKHCIMAGCEHEG : XtraUserControl
 	{

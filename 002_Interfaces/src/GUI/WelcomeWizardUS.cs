@@ -164,30 +164,30 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void SetImageNormal(LabelControl label)
 		{
-			label.Appearance.Image = (Image)OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.FLPGDAIAMGNPPKFJKDBJEJFLMFIDGBLILGFK();
-			label.Appearance.HoverImage = (Image)OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.MLGNMJDCNMOLLOKBIKPKCNHKBBBFFICKODME();
-			label.Appearance.PressedImage = (Image)OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.PPPEFNCAEKIJMEHGDFNMOCHJFDAOJLANKDAF();
+			label.Appearance.Image = (Image)Softphone.AppImages.settings_label_normal();
+			label.Appearance.HoverImage = (Image)Softphone.AppImages.settings_label_normal_hover();
+			label.Appearance.PressedImage = (Image)Softphone.AppImages.settings_label_normal_pressed();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void SetImageNormalSelected(LabelControl label)
 		{
-			label.Appearance.Image = (Image)OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.NKJAPNHNAOJALFPPNGDKAALOEBPKHKOGPLPA();
-			label.Appearance.HoverImage = (Image)OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.BPMLPGKGHKELNNPHIONHDADGOKLFFOKMPBIM();
-			label.Appearance.PressedImage = (Image)OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.KMODMMEJJFJCEMKNPDPOJPDILGFGDHIHJLFC();
+			label.Appearance.Image = (Image)Softphone.AppImages.settings_label_selected();
+			label.Appearance.HoverImage = (Image)Softphone.AppImages.settings_label_selected_hover();
+			label.Appearance.PressedImage = (Image)Softphone.AppImages.settings_label_selected_pressed();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void SetImageNormalRight(LabelControl label)
 		{
-			label.Appearance.Image = (Image)OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LJOFLBBOLMBEDJKBGAPDIBMAEHCCAPJAGJPE();
-			label.Appearance.HoverImage = (Image)OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.CDFGBOEJLPEBKFDCKGACOPOBMEMJCHDHOPAL();
-			label.Appearance.PressedImage = (Image)OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.FAEDKNKFDDJCLFOIGJJHCNOJKCKFDBHCDDDG();
+			label.Appearance.Image = (Image)Softphone.AppImages.settings_label_right();
+			label.Appearance.HoverImage = (Image)Softphone.AppImages.settings_label_right_hover();
+			label.Appearance.PressedImage = (Image)Softphone.AppImages.settings_label_right_pressed();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void SetImageNormalRightSelected(LabelControl label)
 		{
-			label.Appearance.Image = (Image)OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.AJHKALJEGLABFPJBLJKHFKLMOPJANHBCPHDP();
-			label.Appearance.HoverImage = (Image)OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.FCDMPAHEMKHKNBABDEJMPDJBMJFGAGJNHOPJ();
-			label.Appearance.PressedImage = (Image)OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.JJOJIJOEIALPLBAPGJGECDHOPMAJCLIDIDKC();
+			label.Appearance.Image = (Image)Softphone.AppImages.settings_label_right_selected();
+			label.Appearance.HoverImage = (Image)Softphone.AppImages.settings_label_right_selected_hover();
+			label.Appearance.PressedImage = (Image)Softphone.AppImages.settings_label_right_selected_pressed();
 		}
 		#endregion
 	}

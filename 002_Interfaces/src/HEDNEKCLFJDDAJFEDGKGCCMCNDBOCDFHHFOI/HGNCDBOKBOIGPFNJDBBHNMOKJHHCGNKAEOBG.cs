@@ -11,7 +11,7 @@ using RennoZa.GarsaRo.Common;
 using RennoZa.App;
 using RennoZa.Common.Interfaces;
 using RennoZa.Common;
-using OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP;
+using Softphone;
 using GHILABLINCBEEMCBACFPGFBMGCIBNFBCFBIC;
 using NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA;
 using ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN;
@@ -116,15 +116,15 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
 			this.pnlPrice.Visible = b;
 			if (b)
 			{
-				this.btnPaidRates.Appearance.Image = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.KBGDGPOBDMHCKDKBIMCGHNPCFDABJGKGGJFB();
-				this.btnPaidRates.Appearance.HoverImage = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.IPCOIDHIIMFCJENFOBMBFLKOMJIKMCMBDKJP();
-				this.btnPaidRates.Appearance.PressedImage = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.IPCOIDHIIMFCJENFOBMBFLKOMJIKMCMBDKJP();
+				this.btnPaidRates.Appearance.Image = AppImages.contact_details_rates_pressed();
+				this.btnPaidRates.Appearance.HoverImage = AppImages.contact_details_rates();
+				this.btnPaidRates.Appearance.PressedImage = AppImages.contact_details_rates();
 			}
 			else
 			{
-				this.btnPaidRates.Appearance.Image = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.IPCOIDHIIMFCJENFOBMBFLKOMJIKMCMBDKJP();
-				this.btnPaidRates.Appearance.HoverImage = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.EGHEMJKEOLDGBFHKMCIEGGKCAJPBEBDKBPJK();
-				this.btnPaidRates.Appearance.PressedImage = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.KBGDGPOBDMHCKDKBIMCGHNPCFDABJGKGGJFB();
+				this.btnPaidRates.Appearance.Image = AppImages.contact_details_rates();
+				this.btnPaidRates.Appearance.HoverImage = AppImages.contact_details_rates_hover();
+				this.btnPaidRates.Appearance.PressedImage = AppImages.contact_details_rates_pressed();
 			}
 		}
 
@@ -134,31 +134,31 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
 			{
                 case RennoZa.Common.Contacts.EnumPhoneType.Sip:
                     {
-                        lblPhoneType.Appearance.Image = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.OBLLHEHDOONKPKAJIPNHALGCLKFGLKOGODKO();
+                        lblPhoneType.Appearance.Image = AppImages.phone_type_app();
                         lblPhoneType.Text = RennoZa.GarsaRo.Properties.ConfigurationSettings.Default.APPLICATION_NAME_SHORT;
                         break;
                     }
                 case RennoZa.Common.Contacts.EnumPhoneType.Mobile:
                     {
-                        lblPhoneType.Appearance.Image = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.DIECDAHHFFFJIBKEKPPLKGILMPHIIPFANJCH();
+                        lblPhoneType.Appearance.Image = AppImages.phone_type_mobile();
                         lblPhoneType.Text = RennoZa.GarsaRo.Properties.Resources.LOOPGLGOGAOPBDKHHMMLIAHLIFGOHPGADGEJ();
                         break;
                     }
                 case RennoZa.Common.Contacts.EnumPhoneType.Work:
                     {
-                        lblPhoneType.Appearance.Image = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.PLOAHELKAGDKOKDHLICMHKIGLHKNEPILHMKL();
+                        lblPhoneType.Appearance.Image = AppImages.phone_type_work();
                         lblPhoneType.Text = RennoZa.GarsaRo.Properties.Resources.NFILOLMMGNEHMPIEKDMNHHHNPKGMAAPNPDAF();
                         break;
                     }
                 case RennoZa.Common.Contacts.EnumPhoneType.Home:
                     {
-                        lblPhoneType.Appearance.Image = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.EJFBEFHNOMIJCGEPPBJBLBPDFJCGEJDJEMKD();
+                        lblPhoneType.Appearance.Image = AppImages.phone_type_home();
                         lblPhoneType.Text = RennoZa.GarsaRo.Properties.Resources.FDMAGKHOABIGBHOHIGDHPNJIEAADCHDEMDAN();
                         break;
                     }
                 default:
                     {
-                        lblPhoneType.Appearance.Image = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.DHGPLDHFJFKDCLMOMCNLGCHGDHGMBLIFLOBL();
+                        lblPhoneType.Appearance.Image = AppImages.phone_type_other();
                         lblPhoneType.Text = RennoZa.GarsaRo.Properties.Resources.EIIENMGMLPIFICLGFEGOBECIKHPJOGAIEOED();
                         break;
                     }
@@ -277,9 +277,9 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
 			this.pnlPaidItems.Name = "pnlPaidItems";
 			this.pnlPaidItems.Size = new Size(81, 26);
 			this.pnlPaidItems.TabIndex = 34;
-            this.btnPaidRates.Appearance.HoverImage = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.EGHEMJKEOLDGBFHKMCIEGGKCAJPBEBDKBPJK();
-            this.btnPaidRates.Appearance.Image = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.IPCOIDHIIMFCJENFOBMBFLKOMJIKMCMBDKJP();
-            this.btnPaidRates.Appearance.PressedImage = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.KBGDGPOBDMHCKDKBIMCGHNPCFDABJGKGGJFB();
+            this.btnPaidRates.Appearance.HoverImage = AppImages.contact_details_rates_hover();
+            this.btnPaidRates.Appearance.Image = AppImages.contact_details_rates();
+            this.btnPaidRates.Appearance.PressedImage = AppImages.contact_details_rates_pressed();
 			this.btnPaidRates.AutoSizeMode = LabelAutoSizeMode.None;
 			this.btnPaidRates.BorderStyle = BorderStyles.NoBorder;
 			this.btnPaidRates.Location = new Point(1, 1);
@@ -288,9 +288,9 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
 			this.btnPaidRates.Size = new Size(24, 24);
 			this.btnPaidRates.TabIndex = 28;
 			this.btnPaidRates.Click += new EventHandler(this.btnPaidRates_Click);
-            this.btnPaidMessage.Appearance.HoverImage = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.JONOMNCHFDBMCNBJJNDGLKJJLIDLCCJMEGLP();
-            this.btnPaidMessage.Appearance.Image = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.MDHJPIFBDBNBDIDGANKEIKDJFMJCCFBCDKIM();
-            this.btnPaidMessage.Appearance.PressedImage = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.BHFDAPODDAEJEKAJONBGBKFOJALPCGLDANIF();
+            this.btnPaidMessage.Appearance.HoverImage = AppImages.contact_details_paid_message_hover();
+            this.btnPaidMessage.Appearance.Image = AppImages.contact_details_paid_message();
+            this.btnPaidMessage.Appearance.PressedImage = AppImages.contact_details_paid_message_pressed();
 			this.btnPaidMessage.AutoSizeMode = LabelAutoSizeMode.None;
 			this.btnPaidMessage.BorderStyle = BorderStyles.NoBorder;
 			this.btnPaidMessage.Location = new Point(55, 1);
@@ -299,9 +299,9 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
 			this.btnPaidMessage.Size = new Size(24, 24);
 			this.btnPaidMessage.TabIndex = 28;
 			this.btnPaidMessage.Click += new EventHandler(this.btnPaidMessage_Click);
-            this.btnPaidCall.Appearance.HoverImage = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.FNEDBDFNKKEGPJDBDCBDLAGLNKBCDKGEGDEN();
-            this.btnPaidCall.Appearance.Image = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.NGGGGHNHGKKAGOBOOGEAOBOJFKAOCDAOOABO();
-            this.btnPaidCall.Appearance.PressedImage = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.MELECBJHICMNJNEPPJLGABNHBIHAPAJLKFLB();
+            this.btnPaidCall.Appearance.HoverImage = AppImages.contact_details_paid_call_hover();
+            this.btnPaidCall.Appearance.Image = AppImages.contact_details_paid_call();
+            this.btnPaidCall.Appearance.PressedImage = AppImages.contact_details_paid_call_pressed();
 			this.btnPaidCall.AutoSizeMode = LabelAutoSizeMode.None;
 			this.btnPaidCall.BorderStyle = BorderStyles.NoBorder;
 			this.btnPaidCall.Location = new Point(28, 1);
@@ -327,7 +327,7 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
 			this.lblCountry.TabIndex = 32;
 			this.lblPhoneType.Appearance.Font = new Font("Century Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 238);
 			this.lblPhoneType.Appearance.ForeColor = Color.FromArgb(130, 130, 130);
-            this.lblPhoneType.Appearance.Image = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.OBLLHEHDOONKPKAJIPNHALGCLKFGLKOGODKO();
+            this.lblPhoneType.Appearance.Image = AppImages.phone_type_app();
 			this.lblPhoneType.AutoSizeMode = LabelAutoSizeMode.None;
 			this.lblPhoneType.ImageAlignToText = ImageAlignToText.LeftCenter;
 			this.lblPhoneType.Location = new Point(16, 12);
@@ -357,7 +357,7 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
 			this.pnlPrice.Visible = false;
 			this.lblPriceMessage.Appearance.Font = new Font("Century Gothic", 6.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
 			this.lblPriceMessage.Appearance.ForeColor = Color.FromArgb(251, 49, 106);
-            this.lblPriceMessage.Appearance.Image = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.NCMHMIKAFOOJFMDDFOKGNFKNHLPHHCGNHNKG();
+            this.lblPriceMessage.Appearance.Image = AppImages.contact_details_price_message();
 			this.lblPriceMessage.Appearance.ImageAlign = ContentAlignment.MiddleLeft;
 			this.lblPriceMessage.Location = new Point(65, 7);
 			this.lblPriceMessage.Name = "lblPriceMessage";
@@ -366,7 +366,7 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
 			this.lblPriceMessage.Text = "        _";
 			this.lblPriceCall.Appearance.Font = new Font("Century Gothic", 6.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
 			this.lblPriceCall.Appearance.ForeColor = Color.FromArgb(251, 49, 106);
-            this.lblPriceCall.Appearance.Image = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.BILKOFFPBDMKKCPFDENNOIOAHNHIBKEDLLKP();
+            this.lblPriceCall.Appearance.Image = AppImages.contact_details_price_call();
 			this.lblPriceCall.Appearance.ImageAlign = ContentAlignment.MiddleLeft;
 			this.lblPriceCall.Location = new Point(3, 7);
 			this.lblPriceCall.Name = "lblPriceCall";

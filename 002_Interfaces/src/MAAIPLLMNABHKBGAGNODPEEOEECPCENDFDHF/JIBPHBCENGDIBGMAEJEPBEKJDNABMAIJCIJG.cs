@@ -110,17 +110,17 @@ namespace MAAIPLLMNABHKBGAGNODPEEOEECPCENDFDHF
 			}
 			if (this.historyItem.CallType == RennoZa.Common.History.CallTypeE.CtVoicemailUnheard || this.historyItem.CallType == RennoZa.Common.History.CallTypeE.CtVoicemailNew)
 			{
-				this.btnPlay.Appearance.Image = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.GBBJFGIHFILFLOJMHLAIBHKFKKENEADLDJBK();
-				this.btnPlay.Appearance.DisabledImage = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.GBBJFGIHFILFLOJMHLAIBHKFKKENEADLDJBK();
-				this.btnPlay.Appearance.PressedImage = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.IEPBEKDEAHHGEIEFCININMFEEGADJHFCJKCI();
-				this.btnPlay.Appearance.HoverImage = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.EAAJBOPJHMCKDCJNHANJIAANNLKBKMOMBPJB();
+				this.btnPlay.Appearance.Image = Softphone.AppImages.voicemail_play_new();
+				this.btnPlay.Appearance.DisabledImage = Softphone.AppImages.voicemail_play_new();
+				this.btnPlay.Appearance.PressedImage = Softphone.AppImages.voicemail_play_new_pressed();
+				this.btnPlay.Appearance.HoverImage = Softphone.AppImages.voicemail_play_new_hover();
 				return;
 			}
 
-			this.btnPlay.Appearance.Image = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LKMJPFIBLKCFACCPCMPDFOMELILMIPKBMOPK();
-			this.btnPlay.Appearance.DisabledImage = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LKMJPFIBLKCFACCPCMPDFOMELILMIPKBMOPK();
-			this.btnPlay.Appearance.PressedImage = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.HMDGOJGOMFPFIDOEEGGEJDHGJJGKENPCCAPL();
-			this.btnPlay.Appearance.HoverImage = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.KIDHAHEMKMCCPNMEOMFEKOLONGGLMDLDPOJL();
+			this.btnPlay.Appearance.Image = Softphone.AppImages.voicemail_play();
+			this.btnPlay.Appearance.DisabledImage = Softphone.AppImages.voicemail_play();
+			this.btnPlay.Appearance.PressedImage = Softphone.AppImages.voicemail_play_pressed();
+			this.btnPlay.Appearance.HoverImage = Softphone.AppImages.voicemail_play_hover();
 		}
 		private void VoicemailOneItem_Resize(object b, EventArgs c)
 		{
@@ -174,10 +174,10 @@ namespace MAAIPLLMNABHKBGAGNODPEEOEECPCENDFDHF
 			this.lblDate.Text = "lblDate";
 			this.btnPlay.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
 			this.btnPlay.Appearance.BackColor = Color.Transparent;
-			this.btnPlay.Appearance.DisabledImage = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.GBBJFGIHFILFLOJMHLAIBHKFKKENEADLDJBK();
-			this.btnPlay.Appearance.HoverImage = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.EAAJBOPJHMCKDCJNHANJIAANNLKBKMOMBPJB();
-			this.btnPlay.Appearance.Image = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.GBBJFGIHFILFLOJMHLAIBHKFKKENEADLDJBK();
-			this.btnPlay.Appearance.PressedImage = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.IEPBEKDEAHHGEIEFCININMFEEGADJHFCJKCI();
+			this.btnPlay.Appearance.DisabledImage = Softphone.AppImages.voicemail_play_new();
+			this.btnPlay.Appearance.HoverImage = Softphone.AppImages.voicemail_play_new_hover();
+			this.btnPlay.Appearance.Image = Softphone.AppImages.voicemail_play_new();
+			this.btnPlay.Appearance.PressedImage = Softphone.AppImages.voicemail_play_new_pressed();
 			this.btnPlay.AutoSizeMode = LabelAutoSizeMode.None;
 			this.btnPlay.BorderStyle = BorderStyles.NoBorder;
 			this.btnPlay.Location = new Point(134, 6);
@@ -188,10 +188,10 @@ namespace MAAIPLLMNABHKBGAGNODPEEOEECPCENDFDHF
 			this.btnPlay.ToolTip = "play";
 			this.btnPlay.Click += new EventHandler(this.btnPlay_Click);
 			this.btnStop.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-			this.btnStop.Appearance.DisabledImage = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.EKDBPBOKOMDOIJGDAIFMEINJPJNLEIKHLPLK();
-			this.btnStop.Appearance.HoverImage = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.FCHHCECLMDCCKNFEGIIECEBKALGAJOEIBMKJ();
-			this.btnStop.Appearance.Image = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.EKDBPBOKOMDOIJGDAIFMEINJPJNLEIKHLPLK();
-			this.btnStop.Appearance.PressedImage = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.ABFNJMFCOPLCMFHENNPFBJPBEHMKDPNJOHCG();
+			this.btnStop.Appearance.DisabledImage = Softphone.AppImages.voicemail_stop();
+			this.btnStop.Appearance.HoverImage = Softphone.AppImages.voicemail_stop_hover();
+			this.btnStop.Appearance.Image = Softphone.AppImages.voicemail_stop();
+			this.btnStop.Appearance.PressedImage = Softphone.AppImages.voicemail_stop_pressed();
 			this.btnStop.AutoSizeMode = LabelAutoSizeMode.None;
 			this.btnStop.BorderStyle = BorderStyles.NoBorder;
 			this.btnStop.Location = new Point(105, 5);

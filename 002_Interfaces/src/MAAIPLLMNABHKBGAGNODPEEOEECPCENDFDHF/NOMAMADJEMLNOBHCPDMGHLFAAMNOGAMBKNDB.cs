@@ -4,7 +4,7 @@ namespace RennoZa.GarsaRo.Controls
 	using RennoZa.Common.DataTypes;
 	using RennoZa.Common.History;
 	using RennoZa.Common.Interfaces;
-	using ImageResources = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB;
+	using ImageResources = Softphone.AppImages;
 	using RennoZa.GarsaRo.Properties;
 	using System;
 	using System.Collections.Generic;

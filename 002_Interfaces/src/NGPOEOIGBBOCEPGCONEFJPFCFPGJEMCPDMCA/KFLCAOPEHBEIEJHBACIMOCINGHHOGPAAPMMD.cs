@@ -85,9 +85,9 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
             // 
             // btnKey3
             // 
-            btnKey3.Appearance.HoverImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.IPHNFKNHBNMDEONFIICGKMLEPCKBBDPHAEJK();
-            btnKey3.Appearance.Image = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.DCDKFGHCNIAKNPIHLLLFHDIFFAEHEDLNOKGC();
-            btnKey3.Appearance.PressedImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.KNEJOGDLDMDJPCJGHNNPHHPKGMEEPBKNHELJ();
+            btnKey3.Appearance.HoverImage = global::Softphone.AppImages.dialpad_key3_hover();
+            btnKey3.Appearance.Image = global::Softphone.AppImages.dialpad_key3();
+            btnKey3.Appearance.PressedImage = global::Softphone.AppImages.dialpad_key3_pressed();
             btnKey3.AutoSizeMode = LabelAutoSizeMode.None;
             btnKey3.BorderStyle = BorderStyles.NoBorder;
             btnKey3.Location = new Point(170, 111);
@@ -99,9 +99,9 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
             // 
             // btnKey2
             // 
-            btnKey2.Appearance.HoverImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.HLAGNLAMEDCMOBCMAGAIHOPMHPOOJOMLHBJJ();
-            btnKey2.Appearance.Image = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.OKOGOEOIBEKOABHIAEJFLJLGKIKAOEHMNLFB();
-            btnKey2.Appearance.PressedImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.OLBHBMKDOLACKKGEOFNHDMCDJHOGDIBGKHPO();
+            btnKey2.Appearance.HoverImage = global::Softphone.AppImages.dialpad_key2_hover();
+            btnKey2.Appearance.Image = global::Softphone.AppImages.dialpad_key2();
+            btnKey2.Appearance.PressedImage = global::Softphone.AppImages.dialpad_key2_pressed();
             btnKey2.AutoSizeMode = LabelAutoSizeMode.None;
             btnKey2.BorderStyle = BorderStyles.NoBorder;
             btnKey2.Location = new Point(116, 111);
@@ -113,9 +113,9 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
             // 
             // btnKeyH
             // 
-            btnKeyH.Appearance.HoverImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.AHGPKIPMGMPOOCOONIPEGMBDDGBPJDKOCDGO();
-            btnKeyH.Appearance.Image = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.DGFAFECCELGIMFAJJAGGCLLDDMABNONIKPLA();
-            btnKeyH.Appearance.PressedImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.CLOMLIMPDAKFABMOEJPHDNLLLNGMBHJILPKE();
+            btnKeyH.Appearance.HoverImage = global::Softphone.AppImages.dialpad_key_hash_hover();
+            btnKeyH.Appearance.Image = global::Softphone.AppImages.dialpad_key_hash();
+            btnKeyH.Appearance.PressedImage = global::Softphone.AppImages.dialpad_key_hash_pressed();
             btnKeyH.AutoSizeMode = LabelAutoSizeMode.None;
             btnKeyH.BorderStyle = BorderStyles.NoBorder;
             btnKeyH.Location = new Point(170, 282);
@@ -127,9 +127,9 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
             // 
             // btnKey9
             // 
-            btnKey9.Appearance.HoverImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.DCPBOIIGLGHENGMFEPMFGCNIMLEKGMFMEGIH();
-            btnKey9.Appearance.Image = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LHCLCKHHKMJDPPJJAIAAPJOBMLFHDOHBCBIN();
-            btnKey9.Appearance.PressedImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.IKJLDPNPCMOBIIHMCADJFJOLLOHJHOBHAICI();
+            btnKey9.Appearance.HoverImage = global::Softphone.AppImages.dialpad_key9_hover();
+            btnKey9.Appearance.Image = global::Softphone.AppImages.dialpad_key9();
+            btnKey9.Appearance.PressedImage = global::Softphone.AppImages.dialpad_key9_pressed();
             btnKey9.AutoSizeMode = LabelAutoSizeMode.None;
             btnKey9.BorderStyle = BorderStyles.NoBorder;
             btnKey9.Location = new Point(170, 225);
@@ -141,9 +141,9 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
             // 
             // btnKey6
             // 
-            btnKey6.Appearance.HoverImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.BMFGOBDEMLBONCPFLCAAKKGKAODFNIDLKFJE();
-            btnKey6.Appearance.Image = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.APJBABBODEOINOKELPOCAOPAJGKJECAPBPJN();
-            btnKey6.Appearance.PressedImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.GPJEGCHINCOGKJCAAFIBEFBMAGIFEDCGMKPB();
+            btnKey6.Appearance.HoverImage = global::Softphone.AppImages.dialpad_key6_hover();
+            btnKey6.Appearance.Image = global::Softphone.AppImages.dialpad_key6();
+            btnKey6.Appearance.PressedImage = global::Softphone.AppImages.dialpad_key6_pressed();
             btnKey6.AutoSizeMode = LabelAutoSizeMode.None;
             btnKey6.BorderStyle = BorderStyles.NoBorder;
             btnKey6.Location = new Point(170, 168);
@@ -155,9 +155,9 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
             // 
             // btnKey0
             // 
-            btnKey0.Appearance.HoverImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.OMBJIMCGLPPNIEJHBEEGEGAKBJIOJMLNJLJP();
-            btnKey0.Appearance.Image = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.KACHPHOHIFIOACCPBICOHGIEIJAMKIGILJDH();
-            btnKey0.Appearance.PressedImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.NLGNIEBLNNDHJNKKPDFKCOEOHFAEIKMHABHB();
+            btnKey0.Appearance.HoverImage = global::Softphone.AppImages.dialpad_key0_hover();
+            btnKey0.Appearance.Image = global::Softphone.AppImages.dialpad_key0();
+            btnKey0.Appearance.PressedImage = global::Softphone.AppImages.dialpad_key0_pressed();
             btnKey0.AutoSizeMode = LabelAutoSizeMode.None;
             btnKey0.BorderStyle = BorderStyles.NoBorder;
             btnKey0.Location = new Point(116, 282);
@@ -169,9 +169,9 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
             // 
             // btnKey8
             // 
-            btnKey8.Appearance.HoverImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LNJGPOAHHNFHIBABGJDMBAOCIGBCCKNNDDIE();
-            btnKey8.Appearance.Image = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.IFBOOJPBHAIGFNJGBJFNHFEHHDPADHGDBALO();
-            btnKey8.Appearance.PressedImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.IFAFEECJAHJGIPDOCBJJMNEOJMLHGMHGNLGP();
+            btnKey8.Appearance.HoverImage = global::Softphone.AppImages.dialpad_key8_hover();
+            btnKey8.Appearance.Image = global::Softphone.AppImages.dialpad_key8();
+            btnKey8.Appearance.PressedImage = global::Softphone.AppImages.dialpad_key8_pressed();
             btnKey8.AutoSizeMode = LabelAutoSizeMode.None;
             btnKey8.BorderStyle = BorderStyles.NoBorder;
             btnKey8.Location = new Point(116, 225);
@@ -183,9 +183,9 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
             // 
             // btnKey5
             // 
-            btnKey5.Appearance.HoverImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.AIAOBPDEKGFFDDPKOPIFAAFKIILKIIFHDKJB();
-            btnKey5.Appearance.Image = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.JABCOODDMAHKMNNNIPDLMCBDNFPGBLOEEMMI();
-            btnKey5.Appearance.PressedImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.HJCFDFIIBODBONMNMJAMDIMICKICNOKOLPDJ();
+            btnKey5.Appearance.HoverImage = global::Softphone.AppImages.dialpad_key5_hover();
+            btnKey5.Appearance.Image = global::Softphone.AppImages.dialpad_key5();
+            btnKey5.Appearance.PressedImage = global::Softphone.AppImages.dialpad_key5_pressed();
             btnKey5.AutoSizeMode = LabelAutoSizeMode.None;
             btnKey5.BorderStyle = BorderStyles.NoBorder;
             btnKey5.Location = new Point(116, 168);
@@ -197,9 +197,9 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
             // 
             // btnKeyA
             // 
-            btnKeyA.Appearance.HoverImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.OBLMFDAGOGNNNPEDJPFNPNKAHDPOKGMBPOHG();
-            btnKeyA.Appearance.Image = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.OKBAFNHMGPEOEHEJNAIIPBNFJGFHJNPGDHAK();
-            btnKeyA.Appearance.PressedImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.NPDPGLLBODOHDHLEAJGFIONHMJAIEKALLGPN();
+            btnKeyA.Appearance.HoverImage = global::Softphone.AppImages.dialpad_key_star_hover();
+            btnKeyA.Appearance.Image = global::Softphone.AppImages.dialpad_key_star();
+            btnKeyA.Appearance.PressedImage = global::Softphone.AppImages.dialpad_key_star_pressed();
             btnKeyA.AutoSizeMode = LabelAutoSizeMode.None;
             btnKeyA.BorderStyle = BorderStyles.NoBorder;
             btnKeyA.Location = new Point(62, 282);
@@ -211,9 +211,9 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
             // 
             // btnKey7
             // 
-            btnKey7.Appearance.HoverImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.NOLKGNHCKDPEKMGNHDPCBAMFFKLHHHKMNAJH();
-            btnKey7.Appearance.Image = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.ECNHGGKCNLOLDCIJMHKIFLFPOBEPGPNHCOKO();
-            btnKey7.Appearance.PressedImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.DBPEGJHIIDKPAKHKKOAKOLMNALOMNAPCBJLG();
+            btnKey7.Appearance.HoverImage = global::Softphone.AppImages.dialpad_key7_hover();
+            btnKey7.Appearance.Image = global::Softphone.AppImages.dialpad_key7();
+            btnKey7.Appearance.PressedImage = global::Softphone.AppImages.dialpad_key7_pressed();
             btnKey7.AutoSizeMode = LabelAutoSizeMode.None;
             btnKey7.BorderStyle = BorderStyles.NoBorder;
             btnKey7.Location = new Point(62, 225);
@@ -225,9 +225,9 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
             // 
             // btnKey4
             // 
-            btnKey4.Appearance.HoverImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.ALPODFDKGAIJKKGDHAPOMPDOOLLNLEFBEPJC();
-            btnKey4.Appearance.Image = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.GJJNPJFEMALIMHFCEPFGDGKBOAEEHIEHHNPL();
-            btnKey4.Appearance.PressedImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.HFOGBGFCGHKFIBMHBHICOPOKJFHGDDJPGMHO();
+            btnKey4.Appearance.HoverImage = global::Softphone.AppImages.dialpad_key4_hover();
+            btnKey4.Appearance.Image = global::Softphone.AppImages.dialpad_key4();
+            btnKey4.Appearance.PressedImage = global::Softphone.AppImages.dialpad_key4_pressed();
             btnKey4.AutoSizeMode = LabelAutoSizeMode.None;
             btnKey4.BorderStyle = BorderStyles.NoBorder;
             btnKey4.Location = new Point(62, 168);
@@ -239,9 +239,9 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
             // 
             // btnKey1
             // 
-            btnKey1.Appearance.HoverImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.EAODGMOOJJJGCHIFLGBKIJJFFHAMABJJOOJM();
-            btnKey1.Appearance.Image = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.KPIMJGNHGOKJCIILGBJHDPPDPHPCFDKFIIAE();
-            btnKey1.Appearance.PressedImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.GHHAGENOBAMNEBIIFLCLNJHFOKKFDFJINCDG();
+            btnKey1.Appearance.HoverImage = global::Softphone.AppImages.dialpad_key1_hover();
+            btnKey1.Appearance.Image = global::Softphone.AppImages.dialpad_key1();
+            btnKey1.Appearance.PressedImage = global::Softphone.AppImages.dialpad_key1_pressed();
             btnKey1.AutoSizeMode = LabelAutoSizeMode.None;
             btnKey1.BorderStyle = BorderStyles.NoBorder;
             btnKey1.Location = new Point(62, 111);
@@ -320,9 +320,9 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
             // 
             // btnAddContact
             // 
-            btnAddContact.Appearance.HoverImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LEGKJBMIFBLLCGKBLNHNIBJNIJLIOPICAKLO();
-            btnAddContact.Appearance.Image = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.AGICDHIMECGNCEIGKBFAMJLMHNOAALGJFDHM();
-            btnAddContact.Appearance.PressedImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.CLMINBCDOEHKOLOLKBLONIJAFPDEKHGPBBKF();
+            btnAddContact.Appearance.HoverImage = global::Softphone.AppImages.dialpad_add_contact_hover();
+            btnAddContact.Appearance.Image = global::Softphone.AppImages.dialpad_add_contact();
+            btnAddContact.Appearance.PressedImage = global::Softphone.AppImages.dialpad_add_contact_pressed();
             btnAddContact.AutoSizeMode = LabelAutoSizeMode.None;
             btnAddContact.BorderStyle = BorderStyles.NoBorder;
             btnAddContact.Location = new Point(0, 5);
@@ -336,9 +336,9 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
             // btnDel
             // 
             btnDel.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
-            btnDel.Appearance.HoverImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.HBLBONKHGLKAIEKBJPNFBCCMIFHKKLOHBDGD();
-            btnDel.Appearance.Image = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.GGBBJMBHJLIGHHFKAJFMAGOMLHDNHNNLKAPM();
-            btnDel.Appearance.PressedImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.EHMHLFMIKHIHNDAOEEBIAKKLMMIFDGGOLFKA();
+            btnDel.Appearance.HoverImage = global::Softphone.AppImages.dialpad_delete_hover();
+            btnDel.Appearance.Image = global::Softphone.AppImages.dialpad_delete();
+            btnDel.Appearance.PressedImage = global::Softphone.AppImages.dialpad_delete_pressed();
             btnDel.AutoSizeMode = LabelAutoSizeMode.None;
             btnDel.BorderStyle = BorderStyles.NoBorder;
             btnDel.Location = new Point(251, 5);
@@ -375,9 +375,9 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
             // btnKeyAudio
             // 
             btnKeyAudio.Appearance.BackColor = Color.FromArgb(77, 77, 77);
-            btnKeyAudio.Appearance.HoverImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.GEPJKFNIJEDIOGMDMNKLAAHPFMHEKLLIAKMK();
-            btnKeyAudio.Appearance.Image = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.FFGBOMNPOILBAABJJIFPJGDGIDHNPNMCIBCA();
-            btnKeyAudio.Appearance.PressedImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.DMFKMEDEGCJDIMJGNAOALNHOGEJKFILAAHKN();
+            btnKeyAudio.Appearance.HoverImage = global::Softphone.AppImages.dialpad_call_audio_hover();
+            btnKeyAudio.Appearance.Image = global::Softphone.AppImages.dialpad_call_audio();
+            btnKeyAudio.Appearance.PressedImage = global::Softphone.AppImages.dialpad_call_audio_pressed();
             btnKeyAudio.AutoSizeMode = LabelAutoSizeMode.None;
             btnKeyAudio.BorderStyle = BorderStyles.NoBorder;
             btnKeyAudio.Dock = DockStyle.Left;
@@ -415,9 +415,9 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
             // btnKeyChat
             // 
             btnKeyChat.Appearance.BackColor = Color.FromArgb(77, 77, 77);
-            btnKeyChat.Appearance.HoverImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.ABBJAKNCCBDFOLHEIHCHELOHPEPOENAHHIHC();
-            btnKeyChat.Appearance.Image = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.ECFDOBPMOMPLACAMCINMJHFDIHMPPAHEAEIE();
-            btnKeyChat.Appearance.PressedImage = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.FEMLCKKANBIOOCJCMCJIEOJGHGMLNECLAJEL();
+            btnKeyChat.Appearance.HoverImage = global::Softphone.AppImages.dialpad_chat_hover();
+            btnKeyChat.Appearance.Image = global::Softphone.AppImages.dialpad_chat();
+            btnKeyChat.Appearance.PressedImage = global::Softphone.AppImages.dialpad_chat_pressed();
             btnKeyChat.AutoSizeMode = LabelAutoSizeMode.None;
             btnKeyChat.BorderStyle = BorderStyles.NoBorder;
             btnKeyChat.Dock = DockStyle.Fill;
@@ -453,7 +453,7 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
             // DialpadBase
             // 
             Appearance.BackColor = Color.White;
-            Appearance.Image = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.BOGJKHDGJOIABECMJGKKFCMIKHAGDFJOHANH();
+            Appearance.Image = global::Softphone.AppImages.dialpad_background();
             Appearance.Options.UseBackColor = true;
             Appearance.Options.UseImage = true;
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
@@ -573,18 +573,18 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
             {
                 Size keyBounds = new Size(keySize, keySize);
                 // bathe buttons in their new size and their image variations
-                ScaleButtonImages(btnKey1, global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.KPIMJGNHGOKJCIILGBJHDPPDPHPCFDKFIIAE(), global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.EAODGMOOJJJGCHIFLGBKIJJFFHAMABJJOOJM(), global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.GHHAGENOBAMNEBIIFLCLNJHFOKKFDFJINCDG(), keyBounds);
-                ScaleButtonImages(btnKey2, global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.OKOGOEOIBEKOABHIAEJFLJLGKIKAOEHMNLFB(), global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.HLAGNLAMEDCMOBCMAGAIHOPMHPOOJOMLHBJJ(), global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.OLBHBMKDOLACKKGEOFNHDMCDJHOGDIBGKHPO(), keyBounds);
-                ScaleButtonImages(btnKey3, global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.DCDKFGHCNIAKNPIHLLLFHDIFFAEHEDLNOKGC(), global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.IPHNFKNHBNMDEONFIICGKMLEPCKBBDPHAEJK(), global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.KNEJOGDLDMDJPCJGHNNPHHPKGMEEPBKNHELJ(), keyBounds);
-                ScaleButtonImages(btnKey4, global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.GJJNPJFEMALIMHFCEPFGDGKBOAEEHIEHHNPL(), global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.ALPODFDKGAIJKKGDHAPOMPDOOLLNLEFBEPJC(), global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.HFOGBGFCGHKFIBMHBHICOPOKJFHGDDJPGMHO(), keyBounds);
-                ScaleButtonImages(btnKey5, global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.JABCOODDMAHKMNNNIPDLMCBDNFPGBLOEEMMI(), global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.AIAOBPDEKGFFDDPKOPIFAAFKIILKIIFHDKJB(), global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.HJCFDFIIBODBONMNMJAMDIMICKICNOKOLPDJ(), keyBounds);
-                ScaleButtonImages(btnKey6, global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.APJBABBODEOINOKELPOCAOPAJGKJECAPBPJN(), global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.BMFGOBDEMLBONCPFLCAAKKGKAODFNIDLKFJE(), global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.GPJEGCHINCOGKJCAAFIBEFBMAGIFEDCGMKPB(), keyBounds);
-                ScaleButtonImages(btnKey7, global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.ECNHGGKCNLOLDCIJMHKIFLFPOBEPGPNHCOKO(), global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.NOLKGNHCKDPEKMGNHDPCBAMFFKLHHHKMNAJH(), global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.DBPEGJHIIDKPAKHKKOAKOLMNALOMNAPCBJLG(), keyBounds);
-                ScaleButtonImages(btnKey8, global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.IFBOOJPBHAIGFNJGBJFNHFEHHDPADHGDBALO(), global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LNJGPOAHHNFHIBABGJDMBAOCIGBCCKNNDDIE(), global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.IFAFEECJAHJGIPDOCBJJMNEOJMLHGMHGNLGP(), keyBounds);
-                ScaleButtonImages(btnKey9, global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LHCLCKHHKMJDPPJJAIAAPJOBMLFHDOHBCBIN(), global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.DCPBOIIGLGHENGMFEPMFGCNIMLEKGMFMEGIH(), global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.IKJLDPNPCMOBIIHMCADJFJOLLOHJHOBHAICI(), keyBounds);
-                ScaleButtonImages(btnKeyA, global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.OKBAFNHMGPEOEHEJNAIIPBNFJGFHJNPGDHAK(), global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.OBLMFDAGOGNNNPEDJPFNPNKAHDPOKGMBPOHG(), global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.NPDPGLLBODOHDHLEAJGFIONHMJAIEKALLGPN(), keyBounds);
-                ScaleButtonImages(btnKey0, global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.KACHPHOHIFIOACCPBICOHGIEIJAMKIGILJDH(), global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.OMBJIMCGLPPNIEJHBEEGEGAKBJIOJMLNJLJP(), global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.NLGNIEBLNNDHJNKKPDFKCOEOHFAEIKMHABHB(), keyBounds);
-                ScaleButtonImages(btnKeyH, global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.DGFAFECCELGIMFAJJAGGCLLDDMABNONIKPLA(), global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.AHGPKIPMGMPOOCOONIPEGMBDDGBPJDKOCDGO(), global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.CLOMLIMPDAKFABMOEJPHDNLLLNGMBHJILPKE(), keyBounds);
+                ScaleButtonImages(btnKey1, global::Softphone.AppImages.dialpad_key1(), global::Softphone.AppImages.dialpad_key1_hover(), global::Softphone.AppImages.dialpad_key1_pressed(), keyBounds);
+                ScaleButtonImages(btnKey2, global::Softphone.AppImages.dialpad_key2(), global::Softphone.AppImages.dialpad_key2_hover(), global::Softphone.AppImages.dialpad_key2_pressed(), keyBounds);
+                ScaleButtonImages(btnKey3, global::Softphone.AppImages.dialpad_key3(), global::Softphone.AppImages.dialpad_key3_hover(), global::Softphone.AppImages.dialpad_key3_pressed(), keyBounds);
+                ScaleButtonImages(btnKey4, global::Softphone.AppImages.dialpad_key4(), global::Softphone.AppImages.dialpad_key4_hover(), global::Softphone.AppImages.dialpad_key4_pressed(), keyBounds);
+                ScaleButtonImages(btnKey5, global::Softphone.AppImages.dialpad_key5(), global::Softphone.AppImages.dialpad_key5_hover(), global::Softphone.AppImages.dialpad_key5_pressed(), keyBounds);
+                ScaleButtonImages(btnKey6, global::Softphone.AppImages.dialpad_key6(), global::Softphone.AppImages.dialpad_key6_hover(), global::Softphone.AppImages.dialpad_key6_pressed(), keyBounds);
+                ScaleButtonImages(btnKey7, global::Softphone.AppImages.dialpad_key7(), global::Softphone.AppImages.dialpad_key7_hover(), global::Softphone.AppImages.dialpad_key7_pressed(), keyBounds);
+                ScaleButtonImages(btnKey8, global::Softphone.AppImages.dialpad_key8(), global::Softphone.AppImages.dialpad_key8_hover(), global::Softphone.AppImages.dialpad_key8_pressed(), keyBounds);
+                ScaleButtonImages(btnKey9, global::Softphone.AppImages.dialpad_key9(), global::Softphone.AppImages.dialpad_key9_hover(), global::Softphone.AppImages.dialpad_key9_pressed(), keyBounds);
+                ScaleButtonImages(btnKeyA, global::Softphone.AppImages.dialpad_key_star(), global::Softphone.AppImages.dialpad_key_star_hover(), global::Softphone.AppImages.dialpad_key_star_pressed(), keyBounds);
+                ScaleButtonImages(btnKey0, global::Softphone.AppImages.dialpad_key0(), global::Softphone.AppImages.dialpad_key0_hover(), global::Softphone.AppImages.dialpad_key0_pressed(), keyBounds);
+                ScaleButtonImages(btnKeyH, global::Softphone.AppImages.dialpad_key_hash(), global::Softphone.AppImages.dialpad_key_hash_hover(), global::Softphone.AppImages.dialpad_key_hash_pressed(), keyBounds);
             }
             btnKey1.Bounds = new Rectangle(left + margin, top + margin, keySize, keySize);
             btnKey2.Bounds = new Rectangle(left + 2 * margin + keySize, top + margin, keySize, keySize);
@@ -929,22 +929,22 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
             else
             {
                 graphics.DrawImage(
-                    global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.CJKEIDHCIPNPNLOEBENBECLLMIOMEMHNOHKP(),
+                    global::Softphone.AppImages.dialpad_flag_default(),
                     new Rectangle(0, 0, 16, 11));
             }
-            graphics.DrawImage(global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.MMJGDBEJJMPNKJANILJAOPOGMFPPJIELLGLI(), new Rectangle(17, 0, 5, 11));
+            graphics.DrawImage(global::Softphone.AppImages.country_arrow(), new Rectangle(17, 0, 5, 11));
             btnCountry.Appearance.Image = image;
             Bitmap hoverImage = new Bitmap(image);
             graphics = Graphics.FromImage(hoverImage);
             graphics.DrawImage(
-                global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.DEOCFLKEIBFHEMEBJAELDEGCOLIMNDJBEKLF(),
+                global::Softphone.AppImages.country_arrow_hover(),
                 new Rectangle(17, 0, 5, 11));
             graphics.FillRectangle(new SolidBrush(Color.FromArgb(40, Color.White)), new Rectangle(0, 0, 16, 11));
             btnCountry.Appearance.HoverImage = hoverImage;
             Bitmap pressedImage = new Bitmap(image);
             graphics = Graphics.FromImage(pressedImage);
             graphics.DrawImage(
-                global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.NPLBHGPONJNGINCGBNFIKLAFBPNHGBOFNLAF(),
+                global::Softphone.AppImages.country_arrow_pressed(),
                 new Rectangle(17, 0, 5, 11));
             graphics.FillRectangle(new SolidBrush(Color.FromArgb(80, Color.White)), new Rectangle(0, 0, 16, 11));
             btnCountry.Appearance.PressedImage = pressedImage;

@@ -1,28 +1,28 @@
 #pragma warning disable 1591
 
-namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
+namespace Softphone {
     /// <summary>
     ///   Třída prostředku pro vyhledávání řetězců atd.
     /// </summary>
-    internal partial class NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB {
+    internal partial class AppImages {
         
         internal static global::System.Drawing.Bitmap invite_g__on {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("invite_g__on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("invite_g__on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap invite_g__over {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("invite_g__over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("invite_g__over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap invite_line {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("invite_line", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("invite_line", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -32,357 +32,357 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
         /// </summary>
         internal static global::System.Drawing.Bitmap invite_twit {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("invite_twit", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("invite_twit", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap invite_twit_on {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("invite_twit_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("invite_twit_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap invite_twit_over {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("invite_twit_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("invite_twit_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap login_ask_later {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("login_ask_later", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("login_ask_later", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap login_ask_later_on {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("login_ask_later_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("login_ask_later_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap login_ask_later_over {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("login_ask_later_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("login_ask_later_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap login_back {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("login_back", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("login_back", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap login_button_x {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("login_button_x", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("login_button_x", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap login_button_x_on {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("login_button_x_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("login_button_x_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap login_button_x_over {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("login_button_x_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("login_button_x_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap login_checkbox {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("login_checkbox", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("login_checkbox", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap login_checkbox_empty {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("login_checkbox_empty", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("login_checkbox_empty", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap login_create {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("login_create", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("login_create", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap login_create_on {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("login_create_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("login_create_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap login_create_over {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("login_create_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("login_create_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap login_error {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("login_error", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("login_error", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap login_error_on {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("login_error_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("login_error_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap login_error_over {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("login_error_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("login_error_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap login_frame {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("login_frame", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("login_frame", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap login_help {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("login_help", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("login_help", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap login_help_on {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("login_help_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("login_help_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap login_help_over {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("login_help_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("login_help_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap login_info {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("login_info", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("login_info", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap login_info_on {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("login_info_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("login_info_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap login_info_over {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("login_info_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("login_info_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap login_minimalize {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("login_minimalize", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("login_minimalize", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap login_minimalize_on {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("login_minimalize_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("login_minimalize_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap login_minimalize_over {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("login_minimalize_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("login_minimalize_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap login_sign {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("login_sign", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("login_sign", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap login_sign_on {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("login_sign_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("login_sign_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap login_sign_over {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("login_sign_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("login_sign_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap main_menu_bckg {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_bckg", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("main_menu_bckg", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap main_menu_contacts {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_contacts", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("main_menu_contacts", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap main_menu_contacts_filtr_all {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_contacts_filtr_all", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("main_menu_contacts_filtr_all", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap main_menu_contacts_filtr_all_on {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_contacts_filtr_all_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("main_menu_contacts_filtr_all_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap main_menu_contacts_filtr_all_over {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_contacts_filtr_all_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("main_menu_contacts_filtr_all_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap main_menu_contacts_filtr_app {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_contacts_filtr_app", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("main_menu_contacts_filtr_app", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap main_menu_contacts_filtr_app_on {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_contacts_filtr_app_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("main_menu_contacts_filtr_app_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap main_menu_contacts_filtr_app_over {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_contacts_filtr_app_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("main_menu_contacts_filtr_app_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap main_menu_contacts_filtr_fav {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_contacts_filtr_fav", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("main_menu_contacts_filtr_fav", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap main_menu_contacts_filtr_fav_on {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_contacts_filtr_fav_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("main_menu_contacts_filtr_fav_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap main_menu_contacts_filtr_fav_over {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_contacts_filtr_fav_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("main_menu_contacts_filtr_fav_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap main_menu_contacts_on {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_contacts_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("main_menu_contacts_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap main_menu_contacts_over {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_contacts_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("main_menu_contacts_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap main_menu_dialpad {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_dialpad", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("main_menu_dialpad", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap main_menu_dialpad_on {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_dialpad_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("main_menu_dialpad_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap main_menu_dialpad_over {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_dialpad_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("main_menu_dialpad_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap main_menu_messages {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_messages", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("main_menu_messages", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap main_menu_messages_on {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_messages_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("main_menu_messages_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap main_menu_messages_over {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_messages_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("main_menu_messages_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
         
         internal static global::System.Drawing.Bitmap main_menu_more {
             get {
-                object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_more", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object obj = ResourceManager.GetObject("main_menu_more", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }

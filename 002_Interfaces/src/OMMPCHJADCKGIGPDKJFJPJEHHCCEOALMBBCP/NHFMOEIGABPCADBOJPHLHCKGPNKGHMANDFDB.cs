@@ -1,5 +1,5 @@
-namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
-    internal partial class NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB {
+namespace Softphone {
+    internal partial class AppImages {
         
         internal static System.Drawing.Bitmap call_call_new_over {
             get {

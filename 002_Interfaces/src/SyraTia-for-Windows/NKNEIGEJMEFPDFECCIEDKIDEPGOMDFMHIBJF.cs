@@ -101,9 +101,9 @@ namespace RennoZa.LanmeniaII.Controls
       // 
       this.btnOk.Appearance.Font = new System.Drawing.Font("Century Gothic", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.btnOk.Appearance.ForeColor = System.Drawing.Color.White;
-      this.btnOk.Appearance.HoverImage = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.GCJPLBHIKEAKNDLIJLPAHKDJEDDOKONDOIOA();
-      this.btnOk.Appearance.Image = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.NPCJCNHDFJMLPFGOOHLHMELBKLKFGAJCIJLG();
-      this.btnOk.Appearance.PressedImage = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.EPBKPNHMCMIFEKIFIMHFFGLGCHMPEIDFGPOM();
+      this.btnOk.Appearance.HoverImage = Softphone.AppImages.login_confirm_ok_hover();
+      this.btnOk.Appearance.Image = Softphone.AppImages.login_confirm_ok();
+      this.btnOk.Appearance.PressedImage = Softphone.AppImages.login_confirm_ok_pressed();
       this.btnOk.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
       this.btnOk.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
       this.btnOk.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;

@@ -19,7 +19,7 @@ using DevExpress.XtraBars.Ribbon;
 using Microsoft.Win32;
 using RennoZa.App.DataTypes;
 namespace RennoZa.GarsaRo {
-    using OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP;
+    using Softphone;
 	internal partial class MainForm : RibbonForm, IViewConnectVideo, IViewChatMessage, IPlaceholder, IViewCallState, GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND, IViewCloseAppNotify, IViewAppStatus, IWindowCenterer, IGlobalAccess, IViewContact, IViewPresence, IVippieIIGlobalAccess, IViewOtherNotifications, IViewHistory, IViewAccountBalance {
 		/// <summary>
 		/// Check connection and applies result for gui

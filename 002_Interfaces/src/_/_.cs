@@ -1,4 +1,4 @@
-namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
+namespace Softphone
 {
     using System.CodeDom.Compiler;
     using System.ComponentModel;

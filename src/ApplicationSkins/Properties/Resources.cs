@@ -4,7 +4,7 @@ using static RennoZa.Common.BlankResourceManager;
 
 namespace ApplicationSkins.Properties
 {
-    internal class Resources : OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB
+    internal class Resources : Softphone.AppImages
     {
         // KEHODPMCMHKJEEKBPMBABEIMEBPDPPANFLGP
         internal new static Bitmap CallVideoHover => Img(24);

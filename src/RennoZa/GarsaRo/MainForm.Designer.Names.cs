@@ -8,7 +8,7 @@ using DevExpress.XtraTab;
 using RennoZa.Common.Controls;
 using RennoZa.Common.Delegates;
 using ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN;
-using OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP;
+using Softphone;
 
 namespace RennoZa.GarsaRo
 {

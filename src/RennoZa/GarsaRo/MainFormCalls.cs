@@ -32,8 +32,8 @@ namespace RennoZa.GarsaRo
 
         // the settings and personal data pages of "more": the window is their global access and web API client
         public static void SetVippieIIGlobalAccess(this ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN.GGHEAKDKBKLBKJKFFCBAINANIDNJIIJMPILE settings, IGarsaRoGlobalAccess access) => settings.PIDMLEJJJCPPFFLJJBCCDKFJEODHMGHKGGAM(access as RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient);
-        public static void SetGlobalAccess(this OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.KHPOKNIMNLHDGKCPMJNDPFMJKHCIMAGCEHEG personalData, IGarsaRoGlobalAccess access) => personalData.MAAEEPDJFFMKPBBOOCCGHDPBFODHNNGEMBBH(access);
-        public static void SetVippieIIGlobalAccess(this OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.KHPOKNIMNLHDGKCPMJNDPFMJKHCIMAGCEHEG personalData, IGarsaRoGlobalAccess access) => personalData.PIDMLEJJJCPPFFLJJBCCDKFJEODHMGHKGGAM(access as RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient);
+        public static void SetGlobalAccess(this Softphone.KHPOKNIMNLHDGKCPMJNDPFMJKHCIMAGCEHEG personalData, IGarsaRoGlobalAccess access) => personalData.MAAEEPDJFFMKPBBOOCCGHDPBFODHNNGEMBBH(access);
+        public static void SetVippieIIGlobalAccess(this Softphone.KHPOKNIMNLHDGKCPMJNDPFMJKHCIMAGCEHEG personalData, IGarsaRoGlobalAccess access) => personalData.PIDMLEJJJCPPFFLJJBCCDKFJEODHMGHKGGAM(access as RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient);
 
         // the user panel above the menu: its comment, and whether the comment and the avatar can be edited
         public static bool isEditableState(this LanmeniaII.TopMainMenuUser user) => user.EditAllowed;

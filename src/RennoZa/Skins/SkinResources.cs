@@ -4,7 +4,7 @@ using static RennoZa.Common.BlankResourceManager;
 
 namespace RennoZa.Skins
 {
-    using Images = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB;
+    using Images = Softphone.AppImages;
 
     internal class SkinResources : Images
     {

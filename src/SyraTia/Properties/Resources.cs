@@ -1,5 +1,5 @@
 // SyraTia.Properties.Resources is the image resources class under another name.
 namespace SyraTia.Properties
 {
-    internal class Resources : OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB { }
+    internal class Resources : Softphone.AppImages { }
 }

@@ -4,7 +4,7 @@ using static RennoZa.Common.BlankResourceManager;
 
 namespace UI.Properties
 {
-    internal class Resources : OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB
+    internal class Resources : Softphone.AppImages
     {
         // PanelCallControls
         internal new static Bitmap Volume() => Img(27, 41);

@@ -4,7 +4,7 @@ using static RennoZa.Common.BlankResourceManager;
 
 namespace Xlite.Properties
 {
-    internal class Resources : OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB
+    internal class Resources : Softphone.AppImages
     {
         // PanelSelectContact
         internal new static Bitmap ButtonCancelHover => Img(32);

@@ -235,11 +235,11 @@ namespace RennoZa.GarsaRo.Controls
             {
                 this.mainImageBadge1 = (Bitmap)this.GetMainImage().Clone();
                 Graphics graphics = Graphics.FromImage(this.mainImageBadge1);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge1(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge1().Width, Softphone.AppImages.menu_badge1().Height));
                 graphics.Flush();
                 this.mainImageBadge2 = (Bitmap)this.GetMainImage().Clone();
                 graphics = Graphics.FromImage(this.mainImageBadge2);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge2(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge2().Width, Softphone.AppImages.menu_badge2().Height));
                 graphics.Flush();
             }
             this.UpdateMainButtonImages();
@@ -264,11 +264,11 @@ namespace RennoZa.GarsaRo.Controls
             {
                 this.mainHoverImageBadge1 = (Bitmap)this.GetMainHoverImage().Clone();
                 Graphics graphics = Graphics.FromImage(this.mainHoverImageBadge1);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge1(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge1().Width, Softphone.AppImages.menu_badge1().Height));
                 graphics.Flush();
                 this.mainHoverImageBadge2 = (Bitmap)this.GetMainHoverImage().Clone();
                 graphics = Graphics.FromImage(this.mainHoverImageBadge2);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge2(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge2().Width, Softphone.AppImages.menu_badge2().Height));
                 graphics.Flush();
             }
             this.UpdateMainButtonImages();
@@ -293,11 +293,11 @@ namespace RennoZa.GarsaRo.Controls
                 this.mainPressedImage = b;
                 this.mainPressedImageBadge1 = (Bitmap)this.GetMainPressedImage().Clone();
                 Graphics graphics = Graphics.FromImage(this.mainPressedImageBadge1);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge1(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge1().Width, Softphone.AppImages.menu_badge1().Height));
                 graphics.Flush();
                 this.mainPressedImageBadge2 = (Bitmap)this.GetMainPressedImage().Clone();
                 graphics = Graphics.FromImage(this.mainPressedImageBadge2);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge2(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge2().Width, Softphone.AppImages.menu_badge2().Height));
                 graphics.Flush();
             }
             this.UpdateMainButtonImages();
@@ -397,11 +397,11 @@ namespace RennoZa.GarsaRo.Controls
             {
                 this.sub01ImageBadge1 = (Bitmap)this.GetSub01Image().Clone();
                 Graphics graphics = Graphics.FromImage(this.sub01ImageBadge1);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge1(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge1().Width, Softphone.AppImages.menu_badge1().Height));
                 graphics.Flush();
                 this.sub01ImageBadge2 = (Bitmap)this.GetSub01Image().Clone();
                 graphics = Graphics.FromImage(this.sub01ImageBadge2);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge2(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge2().Width, Softphone.AppImages.menu_badge2().Height));
                 graphics.Flush();
             }
             this.UpdateSub01Images();
@@ -426,11 +426,11 @@ namespace RennoZa.GarsaRo.Controls
             {
                 this.sub01HoverImageBadge1 = (Bitmap)this.GetSub01HoverImage().Clone();
                 Graphics graphics = Graphics.FromImage(this.sub01HoverImageBadge1);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge1(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge1().Width, Softphone.AppImages.menu_badge1().Height));
                 graphics.Flush();
                 this.sub01HoverImageBadge2 = (Bitmap)this.GetSub01HoverImage().Clone();
                 graphics = Graphics.FromImage(this.sub01HoverImageBadge2);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge2(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge2().Width, Softphone.AppImages.menu_badge2().Height));
                 graphics.Flush();
             }
             this.UpdateSub01Images();
@@ -455,11 +455,11 @@ namespace RennoZa.GarsaRo.Controls
                 this.sub01PressedImage = b;
                 this.sub01PressedImageBadge1 = (Bitmap)this.GetSub01PressedImage().Clone();
                 Graphics graphics = Graphics.FromImage(this.sub01PressedImageBadge1);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge1(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge1().Width, Softphone.AppImages.menu_badge1().Height));
                 graphics.Flush();
                 this.sub01PressedImageBadge2 = (Bitmap)this.GetSub01PressedImage().Clone();
                 graphics = Graphics.FromImage(this.sub01PressedImageBadge2);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge2(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge2().Width, Softphone.AppImages.menu_badge2().Height));
                 graphics.Flush();
             }
             this.UpdateSub01Images();
@@ -558,11 +558,11 @@ namespace RennoZa.GarsaRo.Controls
             {
                 this.sub02ImageBadge1 = (Bitmap)this.GetSub02Image().Clone();
                 Graphics graphics = Graphics.FromImage(this.sub02ImageBadge1);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge1(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge1().Width, Softphone.AppImages.menu_badge1().Height));
                 graphics.Flush();
                 this.sub02ImageBadge2 = (Bitmap)this.GetSub02Image().Clone();
                 graphics = Graphics.FromImage(this.sub02ImageBadge2);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge2(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge2().Width, Softphone.AppImages.menu_badge2().Height));
                 graphics.Flush();
             }
             this.UpdateSub02Images();
@@ -587,11 +587,11 @@ namespace RennoZa.GarsaRo.Controls
             {
                 this.sub02HoverImageBadge1 = (Bitmap)this.GetSub02HoverImage().Clone();
                 Graphics graphics = Graphics.FromImage(this.sub02HoverImageBadge1);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge1(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge1().Width, Softphone.AppImages.menu_badge1().Height));
                 graphics.Flush();
                 this.sub02HoverImageBadge2 = (Bitmap)this.GetSub02HoverImage().Clone();
                 graphics = Graphics.FromImage(this.sub02HoverImageBadge2);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge2(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge2().Width, Softphone.AppImages.menu_badge2().Height));
                 graphics.Flush();
             }
             this.UpdateSub02Images();
@@ -616,11 +616,11 @@ namespace RennoZa.GarsaRo.Controls
                 this.sub02PressedImage = b;
                 this.sub02PressedImageBadge1 = (Bitmap)this.GetSub02PressedImage().Clone();
                 Graphics graphics = Graphics.FromImage(this.sub02PressedImageBadge1);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge1(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge1().Width, Softphone.AppImages.menu_badge1().Height));
                 graphics.Flush();
                 this.sub02PressedImageBadge2 = (Bitmap)this.GetSub02PressedImage().Clone();
                 graphics = Graphics.FromImage(this.sub02PressedImageBadge2);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge2(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge2().Width, Softphone.AppImages.menu_badge2().Height));
                 graphics.Flush();
             }
             this.UpdateSub02Images();
@@ -720,11 +720,11 @@ namespace RennoZa.GarsaRo.Controls
             {
                 this.sub03ImageBadge1 = (Bitmap)this.GetSub03Image().Clone();
                 Graphics graphics = Graphics.FromImage(this.sub03ImageBadge1);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge1(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge1().Width, Softphone.AppImages.menu_badge1().Height));
                 graphics.Flush();
                 this.sub03ImageBadge2 = (Bitmap)this.GetSub03Image().Clone();
                 graphics = Graphics.FromImage(this.sub03ImageBadge2);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge2(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge2().Width, Softphone.AppImages.menu_badge2().Height));
                 graphics.Flush();
             }
             this.UpdateSub03Images();
@@ -749,11 +749,11 @@ namespace RennoZa.GarsaRo.Controls
             {
                 this.sub03HoverImageBadge1 = (Bitmap)this.GetSub03HoverImage().Clone();
                 Graphics graphics = Graphics.FromImage(this.sub03HoverImageBadge1);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge1(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge1().Width, Softphone.AppImages.menu_badge1().Height));
                 graphics.Flush();
                 this.sub03HoverImageBadge2 = (Bitmap)this.GetSub03HoverImage().Clone();
                 graphics = Graphics.FromImage(this.sub03HoverImageBadge2);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge2(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge2().Width, Softphone.AppImages.menu_badge2().Height));
                 graphics.Flush();
             }
             this.UpdateSub03Images();
@@ -778,11 +778,11 @@ namespace RennoZa.GarsaRo.Controls
                 this.sub03PressedImage = b;
                 this.sub03PressedImageBadge1 = (Bitmap)this.GetSub03PressedImage().Clone();
                 Graphics graphics = Graphics.FromImage(this.sub03PressedImageBadge1);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge1(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge1().Width, Softphone.AppImages.menu_badge1().Height));
                 graphics.Flush();
                 this.sub03PressedImageBadge2 = (Bitmap)this.GetSub03PressedImage().Clone();
                 graphics = Graphics.FromImage(this.sub03PressedImageBadge2);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge2(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge2().Width, Softphone.AppImages.menu_badge2().Height));
                 graphics.Flush();
             }
             this.UpdateSub03Images();
@@ -881,11 +881,11 @@ namespace RennoZa.GarsaRo.Controls
             {
                 this.sub04ImageBadge1 = (Bitmap)this.GetSub04Image().Clone();
                 Graphics graphics = Graphics.FromImage(this.sub04ImageBadge1);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge1(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge1().Width, Softphone.AppImages.menu_badge1().Height));
                 graphics.Flush();
                 this.sub04ImageBadge2 = (Bitmap)this.GetSub04Image().Clone();
                 graphics = Graphics.FromImage(this.sub04ImageBadge2);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge2(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge2().Width, Softphone.AppImages.menu_badge2().Height));
                 graphics.Flush();
             }
             this.UpdateSub04Images();
@@ -910,11 +910,11 @@ namespace RennoZa.GarsaRo.Controls
             {
                 this.sub04HoverImageBadge1 = (Bitmap)this.GetSub04HoverImage().Clone();
                 Graphics graphics = Graphics.FromImage(this.sub04HoverImageBadge1);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge1(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge1().Width, Softphone.AppImages.menu_badge1().Height));
                 graphics.Flush();
                 this.sub04HoverImageBadge2 = (Bitmap)this.GetSub04HoverImage().Clone();
                 graphics = Graphics.FromImage(this.sub04HoverImageBadge2);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge2(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge2().Width, Softphone.AppImages.menu_badge2().Height));
                 graphics.Flush();
             }
             this.UpdateSub04Images();
@@ -939,11 +939,11 @@ namespace RennoZa.GarsaRo.Controls
                 this.sub04PressedImage = b;
                 this.sub04PressedImageBadge1 = (Bitmap)this.GetSub04PressedImage().Clone();
                 Graphics graphics = Graphics.FromImage(this.sub04PressedImageBadge1);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LIGMOGHJNCOEAPANKMKDBBNMNPNJDNEHHAIN().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge1(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge1().Width, Softphone.AppImages.menu_badge1().Height));
                 graphics.Flush();
                 this.sub04PressedImageBadge2 = (Bitmap)this.GetSub04PressedImage().Clone();
                 graphics = Graphics.FromImage(this.sub04PressedImageBadge2);
-                graphics.DrawImage(OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI(), new Rectangle(this.badgeLeft, this.badgeTop, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Width, OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.LBDMKNCFDMMDEKLGFMDPHCCJCDAKBMKNEIBI().Height));
+                graphics.DrawImage(Softphone.AppImages.menu_badge2(), new Rectangle(this.badgeLeft, this.badgeTop, Softphone.AppImages.menu_badge2().Width, Softphone.AppImages.menu_badge2().Height));
                 graphics.Flush();
             }
             this.UpdateSub04Images();

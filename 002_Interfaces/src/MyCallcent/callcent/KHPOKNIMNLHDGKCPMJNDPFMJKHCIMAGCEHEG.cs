@@ -12,7 +12,7 @@ using RennoZa.Common.Threading;
 using RennoZa.GarsaRo.Common;
 
 
-namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP
+namespace Softphone
 {
 	internal partial class KHPOKNIMNLHDGKCPMJNDPFMJKHCIMAGCEHEG : XtraUserControl
 	{

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
+namespace Softphone {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
@@ -8,323 +8,323 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
     // class via a tool like ResGen or Visual Studio.
     // To add or remove a member, edit your .ResX file then rerun ResGen
     // with the /str option, or rebuild your VS project.
-    internal partial class NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB {
+    internal partial class AppImages {
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_more_filtr_help() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_more_filtr_help", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_more_filtr_help", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_more_filtr_help_on() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_more_filtr_help_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_more_filtr_help_on", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_more_filtr_help_over() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_more_filtr_help_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_more_filtr_help_over", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_more_filtr_myAccount() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_more_filtr_myAccount", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_more_filtr_myAccount", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_more_filtr_myAccount_on() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_more_filtr_myAccount_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_more_filtr_myAccount_on", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_more_filtr_myAccount_over() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_more_filtr_myAccount_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_more_filtr_myAccount_over", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_more_filtr_myProfile() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_more_filtr_myProfile", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_more_filtr_myProfile", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_more_filtr_myProfile_on() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_more_filtr_myProfile_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_more_filtr_myProfile_on", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_more_filtr_myProfile_over() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_more_filtr_myProfile_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_more_filtr_myProfile_over", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_more_filtr_settings() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_more_filtr_settings", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_more_filtr_settings", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_more_filtr_settings_on() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_more_filtr_settings_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_more_filtr_settings_on", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_more_filtr_settings_over() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_more_filtr_settings_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_more_filtr_settings_over", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_more_on() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_more_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_more_on", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_more_over() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_more_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_more_over", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_recents() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_recents", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_recents", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_recents_filtr_calls() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_recents_filtr_calls", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_recents_filtr_calls", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_recents_filtr_calls_on() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_recents_filtr_calls_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_recents_filtr_calls_on", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_recents_filtr_calls_over() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_recents_filtr_calls_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_recents_filtr_calls_over", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_recents_filtr_voicemail() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_recents_filtr_voicemail", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_recents_filtr_voicemail", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_recents_filtr_voicemail_on() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_recents_filtr_voicemail_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_recents_filtr_voicemail_on", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_recents_filtr_voicemail_over() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_recents_filtr_voicemail_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_recents_filtr_voicemail_over", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_recents_on() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_recents_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_recents_on", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_recents_over() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_recents_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_recents_over", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_share_your_love() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_share_your_love", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_share_your_love", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_share_your_love_on() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_share_your_love_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_share_your_love_on", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_share_your_love_over() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_share_your_love_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_share_your_love_over", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_tutorial() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_tutorial", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_tutorial", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_tutorial_on() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_tutorial_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_tutorial_on", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap main_menu_tutorial_over() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("main_menu_tutorial_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("main_menu_tutorial_over", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap menu_contacts_bin() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("menu_contacts_bin", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("menu_contacts_bin", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap menu_contacts_bin_on() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("menu_contacts_bin_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("menu_contacts_bin_on", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap menu_contacts_bin_over() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("menu_contacts_bin_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("menu_contacts_bin_over", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap menu_contacts_clear() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("menu_contacts_clear", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("menu_contacts_clear", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap menu_contacts_clear_on() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("menu_contacts_clear_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("menu_contacts_clear_on", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap menu_contacts_clear_over() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("menu_contacts_clear_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("menu_contacts_clear_over", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap menu_contacts_star() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("menu_contacts_star", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("menu_contacts_star", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap menu_contacts_star_off() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("menu_contacts_star_off", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("menu_contacts_star_off", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap menu_contacts_star_on() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("menu_contacts_star_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("menu_contacts_star_on", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap menu_contacts_star_over() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("menu_contacts_star_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("menu_contacts_star_over", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap messages_details_attachment_audio() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("messages_details_attachment_audio", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("messages_details_attachment_audio", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap messages_details_attachment_audio_on() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("messages_details_attachment_audio_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("messages_details_attachment_audio_on", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap messages_details_attachment_audio_over() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("messages_details_attachment_audio_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("messages_details_attachment_audio_over", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap messages_details_attachment_photo() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("messages_details_attachment_photo", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("messages_details_attachment_photo", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap messages_details_attachment_photo_on() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("messages_details_attachment_photo_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("messages_details_attachment_photo_on", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap messages_details_attachment_photo_over() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("messages_details_attachment_photo_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("messages_details_attachment_photo_over", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap messages_details_attachment_progress_1() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("messages_details_attachment_progress_1", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("messages_details_attachment_progress_1", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap messages_details_attachment_progress_2() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("messages_details_attachment_progress_2", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("messages_details_attachment_progress_2", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap messages_details_attachment_progress_3() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("messages_details_attachment_progress_3", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("messages_details_attachment_progress_3", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap messages_details_attachment_video() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("messages_details_attachment_video", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("messages_details_attachment_video", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap messages_details_attachment_video_on() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("messages_details_attachment_video_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("messages_details_attachment_video_on", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap messages_details_attachment_video_over() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("messages_details_attachment_video_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("messages_details_attachment_video_over", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap messages_details_button_close_on() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("messages_details_button_close_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("messages_details_button_close_on", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap messages_details_button_photo() {
-            object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("messages_details_button_photo", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object b = ResourceManager.GetObject("messages_details_button_photo", resourceCulture);
             return ((System.Drawing.Bitmap)(b));
         }
     }

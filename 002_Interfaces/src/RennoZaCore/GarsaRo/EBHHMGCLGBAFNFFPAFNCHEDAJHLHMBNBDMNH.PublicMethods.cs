@@ -15,7 +15,7 @@ using System.Text.RegularExpressions;
 
 namespace RennoZa.GarsaRo
 {
-    using OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP;
+    using Softphone;
 	internal partial class MainForm: //Form_Main
 		DevExpress.XtraBars.Ribbon.RibbonForm,
 		//

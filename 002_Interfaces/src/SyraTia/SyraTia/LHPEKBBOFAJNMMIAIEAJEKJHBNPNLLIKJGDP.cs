@@ -10,7 +10,7 @@ namespace GJKEIPBGNABDJEGLJPKHEBDANDNBNHHEEMLI
 
     using SyraTia.Client;
     using NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD;
-    using OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP;
+    using Softphone;
     using RennoZa;
     using RennoZa.Common.Chat;
     using RennoZa.Common.Contacts;
@@ -123,7 +123,7 @@ namespace GJKEIPBGNABDJEGLJPKHEBDANDNBNHHEEMLI
                 || _msg.Contact.AvatarIcon.Width < 1
                 || _msg.Contact.AvatarIcon.Height < 1)
             {
-                pict = new Bitmap(NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.JHFJJOEIKPCCGOOKFJFJMJAEHHNCBLGABLIA(), new Size(pictWidth, pictHeight));
+                pict = new Bitmap(AppImages.popup_avatar_default(), new Size(pictWidth, pictHeight));
             }
             else
             {
@@ -216,15 +216,15 @@ namespace GJKEIPBGNABDJEGLJPKHEBDANDNBNHHEEMLI
                 Bitmap icXOnline;
         				if (st == EnumContactState.ecsOnline)
         				{
-        					icXOnline = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.JJBPGFNFBMLJBBFMDLGHLMBLHPKNLGMOMCMD();
+        					icXOnline = AppImages.popup_state_online();
         				}
         				else if (st == EnumContactState.ecsPush)
         				{
-        					icXOnline = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.DONHDDKPLMIJHLDEPEODFLJOJNEGPCNJCPIH();
+        					icXOnline = AppImages.popup_state_push();
         				}
         				else
         				{
-        					icXOnline = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.BBPCJHBEGOCOOBNBHBCMNMNEGGDHMBOJFPFP();
+        					icXOnline = AppImages.popup_state_offline();
         				}
                 g.DrawImage(icXOnline, new Rectangle(X - icXOnline.Width / 2, (this.Height - icXOnline.Height) / 2, icXOnline.Width, icXOnline.Height));
             			X = X + icXOnline.Width;
@@ -239,15 +239,15 @@ namespace GJKEIPBGNABDJEGLJPKHEBDANDNBNHHEEMLI
             				Bitmap icXOnlineOther;
             				if (presX.CurrentState == EnumContactState.ecsOnline)
             				{
-            					icXOnlineOther = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.KAFGCCONNHNIEEDNCENBGENBAPPAEBOMMMBB();
+            					icXOnlineOther = AppImages.popup_other_state_online();
             				}
             				else if (presX.CurrentState == EnumContactState.ecsPush)
             				{
-            					icXOnlineOther = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.PMOFDJFOFFPHEHOKOBENAMPJLMPAGJJBNNIN();
+            					icXOnlineOther = AppImages.popup_other_state_push();
             				}
             				else
             				{
-            					icXOnlineOther = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.HIMIJHPHBMKBBFJHEFJGJPFNCEGHFMDLFGGN();
+            					icXOnlineOther = AppImages.popup_other_state_offline();
             				}
             				g.DrawImage(icXOnlineOther, new Rectangle(X, (Height - icXOnlineOther.Height) / 2, icXOnlineOther.Width, icXOnlineOther.Height));
             				X = X + icXOnlineOther.Width;

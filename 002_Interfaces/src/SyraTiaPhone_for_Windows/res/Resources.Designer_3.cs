@@ -1,381 +1,381 @@
-namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
+namespace Softphone {
     
-    internal partial class NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB {
+    internal partial class AppImages {
         
         internal static global::System.Drawing.Bitmap phone_type_full_home_on {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("phone_type_full_home_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("phone_type_full_home_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap phone_type_full_home_over {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("phone_type_full_home_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("phone_type_full_home_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap phone_type_full_mobile {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("phone_type_full_mobile", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("phone_type_full_mobile", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap phone_type_full_mobile_on {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("phone_type_full_mobile_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("phone_type_full_mobile_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap phone_type_full_mobile_over {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("phone_type_full_mobile_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("phone_type_full_mobile_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap phone_type_full_other {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("phone_type_full_other", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("phone_type_full_other", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap phone_type_full_other_on {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("phone_type_full_other_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("phone_type_full_other_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap phone_type_full_other_over {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("phone_type_full_other_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("phone_type_full_other_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap phone_type_full_work {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("phone_type_full_work", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("phone_type_full_work", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap phone_type_full_work_on {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("phone_type_full_work_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("phone_type_full_work_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap phone_type_full_work_over {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("phone_type_full_work_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("phone_type_full_work_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap phone_type_list_bcgr {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("phone_type_list_bcgr", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("phone_type_list_bcgr", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap popup_call24 {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("popup_call24", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("popup_call24", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap popup_call24_on {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("popup_call24_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("popup_call24_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap popup_call24_over {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("popup_call24_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("popup_call24_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap popup_cancel_30 {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("popup_cancel_30", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("popup_cancel_30", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap popup_cancel_30_on {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("popup_cancel_30_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("popup_cancel_30_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap popup_cancel_30_over {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("popup_cancel_30_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("popup_cancel_30_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap popup_cancel24 {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("popup_cancel24", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("popup_cancel24", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap popup_cancel24_on {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("popup_cancel24_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("popup_cancel24_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap popup_cancel24_over {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("popup_cancel24_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("popup_cancel24_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap popup_pause_off24 {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("popup_pause_off24", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("popup_pause_off24", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap popup_pause_off24_on {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("popup_pause_off24_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("popup_pause_off24_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap popup_pause_off24_over {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("popup_pause_off24_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("popup_pause_off24_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap popup_pause24 {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("popup_pause24", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("popup_pause24", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap popup_pause24_on {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("popup_pause24_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("popup_pause24_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap popup_pause24_over {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("popup_pause24_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("popup_pause24_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap popup_video24 {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("popup_video24", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("popup_video24", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap popup_video24_on {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("popup_video24_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("popup_video24_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap popup_video24_over {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("popup_video24_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("popup_video24_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap progress_white_ball {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("progress_white_ball", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("progress_white_ball", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap progress_white_ball_frame {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("progress_white_ball_frame", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("progress_white_ball_frame", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap recents_details_calls_play {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("recents_details_calls_play", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("recents_details_calls_play", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap recents_details_calls_play_on {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("recents_details_calls_play_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("recents_details_calls_play_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap recents_details_calls_play_over {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("recents_details_calls_play_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("recents_details_calls_play_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap recents_details_calls_stop {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("recents_details_calls_stop", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("recents_details_calls_stop", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap recents_details_calls_stop_on {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("recents_details_calls_stop_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("recents_details_calls_stop_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap recents_details_calls_stop_over {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("recents_details_calls_stop_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("recents_details_calls_stop_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap recents_details_failed_call {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("recents_details_failed_call", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("recents_details_failed_call", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap recents_details_failed_call_big {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("recents_details_failed_call_big", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("recents_details_failed_call_big", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap recents_details_incoming_call {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("recents_details_incoming_call", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("recents_details_incoming_call", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap recents_details_incoming_call_big {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("recents_details_incoming_call_big", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("recents_details_incoming_call_big", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap recents_details_missed_call {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("recents_details_missed_call", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("recents_details_missed_call", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap recents_details_missed_call_big {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("recents_details_missed_call_big", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("recents_details_missed_call_big", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap recents_details_outgoing_call {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("recents_details_outgoing_call", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("recents_details_outgoing_call", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap recents_details_outgoing_call_big {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("recents_details_outgoing_call_big", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("recents_details_outgoing_call_big", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap recents_details_top_menu_delete_calls {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("recents_details_top_menu_delete_calls", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("recents_details_top_menu_delete_calls", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap recents_details_top_menu_delete_calls_on {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("recents_details_top_menu_delete_calls_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("recents_details_top_menu_delete_calls_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap recents_details_top_menu_delete_calls_over {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("recents_details_top_menu_delete_calls_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("recents_details_top_menu_delete_calls_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap recents_details_top_menu_delete_voicemail {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("recents_details_top_menu_delete_voicemail", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("recents_details_top_menu_delete_voicemail", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap recents_details_top_menu_delete_voicemail_on {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("recents_details_top_menu_delete_voicemail_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("recents_details_top_menu_delete_voicemail_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap recents_details_top_menu_delete_voicemail_over {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("recents_details_top_menu_delete_voicemail_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("recents_details_top_menu_delete_voicemail_over", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap recents_details_top_menu_send_message {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("recents_details_top_menu_send_message", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("recents_details_top_menu_send_message", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }
         
         internal static global::System.Drawing.Bitmap recents_details_top_menu_send_message_on {
             get {
-                object b = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("recents_details_top_menu_send_message_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+                object b = ResourceManager.GetObject("recents_details_top_menu_send_message_on", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(b));
             }
         }

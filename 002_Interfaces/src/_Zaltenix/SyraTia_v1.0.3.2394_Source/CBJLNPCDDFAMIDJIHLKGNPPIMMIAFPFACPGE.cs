@@ -208,9 +208,9 @@ namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
 			if (!_recording)
 			{
 				tmrRecord.Stop();
-				btnRec.Appearance.Image = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.BBBLBCGMFMIAIIAAFJAHIDHODMAOLOCHCPOA();
-				btnRec.Appearance.HoverImage = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.NEFGEDAIFHJBGONBKBEBOJPGODCOFGLIBNDH();
-				btnRec.Appearance.PressedImage = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.GBFLKFPCBCBGJANEPMGDGNPCFELNOCGIPLPG();
+				btnRec.Appearance.Image = Softphone.AppImages.attach_record();
+				btnRec.Appearance.HoverImage = Softphone.AppImages.attach_record_hover();
+				btnRec.Appearance.PressedImage = Softphone.AppImages.attach_record_pressed();
 				return;
 			}
 			_blinkPhase++;
@@ -221,16 +221,16 @@ namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
 			switch (_blinkPhase)
 			{
 			case 1:
-				btnRec.Appearance.Image = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.MHMLKDIPICBKCJHDHPNKGHHPEILDGMEODHPB();
+				btnRec.Appearance.Image = Softphone.AppImages.attach_recording1();
 				break;
 			case 2:
-				btnRec.Appearance.Image = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.PIEBEFOCJGIFDODAFKMBNILBDIJDBPJNGEKE();
+				btnRec.Appearance.Image = Softphone.AppImages.attach_recording2();
 				break;
 			case 3:
-				btnRec.Appearance.Image = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.KIMHGALINLMBFGDDCJNMIDOCBHPFGLEDFFJH();
+				btnRec.Appearance.Image = Softphone.AppImages.attach_recording3();
 				break;
 			case 4:
-				btnRec.Appearance.Image = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.DCBABHEHLIKNFOOPJGOKIBDNOAMIOGLAMCAO();
+				btnRec.Appearance.Image = Softphone.AppImages.attach_recording4();
 				break;
 			}
 			btnRec.Appearance.HoverImage = btnRec.Appearance.Image;
@@ -293,9 +293,9 @@ namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
 			pnlVideo.Visible = false;
 			pnlVideo.Resize += pnlVideo_Resize;
 			btnSend.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
-			btnSend.Appearance.HoverImage = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.NBHJKKGDBGKJOMJGBBELHGKKEJPAMILBDELM();
-			btnSend.Appearance.Image = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.AHLLPMPBNIOOAEBMOJHDLGABLOMADIIEIEHM();
-			btnSend.Appearance.PressedImage = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.MOHJCCCFNMFNPPDCEIBFOKDGMNECNAKDCHPF();
+			btnSend.Appearance.HoverImage = Softphone.AppImages.attach_send_hover();
+			btnSend.Appearance.Image = Softphone.AppImages.attach_send();
+			btnSend.Appearance.PressedImage = Softphone.AppImages.attach_send_pressed();
 			btnSend.AutoSizeMode = LabelAutoSizeMode.None;
 			btnSend.BorderStyle = BorderStyles.NoBorder;
 			btnSend.Location = new Point(263, 57);
@@ -306,9 +306,9 @@ namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
 			btnSend.Visible = false;
 			btnSend.Click += btnSend_Click;
 			btnRec.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
-			btnRec.Appearance.HoverImage = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.NEFGEDAIFHJBGONBKBEBOJPGODCOFGLIBNDH();
-			btnRec.Appearance.Image = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.BBBLBCGMFMIAIIAAFJAHIDHODMAOLOCHCPOA();
-			btnRec.Appearance.PressedImage = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.GBFLKFPCBCBGJANEPMGDGNPCFELNOCGIPLPG();
+			btnRec.Appearance.HoverImage = Softphone.AppImages.attach_record_hover();
+			btnRec.Appearance.Image = Softphone.AppImages.attach_record();
+			btnRec.Appearance.PressedImage = Softphone.AppImages.attach_record_pressed();
 			btnRec.AutoSizeMode = LabelAutoSizeMode.None;
 			btnRec.BorderStyle = BorderStyles.NoBorder;
 			btnRec.Location = new Point(13, 57);

@@ -1,7 +1,7 @@
-// The image resources class under the name the files here use (members in OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB).
+// The image resources class under the name the files here use (members in Softphone.AppImages).
 namespace RennoZa.GarsaRo.Common
 {
-    internal class Images : OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB
+    internal class Images : Softphone.AppImages
     {
     }
 }

@@ -2,7 +2,7 @@
 // and the texts that callers ask for and the designer does not declare are written here (images come from the base).
 namespace RennoZa.GarsaRo.Properties
 {
-    internal partial class Resources : OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB
+    internal partial class Resources : Softphone.AppImages
     {
         static Resources() { resourceMan = new RennoZa.Common.BlankResourceManager(); }
 

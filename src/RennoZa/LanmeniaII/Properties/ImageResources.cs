@@ -4,7 +4,7 @@ using RennoZa.Common;
 
 namespace RennoZa.LanmeniaII.Properties
 {
-    internal class ImageResources : OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB
+    internal class ImageResources : Softphone.AppImages
     {
         internal static Bitmap PhoneTypeHome() => BlankResourceManager.Img(16);
         internal static Bitmap PhoneTypeMobile() => BlankResourceManager.Img(16);

@@ -4,7 +4,7 @@ using static RennoZa.Common.BlankResourceManager;
 
 namespace RennoZa.LanmeniaII.Properties
 {
-    internal class MediaFiles : OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB
+    internal class MediaFiles : Softphone.AppImages
     {
         // FormOneCall
         internal new static Bitmap CloseHover => Img(20);

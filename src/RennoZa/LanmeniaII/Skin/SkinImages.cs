@@ -4,7 +4,7 @@ using static RennoZa.Common.BlankResourceManager;
 
 namespace RennoZa.LanmeniaII.Skin
 {
-    internal class SkinImages : OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB
+    internal class SkinImages : Softphone.AppImages
     {
         internal static SkinImages Current { get; } = new SkinImages();
 

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP;
+using Softphone;
 using DevExpress.XtraEditors;
 using RennoZa.Common.Controls;
 using RennoZa.LanmeniaII.Common;
@@ -93,7 +93,7 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
             switch (step)
             {
                 case 1:
-                    background = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.BOAJAGDKLDEGOKHBLHKFEEHBKBKMEAJKMLNI();
+                    background = AppImages.tutorial_step1();
 
                     if (null == stepOneOverlay)
                         stepOneOverlay = new PHBOMMINPKBAEIJJFKFMGHMJGIENLBCEJGNL();
@@ -105,7 +105,7 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
                     break;
 
                 case 2:
-                    background = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.JCGNCDNFELJCIGKDPOBDCDDPECFLLDEFJIIN();
+                    background = AppImages.tutorial_step2();
 
                     if (null == stepTwoOverlay)
                         stepTwoOverlay = new BMDGNBFPNBLPGIJHBPIIDHMMIKBBNLNBMFIO();
@@ -116,7 +116,7 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
                     break;
 
                 case 3:
-                    background = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.HMMCBMAPPEDOFNPLNOEALDMDMOABINBMKJLO();
+                    background = AppImages.tutorial_step3();
 
                     if (null == stepThreeOverlay)
                         stepThreeOverlay = new EFNEBLBNMENJAJGIMDIEKHBPAHHNLODDPELN();
@@ -127,7 +127,7 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
                     break;
 
                 case 4:
-                    background = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.MHHAAEIDAJIOGNNCALFIBEJGCNBFOEBADOCH();
+                    background = AppImages.tutorial_step4();
 
                     if (null == stepFourOverlay)
                         stepFourOverlay = new BNDACOFHKPNBDBKHGFCMDGIACNAMBKECGDCE();
@@ -138,7 +138,7 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
                     break;
 
                 case 5:
-                    background = NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.DCAHDAPDJFLPHDIBKJDFCOIDGLIKOCKBAPBE();
+                    background = AppImages.tutorial_step5();
 
                     if (null == stepFiveOverlay)
                         stepFiveOverlay = new NLINLMHLCPFBABGKKDJCIJPCHNBBNDMIFCBH();

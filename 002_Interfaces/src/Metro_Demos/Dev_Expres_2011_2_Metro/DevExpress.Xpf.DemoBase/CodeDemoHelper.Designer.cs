@@ -1,4 +1,4 @@
-namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
+namespace Softphone {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
@@ -6,14 +6,14 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
     // class via a tool like ResGen or Visual Studio.
     // To add or remove a member, edit your .ResX file then rerun ResGen
     // with the /str option, or rebuild your VS project.
-    internal partial class NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB {
+    internal partial class AppImages {
         
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap TopPanelEdit() {
-            object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("top_panel_edit", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object obj = ResourceManager.GetObject("top_panel_edit", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -22,7 +22,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap TopPanelEditOn() {
-            object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("top_panel_edit_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object obj = ResourceManager.GetObject("top_panel_edit_on", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -31,7 +31,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap TopPanelEditOver() {
-            object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("top_panel_edit_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object obj = ResourceManager.GetObject("top_panel_edit_over", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -40,7 +40,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap TopPanelOk() {
-            object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("top_panel_ok", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object obj = ResourceManager.GetObject("top_panel_ok", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -49,7 +49,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap TopPanelOkOn() {
-            object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("top_panel_ok_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object obj = ResourceManager.GetObject("top_panel_ok_on", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -58,7 +58,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap TopPanelOkOver() {
-            object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("top_panel_ok_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object obj = ResourceManager.GetObject("top_panel_ok_over", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -67,7 +67,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap TrayOpen() {
-            object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("tray_open", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object obj = ResourceManager.GetObject("tray_open", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -76,7 +76,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap TrayQuit() {
-            object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("tray_quit", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object obj = ResourceManager.GetObject("tray_quit", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -85,7 +85,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap TraySignout() {
-            object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("tray_signout", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object obj = ResourceManager.GetObject("tray_signout", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -94,7 +94,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap TutorialTip1() {
-            object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("tutorial_tip1", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object obj = ResourceManager.GetObject("tutorial_tip1", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -103,7 +103,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap TutorialTip2() {
-            object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("tutorial_tip2", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object obj = ResourceManager.GetObject("tutorial_tip2", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -112,7 +112,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap TutorialTip3() {
-            object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("tutorial_tip3", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object obj = ResourceManager.GetObject("tutorial_tip3", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -121,7 +121,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap TutorialTip4() {
-            object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("tutorial_tip4", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object obj = ResourceManager.GetObject("tutorial_tip4", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -130,7 +130,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap TutorialTip5() {
-            object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("tutorial_tip5", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object obj = ResourceManager.GetObject("tutorial_tip5", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -139,7 +139,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap WindowCall() {
-            object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("window_call", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object obj = ResourceManager.GetObject("window_call", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -148,7 +148,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap WindowCallOn() {
-            object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("window_call_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object obj = ResourceManager.GetObject("window_call_on", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -157,7 +157,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap WindowCallOver() {
-            object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("window_call_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object obj = ResourceManager.GetObject("window_call_over", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -166,7 +166,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap WindowForwardPaid() {
-            object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("window_forward_paid", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object obj = ResourceManager.GetObject("window_forward_paid", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -175,7 +175,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap WindowForwardPaidOn() {
-            object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("window_forward_paid_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object obj = ResourceManager.GetObject("window_forward_paid_on", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -184,7 +184,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap WindowForwardPaidOver() {
-            object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("window_forward_paid_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object obj = ResourceManager.GetObject("window_forward_paid_over", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -193,7 +193,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap WindowScal() {
-            object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("window_scal", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object obj = ResourceManager.GetObject("window_scal", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -202,7 +202,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap WindowScalOn() {
-            object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("window_scal_on", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object obj = ResourceManager.GetObject("window_scal_on", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -211,7 +211,7 @@ namespace OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap WindowScalOver() {
-            object obj = FFCOKCNNGHINNLNCCDLADMBNBOFNIAFAOIHP.GetObject("window_scal_over", IOBKFDDOFEOANPCHKCGJCMFIPALBKEDHILHM);
+            object obj = ResourceManager.GetObject("window_scal_over", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
     }

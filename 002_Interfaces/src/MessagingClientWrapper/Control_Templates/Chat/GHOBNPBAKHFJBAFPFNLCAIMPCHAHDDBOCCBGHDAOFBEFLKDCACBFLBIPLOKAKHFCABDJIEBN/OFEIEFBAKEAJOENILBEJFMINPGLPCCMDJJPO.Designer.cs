@@ -44,9 +44,9 @@ namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
             this.btnClose.Appearance.PressedImage = ((System.Drawing.Image)(resources.GetObject("btnClose.Appearance.PressedImage")));
             this.animTimer.Tick += new System.EventHandler(this.animTimer_Tick);
             this.btnAttachVoiceRec.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.btnAttachVoiceRec.Appearance.HoverImage = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.NEFGEDAIFHJBGONBKBEBOJPGODCOFGLIBNDH;
-            this.btnAttachVoiceRec.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.BBBLBCGMFMIAIIAAFJAHIDHODMAOLOCHCPOA;
-            this.btnAttachVoiceRec.Appearance.PressedImage = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.GBFLKFPCBCBGJANEPMGDGNPCFELNOCGIPLPG;
+            this.btnAttachVoiceRec.Appearance.HoverImage = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.attach_record_hover;
+            this.btnAttachVoiceRec.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.attach_record;
+            this.btnAttachVoiceRec.Appearance.PressedImage = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.attach_record_pressed;
             this.btnAttachVoiceRec.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
             this.btnAttachVoiceRec.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.btnAttachVoiceRec.Location = new System.Drawing.Point(13, 57);
@@ -56,9 +56,9 @@ namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
             this.btnAttachVoiceRec.TabIndex = 9;
             this.btnAttachVoiceRec.Click += new System.EventHandler(this.btnAttachVoiceRec_Click);
             this.btnAttachVoiceStart.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnAttachVoiceStart.Appearance.HoverImage = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.NBHJKKGDBGKJOMJGBBELHGKKEJPAMILBDELM;
-            this.btnAttachVoiceStart.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.AHLLPMPBNIOOAEBMOJHDLGABLOMADIIEIEHM;
-            this.btnAttachVoiceStart.Appearance.PressedImage = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.MOHJCCCFNMFNPPDCEIBFOKDGMNECNAKDCHPF;
+            this.btnAttachVoiceStart.Appearance.HoverImage = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.attach_send_hover;
+            this.btnAttachVoiceStart.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.attach_send;
+            this.btnAttachVoiceStart.Appearance.PressedImage = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.attach_send_pressed;
             this.btnAttachVoiceStart.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
             this.btnAttachVoiceStart.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.btnAttachVoiceStart.Location = new System.Drawing.Point(263, 57);
@@ -68,7 +68,7 @@ namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
             this.btnAttachVoiceStart.TabIndex = 7;
             this.btnAttachVoiceStart.Visible = false;
             this.btnAttachVoiceStart.Click += new System.EventHandler(this.btnAttachVoiceStart_Click);
-            this.lblRecordAnim.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.KPKKKALNIFPABGPEIHMFKOMDOJMNFCJGHCPF;
+            this.lblRecordAnim.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.voice_record_anim1;
             this.lblRecordAnim.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
             this.lblRecordAnim.Location = new System.Drawing.Point(12, 12);
             this.lblRecordAnim.Name = "lblRecordAnim";

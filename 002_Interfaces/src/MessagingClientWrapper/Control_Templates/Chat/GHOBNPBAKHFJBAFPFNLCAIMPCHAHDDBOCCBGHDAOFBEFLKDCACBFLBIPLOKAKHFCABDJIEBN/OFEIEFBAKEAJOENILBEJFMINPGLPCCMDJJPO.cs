@@ -108,9 +108,9 @@ namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
             {
                 animTimer.Stop();
 
-                btnAttachVoiceRec.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.BBBLBCGMFMIAIIAAFJAHIDHODMAOLOCHCPOA;
-                btnAttachVoiceRec.Appearance.HoverImage = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.NEFGEDAIFHJBGONBKBEBOJPGODCOFGLIBNDH;
-                btnAttachVoiceRec.Appearance.PressedImage = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.GBFLKFPCBCBGJANEPMGDGNPCFELNOCGIPLPG;
+                btnAttachVoiceRec.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.attach_record;
+                btnAttachVoiceRec.Appearance.HoverImage = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.attach_record_hover;
+                btnAttachVoiceRec.Appearance.PressedImage = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.attach_record_pressed;
                 return;
             }
 
@@ -122,19 +122,19 @@ namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
             switch (attachVoiceRec)
             {
                 case 1:
-                    lblRecordAnim.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.KPKKKALNIFPABGPEIHMFKOMDOJMNFCJGHCPF;
+                    lblRecordAnim.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.voice_record_anim1;
                     break;
                 case 2:
-                    lblRecordAnim.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.KNEANDFHFHFPLPDJMOHMDBMDMMBFJEANCBKA;
+                    lblRecordAnim.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.voice_record_anim2;
                     break;
                 case 3:
-                    lblRecordAnim.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.KHGJPGOLEPCJIOOBFKJGPCFMIDFBEONPBAJD;
+                    lblRecordAnim.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.voice_record_anim3;
                     break;
                 case 4:
-                    lblRecordAnim.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.EILCMOEOPADAEKCOLKCALEGKNMNOOMKDIHAK;
+                    lblRecordAnim.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.voice_record_anim4;
                     break;
                 case 5:
-                    lblRecordAnim.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.LNKCJBNEEDOAAIJOJDJIFJNPFGLNFGAOLGDJ;
+                    lblRecordAnim.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.voice_record_anim5;
                     break;
             }
 
@@ -142,9 +142,9 @@ namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
             {
                 animTimer.Stop();
 
-                btnAttachVoiceRec.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.BBBLBCGMFMIAIIAAFJAHIDHODMAOLOCHCPOA;
-                btnAttachVoiceRec.Appearance.HoverImage = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.NEFGEDAIFHJBGONBKBEBOJPGODCOFGLIBNDH;
-                btnAttachVoiceRec.Appearance.PressedImage = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.GBFLKFPCBCBGJANEPMGDGNPCFELNOCGIPLPG;
+                btnAttachVoiceRec.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.attach_record;
+                btnAttachVoiceRec.Appearance.HoverImage = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.attach_record_hover;
+                btnAttachVoiceRec.Appearance.PressedImage = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.attach_record_pressed;
                 return;
             }
             
@@ -156,16 +156,16 @@ namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
             switch (m_iBackgroundIndex)
             {
                 case 1:
-                    btnAttachVoiceRec.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.MHMLKDIPICBKCJHDHPNKGHHPEILDGMEODHPB;
+                    btnAttachVoiceRec.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.attach_recording1;
                     break;
                 case 2:
-                    btnAttachVoiceRec.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.PIEBEFOCJGIFDODAFKMBNILBDIJDBPJNGEKE;
+                    btnAttachVoiceRec.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.attach_recording2;
                     break;
                 case 3:
-                    btnAttachVoiceRec.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.KIMHGALINLMBFGDDCJNMIDOCBHPFGLEDFFJH;
+                    btnAttachVoiceRec.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.attach_recording3;
                     break;
                 case 4:
-                    btnAttachVoiceRec.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.DCBABHEHLIKNFOOPJGOKIBDNOAMIOGLAMCAO;
+                    btnAttachVoiceRec.Appearance.Image = global::VippieII.cs.VippieResourceAccessContainer.VippieResourceAccess.Default.attach_recording4;
                     break;
             }
             btnAttachVoiceRec.Appearance.HoverImage = btnAttachVoiceRec.Appearance.Image;

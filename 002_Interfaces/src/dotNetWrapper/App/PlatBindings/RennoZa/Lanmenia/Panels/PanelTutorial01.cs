@@ -85,7 +85,7 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
 			if (bitmap == null)
 				return false;
 
-			Bitmap overlay = OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.BOAJAGDKLDEGOKHBLHKFEEHBKBKMEAJKMLNI();
+			Bitmap overlay = Softphone.AppImages.tutorial_step1();
 			Bitmap newBackground = new Bitmap(overlay.Width, overlay.Height);
 
 			Graphics gfx = Graphics.FromImage(newBackground);
@@ -236,7 +236,7 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
 			// PanelTutorial01
 			// 
 			this.Appearance.BackColor = System.Drawing.Color.FromArgb(255, 128, 0);
-			this.Appearance.Image = global::OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.NHFMOEIGABPCADBOJPHLHCKGPNKGHMANDFDB.BOAJAGDKLDEGOKHBLHKFEEHBKBKMEAJKMLNI();
+			this.Appearance.Image = global::Softphone.AppImages.tutorial_step1();
 			this.Appearance.Options.UseBackColor = true;
 			this.Appearance.Options.UseImage = true;
 			this.AutoScaleMode = global::System.Windows.Forms.AutoScaleMode.Inherit;
