@@ -121,9 +121,9 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
         /// </summary>
         internal void UpdateLanguage()
         {
-            lblTipNr.Text = RennoZa.LanmeniaII.Properties.Resources.JPJKPBEMDNEABBCNBNGBHLGKIPFMECNMDIEH();
-            lblTut02_01.Text = RennoZa.LanmeniaII.Properties.Resources.GKALBACHMHKMAEBGPANLHBCELJLLBMJDEPII().Replace("$APPLICATION_NAME_SHORT", RennoZa.LanmeniaII.Properties.ConfigurationSettings.Default.APPLICATION_NAME_SHORT);
-            lblTut02_02.Text = RennoZa.LanmeniaII.Properties.Resources.BKHKHBFHHBKAAJJFNDDLECIDAOMAKKLPBMNN().Replace("$APPLICATION_NAME_SHORT", RennoZa.LanmeniaII.Properties.ConfigurationSettings.Default.APPLICATION_NAME_SHORT);
+            lblTipNr.Text = RennoZa.LanmeniaII.Properties.Resources.Tut02_TipNr();
+            lblTut02_01.Text = RennoZa.LanmeniaII.Properties.Resources.Tut02_01().Replace("$APPLICATION_NAME_SHORT", RennoZa.LanmeniaII.Properties.ConfigurationSettings.Default.APPLICATION_NAME_SHORT);
+            lblTut02_02.Text = RennoZa.LanmeniaII.Properties.Resources.Tut02_02().Replace("$APPLICATION_NAME_SHORT", RennoZa.LanmeniaII.Properties.ConfigurationSettings.Default.APPLICATION_NAME_SHORT);
         }
         #endregion
 

@@ -448,19 +448,19 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
                     btnType.Appearance.Image = ImageResources.phone_type_home();
                     btnType.Appearance.PressedImage = ImageResources.phone_type_home_pressed();
                     btnType.Appearance.HoverImage = ImageResources.phone_type_home_hover();
-                    btnType.Text = TextResources.FDMAGKHOABIGBHOHIGDHPNJIEAADCHDEMDAN();
+                    btnType.Text = TextResources.GetPhoneTypeHome();
                     break;
                 case EnumPhoneType.Mobile:
                     btnType.Appearance.Image = ImageResources.phone_type_mobile();
                     btnType.Appearance.PressedImage = ImageResources.phone_type_mobile_pressed();
                     btnType.Appearance.HoverImage = ImageResources.phone_type_mobile_hover();
-                    btnType.Text = TextResources.LOOPGLGOGAOPBDKHHMMLIAHLIFGOHPGADGEJ();
+                    btnType.Text = TextResources.GetPhoneTypeMobile();
                     break;
                 case EnumPhoneType.Other:
                     btnType.Appearance.Image = ImageResources.phone_type_other();
                     btnType.Appearance.PressedImage = ImageResources.phone_type_other_pressed();
                     btnType.Appearance.HoverImage = ImageResources.phone_type_other_hover();
-                    btnType.Text = TextResources.EIIENMGMLPIFICLGFEGOBECIKHPJOGAIEOED();
+                    btnType.Text = TextResources.GetPhoneTypeOther();
                     break;
                 case EnumPhoneType.Sip:
                     btnType.Appearance.DisabledImage = ImageResources.phone_type_app();
@@ -470,7 +470,7 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
                     btnType.Appearance.Image = ImageResources.phone_type_work();
                     btnType.Appearance.PressedImage = ImageResources.phone_type_work_pressed();
                     btnType.Appearance.HoverImage = ImageResources.phone_type_work_hover();
-                    btnType.Text = TextResources.NFILOLMMGNEHMPIEKDMNHHHNPKGMAAPNPDAF();
+                    btnType.Text = TextResources.GetPhoneTypeWork();
                     break;
                 default:
                     break;

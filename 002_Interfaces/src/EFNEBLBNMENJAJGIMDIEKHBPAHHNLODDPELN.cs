@@ -34,9 +34,9 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
         /// </summary>
         internal void UpdateLanguage()
         {
-            this.lblTipNr.Text = RennoZa.LanmeniaII.Properties.Resources.FPDGEEIKDCGAOPBNNIOIKENLGGFLGOJLAJHE();
-            this.lblTut03_01.Text = RennoZa.LanmeniaII.Properties.Resources.MJOKLBIGNBCHLFIAAPPANFLNFEKABJJCJMMP().Replace("$APPLICATION_NAME_SHORT", RennoZa.LanmeniaII.Properties.ConfigurationSettings.Default.APPLICATION_NAME_SHORT);
-            this.lblTut03_02.Text = RennoZa.LanmeniaII.Properties.Resources.ODHFKGELLLFAGDGOPFMAICMPAKEELBJJMPJK().Replace("$APPLICATION_NAME_SHORT", RennoZa.LanmeniaII.Properties.ConfigurationSettings.Default.APPLICATION_NAME_SHORT);
+            this.lblTipNr.Text = RennoZa.LanmeniaII.Properties.Resources.Tut03_TipNr();
+            this.lblTut03_01.Text = RennoZa.LanmeniaII.Properties.Resources.Tut03_01().Replace("$APPLICATION_NAME_SHORT", RennoZa.LanmeniaII.Properties.ConfigurationSettings.Default.APPLICATION_NAME_SHORT);
+            this.lblTut03_02.Text = RennoZa.LanmeniaII.Properties.Resources.Tut03_02().Replace("$APPLICATION_NAME_SHORT", RennoZa.LanmeniaII.Properties.ConfigurationSettings.Default.APPLICATION_NAME_SHORT);
         }
         #endregion
         #region SetBackgroundImage ...

@@ -67,7 +67,7 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
 				{
                     if (b.Length < 3 || !Regex.IsMatch(b, @"^[_A-Za-z0-9-\+]+(\.[_A-Za-z0-9-]+)*@[A-Za-z0-9-]+(\.[A-Za-z0-9]+)*(\.[A-Za-z]{2,})$"))
 					{
-						new ThreadedMessageBox(this, Resources.HIDNFPGFNPBCOIIKBHGPPBNCELFODDMPCINA(), Resources.BGPJMJNMICMDPEFAEJAMBMFACJKNBCCJFGJL(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						new ThreadedMessageBox(this, Resources.SettingsVoicemailEmailInvalid(), Resources.ErrorCaption(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						return false;
 					}
 				}

@@ -53,33 +53,33 @@ namespace Softphone
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void JEKEJLILLOCIFILFEANPBNCLCHIJAMBGAFBJ()
 		{
-			this.MMBICKADLKBGPDNOFHMAMEGIKILGEJICEHHF.Text = RennoZa.GarsaRo.Properties.Resources.HEMCINEJLDDCPEFFBNHLEEBEDPOGOJFGKBLK();
-			this.CACDKJIBFBAPEMILFNIHLBOFIIGJEEIDIDBD.Text = RennoZa.GarsaRo.Properties.Resources.LJDOPFPDEKMPHBDDGGJKGJJHPCLJIBOLGOLK();
-			this.MOPHFOMPFHNCJECOOFEJCJBCJBHILNAIKDEB.Text = RennoZa.GarsaRo.Properties.Resources.HDGIOCAAMJBHIKCKACKMNBPNEKOLAIDILEGP();
-			this.DABMDNHLGAPMFNHODOCPIOBGBCFEAHHIKOEM.Text = RennoZa.GarsaRo.Properties.Resources.NAEPIGHAOCJMACNNIIJMAJLFBBFDGHOIKLIG();
-			this.BILPBEONDOMCMKPHMONCBOIOJNEAABLMHKKG.Text = RennoZa.GarsaRo.Properties.Resources.FHBEPBMPJLAGILBLJKEPGIGLEDGPAJMHADHP();
-			this.MLBIIHLAKFNCHFAGMNCBIFJFNJIPPFFGBIPN.Text = RennoZa.GarsaRo.Properties.Resources.DIOAAGPOOCIIMJPJKCAIKCAIPNEOGPPHMBLM();
+			this.MMBICKADLKBGPDNOFHMAMEGIKILGEJICEHHF.Text = RennoZa.GarsaRo.Properties.Resources.ProfileFirstName();
+			this.CACDKJIBFBAPEMILFNIHLBOFIIGJEEIDIDBD.Text = RennoZa.GarsaRo.Properties.Resources.ProfileLastName();
+			this.MOPHFOMPFHNCJECOOFEJCJBCJBHILNAIKDEB.Text = RennoZa.GarsaRo.Properties.Resources.ProfileEmail();
+			this.DABMDNHLGAPMFNHODOCPIOBGBCFEAHHIKOEM.Text = RennoZa.GarsaRo.Properties.Resources.ProfilePhone();
+			this.BILPBEONDOMCMKPHMONCBOIOJNEAABLMHKKG.Text = RennoZa.GarsaRo.Properties.Resources.ProfilePhoneNumber();
+			this.MLBIIHLAKFNCHFAGMNCBIFJFNJIPPFFGBIPN.Text = RennoZa.GarsaRo.Properties.Resources.ProfileGender();
 			this.AEMLDGJGIKHCDOABPCLJJBHAEONCINMEPCKB.Properties.Items.Clear();
 			this.AEMLDGJGIKHCDOABPCLJJBHAEONCINMEPCKB.Properties.Items.AddRange(new object[]
 			{
-				RennoZa.GarsaRo.Properties.Resources.LLMOHMCPALJLBBNCKNHDEKPAEOMFBHFPOFOF(),
-				RennoZa.GarsaRo.Properties.Resources.FFHDLPBCMLFCHIMPKELFIKIIPFHBGIACIAGE(),
-				RennoZa.GarsaRo.Properties.Resources.KDKBLEBJEALDDCDBBHBLACIAGMPBDFLODEMO()
+				RennoZa.GarsaRo.Properties.Resources.ProfileGenderNotSpecified(),
+				RennoZa.GarsaRo.Properties.Resources.ProfileGenderMale(),
+				RennoZa.GarsaRo.Properties.Resources.ProfileGenderFemale()
 			});
-			this.FMCLHCMHHCLFDGDBBMGOPLIOAGDGEOBJCNJL.Text = RennoZa.GarsaRo.Properties.Resources.MNEOICMADBPEBLOEODGJNJDJCBOJAIMNKIEJ();
-			this.NPAMECILKFNEHINKCBEMPKFBOBNDNHBMMIAF.Text = RennoZa.GarsaRo.Properties.Resources.DFNHAGNHFLCEHDAANIKNLELFFGPDDMAPIHGH();
-			this.AFGFAJBGDMABMAJJKGOHHBPINMEIEPBMKNAD.Text = RennoZa.GarsaRo.Properties.Resources.OEGGCFNKDDADAMLDGLPAFLCDFIBGAPJFFNGH();
-			this.PFJJAMCIFKLFBLFIFCICNFHPBGKNCFABEGJB.Text = RennoZa.GarsaRo.Properties.Resources.BDIMALNHBOGLJCFJBJFKCEGDPCGBFBBKGHDE().Replace("$APPLICATION_NAME_SHORT", RennoZa.GarsaRo.Properties.ConfigurationSettings.Default.APPLICATION_NAME_SHORT);
-			this.OMLMFNKFELNNOHKONNKDJFGAHCOHMMJHMCNK.Text = RennoZa.GarsaRo.Properties.Resources.ELBECDFOODPDNIFBFOGMFFKJHEFBFEEJKPAM();
-			this.AHKPFHLMNOEEPFCNHLACNINFGHKDDEFODPPD.Text = RennoZa.GarsaRo.Properties.Resources.KCKCIPMFBDMGNPCEOONIPGDLALPKIKIJKDHL();
-			this.HJNNFIINNLDMNLKHCCHKKBPBKJDJKKPPJCHD.Properties.NullValuePrompt = RennoZa.GarsaRo.Properties.Resources.BFEAJLEGHJNLLPMIKEJICNIEGBCAENPMHGNE();
-			this.FDPDCABKEDHFHECMNEAOEJICPBOKGHLAHKEO.Properties.NullValuePrompt = RennoZa.GarsaRo.Properties.Resources.KDENHPFAKNDANBNBNACOABBDBMKIPGGKFEPK();
-			this.PCENDOCPMAOFEDIFCMHGEHLCECDJIFCHNEMG.Properties.NullText = RennoZa.GarsaRo.Properties.Resources.FBPCKMBHOHHKCPIGEMLPOEDGIJNOLBLDBFDA();
-			this.OCGMHIDMNIBHIOPMNFHPAINKDDGJMMPNIKIE.Properties.NullValuePrompt = RennoZa.GarsaRo.Properties.Resources.DILGGNKDICEOAMILEBLOEKPAPANPKNEKPOLO();
-			this.AEMLDGJGIKHCDOABPCLJJBHAEONCINMEPCKB.Properties.NullValuePrompt = RennoZa.GarsaRo.Properties.Resources.DAPJLHPDGOCMHHKJBJCNIPHFPNDFNKENKJKI();
-			this.PFGEOLEOEALGEFEDNIAIGIKGGIDENEMPFDOF.Properties.NullValuePrompt = RennoZa.GarsaRo.Properties.Resources.IMIKFIFNCLDMMKDKLAONNCCIAFCJGNCGBMBI();
-			this.MIKIBDENNAAHDDJDPMIDLDGGOAFHDBNEPONK.Properties.NullValuePrompt = RennoZa.GarsaRo.Properties.Resources.NGDCFKICKPJIAENAMNMBPGAGLIIIDLLPLENJ();
-			this.FLKANHAKJCCADLBBCDFPLKHICGMDGFGEHOBC.Properties.NullValuePrompt = RennoZa.GarsaRo.Properties.Resources.EFFJILKDHOPIEMBMPDFODFMGOGCBGIOIOMKB();
+			this.FMCLHCMHHCLFDGDBBMGOPLIOAGDGEOBJCNJL.Text = RennoZa.GarsaRo.Properties.Resources.ProfileBirthday();
+			this.NPAMECILKFNEHINKCBEMPKFBOBNDNHBMMIAF.Text = RennoZa.GarsaRo.Properties.Resources.ProfileCountry();
+			this.AFGFAJBGDMABMAJJKGOHHBPINMEIEPBMKNAD.Text = RennoZa.GarsaRo.Properties.Resources.ProfileCity();
+			this.PFJJAMCIFKLFBLFIFCICNFHPBGKNCFABEGJB.Text = RennoZa.GarsaRo.Properties.Resources.ProfileOffers().Replace("$APPLICATION_NAME_SHORT", RennoZa.GarsaRo.Properties.ConfigurationSettings.Default.APPLICATION_NAME_SHORT);
+			this.OMLMFNKFELNNOHKONNKDJFGAHCOHMMJHMCNK.Text = RennoZa.GarsaRo.Properties.Resources.ProfileTitle();
+			this.AHKPFHLMNOEEPFCNHLACNINFGHKDDEFODPPD.Text = RennoZa.GarsaRo.Properties.Resources.ProfileEdit();
+			this.HJNNFIINNLDMNLKHCCHKKBPBKJDJKKPPJCHD.Properties.NullValuePrompt = RennoZa.GarsaRo.Properties.Resources.ProfileFirstNamePrompt();
+			this.FDPDCABKEDHFHECMNEAOEJICPBOKGHLAHKEO.Properties.NullValuePrompt = RennoZa.GarsaRo.Properties.Resources.ProfileLastNamePrompt();
+			this.PCENDOCPMAOFEDIFCMHGEHLCECDJIFCHNEMG.Properties.NullText = RennoZa.GarsaRo.Properties.Resources.ProfileBirthdayNullText();
+			this.OCGMHIDMNIBHIOPMNFHPAINKDDGJMMPNIKIE.Properties.NullValuePrompt = RennoZa.GarsaRo.Properties.Resources.ProfileEmailPrompt();
+			this.AEMLDGJGIKHCDOABPCLJJBHAEONCINMEPCKB.Properties.NullValuePrompt = RennoZa.GarsaRo.Properties.Resources.ProfileGenderPrompt();
+			this.PFGEOLEOEALGEFEDNIAIGIKGGIDENEMPFDOF.Properties.NullValuePrompt = RennoZa.GarsaRo.Properties.Resources.ProfilePhoneNumberPrompt();
+			this.MIKIBDENNAAHDDJDPMIDLDGGOAFHDBNEPONK.Properties.NullValuePrompt = RennoZa.GarsaRo.Properties.Resources.ProfileCityPrompt();
+			this.FLKANHAKJCCADLBBCDFPLKHICGMDGFGEHOBC.Properties.NullValuePrompt = RennoZa.GarsaRo.Properties.Resources.ProfileCountryPrompt();
 			this.PFJJAMCIFKLFBLFIFCICNFHPBGKNCFABEGJB.Location = this.OMLMFNKFELNNOHKONNKDJFGAHCOHMMJHMCNK.Location;
 		}
 

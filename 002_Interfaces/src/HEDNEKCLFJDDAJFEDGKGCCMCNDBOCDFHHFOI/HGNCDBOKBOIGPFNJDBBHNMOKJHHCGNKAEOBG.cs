@@ -27,9 +27,9 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
  
         internal void LocalizeControls()
         {
-            btnPaidRates.ToolTip = RennoZa.GarsaRo.Properties.Resources.HHKKNJBKBLIKOGCCMDMIKIDJAOFAPNPANNAG();
-            btnPaidMessage.ToolTip = RennoZa.GarsaRo.Properties.Resources.NDJELCMBBBOKLIPLELIEBLNEKIIJIFEMMFME();
-            btnPaidCall.ToolTip = RennoZa.GarsaRo.Properties.Resources.BNBIOFKLJDIODHLNDPJEDGMCMLKJBHONPJJM();
+            btnPaidRates.ToolTip = RennoZa.GarsaRo.Properties.Resources.PhonePaidRatesToolTip();
+            btnPaidMessage.ToolTip = RennoZa.GarsaRo.Properties.Resources.PhonePaidMessageToolTip();
+            btnPaidCall.ToolTip = RennoZa.GarsaRo.Properties.Resources.PhonePaidCallToolTip();
         }
 
         public ContactItemPhone Phone
@@ -141,25 +141,25 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
                 case RennoZa.Common.Contacts.EnumPhoneType.Mobile:
                     {
                         lblPhoneType.Appearance.Image = AppImages.phone_type_mobile();
-                        lblPhoneType.Text = RennoZa.GarsaRo.Properties.Resources.LOOPGLGOGAOPBDKHHMMLIAHLIFGOHPGADGEJ();
+                        lblPhoneType.Text = RennoZa.GarsaRo.Properties.Resources.GetPhoneTypeMobile();
                         break;
                     }
                 case RennoZa.Common.Contacts.EnumPhoneType.Work:
                     {
                         lblPhoneType.Appearance.Image = AppImages.phone_type_work();
-                        lblPhoneType.Text = RennoZa.GarsaRo.Properties.Resources.NFILOLMMGNEHMPIEKDMNHHHNPKGMAAPNPDAF();
+                        lblPhoneType.Text = RennoZa.GarsaRo.Properties.Resources.GetPhoneTypeWork();
                         break;
                     }
                 case RennoZa.Common.Contacts.EnumPhoneType.Home:
                     {
                         lblPhoneType.Appearance.Image = AppImages.phone_type_home();
-                        lblPhoneType.Text = RennoZa.GarsaRo.Properties.Resources.FDMAGKHOABIGBHOHIGDHPNJIEAADCHDEMDAN();
+                        lblPhoneType.Text = RennoZa.GarsaRo.Properties.Resources.GetPhoneTypeHome();
                         break;
                     }
                 default:
                     {
                         lblPhoneType.Appearance.Image = AppImages.phone_type_other();
-                        lblPhoneType.Text = RennoZa.GarsaRo.Properties.Resources.EIIENMGMLPIFICLGFEGOBECIKHPJOGAIEOED();
+                        lblPhoneType.Text = RennoZa.GarsaRo.Properties.Resources.GetPhoneTypeOther();
                         break;
                     }
 			}

@@ -33,8 +33,8 @@ namespace MAAIPLLMNABHKBGAGNODPEEOEECPCENDFDHF
 		}
 		internal void InitTooltips() // Init tooltips
 		{
-			this.btnStop.ToolTip = RennoZa.GarsaRo.Properties.Resources.CHOMBPPDINGMCFBAGGBIMKIEALFDLADNKHKF();
-			this.btnPlay.ToolTip = RennoZa.GarsaRo.Properties.Resources.GACEPAPNPONOFHFLNKNABPHLBDNEHHFNAKBO();
+			this.btnStop.ToolTip = RennoZa.GarsaRo.Properties.Resources.VoicemailStopToolTip();
+			this.btnPlay.ToolTip = RennoZa.GarsaRo.Properties.Resources.VoicemailPlayToolTip();
 		}
 		public RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess GetGlobalAccess()
 		{

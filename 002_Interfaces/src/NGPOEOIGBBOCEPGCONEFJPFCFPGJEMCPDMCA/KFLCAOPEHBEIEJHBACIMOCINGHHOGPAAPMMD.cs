@@ -508,12 +508,12 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
         }
         internal void Localize()
         {
-            lblCostName.Text = RennoZa.GarsaRo.Properties.Resources.POKDEINEHIOMEHPLPLLBCHIELFMFPOLINLHN();
-            lblCostVal.Text = "0.00" + RennoZa.GarsaRo.Properties.ConfigurationSettings.Default.CURRENCY_CHAR + "/" + RennoZa.GarsaRo.Properties.Resources.APEBLAONFIHJCDBKJHEDNBEJHCHDOOMJLNOP();
-            btnAddContact.ToolTip = RennoZa.GarsaRo.Properties.Resources.BAJBGNEPMMDNCPFCJOMGDDOAGIENBLNBKKKM();
-            btnDel.ToolTip = RennoZa.GarsaRo.Properties.Resources.JNOPDNOMFBOBMCKLLCHJGDLNNEPEILLMNKHE();
-            btnKeyAudio.ToolTip = RennoZa.GarsaRo.Properties.Resources.AONEFDPEAHGLGIFGMOEDDKPKGHHMAEFAILKK();
-            btnKeyChat.ToolTip = RennoZa.GarsaRo.Properties.Resources.EBNAONBGDBIIDNLPCJOOHEAPFBDNCMPEKNDP();
+            lblCostName.Text = RennoZa.GarsaRo.Properties.Resources.DialpadRate();
+            lblCostVal.Text = "0.00" + RennoZa.GarsaRo.Properties.ConfigurationSettings.Default.CURRENCY_CHAR + "/" + RennoZa.GarsaRo.Properties.Resources.DialpadMinuteUnit();
+            btnAddContact.ToolTip = RennoZa.GarsaRo.Properties.Resources.DialpadAddContactToolTip();
+            btnDel.ToolTip = RennoZa.GarsaRo.Properties.Resources.DialpadDeleteToolTip();
+            btnKeyAudio.ToolTip = RennoZa.GarsaRo.Properties.Resources.DialpadCallToolTip();
+            btnKeyChat.ToolTip = RennoZa.GarsaRo.Properties.Resources.DialpadMessageToolTip();
         }
         public RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess GlobalAccess
         {
@@ -825,8 +825,8 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
         }
         public void ShowRate(double rate)
         {
-            lblCostName.Text = RennoZa.GarsaRo.Properties.Resources.POKDEINEHIOMEHPLPLLBCHIELFMFPOLINLHN();
-            lblCostVal.Text = rate.ToString("F2") + RennoZa.GarsaRo.Properties.ConfigurationSettings.Default.CURRENCY_CHAR + "/" + RennoZa.GarsaRo.Properties.Resources.APEBLAONFIHJCDBKJHEDNBEJHCHDOOMJLNOP();
+            lblCostName.Text = RennoZa.GarsaRo.Properties.Resources.DialpadRate();
+            lblCostVal.Text = rate.ToString("F2") + RennoZa.GarsaRo.Properties.ConfigurationSettings.Default.CURRENCY_CHAR + "/" + RennoZa.GarsaRo.Properties.Resources.DialpadMinuteUnit();
         }
         public void ShowBalance()
         {
@@ -837,7 +837,7 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
             }
             if (balance > -0.00001)
             {
-                lblCostName.Text = RennoZa.GarsaRo.Properties.Resources.DHJEJGLLKNBLCEGFKNFPFEOEKNDAOCFGEPCK();
+                lblCostName.Text = RennoZa.GarsaRo.Properties.Resources.DialpadBalance();
                 lblCostVal.Text = balance.ToString("F2") + RennoZa.GarsaRo.Properties.ConfigurationSettings.Default.CURRENCY_CHAR;
             }
             else

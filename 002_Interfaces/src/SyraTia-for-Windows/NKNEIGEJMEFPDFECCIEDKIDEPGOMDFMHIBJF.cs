@@ -23,9 +23,9 @@ namespace RennoZa.LanmeniaII.Controls
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal void ApplyLocalization()
     {
-      this.lblTitle.Text = RennoZa.LanmeniaII.Properties.Resources.PNCDOHGJOGEDOFHIPLECMPDDFBDMHBOLEMMM();
-      this.lblContent.Text = RennoZa.LanmeniaII.Properties.Resources.ABBDBKFMCJNIPMGBJNELGGNDFEGFECNABBAE();
-      this.btnOk.Text = RennoZa.LanmeniaII.Properties.Resources.ICAOMOJPBCGABGABECOPLNHPALLFLIOOPLGD();
+      this.lblTitle.Text = RennoZa.LanmeniaII.Properties.Resources.ConfirmEmailTitle();
+      this.lblContent.Text = RennoZa.LanmeniaII.Properties.Resources.ConfirmEmailContent();
+      this.btnOk.Text = RennoZa.LanmeniaII.Properties.Resources.ConfirmEmailOk();
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

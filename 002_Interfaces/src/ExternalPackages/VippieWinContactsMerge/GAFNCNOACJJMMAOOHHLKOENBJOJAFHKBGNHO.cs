@@ -73,7 +73,7 @@ class PanelShowMore : DevExpress.XtraEditors.XtraUserControl
 
     internal void ApplyLanguage()
     {
-        btnMore.Text = RennoZa.GarsaRo.Properties.Resources.JHNEMCGKBAKIEHCBLCOLLIGALDBBFNCPMADC();
+        btnMore.Text = RennoZa.GarsaRo.Properties.Resources.ShowMoreText();
     }
 
     private void btnMore_Click(System.Object sender, System.EventArgs e)

@@ -407,7 +407,7 @@ namespace RennoZa.GarsaRo
 
 			if (res != 0)
 			{
-				OBDBNABKGIBGGLJNBIPDDAJCGLDGLGLKGAIG(RennoZa.GarsaRo.Properties.Resources.PNGEALBJCIGLPBHABKAIFGHAGCJPNHBMODLJ(), RennoZa.GarsaRo.Properties.Resources.BGPJMJNMICMDPEFAEJAMBMFACJKNBCCJFGJL(),
+				OBDBNABKGIBGGLJNBIPDDAJCGLDGLGLKGAIG(RennoZa.GarsaRo.Properties.Resources.LoginErrorMessage(), RennoZa.GarsaRo.Properties.Resources.ErrorCaption(),
 				   System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 				if (FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI != null)
 				{

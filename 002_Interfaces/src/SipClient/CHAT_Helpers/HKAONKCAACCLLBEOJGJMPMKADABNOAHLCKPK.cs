@@ -91,7 +91,7 @@ namespace RennoZa.GarsaRo.ChatHelpers
 
 
                 if (ad.Function == RennoZa.GarsaRo.Chat.EChatFunction.ecfUNS)
-                    ad.Message = RennoZa.GarsaRo.Properties.Resources.IBPODMKOMMHDGLBDBIGIKINCBCOGCGDMKCCK();
+                    ad.Message = RennoZa.GarsaRo.Properties.Resources.ChatUnsupportedMessage();
             }
             return ad;
         }//end of DecodeMessage

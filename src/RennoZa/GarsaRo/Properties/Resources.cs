@@ -18,33 +18,33 @@ namespace RennoZa.GarsaRo.Properties
         internal static string GetOr() => "or";
 
         // BMDGNBFPNBLPGIJHBPIIDHMMIKBBNLNBMFIO
-        internal static string JPJKPBEMDNEABBCNBNGBHLGKIPFMECNMDIEH() => "Tip 2/5";
-        internal static string GKALBACHMHKMAEBGPANLHBCELJLLBMJDEPII() => "Calls and messages between $APPLICATION_NAME_SHORT users are free.";
-        internal static string BKHKHBFHHBKAAJJFNDDLECIDAOMAKKLPBMNN() => "Call phone numbers worldwide at low rates.";
+        internal static string Tut02_TipNr() => "Tip 2/5";
+        internal static string Tut02_01() => "Calls and messages between $APPLICATION_NAME_SHORT users are free.";
+        internal static string Tut02_02() => "Call phone numbers worldwide at low rates.";
 
         // BVAIKIBABBMACFOLPALPOHCJLBGFHCJM
         internal static string NoInternetTitle() => "No Internet connection";
         internal static string NoInternetContent() => "Please check your network connection.";
 
         // CNBOODMIBPIMFPOGBEIMKFBBJGLGKOMBBMFF
-        internal static string FDMAGKHOABIGBHOHIGDHPNJIEAADCHDEMDAN() => "Home";
-        internal static string LOOPGLGOGAOPBDKHHMMLIAHLIFGOHPGADGEJ() => "Work";
-        internal static string EIIENMGMLPIFICLGFEGOBECIKHPJOGAIEOED() => "Mobile";
-        internal static string NFILOLMMGNEHMPIEKDMNHHHNPKGMAAPNPDAF() => "Other";
+        internal static string GetPhoneTypeHome() => "Home";
+        internal static string GetPhoneTypeMobile() => "Work";
+        internal static string GetPhoneTypeOther() => "Mobile";
+        internal static string GetPhoneTypeWork() => "Other";
 
         // EBHHMGCLGBAFNFFPAFNCHEDAJHLHMBNBDMNH.PublicMethods
-        internal static string BGPJMJNMICMDPEFAEJAMBMFACJKNBCCJFGJL() => "Please check your input and try again.";
-        internal static string PNGEALBJCIGLPBHABKAIFGHAGCJPNHBMODLJ() => "Error";
+        internal static string ErrorCaption() => "Please check your input and try again.";
+        internal static string LoginErrorMessage() => "Error";
 
         // EFNEBLBNMENJAJGIMDIEKHBPAHHNLODDPELN
-        internal static string FPDGEEIKDCGAOPBNNIOIKENLGGFLGOJLAJHE() => "Tip 3/5";
-        internal static string MJOKLBIGNBCHLFIAAPPANFLNFEKABJJCJMMP() => "Invite your friends to $APPLICATION_NAME_SHORT.";
-        internal static string ODHFKGELLLFAGDGOPFMAICMPAKEELBJJMPJK() => "Find friends who already use $APPLICATION_NAME_SHORT.";
+        internal static string Tut03_TipNr() => "Tip 3/5";
+        internal static string Tut03_01() => "Invite your friends to $APPLICATION_NAME_SHORT.";
+        internal static string Tut03_02() => "Find friends who already use $APPLICATION_NAME_SHORT.";
 
         // EHFBLKIBMPJKKHBODKABCBPPAHEPLEIDAMGC
-        internal static string DCFLEBAGFMDALJIMEMGAAHDAIJJCHIMNGPMF() => "Next";
-        internal static string LIKAMBOIHJIOJMAEGEODBKALPCACOCFKMLIP() => "Skip";
-        internal static string GNIBAHIJGNEDACGOMEBKDLPMADNGADOKHAGB() => "Finish";
+        internal static string TutorialNext() => "Next";
+        internal static string TutorialSkip() => "Skip";
+        internal static string TutorialFinish() => "Finish";
 
         // FormChat
         internal static string GetChatTitle() => "Chat";
@@ -70,7 +70,7 @@ namespace RennoZa.GarsaRo.Properties
         internal static string GetSplashTitle() => "$APPLICATION_NAME_SHORT";
 
         // GAFNCNOACJJMMAOOHHLKOENBJOJAFHKBGNHO
-        internal static string JHNEMCGKBAKIEHCBLCOLLIGALDBBFNCPMADC() => "More";
+        internal static string ShowMoreText() => "More";
 
         // GCDMPMLJNFNNHMJFBCKKFKDLKBJAANAGJMBN
         internal static string GetChatFromFileTooltip() => "Send a file";
@@ -109,12 +109,12 @@ namespace RennoZa.GarsaRo.Properties
         internal static string ToolTipShowChatPaid() => "Send SMS";
 
         // HGNCDBOKBOIGPFNJDBBHNMOKJHHCGNKAEOBG
-        internal static string HHKKNJBKBLIKOGCCMDMIKIDJAOFAPNPANNAG() => "Rates";
-        internal static string NDJELCMBBBOKLIPLELIEBLNEKIIJIFEMMFME() => "Send SMS";
-        internal static string BNBIOFKLJDIODHLNDPJEDGMCMLKJBHONPJJM() => "Call phone number";
+        internal static string PhonePaidRatesToolTip() => "Rates";
+        internal static string PhonePaidMessageToolTip() => "Send SMS";
+        internal static string PhonePaidCallToolTip() => "Call phone number";
 
         // HKAONKCAACCLLBEOJGJMPMKADABNOAHLCKPK
-        internal static string IBPODMKOMMHDGLBDBIGIKINCBCOGCGDMKCCK() => "This message type is not supported.";
+        internal static string ChatUnsupportedMessage() => "This message type is not supported.";
 
         // IEDEONJDBCAJDDAHLFCPCEAJCGEIGJCDCNEF
         internal static string AppTitle() => "$APPLICATION_NAME_SHORT";
@@ -125,45 +125,45 @@ namespace RennoZa.GarsaRo.Properties
         internal static string ForwardCaption() => "Forward";
 
         // JIBPHBCENGDIBGMAEJEPBEKJDNABMAIJCIJG
-        internal static string CHOMBPPDINGMCFBAGGBIMKIEALFDLADNKHKF() => "Stop";
-        internal static string GACEPAPNPONOFHFLNKNABPHLBDNEHHFNAKBO() => "Play";
+        internal static string VoicemailStopToolTip() => "Stop";
+        internal static string VoicemailPlayToolTip() => "Play";
 
         // KEHODPMCMHKJEEKBPMBABEIMEBPDPPANFLGP
         internal static string kv6 => "Unknown";
 
         // KFLCAOPEHBEIEJHBACIMOCINGHHOGPAAPMMD
-        internal static string POKDEINEHIOMEHPLPLLBCHIELFMFPOLINLHN() => "Call cost";
-        internal static string APEBLAONFIHJCDBKJHEDNBEJHCHDOOMJLNOP() => "min";
-        internal static string BAJBGNEPMMDNCPFCJOMGDDOAGIENBLNBKKKM() => "Add contact";
-        internal static string JNOPDNOMFBOBMCKLLCHJGDLNNEPEILLMNKHE() => "Delete";
-        internal static string AONEFDPEAHGLGIFGMOEDDKPKGHHMAEFAILKK() => "Call";
-        internal static string EBNAONBGDBIIDNLPCJOOHEAPFBDNCMPEKNDP() => "Send message";
-        internal static string DHJEJGLLKNBLCEGFKNFPFEOEKNDAOCFGEPCK() => "Balance";
+        internal static string DialpadRate() => "Call cost";
+        internal static string DialpadMinuteUnit() => "min";
+        internal static string DialpadAddContactToolTip() => "Add contact";
+        internal static string DialpadDeleteToolTip() => "Delete";
+        internal static string DialpadCallToolTip() => "Call";
+        internal static string DialpadMessageToolTip() => "Send message";
+        internal static string DialpadBalance() => "Balance";
 
         // KHPOKNIMNLHDGKCPMJNDPFMJKHCIMAGCEHEG
-        internal static string HEMCINEJLDDCPEFFBNHLEEBEDPOGOJFGKBLK() => "First name";
-        internal static string LJDOPFPDEKMPHBDDGGJKGJJHPCLJIBOLGOLK() => "Last name";
-        internal static string HDGIOCAAMJBHIKCKACKMNBPNEKOLAIDILEGP() => "E-mail";
-        internal static string NAEPIGHAOCJMACNNIIJMAJLFBBFDGHOIKLIG() => "Phone";
-        internal static string FHBEPBMPJLAGILBLJKEPGIGLEDGPAJMHADHP() => "Phone number";
-        internal static string DIOAAGPOOCIIMJPJKCAIKCAIPNEOGPPHMBLM() => "Gender";
-        internal static string LLMOHMCPALJLBBNCKNHDEKPAEOMFBHFPOFOF() => "Not specified";
-        internal static string FFHDLPBCMLFCHIMPKELFIKIIPFHBGIACIAGE() => "Male";
-        internal static string KDKBLEBJEALDDCDBBHBLACIAGMPBDFLODEMO() => "Female";
-        internal static string MNEOICMADBPEBLOEODGJNJDJCBOJAIMNKIEJ() => "Birthday";
-        internal static string DFNHAGNHFLCEHDAANIKNLELFFGPDDMAPIHGH() => "Country";
-        internal static string OEGGCFNKDDADAMLDGLPAFLCDFIBGAPJFFNGH() => "City";
-        internal static string BDIMALNHBOGLJCFJBJFKCEGDPCGBFBBKGHDE() => "$APPLICATION_NAME_SHORT offers";
-        internal static string ELBECDFOODPDNIFBFOGMFFKJHEFBFEEJKPAM() => "My profile";
-        internal static string KCKCIPMFBDMGNPCEOONIPGDLALPKIKIJKDHL() => "Edit profile";
-        internal static string BFEAJLEGHJNLLPMIKEJICNIEGBCAENPMHGNE() => "Enter your first name";
-        internal static string KDENHPFAKNDANBNBNACOABBDBMKIPGGKFEPK() => "Enter your last name";
-        internal static string FBPCKMBHOHHKCPIGEMLPOEDGIJNOLBLDBFDA() => "Not specified";
-        internal static string DILGGNKDICEOAMILEBLOEKPAPANPKNEKPOLO() => "Enter your e-mail";
-        internal static string DAPJLHPDGOCMHHKJBJCNIPHFPNDFNKENKJKI() => "Select gender";
-        internal static string IMIKFIFNCLDMMKDKLAONNCCIAFCJGNCGBMBI() => "Phone number";
-        internal static string NGDCFKICKPJIAENAMNMBPGAGLIIIDLLPLENJ() => "Enter your city";
-        internal static string EFFJILKDHOPIEMBMPDFODFMGOGCBGIOIOMKB() => "Select country";
+        internal static string ProfileFirstName() => "First name";
+        internal static string ProfileLastName() => "Last name";
+        internal static string ProfileEmail() => "E-mail";
+        internal static string ProfilePhone() => "Phone";
+        internal static string ProfilePhoneNumber() => "Phone number";
+        internal static string ProfileGender() => "Gender";
+        internal static string ProfileGenderNotSpecified() => "Not specified";
+        internal static string ProfileGenderMale() => "Male";
+        internal static string ProfileGenderFemale() => "Female";
+        internal static string ProfileBirthday() => "Birthday";
+        internal static string ProfileCountry() => "Country";
+        internal static string ProfileCity() => "City";
+        internal static string ProfileOffers() => "$APPLICATION_NAME_SHORT offers";
+        internal static string ProfileTitle() => "My profile";
+        internal static string ProfileEdit() => "Edit profile";
+        internal static string ProfileFirstNamePrompt() => "Enter your first name";
+        internal static string ProfileLastNamePrompt() => "Enter your last name";
+        internal static string ProfileBirthdayNullText() => "Not specified";
+        internal static string ProfileEmailPrompt() => "Enter your e-mail";
+        internal static string ProfileGenderPrompt() => "Select gender";
+        internal static string ProfilePhoneNumberPrompt() => "Phone number";
+        internal static string ProfileCityPrompt() => "Enter your city";
+        internal static string ProfileCountryPrompt() => "Select country";
         internal static string GetInvalidEmailMessage() => "Please enter a valid e-mail address.";
         internal static string GetInvalidBirthdayMessage() => "Please enter a valid birthday.";
         internal static string GetNotSpecifiedText() => "Not specified";
@@ -228,9 +228,9 @@ namespace RennoZa.GarsaRo.Properties
         internal static string PressTheButton() => "Press the button to choose your country";
 
         // NKNEIGEJMEFPDFECCIEDKIDEPGOMDFMHIBJF
-        internal static string PNCDOHGJOGEDOFHIPLECMPDDFBDMHBOLEMMM() => "Account created";
-        internal static string ABBDBKFMCJNIPMGBJNELGGNDFEGFECNABBAE() => "Please check your e-mail to activate your account.";
-        internal static string ICAOMOJPBCGABGABECOPLNHPALLFLIOOPLGD() => "OK";
+        internal static string ConfirmEmailTitle() => "Account created";
+        internal static string ConfirmEmailContent() => "Please check your e-mail to activate your account.";
+        internal static string ConfirmEmailOk() => "OK";
 
         // NOMAMADJEMLNOBHCPDMGHLFAAMNOGAMBKNDB
         internal static string GetStopToolTip() => "Stop";
@@ -278,12 +278,12 @@ namespace RennoZa.GarsaRo.Properties
         internal static string search_info_02 => "Invite them to $APPLICATION_NAME_SHORT.";
 
         // PanelTutorial01
-        internal static string KCFNIFJJNHDFJCJGMEMJLEMFPPJEIOGGGLBC() => "Tip 1/5";
-        internal static string PMCAOJLENCOGLAENNOFANGLMLHBKMGLPMOKC() => "Welcome!";
-        internal static string DKOGIKLNJKFCGIFBCOGDBMDEFDEGLFDCJNPH() => "Here are a few tips to get you started.";
-        internal static string NAGOKBNAEOGPCPEPLHMMJOGBPCPEEOHGGJBF() => "Your contacts are listed on the left.";
-        internal static string DOECFOJMPICPOAEPJEBHJGHIDKEFNGAOFICG() => "Click a contact to call or chat.";
-        internal static string PPBCAEDIENEIGOLCLNALONAMFBHAANNDMPLP() => "Use the dial pad to call any number.";
+        internal static string Tut01_TipNr() => "Tip 1/5";
+        internal static string Tut01_01a() => "Welcome!";
+        internal static string Tut01_01b() => "Here are a few tips to get you started.";
+        internal static string Tut01_02() => "Your contacts are listed on the left.";
+        internal static string Tut01_03() => "Click a contact to call or chat.";
+        internal static string Tut01_04() => "Use the dial pad to call any number.";
 
         // PanelTutorial04
         internal static string lblTipNr => "Tip 4/5";
@@ -330,22 +330,22 @@ namespace RennoZa.GarsaRo.Properties
         internal static string GetAlternateButtonToolTip() => "Close";
 
         // WelcomeWizardUS
-        internal static string BAPLBKPPOFCHFGACJKDBAEAKNIKCMIDJMNBI() => "Version";
-        internal static string BOEHDOPMOCMBPLFPGPKFNLJEKHHCDNMAMKMI() => "Devices";
-        internal static string GIHAJAPDDHPMAJGDKJBEHNHHKMKGINIJEGCK() => "Voicemail";
-        internal static string PPLOIMCKFFCFHCKGKONOIOLKLPEPKONEOHPA() => "Account";
-        internal static string OJAHLOHHJJKDMJIIEKPNFONCFGKLLEKFLMAG() => "About";
-        internal static string LDEAOIBICPHBPJINMGHMNEMBJMBHOEAFNBNG() => "E-mail for voicemail";
-        internal static string LFAFGJOJHHAPEOEKOCAHHDDPIDJLOOHELFPD() => "Microphone";
-        internal static string NHLHMNKKAMKMPFPAEEBGDJDMEILDKDNEMOKN() => "Speaker";
-        internal static string LCINOAOKLMGODBOGEEFEFFIGHPHJBBLHKLMO() => "Camera";
-        internal static string NCDDHFIFIKPODHJPBHEJMHJHDBKJLMNJKNAD() => "Send voicemail to e-mail";
-        internal static string ODCNDAEOBJJPJCIHDBACCPOCLGDAKOIDCELJ() => "Voicemail off";
-        internal static string JNMBOBLNKCJHMEJMGEFLOGCMHAJGNAKNLMKF() => "Remove account";
-        internal static string MJPIKGIKPOEOBHKBHHFGPMOLGKNKIEFKPNGB() => "Privacy policy";
-        internal static string JFHNGEOEEMPDFCCAALOKPLIDHCBDCPFMCMDE() => "Start with Windows";
+        internal static string SettingsVersion() => "Version";
+        internal static string SettingsDevices() => "Devices";
+        internal static string SettingsVoicemail() => "Voicemail";
+        internal static string SettingsAccount() => "Account";
+        internal static string SettingsAbout() => "About";
+        internal static string SettingsVoicemailEmailPrompt() => "E-mail for voicemail";
+        internal static string SettingsMicrophone() => "Microphone";
+        internal static string SettingsSpeaker() => "Speaker";
+        internal static string SettingsCamera() => "Camera";
+        internal static string SettingsVoicemailToEmail() => "Send voicemail to e-mail";
+        internal static string SettingsVoicemailOff() => "Voicemail off";
+        internal static string SettingsRemoveAccount() => "Remove account";
+        internal static string SettingsPrivacyPolicy() => "Privacy policy";
+        internal static string SettingsStartWithWindows() => "Start with Windows";
 
         // YQ
-        internal static string HIDNFPGFNPBCOIIKBHGPPBNCELFODDMPCINA() => "Error";
+        internal static string SettingsVoicemailEmailInvalid() => "Error";
     }
 }

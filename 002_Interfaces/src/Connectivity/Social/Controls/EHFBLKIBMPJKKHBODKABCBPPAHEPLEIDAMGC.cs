@@ -61,11 +61,11 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
 
         internal void UpdateTexts()
         {
-            this.btnNext.Text = global::RennoZa.LanmeniaII.Properties.Resources.DCFLEBAGFMDALJIMEMGAAHDAIJJCHIMNGPMF();
+            this.btnNext.Text = global::RennoZa.LanmeniaII.Properties.Resources.TutorialNext();
             btnNext.Left = Width - btnNext.Width;
-            btnSkip.Text = global::RennoZa.LanmeniaII.Properties.Resources.LIKAMBOIHJIOJMAEGEODBKALPCACOCFKMLIP();
+            btnSkip.Text = global::RennoZa.LanmeniaII.Properties.Resources.TutorialSkip();
             btnFinish.Text =
-                global::RennoZa.LanmeniaII.Properties.Resources.GNIBAHIJGNEDACGOMEBKDLPMADNGADOKHAGB();
+                global::RennoZa.LanmeniaII.Properties.Resources.TutorialFinish();
             btnFinish.Left = Width - btnFinish.Width;
         }
 

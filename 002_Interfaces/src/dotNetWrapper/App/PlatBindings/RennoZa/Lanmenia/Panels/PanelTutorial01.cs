@@ -54,12 +54,12 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
 			/*
 			 * Ustawianie tlumaczonego tkestu.
 			 */
-			this.lblTipNr.Text = RennoZa.LanmeniaII.Properties.Resources.KCFNIFJJNHDFJCJGMEMJLEMFPPJEIOGGGLBC();
-			this.lblTut01_01a.Text = RennoZa.LanmeniaII.Properties.Resources.PMCAOJLENCOGLAENNOFANGLMLHBKMGLPMOKC();
-			this.lblTut01_01b.Text = RennoZa.LanmeniaII.Properties.Resources.DKOGIKLNJKFCGIFBCOGDBMDEFDEGLFDCJNPH();
-			this.lblTut01_02.Text = RennoZa.LanmeniaII.Properties.Resources.NAGOKBNAEOGPCPEPLHMMJOGBPCPEEOHGGJBF();
-			this.lblTut01_03.Text = RennoZa.LanmeniaII.Properties.Resources.DOECFOJMPICPOAEPJEBHJGHIDKEFNGAOFICG();
-			this.lblTut01_04.Text = RennoZa.LanmeniaII.Properties.Resources.PPBCAEDIENEIGOLCLNALONAMFBHAANNDMPLP();
+			this.lblTipNr.Text = RennoZa.LanmeniaII.Properties.Resources.Tut01_TipNr();
+			this.lblTut01_01a.Text = RennoZa.LanmeniaII.Properties.Resources.Tut01_01a();
+			this.lblTut01_01b.Text = RennoZa.LanmeniaII.Properties.Resources.Tut01_01b();
+			this.lblTut01_02.Text = RennoZa.LanmeniaII.Properties.Resources.Tut01_02();
+			this.lblTut01_03.Text = RennoZa.LanmeniaII.Properties.Resources.Tut01_03();
+			this.lblTut01_04.Text = RennoZa.LanmeniaII.Properties.Resources.Tut01_04();
 
 			/*
 			 * Ustawianie tekstow.
