@@ -184,7 +184,7 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
             return panel;
         }
 
-        private void NNAFHGFLBGDANDLANCDCGIFIMIAPNMCCDEBL()
+        private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
             animationTimer = new Timer(components) { Interval = 15 };

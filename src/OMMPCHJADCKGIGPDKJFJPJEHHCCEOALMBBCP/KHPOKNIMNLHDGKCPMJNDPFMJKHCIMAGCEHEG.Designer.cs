@@ -267,7 +267,7 @@ namespace Softphone
             return label;
         }
 
-        private void NNAFHGFLBGDANDLANCDCGIFIMIAPNMCCDEBL()
+        private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
             timer = new Timer(components);

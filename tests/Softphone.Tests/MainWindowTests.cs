@@ -292,7 +292,7 @@ namespace Softphone.Tests
             // both rows are shown below the add-contact bar, none under it
             program.Ui(() =>
             {
-                Control bar = (Control)Get(Main, "ANJOKFPKJLFFOEBEPOBMPHFLFKEJLGACGPLM");
+                Control bar = (Control)Get(Main, "pnlAddContactBck");
                 Assert.Same(bar.Parent, Contacts.Li.Parent);
                 Assert.True(Contacts.Li.Top >= bar.Bottom);
             });

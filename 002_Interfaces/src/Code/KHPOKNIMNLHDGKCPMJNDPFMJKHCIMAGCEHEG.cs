@@ -36,7 +36,7 @@ namespace Softphone
 			this.IOFMIHHNCCDKGHPOJGPDEFOFPCBCAOMJIOCI = "";
 			this.LEEGEANGHOLPEGMCHHFIOAFPDMMAJHNBCOAN = new Queue<string>();
 
-			this.NNAFHGFLBGDANDLANCDCGIFIMIAPNMCCDEBL();
+			this.InitializeComponent();
 
 
 

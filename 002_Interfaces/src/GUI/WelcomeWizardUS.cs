@@ -34,7 +34,7 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public GGHEAKDKBKLBKJKFFCBAINANIDNJIIJMPILE()
 		{
-			NNAFHGFLBGDANDLANCDCGIFIMIAPNMCCDEBL();
+			InitializeComponent();
 			config();
 			sizes();
 			positioning();

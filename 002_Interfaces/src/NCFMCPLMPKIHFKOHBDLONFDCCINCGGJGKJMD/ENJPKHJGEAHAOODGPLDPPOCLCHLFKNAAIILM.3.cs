@@ -88,7 +88,7 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void NMMNLFDGKPCCLKCELFNGDNNFJLHBEGNHAGAF(string b, bool c)
         {
-            HONLOOIFOKBEOLFAGFLCOBNDCGONHHKOHEHG.NMMNLFDGKPCCLKCELFNGDNNFJLHBEGNHAGAF(b, c);
+            pnlMessages.NMMNLFDGKPCCLKCELFNGDNNFJLHBEGNHAGAF(b, c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -114,9 +114,9 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool b)
         {
-            if ((b && (OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC != null)))
+            if ((b && (components != null)))
             {
-                OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC.Dispose();
+                components.Dispose();
             }
             base.Dispose(b);
         }

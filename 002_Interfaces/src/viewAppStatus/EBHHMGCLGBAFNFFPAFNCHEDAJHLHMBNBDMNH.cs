@@ -60,25 +60,25 @@ namespace RennoZa.GarsaRo
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnShowSearchClick(object sender, EventArgs e) {
-            LPNHGBGAMDDDBOGPAKOLOPPLHCIDHLNCOLJO.BLNMLJKMHCMPMPOLKEPDBNLBPDIEIADEHBDK(true);
-            OEHKECJGNJPMGCPLPKNDJMHFBACPNHNMNADK.DNODDCPMKAOLBIGOAIMIGJPPDKEAEKIIAFMF(true);
+            pnlPersonalData.BLNMLJKMHCMPMPOLKEPDBNLBPDIEIADEHBDK(true);
+            pnlTopMenuUser.DNODDCPMKAOLBIGOAIMIGJPPDKEAEKIIAFMF(true);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnToolButton1Click(object sender, EventArgs e) {
-            LPNHGBGAMDDDBOGPAKOLOPPLHCIDHLNCOLJO.JFCOAHDPFDOBBLCFCAILNPHDJEAFECHLBDHF();
+            pnlPersonalData.JFCOAHDPFDOBBLCFCAILNPHDJEAFECHLBDHF();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnToolButton2Click(object sender, EventArgs e) {
-            LPNHGBGAMDDDBOGPAKOLOPPLHCIDHLNCOLJO.MPJGLFLLKDDLKJBBKHDDJPOLECOKBPEEFLHI();
+            pnlPersonalData.MPJGLFLLKDDLKJBBKHDDJPOLECOKBPEEFLHI();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnToolButton3Click(object sender, EventArgs e) {
-            LPNHGBGAMDDDBOGPAKOLOPPLHCIDHLNCOLJO.EEDJBAIICEADMDGODMEJIDPLPGLALFNANILD();
+            pnlPersonalData.EEDJBAIICEADMDGODMEJIDPLPGLALFNANILD();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnMoreClick(object sender, EventArgs e) {
             
-            JLIGMBFLJANPGIKGJMALFIKHNPNBHDOEFEAP(this, new MainMenuEventArgs(MainMenuSelectionEnum.mmsMore, 0));
+            selectMenuPage(this, new MainMenuEventArgs(MainMenuSelectionEnum.mmsMore, 0));
             
         }
         
@@ -94,20 +94,20 @@ namespace RennoZa.GarsaRo
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnHideSearchClick(object sender, EventArgs e) {
-		    OEHKECJGNJPMGCPLPKNDJMHFBACPNHNMNADK.GICGONHNHPFIAOLNHGFINKKDIGPCAILNLGHA(true);
-		    OEHKECJGNJPMGCPLPKNDJMHFBACPNHNMNADK.DNODDCPMKAOLBIGOAIMIGJPPDKEAEKIIAFMF(false);
+		    pnlTopMenuUser.GICGONHNHPFIAOLNHGFINKKDIGPCAILNLGHA(true);
+		    pnlTopMenuUser.DNODDCPMKAOLBIGOAIMIGJPPDKEAEKIIAFMF(false);
 		}
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnClearSearchClick(object sender, EventArgs e) {
-		    OEHKECJGNJPMGCPLPKNDJMHFBACPNHNMNADK.GICGONHNHPFIAOLNHGFINKKDIGPCAILNLGHA(true);
-		    OEHKECJGNJPMGCPLPKNDJMHFBACPNHNMNADK.DNODDCPMKAOLBIGOAIMIGJPPDKEAEKIIAFMF(false);
-		    OEHKECJGNJPMGCPLPKNDJMHFBACPNHNMNADK.CLDJPJPBBMHKLKPAOMKJPANJNIMENEJBLDBI("");
+		    pnlTopMenuUser.GICGONHNHPFIAOLNHGFINKKDIGPCAILNLGHA(true);
+		    pnlTopMenuUser.DNODDCPMKAOLBIGOAIMIGJPPDKEAEKIIAFMF(false);
+		    pnlTopMenuUser.CLDJPJPBBMHKLKPAOMKJPANJNIMENEJBLDBI("");
 		}
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnSearchTextEdited(object sender, LabelEditEventArgs e) {
-		    OEHKECJGNJPMGCPLPKNDJMHFBACPNHNMNADK.CLDJPJPBBMHKLKPAOMKJPANJNIMENEJBLDBI(e.Label);
+		    pnlTopMenuUser.CLDJPJPBBMHKLKPAOMKJPANJNIMENEJBLDBI(e.Label);
 		}
 
         #region presence module
@@ -155,7 +155,7 @@ namespace RennoZa.GarsaRo
                     LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.UserStatusLine = s.ContactStatus.StatusLine;
                     LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.UserStatusLineTime = s.ContactStatus.StatusLineTime.ToUniversalTime();
                     LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.SaveUserStatusLine();
-                    OEHKECJGNJPMGCPLPKNDJMHFBACPNHNMNADK.Comment = s.ContactStatus.StatusLine;
+                    pnlTopMenuUser.Comment = s.ContactStatus.StatusLine;
                     l_userStatusLineChanged = true;
                 }
                 if (LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.UserALC < s.ContactStatus.AvatarLC.ToUniversalTime()) {
@@ -397,7 +397,7 @@ namespace RennoZa.GarsaRo
             if (LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.UserALC.Year > 1900) {
                 string path = Path.Combine(LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.dataFolder, "Avatar.jpg");
                 LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setUserAvatarPath(path);
-                OEHKECJGNJPMGCPLPKNDJMHFBACPNHNMNADK.FJJFFFKMJIEJBAFFNBGGIKLDFMGHMAICBAEG();
+                pnlTopMenuUser.FJJFFFKMJIEJBAFFNBGGIKLDFMGHMAICBAEG();
             }
             CommonLogger.Debug("MainForm, prepareMyAvatar(): finished");
         }

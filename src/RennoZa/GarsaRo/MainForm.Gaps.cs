@@ -28,7 +28,7 @@ namespace RennoZa.GarsaRo
         private readonly SimpleButton actionButton1 = new SimpleButton(), actionButton2 = new SimpleButton(), actionButton3 = new SimpleButton(), actionButton4 = new SimpleButton(), alternateActionButton = new SimpleButton();
         private readonly LabelControl ctPresenceBtnChangeSelf = new LabelControl(), ctPresenceTxtNotificationMessageAnonymous = new LabelControl(), ctPresenceTxtNotificationMessage = new LabelControl(), ctPersonalDataTxtChatName = new LabelControl();
         private Control ribbonMainForm => titleBarPanel;
-        private Control ribbonStatusBar => IHNKBACPLAEFLAHLLGONDNFMCGACCOJHLEOL;
+        private Control ribbonStatusBar => formTopBorder;
         private Control refresher => pnlLeft;
         private object skinHelper;
         private sealed class SkinHelper { }

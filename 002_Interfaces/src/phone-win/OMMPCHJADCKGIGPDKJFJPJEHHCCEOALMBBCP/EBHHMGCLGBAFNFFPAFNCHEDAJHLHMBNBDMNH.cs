@@ -133,7 +133,7 @@ namespace RennoZa.GarsaRo
         {
             CommonLogger.Debug("MainForm, emptyPlaceholder(Control): called");
             // check if we are leaving "RETURN TO CALL" placeholder
-            if (cl == LKOFOIJNMDEONNHPOILJGKKFMEENFJNPLOBD)
+            if (cl == pnlRight)
             {
                 // show panels multiplexed in "RETURN TO CALL" placeholder
                 CommonLogger.Debug("MainForm, emptyPlaceholder(Control): hideAllOnPanelRight(true) calling");
@@ -249,18 +249,18 @@ namespace RennoZa.GarsaRo
             }
 
             CommonLogger.Debug("MainForm, showHideReturnToCall(): pnlReturnToCall.setCalls(tempTable) calling");
-            OKBLGPDEHIOBGDIOHAAIPMHHJHICAJKNGEJO.setCalls(OEFIMHPNJIHCBNLNGPDHLLONDGIEJNMHJJNA);
+            pnlReturnToCall.setCalls(OEFIMHPNJIHCBNLNGPDHLLONDGIEJNMHJJNA);
             if (!((Control)NGIPMJOOGCMFMABAGHOMHDHBGGKNLDPNCFGK).Visible && OEFIMHPNJIHCBNLNGPDHLLONDGIEJNMHJJNA.Count > 0)
             {
                 // show "RETURN TO CALL" if not in main menu and there are calls open
                 CommonLogger.Debug("MainForm, showHideReturnToCall(): pnlReturnToCall showing");
-                OKBLGPDEHIOBGDIOHAAIPMHHJHICAJKNGEJO.Height = 40;
+                pnlReturnToCall.Height = 40;
             }
             else
             {
                 // hide "RETURN TO CALL" if no calls open or in main menu
                 CommonLogger.Debug("MainForm, showHideReturnToCall(): pnlReturnToCall hiding");
-                OKBLGPDEHIOBGDIOHAAIPMHHJHICAJKNGEJO.Height = 0;
+                pnlReturnToCall.Height = 0;
             }
             Application.DoEvents();
             CommonLogger.Debug("MainForm, showHideReturnToCall(): finished");
@@ -285,23 +285,23 @@ namespace RennoZa.GarsaRo
                 case 0:
                     // restore last selected menu
                     CommonLogger.Debug("MainForm, showTutor(int): pnlMainMenu.selectMenuPage() calling");
-                    BGCMEFLGMFEKEECNGFNNPINKGDFLINKCEIOI.selectMenuPage(new MainMenuEventArgs(BLNJMKKAJPNHGCBCAKPKLNPGCKLAEDHOKALI, EIKILBPLOIEGODKFHLIGHHGNELKKHGIPKMIO));
+                    pnlMainMenu.selectMenuPage(new MainMenuEventArgs(BLNJMKKAJPNHGCBCAKPKLNPGCKLAEDHOKALI, EIKILBPLOIEGODKFHLIGHHGNELKKHGIPKMIO));
                     break;
                 case 1:
                     // contacts menu loaded
                     CommonLogger.Debug("MainForm, showTutor(int): pnlMainMenu.selectMenuPage() calling");
-                    BGCMEFLGMFEKEECNGFNNPINKGDFLINKCEIOI.selectMenuPage(new MainMenuEventArgs(MainMenuSelectionEnum.mmsContacts, 1));
+                    pnlMainMenu.selectMenuPage(new MainMenuEventArgs(MainMenuSelectionEnum.mmsContacts, 1));
                     break;
                 case 3:
                     // active contact selected
                     CommonLogger.Debug("MainForm, showTutor(int): pnlMainMenu.selectMenuPage() calling");
-                    BGCMEFLGMFEKEECNGFNNPINKGDFLINKCEIOI.selectMenuPage(new MainMenuEventArgs(MainMenuSelectionEnum.mmsContacts, 3));
+                    pnlMainMenu.selectMenuPage(new MainMenuEventArgs(MainMenuSelectionEnum.mmsContacts, 3));
                     break;
             }
             if (index <= 0)
             {
                 CommonLogger.Debug("MainForm, showTutor(int):hidinh tutorial");
-                ((Control)ANGKLFMDNJKLLJMPALCPGCJEGPBIACOOFFPN).Hide();
+                ((Control)pnlTutorial).Hide();
                 setTutorialSelected(false, false);
                 APLBPKKCFBHIFHHFCEOBCJEICDHICBOHENJL = false;
             }
@@ -310,7 +310,7 @@ namespace RennoZa.GarsaRo
                 CommonLogger.Debug("MainForm, showTutor(int): showing small tutorial view");
                 setTutorialSelected(false, true);
                 // show small tutorial - load tutorial
-                if (ANGKLFMDNJKLLJMPALCPGCJEGPBIACOOFFPN.setContent(OEHKECJGNJPMGCPLPKNDJMHFBACPNHNMNADK, new Point(((Control)BGCMEFLGMFEKEECNGFNNPINKGDFLINKCEIOI).Width, HOEBGBJDLFLFNEHPFMOOHFKAHINMCKHBFKJH.Top), index))
+                if (pnlTutorial.setContent(pnlTopMenuUser, new Point(((Control)pnlMainMenu).Width, pnlLeft.Top), index))
                 {
                     APLBPKKCFBHIFHHFCEOBCJEICDHICBOHENJL = true;
                 }
@@ -323,7 +323,7 @@ namespace RennoZa.GarsaRo
             else
             {
                 CommonLogger.Debug("MainForm, showTutor(int): showing large tutorial view");
-                if (ANGKLFMDNJKLLJMPALCPGCJEGPBIACOOFFPN.setContent(OEHKECJGNJPMGCPLPKNDJMHFBACPNHNMNADK, new Point(((Control)BGCMEFLGMFEKEECNGFNNPINKGDFLINKCEIOI).Width, HOEBGBJDLFLFNEHPFMOOHFKAHINMCKHBFKJH.Top), index))
+                if (pnlTutorial.setContent(pnlTopMenuUser, new Point(((Control)pnlMainMenu).Width, pnlLeft.Top), index))
                 {
                     setTutorialSelected(true, true);
                     APLBPKKCFBHIFHHFCEOBCJEICDHICBOHENJL = true;
@@ -343,7 +343,7 @@ namespace RennoZa.GarsaRo
         {
             // next clicked
             CommonLogger.Debug("MainForm, pnlTutorial_BtnNextClicked(object, EventArgs): called");
-            Int32 tutorial = ANGKLFMDNJKLLJMPALCPGCJEGPBIACOOFFPN.getCurrentIndex();
+            Int32 tutorial = pnlTutorial.getCurrentIndex();
             if (tutorial == 0)
                 return;
             if (tutorial == 5)

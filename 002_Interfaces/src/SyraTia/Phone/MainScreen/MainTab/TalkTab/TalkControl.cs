@@ -146,7 +146,7 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
 
         public TalkControl()
         {
-            this.NNAFHGFLBGDANDLANCDCGIFIMIAPNMCCDEBL();
+            this.InitializeComponent();
             this.appCenter = AppCenter.Instance;
 
             /* Delay/Hide during initialization */

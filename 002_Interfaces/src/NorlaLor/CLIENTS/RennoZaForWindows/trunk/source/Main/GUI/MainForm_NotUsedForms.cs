@@ -89,7 +89,7 @@ namespace RennoZa.GarsaRo
 
             item.GetImage().Save(path);
             LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setUserAvatarPath(path);
-            OEHKECJGNJPMGCPLPKNDJMHFBACPNHNMNADK.RefreshAvatar();
+            pnlTopMenuUser.RefreshAvatar();
             LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.UserALC = DateTime.UtcNow;
             LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.SaveUserALC();
 
