@@ -1,7 +1,6 @@
 // Names under which the files use the web API client interface, its holder and the web API request classes: each name
 // stands for the one readable type.
 global using IVippieIIWebApi = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
-global using GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
 global using LanmeniaIIWebApi = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
 global using VippieIIWebApiClient = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
 global using VippieWebAccess = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;

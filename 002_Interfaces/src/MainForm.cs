@@ -26,7 +26,7 @@ namespace RennoZa.GarsaRo
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ExecuteHandler()
         {
-            JMENKAEAEAKBPJBLAKICAJOHLGOAFJJOEMPN();
+            ReadAllContactsFromWebAPI();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -35,7 +35,7 @@ namespace RennoZa.GarsaRo
             RennoZa.Common.Logger.CommonLogger.Debug("MainForm.WeApi, DelayedReadContacts(): thread started", null);
             System.Threading.Thread.Sleep(2000);
             RennoZa.Common.Logger.CommonLogger.Debug("MainForm.WeApi, DelayedReadContacts(): resending request", null);
-            ILBIGAMGDGJFKHAMCDDBFNBHHCODKENKHJLL("0");
+            ReadContactFromWebAPI("0");
         }
 
         private delegate void SimpleCallback();
@@ -43,7 +43,7 @@ namespace RennoZa.GarsaRo
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ExecuteDeferred()
         {
-            AFNCCMOAKAGLMPPAHICPEFKFDJGIMOPIBAIG();
+            CheckAvatars();
         }
 
         public struct FLASHWINFO

@@ -8,7 +8,7 @@ namespace MAAIPLLMNABHKBGAGNODPEEOEECPCENDFDHF
     internal partial class VoicemailOneItem
     {
         public void setEventAggregator(IGarsaRoGlobalAccess b) => SetGlobalAccess(b);
-        public void setMaster(GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND b) => SetItemHost(b);
+        public void setMaster(RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient b) => SetItemHost(b);
         public void updateFromHistoryDataItem(HistoryDataItem b) => SetData(b);
         public void callInfo_OnMissedCallCounterResetNotification(AppCallInfo b) => OnCallStateChanged(b);
     }

@@ -30,7 +30,7 @@ namespace ChatWindowsManager
 	{
 	    protected AppCenter appCenter;
         protected ILanmeniaIIGlobalAccess lanmeniaIIGlobalAccess;        
-        protected GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND lanmeniaIIWebApi;
+        protected RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient lanmeniaIIWebApi;
 
         public ChatListEngine() 
 		{
@@ -57,7 +57,7 @@ namespace ChatWindowsManager
             }
         }
 
-        public GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND LanmeniaIIWebApi
+        public RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient LanmeniaIIWebApi
         {
             get { return lanmeniaIIWebApi; }
             set
@@ -713,7 +713,7 @@ namespace ChatWindowsManager
             set { lanmeniaIIGlobalAccess = value; }
         }
 
-        GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND EPDNCCDFCGBGGEJAPFLOEOOMJECGGLLLDMGD.LanmeniaIIWebApi
+        RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient EPDNCCDFCGBGGEJAPFLOEOOMJECGGLLLDMGD.LanmeniaIIWebApi
         {
             get { return lanmeniaIIWebApi; }
             set { lanmeniaIIWebApi = value; }

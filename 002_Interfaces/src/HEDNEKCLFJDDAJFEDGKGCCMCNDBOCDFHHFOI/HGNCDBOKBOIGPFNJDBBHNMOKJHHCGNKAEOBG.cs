@@ -81,7 +81,7 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
             }
 		}
 
-        public GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND RatesClient 
+        public RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient RatesClient 
 		{
             get
             {
@@ -399,7 +399,7 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
 
 		private IVippieIIGlobalAccess globalAccess;
 
-        private GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND ratesClient;
+        private RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient ratesClient;
 
 		private bool showPrices;
 

@@ -44,11 +44,11 @@ namespace MAAIPLLMNABHKBGAGNODPEEOEECPCENDFDHF
 		{
 			this.globalAccess = b;
 		}
-		public GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND GetItemHost()
+		public RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient GetItemHost()
 		{
 			return this.itemHost;
 		}
-		public void SetItemHost(GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND b)
+		public void SetItemHost(RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient b)
 		{
 			this.itemHost = b;
 		}
@@ -218,7 +218,7 @@ namespace MAAIPLLMNABHKBGAGNODPEEOEECPCENDFDHF
 		private IVippieIIGlobalAccess globalAccess;
 		protected HistoryDataItem historyItem; // Data of this item
 		protected IItemEngine<HistoryDataItem> voicemailEngine;
-		private GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND itemHost;
+		private RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient itemHost;
 		private RennoZa.App.AppCenter appCenter;
 		private bool selected; // Selected
 		private IContainer components;

@@ -20,27 +20,27 @@ using Microsoft.Win32;
 using RennoZa.App.DataTypes;
 namespace RennoZa.GarsaRo {
     using Softphone;
-	internal partial class MainForm : RibbonForm, IViewConnectVideo, IViewChatMessage, IPlaceholder, IViewCallState, GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND, IViewCloseAppNotify, IViewAppStatus, IWindowCenterer, IGlobalAccess, IViewContact, IViewPresence, IVippieIIGlobalAccess, IViewOtherNotifications, IViewHistory, IViewAccountBalance {
+	internal partial class MainForm : RibbonForm, IViewConnectVideo, IViewChatMessage, IPlaceholder, IViewCallState, RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient, IViewCloseAppNotify, IViewAppStatus, IWindowCenterer, IGlobalAccess, IViewContact, IViewPresence, IVippieIIGlobalAccess, IViewOtherNotifications, IViewHistory, IViewAccountBalance {
 		/// <summary>
 		/// Check connection and applies result for gui
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public void MNGLCIECABNFODNIAOLIKDNJHBJIEGHAMFAO(bool b = false) {
+		public void CheckInternetConnection(bool b = false) {
 			CommonLogger.Debug("MainForm, CheckConnection: starting with: " + b, null);
 			ConnectionCheckData data = LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.checkInterface(0);
 			CommonLogger.Debug("MainForm, CheckConnection: appCe.checkInterface() finished", null);
 			if (!data.Success || !data.HasConnection) {
 				CommonLogger.Debug("MainForm, CheckConnection: no connection section: data.Success:" +
 				                   data.Success + " data.HasConnection:" + data.HasConnection, null);
-				DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.OHCPJFBILJMDKHJABIHOGKCNDJOFGMMLNBOG = true;
-				DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.ADJNDGPCJNBHMAGBJFEPCBJAABCGDPFPBKLE = 0;
+				appState.InternetUnavailable = true;
+				appState.NetworkInfo = 0;
 			} else {
 				CommonLogger.Debug("MainForm, CheckConnection: connection section: data.Interface:" + data.Interface, null);
-				DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.OHCPJFBILJMDKHJABIHOGKCNDJOFGMMLNBOG = false;
-				DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.ADJNDGPCJNBHMAGBJFEPCBJAABCGDPFPBKLE = data.Interface;
+				appState.InternetUnavailable = false;
+				appState.NetworkInfo = data.Interface;
 			}
 			CommonLogger.Debug("MainForm, CheckConnection: calling UpdateNoInternet()", null);
-			EFCGDLDABCCEJDCEOCLJMFOILJLICMBIFJPB();
+			UpdateInternetState();
 			CommonLogger.Debug("MainForm, CheckConnection: finishing ", null);
 		}
 		/// <summary>
@@ -49,13 +49,13 @@ namespace RennoZa.GarsaRo {
 		/// <param name="b">Sender.</param>
 		/// <param name="c">E.</param>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public void HNEIDMDHDIOIKCEJADDDNOMJKAGBNPEMBNBC(object b, PowerModeChangedEventArgs c) {
+		public void PowerModeChanged(object b, PowerModeChangedEventArgs c) {
 			CommonLogger.Debug("MainForm, powerModeChanged(): starting with: " + c.Mode.ToString() + " " + DateTime.Now.ToString(), null);
 			switch (c.Mode) {
 			case PowerModes.Suspend:
-				if (DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.JMDBOFEALNFPAAOJAEFEANLGJPCFCNCDLNIL && !DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.OKOAEOAHMINCCEAJBODPGMPMBGDGFBPLAAFC) {
+				if (appState.UserLoggedIn && !appState.IsLoggingOut) {
 					CommonLogger.Debug("MainForm, powerModeChanged(): DoLogout() calling", null);
-					IJAOMINDEEMJEGOMDFDFKHKAAOAENELLGBHH();
+					DoLogout();
 				}
 				break;
 			case PowerModes.Resume:
@@ -69,7 +69,7 @@ namespace RennoZa.GarsaRo {
 		public void MAOICBOMEMBIEDJOLMILBMMEEAJIHMKLAPHI() {
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void GCBFLAIOODOCHNJJJDGKKNKKEIPAOEPAMJII() {
+		private void ConnectListenersToAppCenter() {
 			CommonLogger.Debug("MainForm, appCe.addAppStatusListener(): starting", null);
 			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.addAppStatusListener(this);
 			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.addCallStateListener(this);
@@ -88,30 +88,30 @@ namespace RennoZa.GarsaRo {
 		/// and does the view distribution.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public void HFKFJEPKOANMIDBGNGKJHEEJICNHPOHPFAJN() {
+		public void InitializeMainViewAndSizes() {
 			CommonLogger.Debug("MainForm, MainViewAndSizeInitialization(): starting", null);
 			MAOICBOMEMBIEDJOLMILBMMEEAJIHMKLAPHI();
 			tabMainPages.SelectedTabPageIndex = 0;
 			//
 			// get real form window + border dimensions
 			//
-			DGNJGNBNKBFAPKBNFAAMHIJMJMAFIPCPEPCI.POEPJDBGJHJEJCEDLDAOEAGEDBOFKIANHHKL = this.Width - this.ClientRectangle.Width;
-			DGNJGNBNKBFAPKBNFAAMHIJMJMAFIPCPEPCI.HMIEBAIODOGNAEGECDBKKBPCBCPHDCMGKEMG = this.ClientRectangle.Width - this.pnlLeft.Width - this.pnlRight.Width;
-			DGNJGNBNKBFAPKBNFAAMHIJMJMAFIPCPEPCI.MAHHJMIGBAJLFDDKMMNLNGIMBBLNEBBMKEEK = this.Height - this.ClientRectangle.Height + this.titleBarPanel.Height;
-			DGNJGNBNKBFAPKBNFAAMHIJMJMAFIPCPEPCI.OJHNAOPHANEONEEJFCPNGLAIENOENNPKPABN = 346;
-			DGNJGNBNKBFAPKBNFAAMHIJMJMAFIPCPEPCI.OLOMGIPCCEKDDLDFDABODCNAFFJAECMAENPD = 302;
-			DGNJGNBNKBFAPKBNFAAMHIJMJMAFIPCPEPCI.EHDLOIKIECAIPINHHMOHDEHBMKAACINLANBO = true;
-			DGNJGNBNKBFAPKBNFAAMHIJMJMAFIPCPEPCI.DPGFMEBEGHANCAOPLGMMIGBHLPIGBHCHBEFK = 346;
-			DGNJGNBNKBFAPKBNFAAMHIJMJMAFIPCPEPCI.JMNKJHFFNFHKCFMFKPHHHCAHEEPDABOKBIIL = 530;
-			DGNJGNBNKBFAPKBNFAAMHIJMJMAFIPCPEPCI.AGCHFMJMDENCJKOCPIEAHOLLBIOANOGNEONC = 250;
-			DGNJGNBNKBFAPKBNFAAMHIJMJMAFIPCPEPCI.JFOKIKIINLIHKMADEJJCEIDHDICNADGODCLD = 302;
+			windowSizes.FrameWidth = this.Width - this.ClientRectangle.Width;
+			windowSizes.SpareWidth = this.ClientRectangle.Width - this.pnlLeft.Width - this.pnlRight.Width;
+			windowSizes.FrameAndTitleHeight = this.Height - this.ClientRectangle.Height + this.titleBarPanel.Height;
+			windowSizes.LeftPanelWidth = 346;
+			windowSizes.LeftPanelMinWidth = 302;
+			windowSizes.SizesSet = true;
+			windowSizes.RightPanelWidth = 346;
+			windowSizes.WindowMinHeight = 530;
+			windowSizes.RightPanelMinWidth = 250;
+			windowSizes.LeftPanelMaxWidth = 302;
 			EDILBNHBIEPAEEOAJEMHBEAABDGLJPAMHDHG = new CTpresonalData();
-			PPIFLCANNOANBHGHNMIJFAMIAEMPBPJKIONB = new DPCEJLBLLPBAIDCMNIOPDHNENNICIKIHHMHH(this);
-			PPIFLCANNOANBHGHNMIJFAMIAEMPBPJKIONB.MAAEEPDJFFMKPBBOOCCGHDPBFODHNNGEMBBH(this);
-			PPIFLCANNOANBHGHNMIJFAMIAEMPBPJKIONB.PIDMLEJJJCPPFFLJJBCCDKFJEODHMGHKGGAM(this);
-			DGNJGNBNKBFAPKBNFAAMHIJMJMAFIPCPEPCI.EHDLOIKIECAIPINHHMOHDEHBMKAACINLANBO = true;
+			popUpFormsManager = new DPCEJLBLLPBAIDCMNIOPDHNENNICIKIHHMHH(this);
+			popUpFormsManager.MAAEEPDJFFMKPBBOOCCGHDPBFODHNNGEMBBH(this);
+			popUpFormsManager.PIDMLEJJJCPPFFLJJBCCDKFJEODHMGHKGGAM(this);
+			windowSizes.SizesSet = true;
 			CommonLogger.Debug("MainForm, MainViewAndSizeInitialization(): ShowHideRightPanel(false) calling", null);
-			BDGBOMDPGFBMHHDJIKAABIGACFONBMBGKACJ(false, false);
+			ShowHideRightPanel(false, false);
 			CommonLogger.Debug("MainForm, MainViewAndSizeInitialization(): finished", null);
 		}
 	}

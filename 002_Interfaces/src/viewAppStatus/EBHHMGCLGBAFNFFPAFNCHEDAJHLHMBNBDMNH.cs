@@ -41,14 +41,14 @@ namespace RennoZa.GarsaRo
                 return;
             }
 
-            GLJBAELJDCCOFCELPKIEJDBLGHDJCAEEHNJF();
+            UpdateSettingsData();
 
             // Open the Settings dialog
-            KOBBBOCNFHCLLMNBFLIGDJEGONPMCJPEFBIE.ShowDialog(this);
+            settingsDialog.ShowDialog(this);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void StartWorkerThread() {
-            Thread lbt = new Thread(PJPNFLIBKKNIAJHHPLCIJMIBNLCJLJBMOIGI);
+            Thread lbt = new Thread(WebApiBalancing);
             lbt.Start();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -61,7 +61,7 @@ namespace RennoZa.GarsaRo
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnShowSearchClick(object sender, EventArgs e) {
             pnlPersonalData.BLNMLJKMHCMPMPOLKEPDBNLBPDIEIADEHBDK(true);
-            pnlTopMenuUser.DNODDCPMKAOLBIGOAIMIGJPPDKEAEKIIAFMF(true);
+            pnlTopMenuUser.setAvatarEditAllowed(true);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnToolButton1Click(object sender, EventArgs e) {
@@ -84,7 +84,7 @@ namespace RennoZa.GarsaRo
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void OnStatusLabelEdited(object sender, LabelEditEventArgs e) {
-		    GMIFIHDLDDDIPCNJKNIOBAFFIPNPOBBMDOHF();
+		    PublishUserComment();
 		}
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -94,20 +94,20 @@ namespace RennoZa.GarsaRo
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnHideSearchClick(object sender, EventArgs e) {
-		    pnlTopMenuUser.GICGONHNHPFIAOLNHGFINKKDIGPCAILNLGHA(true);
-		    pnlTopMenuUser.DNODDCPMKAOLBIGOAIMIGJPPDKEAEKIIAFMF(false);
+		    pnlTopMenuUser.setEditAllowed(true);
+		    pnlTopMenuUser.setAvatarEditAllowed(false);
 		}
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnClearSearchClick(object sender, EventArgs e) {
-		    pnlTopMenuUser.GICGONHNHPFIAOLNHGFINKKDIGPCAILNLGHA(true);
-		    pnlTopMenuUser.DNODDCPMKAOLBIGOAIMIGJPPDKEAEKIIAFMF(false);
-		    pnlTopMenuUser.CLDJPJPBBMHKLKPAOMKJPANJNIMENEJBLDBI("");
+		    pnlTopMenuUser.setEditAllowed(true);
+		    pnlTopMenuUser.setAvatarEditAllowed(false);
+		    pnlTopMenuUser.setComment("");
 		}
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnSearchTextEdited(object sender, LabelEditEventArgs e) {
-		    pnlTopMenuUser.CLDJPJPBBMHKLKPAOMKJPANJNIMENEJBLDBI(e.Label);
+		    pnlTopMenuUser.setComment(e.Label);
 		}
 
         #region presence module
@@ -115,19 +115,19 @@ namespace RennoZa.GarsaRo
         public void InitializePresenceModule() {
             
             CommonLogger.Debug("MainForm, InitializePresenceModule(): statring");
-            JBGEIGANJOOEPOFGDEDBKBBPEEBCOMMDCOFG = new ContactStatusManager();
-            JBGEIGANJOOEPOFGDEDBKBBPEEBCOMMDCOFG.ContactStatusChanged += new EventHandler<ContactStatusEventArgs>(UserStatusChanged);
+            presenceEngine = new ContactStatusManager();
+            presenceEngine.ContactStatusChanged += new EventHandler<ContactStatusEventArgs>(UserStatusChanged);
 
             // setting all classes the reference for the ContactManager, as the event is run from here
-            JBGEIGANJOOEPOFGDEDBKBBPEEBCOMMDCOFG.ContactStatusChanged += new EventHandler<ContactStatusEventArgs>(PNFCLBIMENFNPBMCIGKCHGBPEPBPBNOKMFMM.HJBKIJJKONCOHAPKGPBAFOBLMMJHDIFADLBN);
-            JBGEIGANJOOEPOFGDEDBKBBPEEBCOMMDCOFG.ContactStatusChanged += new EventHandler<ContactStatusEventArgs>(FCCOMNAACJLGEPJCBGJJMJOECEFFDHCODAKK.HJBKIJJKONCOHAPKGPBAFOBLMMJHDIFADLBN);
-            JBGEIGANJOOEPOFGDEDBKBBPEEBCOMMDCOFG.ContactStatusChanged += new EventHandler<ContactStatusEventArgs>(ACKKHGICBJMHJJJPANGHDNJGKBFKILHPBPAM.HJBKIJJKONCOHAPKGPBAFOBLMMJHDIFADLBN);
-            JBGEIGANJOOEPOFGDEDBKBBPEEBCOMMDCOFG.ContactStatusChanged += new EventHandler<ContactStatusEventArgs>(POKMDMDCGAEBKDBGNOAHJFKOJDBHHIENBIGD.HJBKIJJKONCOHAPKGPBAFOBLMMJHDIFADLBN);
-            JBGEIGANJOOEPOFGDEDBKBBPEEBCOMMDCOFG.ContactStatusChanged += new EventHandler<ContactStatusEventArgs>(EMHFNGMHDLNPMBKCLCHCMFGLKLGGPNEJEMBF.HJBKIJJKONCOHAPKGPBAFOBLMMJHDIFADLBN);
-            JBGEIGANJOOEPOFGDEDBKBBPEEBCOMMDCOFG.getAvatarD = new Action<string, DateTime>(EPCLHADPKNJOMDDIKPFMIDNCBADBHMNKNPEE);
+            presenceEngine.ContactStatusChanged += new EventHandler<ContactStatusEventArgs>(contactsEngine.OnContactStatusChanged);
+            presenceEngine.ContactStatusChanged += new EventHandler<ContactStatusEventArgs>(selectContactsEngine.OnContactStatusChanged);
+            presenceEngine.ContactStatusChanged += new EventHandler<ContactStatusEventArgs>(chatEngine.OnContactStatusChanged);
+            presenceEngine.ContactStatusChanged += new EventHandler<ContactStatusEventArgs>(historyEngine.OnContactStatusChanged);
+            presenceEngine.ContactStatusChanged += new EventHandler<ContactStatusEventArgs>(voicemailEngine.OnContactStatusChanged);
+            presenceEngine.getAvatarD = new Action<string, DateTime>(updateContactAvatar);
 
-            PNFCLBIMENFNPBMCIGKCHGBPEPBPBNOKMFMM.StatusManager = JBGEIGANJOOEPOFGDEDBKBBPEEBCOMMDCOFG;
-            FCCOMNAACJLGEPJCBGJJMJOECEFFDHCODAKK.StatusManager = JBGEIGANJOOEPOFGDEDBKBBPEEBCOMMDCOFG;
+            contactsEngine.StatusManager = presenceEngine;
+            selectContactsEngine.StatusManager = presenceEngine;
             CommonLogger.Debug("MainForm, InitializePresenceModule(): finished");
         }
         /// <summary>
@@ -374,7 +374,7 @@ namespace RennoZa.GarsaRo
 
             try {
                 CommonLogger.Debug("MainForm, processOnePresenceLine(String): statusManager.updateCurrentStatus calling");
-                JBGEIGANJOOEPOFGDEDBKBBPEEBCOMMDCOFG.updateCurrentStatus(s2, e, dt_alc, s5, dt_status_text);
+                presenceEngine.updateCurrentStatus(s2, e, dt_alc, s5, dt_status_text);
                 CommonLogger.Debug("MainForm, processOnePresenceLine(String): statusManager.updateCurrentStatus finished");
             } catch (Exception ex) {
                 CommonLogger.Warn("MainForm, processOnePresenceLine(String): statusManager.updateCurrentStatus error: ", ex);
@@ -397,7 +397,7 @@ namespace RennoZa.GarsaRo
             if (LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.UserALC.Year > 1900) {
                 string path = Path.Combine(LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.dataFolder, "Avatar.jpg");
                 LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setUserAvatarPath(path);
-                pnlTopMenuUser.FJJFFFKMJIEJBAFFNBGGIKLDFMGHMAICBAEG();
+                pnlTopMenuUser.Redraw();
             }
             CommonLogger.Debug("MainForm, prepareMyAvatar(): finished");
         }

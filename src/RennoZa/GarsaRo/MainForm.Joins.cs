@@ -15,11 +15,10 @@ namespace RennoZa.GarsaRo
     internal partial class MainForm
     {
         // start-up (MainFormReinitialize) and shut-down
-        private void ConnectListenersToAppCenter() => GCBFLAIOODOCHNJJJDGKKNKKEIPAOEPAMJII();
         private void MainViewAndSizeInitialization()
         {
             tabMainPages.ShowTabHeader = DevExpress.Utils.DefaultBoolean.False;   // the left menu chooses the section page
-            HFKFJEPKOANMIDBGNGKJHEEJICNHPOHPFAJN();
+            InitializeMainViewAndSizes();
         }
         private void initializeSearch() => InitializeSearch();
         private void initializeSettings() => InitializeSettings();
@@ -29,30 +28,13 @@ namespace RennoZa.GarsaRo
         private void showMainForm(bool show) => ShowHideMainView(show);
         private void createNotifyIcon() => CreateTrayIcon();
         private void destroyNotifyIcon() => DestroyTrayIcon();
-        private void CheckInternetConnection(bool force) => MNGLCIECABNFODNIAOLIKDNJHBJIEGHAMFAO(force);
-        private void PowerModeChanged(object sender, Microsoft.Win32.PowerModeChangedEventArgs e) => HNEIDMDHDIOIKCEJADDDNOMJKAGBNPEMBNBC(sender, e);
-        private void IJAOMINDEEMJEGOMDFDFKHKAAOAENELLGBHH() => DoLogout();
-        private void EFCGDLDABCCEJDCEOCLJMFOILJLICMBIFJPB() => UpdateInternetState();
-        private void BDGBOMDPGFBMHHDJIKAABIGACFONBMBGKACJ(bool showRight, bool tutorView) => ShowHideRightPanel(showRight, tutorView);
-        private void GLJBAELJDCCOFCELPKIEJDBLGHDJCAEEHNJF() => UpdateSettingsData();
 
         // sign-in and the web API
-        private void KJFBPJCPJGIAENCFNHJLGAAEPKHKOJOLHAPL(string login, string password, string clientKeyId, Action<AuthorizeRequest> result) => WebApiAuthorize(login, password, clientKeyId, result);
-        private string BCHBPCFMOBBBDPNIAFMNCGCGNONKPJCIDLAL(string login) => getRegDomain(login);
-        private void FBFMBBPPPMBOCOBFMJNFHDEHBJPNBJPLLHMB() => startLoginThread();
-        private void KNBBHCDNAENAMMOCDJHDPPBBLEDDCFNDPELB() => performLogin();
-        private void BABCKNNFLEDOCGJHLCKIHOLLHBEOFGPGIGLM(int appInstance) => checkAppInstanceID(appInstance);
-        private void ABNGLMMPFEADJPFINNBDONMOOCJADCOOBFMJ(string login, bool typing) => typingStateChanged(login, typing);
-        private void OBDBNABKGIBGGLJNBIPDDAJCGLDGLGLKGAIG(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => ShowSkinnedMessageBox(text, caption, buttons, icon);
-        private void OBBNHJOFIDAAMDAMINALKGGHNLCBMPKLENAE(WebApiDataDownload download) => _handleDownloadFile(download);
         private void WebApiGetProfile() => webApiGetProfile();
         private void sendWepApiBalancing() => WebApiBalancing();
-        private void PJPNFLIBKKNIAJHHPLCIJMIBNLCJLJBMOIGI() => WebApiBalancing();
         private void delayedReadContactsTmrFunc() => DelayedReadContacts();
-        private void ILBIGAMGDGJFKHAMCDDBFNBHHCODKENKHJLL(string userId) => ReadContactFromWebAPI(userId);
         private void resAddContactWebApi(AddContactRequest result) => resAddContact(result);
-        private void EPCLHADPKNJOMDDIKPFMIDNCBADBHMNKNPEE(string contactId, DateTime changed) => updateContactAvatar(contactId, changed);
-        private void GMIFIHDLDDDIPCNJKNIOBAFFIPNPOBBMDOHF() => LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.PublishUserComment(0);
+        private void PublishUserComment() => LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.PublishUserComment(0);
 
         // navigation, right panel, calls
         private void hideAllOnPanelRight(bool keepVisible) => HideAllOnPanelRight(keepVisible);
@@ -62,7 +44,6 @@ namespace RennoZa.GarsaRo
         private void UpdateUnreadMessagesCount() => updateUnreadMessagesCount();
         private void contactDelete(Contact contact) => deleteContactWebApi(contact);
         private void showContentPanels(bool show, bool unused) { if (!show) hideAllOnPanelRight(false); }
-        private void JMENKAEAEAKBPJBLAKICAJOHLGOAFJJOEMPN() => ReadContactFromWebAPI("0");
-        private void AFNCCMOAKAGLMPPAHICPEFKFDJGIMOPIBAIG() => CheckAvatars();
+        private void ReadAllContactsFromWebAPI() => ReadContactFromWebAPI("0");
     }
 }

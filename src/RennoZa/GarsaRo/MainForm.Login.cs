@@ -12,8 +12,7 @@ namespace RennoZa.GarsaRo
     {
         private bool signedOutByUser;
 
-        private LoginNotices FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI => _loginForm == null ? null : new LoginNotices(_loginForm);
-        private LoginNotices waitForm => FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI;
+        private LoginNotices waitForm => _loginForm == null ? null : new LoginNotices(_loginForm);
 
         private void OnLoginNotification(bool signedIn)
         {
@@ -22,7 +21,7 @@ namespace RennoZa.GarsaRo
             if (signedIn)
             {
                 signedOutByUser = false;
-                appCe.setTypingStateDelegate(ABNGLMMPFEADJPFINNBDONMOOCJADCOOBFMJ);   // as performLogin does: the engine's typing notices reach the chats
+                appCe.setTypingStateDelegate(typingStateChanged);   // as performLogin does: the engine's typing notices reach the chats
             }
         }
 
@@ -66,10 +65,10 @@ namespace RennoZa.GarsaRo
                     action();
             }
 
-            public void KPLCHNKCBMBDBCBJIMHLBOANAMLEIBAEOEND() => OnFormThread(() => form.SwitchView(ELoginViews.lvCreateConfirm));  // registered
-            public void JAFHABBMEOIHHGJHHAOLKKKFDPMGPHOADGIA(int code) => OnFormThread(() => form.CreateView.ValidateErrorCode(code)); // registration failed
-            public void NIBFEMEELBNIENPBCAPPCEEHJNFLKDEIGLKJ() { }                                                                  // sign-in failed
-            public void HOAALKPOKKNLBODMEGMGGFPMFIMBLEKLGNJP(int code) => OnFormThread(() => form.LoginView.ShowLoginError(code));     // sign-in error
+            public void ShowRegistrationConfirm() => OnFormThread(() => form.SwitchView(ELoginViews.lvCreateConfirm));  // registered
+            public void ShowRegistrationError(int code) => OnFormThread(() => form.CreateView.ValidateErrorCode(code)); // registration failed
+            public void LoginFailed() { }                                                                  // sign-in failed
+            public void ShowLoginError(int code) => OnFormThread(() => form.LoginView.ShowLoginError(code));     // sign-in error
             public void CloseWaitForm() => OnFormThread(form.Close);
         }
     }

@@ -32,43 +32,36 @@ namespace RennoZa.GarsaRo
         private ContactsEngine lvContacts => contactsEngine;
         private ContactsEngine contactsData => contactsEngine;
         private ContactsEngine ContactsEngine => contactsEngine;
-        private ContactsEngine PNFCLBIMENFNPBMCIGKCHGBPEPBPBNOKMFMM => contactsEngine;
         private ContactsEngine selectContactsEngine;
         private ContactsEngine myContactsSelectEngine => selectContactsEngine;
         private ContactsEngine selectContactEngine => selectContactsEngine;
         private ContactsEngine lvFriends => selectContactsEngine;
         private ContactsEngine SearchEngine => selectContactsEngine;
-        private ContactsEngine FCCOMNAACJLGEPJCBGJJMJOECEFFDHCODAKK => selectContactsEngine;
         private RecentsEngine historyEngine;
         private RecentsEngine myHistoryEngine => historyEngine;
         private RecentsEngine callHistoryEngine => historyEngine;
         private RecentsEngine historycontrol1 => historyEngine;
         private RecentsEngine historyData => historyEngine;
-        private RecentsEngine POKMDMDCGAEBKDBGNOAHJFKOJDBHHIENBIGD => historyEngine;
         private VoicemailsEngine voicemailEngine;
         private VoicemailsEngine myVoicemailEngine => voicemailEngine;
         private VoicemailsEngine voicemailcontrol1 => voicemailEngine;
         private VoicemailsEngine voicemailData => voicemailEngine;
         private VoicemailsEngine eventsEngine => voicemailEngine;
-        private VoicemailsEngine EMHFNGMHDLNPMBKCLCHCMFGLKLGGPNEJEMBF => voicemailEngine;
         private MessagesEngine chatEngine;
         private MessagesEngine myChatEngine => chatEngine;
         private MessagesEngine messagesEngine => chatEngine;
         private MessagesEngine chatmessagesControl1 => chatEngine;
         private MessagesEngine chatData => chatEngine;
-        private MessagesEngine ACKKHGICBJMHJJJPANGHDNJGKBFKILHPBPAM => chatEngine;
 
         // ---- presence, country search, popups, settings dialog
         private ContactStatusManager presenceEngine;
-        private ContactStatusManager JBGEIGANJOOEPOFGDEDBKBBPEEBCOMMDCOFG { get => presenceEngine; set => presenceEngine = value; }
         private ContactStatusManager dstatusManager => presenceEngine;
         private RennoZa.GarsaRo.Contacts.FormCountries frmCountries;
         private RennoZa.LanmeniaII.PhoneCalls.CustomCallPopupManager popUpFormsManager;
-        private RennoZa.LanmeniaII.PhoneCalls.CustomCallPopupManager PPIFLCANNOANBHGHNMIJFAMIAEMPBPJKIONB { get => popUpFormsManager; set => popUpFormsManager = value; }
         private RennoZa.LanmeniaII.PhoneCalls.CustomCallPopupManager popupsManager => popUpFormsManager;
         private RennoZa.LanmeniaII.PhoneCalls.CustomCallPopupManager chatNotifier => popUpFormsManager;
         private RennoZa.LanmeniaII.PhoneCalls.CustomCallPopupManager voicemailPopup => popUpFormsManager;
-        private RennoZa.DraneVex.Settings.SettingsDlg KOBBBOCNFHCLLMNBFLIGDJEGONPMCJPEFBIE;
+        private RennoZa.DraneVex.Settings.SettingsDlg settingsDialog;
 
         // ---- the call view in the right panel, the calls and voicemail calls it shows
         private CallViews.MainCallView mainCallView;
@@ -78,21 +71,16 @@ namespace RennoZa.GarsaRo
         private CallViews.MainCallView callsView => mainCallView;
         private CallViews.MainCallView callControl => mainCallView;
         private CallViews.MainCallView videoView => mainCallView;
-        private CallViews.MainCallView NGIPMJOOGCMFMABAGHOMHDHBGGKNLDPNCFGK => mainCallView;
         private Dictionary<string, AppCallInfo> localCiTable = new Dictionary<string, AppCallInfo>();
-        private Dictionary<string, AppCallInfo> OEFIMHPNJIHCBNLNGPDHLLONDGIEJNMHJJNA => localCiTable;
         private Dictionary<string, AppCallInfo> calls => localCiTable;
         private Dictionary<string, AppCallInfo> localConfCiTable = new Dictionary<string, AppCallInfo>();
         private Dictionary<string, AppCallInfo> localVmTable = new Dictionary<string, AppCallInfo>();
         private Dictionary<string, CRnumber> numberRates => crNumbers;
 
         // ---- chat windows and file transfers
-        private List<FormChat> GFODNADAMGDCDMKDPCKHMILCPFJGHAGLAIHC => chatForms;
         private List<FormChat> detachedChats => chatForms;
         private List<string> tempFilesDownloading = new List<string>();
-        private List<string> ODFJIELKFPJJDBNJCIPNONEFMHEJMAFGPHOF => tempFilesDownloading;
         private List<string> tempFilesUploading = new List<string>();
-        private List<string> ABNDODFKNPBCNFJKKCLCPNGNOHLADCNIAHNM => tempFilesUploading;
         private ChatMessage currentSelectMessage;
         private ChatMessage forwardedMessage { get => currentSelectMessage; set => currentSelectMessage = value; }
         private EnumSelectPlace selectPlace;
@@ -103,10 +91,9 @@ namespace RennoZa.GarsaRo
         private string fDeleteContactID, fDeleteChatContactID, fDeleteHistoryContactID, fDeleteVoicemailContactID;
 
         // ---- sign-in: credentials being tried, web API server list, login form
-        private string HCIKCDMADLHEGPMKEPCOIIDDDJMFGPJLFJID, FDMJKLGDKFKMNLBHMENHNAPIDKLLPJGMNHNA; // user name, password
-        private bool AMEKIMGDAIMPKDIBGPNABNMDAPHCFFMFLHJH, GJIBMJEEDMFFDBBOFCHDIICLPNHJDBFBLFHJ;  // save password, auto login
+        private string loginUserName, FDMJKLGDKFKMNLBHMENHNAPIDKLLPJGMNHNA; // user name, password
+        private bool loginSavePassword, GJIBMJEEDMFFDBBOFCHDIICLPNHJDBFBLFHJ;  // save password, auto login
         private List<BOneServer> serverList;
-        private List<BOneServer> ELFKAHLMPIJHILIFADLJFBJIAGIJMAFOPHJI { get => serverList; set => serverList = value; }
         private List<BOneServer> destinations => serverList;
         private LoginModels.LoginConditions loginCond => LoginModels.LoginConditions.Current;
         private List<CTcontact> webContacts;
@@ -133,7 +120,6 @@ namespace RennoZa.GarsaRo
         // ---- the window: state flags, navigation, layout
         private ApplicationState.StateFlags AppState => appState;
         private ApplicationState.StateFlags currentWS => appState;
-        private ApplicationState.StateFlags DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO => appState;
         private ApplicationState.StateFlags MainViewState => appState;
         private ApplicationState.StateFlags FormState => appState;
         private ApplicationState.StateFlags AppStatus => appState;
@@ -146,20 +132,16 @@ namespace RennoZa.GarsaRo
         private EnumAppViewPage lastPage => currentViewPage;
         private int currentMenuSubSelection;
         private MainMenuSelectionEnum currentMainMenuSelection => currentMenuSelection;
-        private MainMenuSelectionEnum BLNJMKKAJPNHGCBCAKPKLNPGCKLAEDHOKALI => currentMenuSelection;
-        private int EIKILBPLOIEGODKFHLIGHHGNELKKHGIPKMIO => currentMenuSubSelection;
         private int currentRecentsTab => currentMenuSelection == MainMenuSelectionEnum.mmsRecents ? Math.Max(1, currentMenuSubSelection) : 0;
         private MainMenuSelectionEnum helpReturnSelection;
         private int helpReturnSubSelection;
         private bool tutorialShown;
-        private bool APLBPKKCFBHIFHHFCEOBCJEICDHICBOHENJL { get => tutorialShown; set => tutorialShown = value; }
         private bool isAppActive = true;
         private bool mainFocused;
         private bool isActive { get => isAppActive; set => isAppActive = value; }
         private bool suspendActive;
         private DateTime lastDeactivateTime;
         private FormWindowState currentWindowState = FormWindowState.Normal;
-        private FormWindowState EHFNEJJLABIGCCDCJGFCFKNFOMBMNDDBDNMK { get => currentWindowState; set => currentWindowState = value; }
         private bool isAnimating, isCallViewExpanded, oldRight, IsMinimized;
         private int animationStep;
         private readonly Timer animationTimer = new Timer();
@@ -179,7 +161,7 @@ namespace RennoZa.GarsaRo
         private int GetContactTabFilterIndex() => currentMenuSelection == MainMenuSelectionEnum.mmsContacts ? Math.Max(1, currentMenuSubSelection) : 1;
         private NavigationPages navigationManager => navigationPages ?? (navigationPages = new NavigationPages(this));
         private NavigationPages navigationPages;
-        private MainWindowSizes DGNJGNBNKBFAPKBNFAAMHIJMJMAFIPCPEPCI = new MainWindowSizes();
+        private MainWindowSizes windowSizes = new MainWindowSizes();
 
         /// <summary>The recents list with its details panel (the list rows are the recents rows).</summary>
         internal sealed class RecentsEngine : AppHistory.AppHistoryEngine<RennoZa.Common.History.HistoryViewDetails, RennoZa.Common.History.HistoryViewDetails, RennoZa.GarsaRo.View.Common.HistoryItemDisplayInList, RennoZa.UI.History.HistoryListDisplay>
@@ -190,7 +172,6 @@ namespace RennoZa.GarsaRo
             public void DeleteContactID(string contactId) => RemoveContact(contactId);
             public void UpdateContact(Contact contact) => UpdateItemsOfContact(contact);
             public RennoZa.Common.History.HistoryDataItem findItemForContact(Contact contact) => FindItemByContact(contact);
-            public void HJBKIJJKONCOHAPKGPBAFOBLMMJHDIFADLBN(object sender, ContactStatusEventArgs e) => OnContactStatusChanged(sender, e);
             public void historyItemDelete(string contactId) => DeleteHistoryWithContact(contactId);
         }
 
@@ -203,7 +184,6 @@ namespace RennoZa.GarsaRo
             public void DeleteContactID(string contactId) => RemoveContact(contactId);
             public void UpdateContact(Contact contact) => UpdateItemsOfContact(contact);
             public RennoZa.Common.History.HistoryDataItem findItemForContact(Contact contact) => FindItemByContact(contact);
-            public void HJBKIJJKONCOHAPKGPBAFOBLMMJHDIFADLBN(object sender, ContactStatusEventArgs e) => OnContactStatusChanged(sender, e);
             public void voicemailItemDelete(string contactId) => removeAllItemsWithDisplayName(contactId);
         }
 
@@ -218,8 +198,8 @@ namespace RennoZa.GarsaRo
             public void UpdateContactDisplayName(Contact contact) => updateContactDisplayName(contact);
             public ChatMessage byNumberFindContactById(string contactId) => findItemByContactID(contactId);
             public void chatItemDelete(string contactId) => deleteChatWithContact(contactId);
-            public void HPEAKIEDJNGILPJPGNBMGAPPOONCJACHLLDO(ChatMessage message) => messageUpdated(message);
-            public void HJBKIJJKONCOHAPKGPBAFOBLMMJHDIFADLBN(object sender, ContactStatusEventArgs e) => onContactStatusChanged(sender, e);
+            public void ChatMessageUpdated(ChatMessage message) => messageUpdated(message);
+            public void OnContactStatusChanged(object sender, ContactStatusEventArgs e) => onContactStatusChanged(sender, e);
         }
 
         /// <summary>The window's flags, read under the names of the several pieces (see the properties above).</summary>
@@ -240,30 +220,22 @@ namespace RennoZa.GarsaRo
                 public bool isLoginOk => UserLoggedIn;
                 public bool isInitialized { get => AppCenterInitialized; set => AppCenterInitialized = value; }
                 public bool isInitializedForm => MainFormInitialized;
-                public bool OHCPJFBILJMDKHJABIHOGKCNDJOFGMMLNBOG { get => InternetUnavailable; set => InternetUnavailable = value; }
-                public uint ADJNDGPCJNBHMAGBJFEPCBJAABCGDPFPBKLE { get => NetworkInfo; set => NetworkInfo = value; }
-                public bool JMDBOFEALNFPAAOJAEFEANLGJPCFCNCDLNIL => UserLoggedIn;
-                public bool OKOAEOAHMINCCEAJBODPGMPMBGDGFBPLAAFC => IsLoggingOut;
-                public bool LEJJOGAAEMIFJGMAHBLFAHMMCKBLPJKBAEKA { get => RegistrationRunning; set => RegistrationRunning = value; }
-                public bool GPPLONLGBEBMEGPNCOPJHNHLDOKNKCKPGHGJ => LoginRequested;
-                public bool NPABKDBKMBMFCEKJIDHPJOIHLOJLPLNBHDLI { get => LoginRequested; set => LoginRequested = value; }
-                public LoginCnditionsStates NAOPPKPPOOPFLGHEBDAEJLELAELJGHJPFIEB { get => LoginConditionsState; set => LoginConditionsState = value; }
             }
         }
 
         /// <summary>The window's measured frame and the widths of its halves (MainViewAndSizeInitialization).</summary>
         internal class MainWindowSizes
         {
-            public int POEPJDBGJHJEJCEDLDAOEAGEDBOFKIANHHKL;  // frame width
-            public int HMIEBAIODOGNAEGECDBKKBPCBCPHDCMGKEMG;  // space besides the two halves
-            public int MAHHJMIGBAJLFDDKMMNLNGIMBBLNEBBMKEEK;  // frame height with the title bar
-            public int OJHNAOPHANEONEEJFCPNGLAIENOENNPKPABN;  // left half width
-            public int OLOMGIPCCEKDDLDFDABODCNAFFJAECMAENPD;  // left half minimum width
-            public bool EHDLOIKIECAIPINHHMOHDEHBMKAACINLANBO; // sizes set
-            public int DPGFMEBEGHANCAOPLGMMIGBHLPIGBHCHBEFK;  // right half width
-            public int JMNKJHFFNFHKCFMFKPHHHCAHEEPDABOKBIIL;  // window minimum height
-            public int AGCHFMJMDENCJKOCPIEAHOLLBIOANOGNEONC;  // right half minimum width
-            public int JFOKIKIINLIHKMADEJJCEIDHDICNADGODCLD;  // left half maximum width
+            public int FrameWidth;  // frame width
+            public int SpareWidth;  // space besides the two halves
+            public int FrameAndTitleHeight;  // frame height with the title bar
+            public int LeftPanelWidth;  // left half width
+            public int LeftPanelMinWidth;  // left half minimum width
+            public bool SizesSet; // sizes set
+            public int RightPanelWidth;  // right half width
+            public int WindowMinHeight;  // window minimum height
+            public int RightPanelMinWidth;  // right half minimum width
+            public int LeftPanelMaxWidth;  // left half maximum width
         }
 
         /// <summary>Widths of the window's parts and its frame, and the main menu (the window's "globals").</summary>

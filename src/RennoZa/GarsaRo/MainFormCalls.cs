@@ -42,10 +42,9 @@ namespace RennoZa.GarsaRo
         public static void setTempAvatar(this LanmeniaII.TopMainMenuUser user, string path) => user.SetAvatarFile(path);
         public static void setAccountBalance(this LanmeniaII.TopMainMenuUser user, double balance) => user.setCurrency(balance);
         public static void RefreshAvatar(this LanmeniaII.TopMainMenuUser user) => user.Redraw();
-        public static void GICGONHNHPFIAOLNHGFINKKDIGPCAILNLGHA(this LanmeniaII.TopMainMenuUser user, bool editable) => user.EditAllowed = editable;
-        public static void DNODDCPMKAOLBIGOAIMIGJPPDKEAEKIIAFMF(this LanmeniaII.TopMainMenuUser user, bool editable) => user.AvatarEditAllowed = editable;
-        public static void CLDJPJPBBMHKLKPAOMKJPANJNIMENEJBLDBI(this LanmeniaII.TopMainMenuUser user, string comment) => user.Comment = comment;
-        public static void FJJFFFKMJIEJBAFFNBGGIKLDFMGHMAICBAEG(this LanmeniaII.TopMainMenuUser user) => user.Redraw();
+        public static void setEditAllowed(this LanmeniaII.TopMainMenuUser user, bool editable) => user.EditAllowed = editable;
+        public static void setAvatarEditAllowed(this LanmeniaII.TopMainMenuUser user, bool editable) => user.AvatarEditAllowed = editable;
+        public static void setComment(this LanmeniaII.TopMainMenuUser user, string comment) => user.Comment = comment;
 
         // the keypad: opening it shows the balance and the rate of the number typed
         public static void prepareView(this DialpadBase dialpad) => dialpad.ShowBalance();
@@ -68,7 +67,7 @@ namespace RennoZa.GarsaRo
         public static void setWindowCenterer(this FormChat chat, IWindowCenterer centerer) { }
         public static void startChat(this FormChat chat, Contact contact) => chat.SetContact(contact);
         public static void onContactStatusChanged(this FormChat chat, object sender, ContactStatusEventArgs e) => chat.OnContactStatusChanged(sender, e);
-        public static void HOAGGNELAOLAFGPDIABJMCPLIHGBMAKFIAJF(this FormChat chat, ChatMessage message) => chat.UpdateMessageProgress(message, 100);
+        public static void ChatMessageUpdated(this FormChat chat, ChatMessage message) => chat.UpdateMessageProgress(message, 100);
 
         // the conversation panel has no video preview of its own
         public static Control getPreviewOwner(this MessageViews.MessageViewDetails view) => null;
@@ -89,6 +88,5 @@ namespace RennoZa.GarsaRo
         public static List<Contact> itemsFindByNumber(this ContactsEngine engine, string number) => engine.FindContactsByNumber(number);
         public static void itemAdd(this ContactsEngine engine, Contact contact) => engine.itemAddOrUpdate(contact);
         public static void itemDelete(this ContactsEngine engine, Contact contact) => engine.itemRemove(contact);
-        public static void HJBKIJJKONCOHAPKGPBAFOBLMMJHDIFADLBN(this ContactsEngine engine, object sender, ContactStatusEventArgs e) => engine.OnContactStatusChanged(sender, e);
     }
 }

@@ -42,11 +42,11 @@ namespace RennoZa.GarsaRo
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void downloadFileWebApi(string cidKey, RennoZa.Common.Chat.ChatMessage cmd, bool useCache)
 		{
-			if (ODFJIELKFPJJDBNJCIPNONEFMHEJMAFGPHOF.Contains(cmd.Id))
+			if (tempFilesDownloading.Contains(cmd.Id))
 			{
 				return;
 			}
-			ODFJIELKFPJJDBNJCIPNONEFMHEJMAFGPHOF.Add(cmd.Id);
+			tempFilesDownloading.Add(cmd.Id);
 			RennoZa.DraneVex.WebApiClient.WebSynch webSynch = new RennoZa.DraneVex.WebApiClient.WebSynch();
 			cmd.Status = "Downloading";
 			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.ChatMessageShowSending(cmd);
@@ -62,19 +62,19 @@ namespace RennoZa.GarsaRo
 					0,
 					0);
 				sDrequest.setResultHandlers(
-				new Action<RennoZa.GarsaRo.Callpad.Ipc.ClassChatMessageFileDownload>(OBBNHJOFIDAAMDAMINALKGGHNLCBMPKLENAE),
+				new Action<RennoZa.GarsaRo.Callpad.Ipc.ClassChatMessageFileDownload>(_handleDownloadFile),
 				this, null, null);
 			webSynch.addRequest(sDrequest);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public void HPEAKIEDJNGILPJPGNBMGAPPOONCJACHLLDO(RennoZa.Common.Chat.ChatMessage cmdp)
+		public void ChatMessageUpdated(RennoZa.Common.Chat.ChatMessage cmdp)
 		{
-			ACKKHGICBJMHJJJPANGHDNJGKBFKILHPBPAM.HPEAKIEDJNGILPJPGNBMGAPPOONCJACHLLDO(cmdp);
-			NGIPMJOOGCMFMABAGHOMHDHBGGKNLDPNCFGK.HPEAKIEDJNGILPJPGNBMGAPPOONCJACHLLDO(cmdp);
+			chatEngine.ChatMessageUpdated(cmdp);
+			mainCallView.ChatMessageUpdated(cmdp);
 			//
-			for (int i = 0; i < GFODNADAMGDCDMKDPCKHMILCPFJGHAGLAIHC.Count; i++)
-				GFODNADAMGDCDMKDPCKHMILCPFJGHAGLAIHC[i].HOAGGNELAOLAFGPDIABJMCPLIHGBMAKFIAJF(cmdp);
+			for (int i = 0; i < chatForms.Count; i++)
+				chatForms[i].ChatMessageUpdated(cmdp);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -84,9 +84,9 @@ namespace RennoZa.GarsaRo
 				webSynchPCDrequest.GFPJLMNLCMFKFDHNHLGPMJBFKNEELMENAAGI() != null)
 			{
 				webSynchPCDrequest.GFPJLMNLCMFKFDHNHLGPMJBFKNEELMENAAGI().PathThumb = webSynchPCDrequest.FGALCFBCAKPDOEKNKOFPNHCMBANOCKEKEIPA();
-				ACKKHGICBJMHJJJPANGHDNJGKBFKILHPBPAM.itemAddOrUpdate(webSynchPCDrequest.GFPJLMNLCMFKFDHNHLGPMJBFKNEELMENAAGI());
-				ACKKHGICBJMHJJJPANGHDNJGKBFKILHPBPAM.Ed.updateThisView();
-				HPEAKIEDJNGILPJPGNBMGAPPOONCJACHLLDO(webSynchPCDrequest.GFPJLMNLCMFKFDHNHLGPMJBFKNEELMENAAGI());
+				chatEngine.itemAddOrUpdate(webSynchPCDrequest.GFPJLMNLCMFKFDHNHLGPMJBFKNEELMENAAGI());
+				chatEngine.Ed.updateThisView();
+				ChatMessageUpdated(webSynchPCDrequest.GFPJLMNLCMFKFDHNHLGPMJBFKNEELMENAAGI());
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -235,9 +235,9 @@ namespace RennoZa.GarsaRo
 			}
 
 			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.clearDest(0);
-			if (ELFKAHLMPIJHILIFADLJFBJIAGIJMAFOPHJI != null)
+			if (serverList != null)
 			{
-				foreach (BOneServer bOneServer in ELFKAHLMPIJHILIFADLJFBJIAGIJMAFOPHJI)
+				foreach (BOneServer bOneServer in serverList)
 				{
 					if (!string.IsNullOrEmpty(bOneServer.dns) &&
 						!string.IsNullOrEmpty(bOneServer.prefix))
@@ -252,9 +252,9 @@ namespace RennoZa.GarsaRo
 		protected void onRegisterUserResult(RennoZa.DraneVex.WebApiClient.WebApiDataAddLocal registerUserAsyncRes)
 		{
 			RennoZa.Forms.ManagerProgress.Instance.End(21);
-			DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.LEJJOGAAEMIFJGMAHBLFAHMMCKBLPJKBAEKA = false;
+			appState.RegistrationRunning = false;
 
-			if (FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI == null)
+			if (waitForm == null)
 			{
 				return;
 			}
@@ -265,14 +265,14 @@ namespace RennoZa.GarsaRo
 				//
 				// user logged in
 				//
-				if (DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.GPPLONLGBEBMEGPNCOPJHNHLDOKNKCKPGHGJ)
+				if (appState.LoginRequested)
 				{
-					FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI.KPLCHNKCBMBDBCBJIMHLBOANAMLEIBAEOEND();
+					waitForm.ShowRegistrationConfirm();
 					return;
 				}
 			}
 			else
-				FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI.JAFHABBMEOIHHGJHHAOLKKKFDPMGPHOADGIA(registerUserAsyncRes.ResCode);
+				waitForm.ShowRegistrationError(registerUserAsyncRes.ResCode);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -290,46 +290,46 @@ namespace RennoZa.GarsaRo
 				webSynchLoginMessage.PFNDCBALJJBEAMANGPFDGPFNEEHCOIIINAHM() == null
 				)
 			{
-				DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.NPABKDBKMBMFCEKJIDHPJOIHLOJLPLNBHDLI = false;
-				DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.NAOPPKPPOOPFLGHEBDAEJLELAELJGHJPFIEB = RennoZa.GarsaRo.Common.LoginCnditionsStates.lcsError;
-				if (FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI != null)
+				appState.LoginRequested = false;
+				appState.LoginConditionsState = RennoZa.GarsaRo.Common.LoginCnditionsStates.lcsError;
+				if (waitForm != null)
 				{
-					FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI.NIBFEMEELBNIENPBCAPPCEEHJNFLKDEIGLKJ();
+					waitForm.LoginFailed();
 				}
 				RennoZa.Forms.ManagerProgress.Instance.End(21);
 				//
-				if (FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI != null)
-					FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI.HOAALKPOKKNLBODMEGMGGFPMFIMBLEKLGNJP(webSynchLoginMessage.ResCode);
+				if (waitForm != null)
+					waitForm.ShowLoginError(webSynchLoginMessage.ResCode);
 			}
 			else
 			{
 				RennoZa.DraneVex.WebApiClient.CTauthorize authorize = webSynchLoginMessage.PFNDCBALJJBEAMANGPFDGPFNEEHCOIIINAHM();
 				if (string.IsNullOrEmpty(authorize.l))
 				{
-					DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.NPABKDBKMBMFCEKJIDHPJOIHLOJLPLNBHDLI = false;
-					DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.NAOPPKPPOOPFLGHEBDAEJLELAELJGHJPFIEB = RennoZa.GarsaRo.Common.LoginCnditionsStates.lcsError;
-					if (FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI != null)
+					appState.LoginRequested = false;
+					appState.LoginConditionsState = RennoZa.GarsaRo.Common.LoginCnditionsStates.lcsError;
+					if (waitForm != null)
 					{
-						FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI.NIBFEMEELBNIENPBCAPPCEEHJNFLKDEIGLKJ();
+						waitForm.LoginFailed();
 					}
 					RennoZa.Forms.ManagerProgress.Instance.End(21);
 					//
-					if (FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI != null)
-						FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI.HOAALKPOKKNLBODMEGMGGFPMFIMBLEKLGNJP(406);
+					if (waitForm != null)
+						waitForm.ShowLoginError(406);
 					return;
 				}
 				//
 				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AllocateTempAccount();
 				//
-				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setAppUser(HCIKCDMADLHEGPMKEPCOIIDDDJMFGPJLFJID);
+				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setAppUser(loginUserName);
 				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setAppPassword(FDMJKLGDKFKMNLBHMENHNAPIDKLLPJGMNHNA);
-				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setDisplayName(HCIKCDMADLHEGPMKEPCOIIDDDJMFGPJLFJID);
+				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setDisplayName(loginUserName);
 				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setRealm("*");
 				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setScheme("digest");
 				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setUsername(authorize.l);
 				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setAppFolder(System.Windows.Forms.Application.StartupPath);
-				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setDomain(BCHBPCFMOBBBDPNIAFMNCGCGNONKPJCIDLAL(authorize.l));
-				string userId = RennoZa.LanmeniaII.Common.StringCipher.EncryptPath(HCIKCDMADLHEGPMKEPCOIIDDDJMFGPJLFJID, "PATH_CIPHER_KEY");
+				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setDomain(getRegDomain(authorize.l));
+				string userId = RennoZa.LanmeniaII.Common.StringCipher.EncryptPath(loginUserName, "PATH_CIPHER_KEY");
 				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setUserID(userId);
 				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setDataFolder(
 					System.IO.Path.Combine(LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.mainDataFolder, userId)
@@ -343,7 +343,7 @@ namespace RennoZa.GarsaRo
 				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.SetVideoFPS(15);
 				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setSipTransport(RennoZa.Common.Enumerations.EnumTransportType.TLS);
 				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.addSTUN(
-					BCHBPCFMOBBBDPNIAFMNCGCGNONKPJCIDLAL(authorize.l), "", true
+					getRegDomain(authorize.l), "", true
 				);
 				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setICE(true);
 				//
@@ -356,7 +356,7 @@ namespace RennoZa.GarsaRo
 					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.AutoLogin = "";
 				}
 				//
-				if (AMEKIMGDAIMPKDIBGPNABNMDAPHCFFMFLHJH)
+				if (loginSavePassword)
 				{
 					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setAppPasswordRem(true);
 				}
@@ -366,27 +366,27 @@ namespace RennoZa.GarsaRo
 				}
 				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.SaveAppDataLogin();
 				RennoZa.Forms.ManagerProgress.Instance.End(21);
-				DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.NAOPPKPPOOPFLGHEBDAEJLELAELJGHJPFIEB = RennoZa.GarsaRo.Common.LoginCnditionsStates.lcsOK;
+				appState.LoginConditionsState = RennoZa.GarsaRo.Common.LoginCnditionsStates.lcsOK;
 				//
-				FBFMBBPPPMBOCOBFMJNFHDEHBJPNBJPLLHMB();
+				startLoginThread();
 			}
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void loginWithCredentials(string username, string password, bool savePassword, bool AutoLogin)
 		{
-			HCIKCDMADLHEGPMKEPCOIIDDDJMFGPJLFJID = username;
+			loginUserName = username;
 			FDMJKLGDKFKMNLBHMENHNAPIDKLLPJGMNHNA = password;
-			AMEKIMGDAIMPKDIBGPNABNMDAPHCFFMFLHJH = savePassword;
+			loginSavePassword = savePassword;
 			GJIBMJEEDMFFDBBOFCHDIICLPNHJDBFBLFHJ = AutoLogin;
 			//
-			KJFBPJCPJGIAENCFNHJLGAAEPKHKOJOLHAPL(username, password, "", new Action<PhoneDesktop.WebApi.WebApiDataAuthorize>(onLoginResult));
+			WebApiAuthorize(username, password, "", new Action<PhoneDesktop.WebApi.WebApiDataAuthorize>(onLoginResult));
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected void startLoginThread()
 		{
-			System.Threading.Thread login_thread = new System.Threading.Thread(this.KNBBHCDNAENAMMOCDJHDPPBBLEDDCFNDPELB);
+			System.Threading.Thread login_thread = new System.Threading.Thread(this.performLogin);
 			login_thread.Name = "THREAD_LOGIN";
 			login_thread.Start();
 		}
@@ -400,18 +400,18 @@ namespace RennoZa.GarsaRo
 				return;
 			}
 
-			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setAppInstanceDelegate(new System.Action<int>(this.BABCKNNFLEDOCGJHLCKIHOLLHBEOFGPGIGLM));
-			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setTypingStateDelegate(new System.Action<string, bool>(this.ABNGLMMPFEADJPFINNBDONMOOCJADCOOBFMJ));
+			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setAppInstanceDelegate(new System.Action<int>(this.checkAppInstanceID));
+			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setTypingStateDelegate(new System.Action<string, bool>(this.typingStateChanged));
 
 			int res = LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.LoginWebAPI();
 
 			if (res != 0)
 			{
-				OBDBNABKGIBGGLJNBIPDDAJCGLDGLGLKGAIG(RennoZa.GarsaRo.Properties.Resources.LoginErrorMessage(), RennoZa.GarsaRo.Properties.Resources.ErrorCaption(),
+				ShowSkinnedMessageBox(RennoZa.GarsaRo.Properties.Resources.LoginErrorMessage(), RennoZa.GarsaRo.Properties.Resources.ErrorCaption(),
 				   System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
-				if (FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI != null)
+				if (waitForm != null)
 				{
-					FMABLJAFKPJGPAGENFEEDLLJELCIKFGMMGNI.NIBFEMEELBNIENPBCAPPCEEHJNFLKDEIGLKJ();
+					waitForm.LoginFailed();
 				}
 				RennoZa.Forms.ManagerProgress.Instance.End(11);
 			}

@@ -50,13 +50,13 @@ namespace RennoZa.GarsaRo
                         addr = PhoneNumberHelper.normalizePhoneNumber(addr);
                         if (addr.Length > 0)
                         {
-                            Contact ce = PNFCLBIMENFNPBMCIGKCHGBPEPBPBNOKMFMM.getContactByInt(addr, false, "");
+                            Contact ce = contactsEngine.getContactByInt(addr, false, "");
                             if (ce == null)
-                                ce = POKMDMDCGAEBKDBGNOAHJFKOJDBHHIENBIGD.getContactByInt(addr, false, "");
+                                ce = historyEngine.getContactByInt(addr, false, "");
                             if (ce == null)
-                                ce = EMHFNGMHDLNPMBKCLCHCMFGLKLGGPNEJEMBF.getContactByInt(addr, false, "");
+                                ce = voicemailEngine.getContactByInt(addr, false, "");
                             if (ce == null)
-                                ce = ACKKHGICBJMHJJJPANGHDNJGKBFKILHPBPAM.getContactByInt(addr, false, "");
+                                ce = chatEngine.getContactByInt(addr, false, "");
                             CommonLogger.Debug("MainForm, dialpadMain_Clicked(Object, DialpadEventArgs): appCe.addNewCallInitEntry(\"int\" + addr, null): starting");
                             LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.addNewCallInitEntry(ConfigurationSettings.Default.INT_PREFIX + addr, ce);
                             CommonLogger.Debug("MainForm, dialpadMain_Clicked(Object, DialpadEventArgs): appCe.MakeCall(\"int\" + addr, false, 1): starting");
@@ -73,13 +73,13 @@ namespace RennoZa.GarsaRo
                             addrChat = PhoneNumberHelper.normalizePhoneNumber(addrChat);
                             if (addrChat.Length > 0)
                             {
-                                Contact ceChat = PNFCLBIMENFNPBMCIGKCHGBPEPBPBNOKMFMM.getContactByInt(addrChat, false, "");
+                                Contact ceChat = contactsEngine.getContactByInt(addrChat, false, "");
                                 if (ceChat == null)
-                                    ceChat = POKMDMDCGAEBKDBGNOAHJFKOJDBHHIENBIGD.getContactByInt(addrChat, false, "");
+                                    ceChat = historyEngine.getContactByInt(addrChat, false, "");
                                 if (ceChat == null)
-                                    ceChat = EMHFNGMHDLNPMBKCLCHCMFGLKLGGPNEJEMBF.getContactByInt(addrChat, false, "");
+                                    ceChat = voicemailEngine.getContactByInt(addrChat, false, "");
                                 if (ceChat == null)
-                                    ceChat = ACKKHGICBJMHJJJPANGHDNJGKBFKILHPBPAM.getContactByInt(addrChat, false, "");
+                                    ceChat = chatEngine.getContactByInt(addrChat, false, "");
                                 CommonLogger.Debug("MainForm, dialpadMain_Clicked(Object, DialpadEventArgs): vgaShowSendMessage(null, \"int\" + addrChat) starting");
                                 vgaShowSendMessage(ceChat, ConfigurationSettings.Default.INT_PREFIX + addrChat);
                             }
@@ -162,9 +162,9 @@ namespace RennoZa.GarsaRo
         private void UpdateSettingsData()
         {
             CommonLogger.Debug("MainForm, UpdateSettingsData(): called");
-            if (KOBBBOCNFHCLLMNBFLIGDJEGONPMCJPEFBIE == null)
+            if (settingsDialog == null)
             {
-                KOBBBOCNFHCLLMNBFLIGDJEGONPMCJPEFBIE = new SettingsDlg();
+                settingsDialog = new SettingsDlg();
             }
             CommonLogger.Debug("MainForm, UpdateSettingsData(): finished");
         }
@@ -181,10 +181,10 @@ namespace RennoZa.GarsaRo
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void VippieMainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.definitivelyClose = true;
+            appState.definitivelyClose = true;
             CommonLogger.Debug("MainForm, VippieMainForm_FormClosing(object, FormClosingEventArgs): called");
 
-            if (DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.isInitialized)
+            if (appState.isInitialized)
             {
                 CommonLogger.Debug("MainForm, VippieMainForm_FormClosing(object, FormClosingEventArgs): appCe.setUserOffline() calling");
                 LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setUserOffline(0);
@@ -202,7 +202,7 @@ namespace RennoZa.GarsaRo
             {
                 CommonLogger.Debug("MainForm, VippieMainForm_FormClosing(object, FormClosingEventArgs): appCe.Dispose() calling");
                 LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.Dispose();
-                DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.definitivelyClose = false;
+                appState.definitivelyClose = false;
             }
             else
             {
@@ -217,7 +217,7 @@ namespace RennoZa.GarsaRo
         {
             CommonLogger.Debug("MainForm, LogoutAndDestroyPhone(): called");
             Boolean applicationTerminated = true;
-            if (DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.isInitialized)
+            if (appState.isInitialized)
             {
                 if (LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.IsVideoBusy())
                 {
@@ -229,7 +229,7 @@ namespace RennoZa.GarsaRo
                 {
                     LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.RemoveAllAccounts();
                     LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.PhoneDeinitialize();
-                    DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.isInitialized = false;
+                    appState.isInitialized = false;
                 }
             }
             CommonLogger.Debug("MainForm, LogoutAndDestroyPhone(): finished");
@@ -249,8 +249,8 @@ namespace RennoZa.GarsaRo
             }
 
             CommonLogger.Debug("MainForm, showHideReturnToCall(): pnlReturnToCall.setCalls(tempTable) calling");
-            pnlReturnToCall.setCalls(OEFIMHPNJIHCBNLNGPDHLLONDGIEJNMHJJNA);
-            if (!((Control)NGIPMJOOGCMFMABAGHOMHDHBGGKNLDPNCFGK).Visible && OEFIMHPNJIHCBNLNGPDHLLONDGIEJNMHJJNA.Count > 0)
+            pnlReturnToCall.setCalls(localCiTable);
+            if (!((Control)mainCallView).Visible && localCiTable.Count > 0)
             {
                 // show "RETURN TO CALL" if not in main menu and there are calls open
                 CommonLogger.Debug("MainForm, showHideReturnToCall(): pnlReturnToCall showing");
@@ -277,7 +277,7 @@ namespace RennoZa.GarsaRo
             {
                 // demaximize
                 CommonLogger.Debug("MainForm, showTutor(int): form demaximizing");
-                EHFNEJJLABIGCCDCJGFCFKNFOMBMNDDBDNMK = FormWindowState.Normal;
+                currentWindowState = FormWindowState.Normal;
                 WindowState = FormWindowState.Normal;
             }
             switch (index)
@@ -285,7 +285,7 @@ namespace RennoZa.GarsaRo
                 case 0:
                     // restore last selected menu
                     CommonLogger.Debug("MainForm, showTutor(int): pnlMainMenu.selectMenuPage() calling");
-                    pnlMainMenu.selectMenuPage(new MainMenuEventArgs(BLNJMKKAJPNHGCBCAKPKLNPGCKLAEDHOKALI, EIKILBPLOIEGODKFHLIGHHGNELKKHGIPKMIO));
+                    pnlMainMenu.selectMenuPage(new MainMenuEventArgs(currentMenuSelection, currentMenuSubSelection));
                     break;
                 case 1:
                     // contacts menu loaded
@@ -303,7 +303,7 @@ namespace RennoZa.GarsaRo
                 CommonLogger.Debug("MainForm, showTutor(int):hidinh tutorial");
                 ((Control)pnlTutorial).Hide();
                 setTutorialSelected(false, false);
-                APLBPKKCFBHIFHHFCEOBCJEICDHICBOHENJL = false;
+                tutorialShown = false;
             }
             else if (index <= 3)
             {
@@ -312,7 +312,7 @@ namespace RennoZa.GarsaRo
                 // show small tutorial - load tutorial
                 if (pnlTutorial.setContent(pnlTopMenuUser, new Point(((Control)pnlMainMenu).Width, pnlLeft.Top), index))
                 {
-                    APLBPKKCFBHIFHHFCEOBCJEICDHICBOHENJL = true;
+                    tutorialShown = true;
                 }
                 else
                 {
@@ -326,7 +326,7 @@ namespace RennoZa.GarsaRo
                 if (pnlTutorial.setContent(pnlTopMenuUser, new Point(((Control)pnlMainMenu).Width, pnlLeft.Top), index))
                 {
                     setTutorialSelected(true, true);
-                    APLBPKKCFBHIFHHFCEOBCJEICDHICBOHENJL = true;
+                    tutorialShown = true;
                 }
                 else
                 {

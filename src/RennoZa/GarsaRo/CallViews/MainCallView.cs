@@ -53,7 +53,7 @@ namespace RennoZa.GarsaRo.CallViews
         /// <summary>The call screen has no typing indicator.</summary>
         public void TypingStateChanged(string login, bool typing) { }
 
-        public void HPEAKIEDJNGILPJPGNBMGAPPOONCJACHLLDO(ChatMessage message) => UpdateChatMessage(message);
+        public void ChatMessageUpdated(ChatMessage message) => UpdateChatMessage(message);
 
         public Control getPreviewOwner() => GetVideoControl();
 

@@ -47,7 +47,7 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
         public void SetExpanded(bool b)
         {
             expanded = b;
-            FJJFFFKMJIEJBAFFNBGGIKLDFMGHMAICBAEG();
+            Redraw();
         }
 
         public void SetGlobalAccess(IVippieIIGlobalAccess b)
@@ -61,14 +61,14 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
 
         protected IVippieIIGlobalAccess globalAccess = null;
 
-        public void SetServiceAccess(GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND b)
+        public void SetServiceAccess(RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient b)
         {
             serviceAccess = b;
             mainCallView.LMEPBKMEHJGOGMGAPOMGIHCGLDCENODKJLKK = serviceAccess;
             chatList.PIDMLEJJJCPPFFLJJBCCDKFJEODHMGHKGGAM(serviceAccess);
         }
 
-        protected GEIIKBGJIPHNAIDEOJLDFEBBPFGJDCGLBFND serviceAccess = null;
+        protected RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient serviceAccess = null;
 
         private Queue<INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK> messageQueue = new Queue<INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK>();
         private Mutex queueMutex = new Mutex();
@@ -241,7 +241,7 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
         public void MarkMessageRead(ChatMessage cm)
         {
 
-            if (this.chatList.HOAGGNELAOLAFGPDIABJMCPLIHGBMAKFIAJF(cm))
+            if (this.chatList.ChatMessageUpdated(cm))
                 SQLite3Chat.getInstance().changeStatusForMessage(cm.Contact, "New", "Read");
 
         }

@@ -684,8 +684,8 @@ namespace RennoZa.GarsaRo
 			this.pnlTopMenuUser.BackgroundImageLayout = ImageLayout.None;
 			this.pnlTopMenuUser.Comment = "";
 			this.pnlTopMenuUser.Dock = DockStyle.Top;
-			this.pnlTopMenuUser.GICGONHNHPFIAOLNHGFINKKDIGPCAILNLGHA(false);
-			this.pnlTopMenuUser.DNODDCPMKAOLBIGOAIMIGJPPDKEAEKIIAFMF(false);
+			this.pnlTopMenuUser.setEditAllowed(false);
+			this.pnlTopMenuUser.setAvatarEditAllowed(false);
 			this.pnlTopMenuUser.Location = new Point(46, 0);
 			this.pnlTopMenuUser.Name = "pnlTopMenuUser";
 			this.pnlTopMenuUser.Size = new Size(300, 100);

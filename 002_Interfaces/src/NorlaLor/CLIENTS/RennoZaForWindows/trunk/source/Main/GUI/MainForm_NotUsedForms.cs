@@ -284,7 +284,7 @@ namespace RennoZa.GarsaRo
 
             item.Message.AttType = type + ":" + ext;
 
-            ACKKHGICBJMHJJJPANGHDNJGKBFKILHPBPAM.itemAddOrUpdate(item.Message);
+            chatEngine.itemAddOrUpdate(item.Message);
             UpdatingViewApp__SetHistoryItemFromChat(item.Message);
         }
 
@@ -295,9 +295,9 @@ namespace RennoZa.GarsaRo
                 return;
             }
 
-            if (ABNDODFKNPBCNFJKKCLCPNGNOHLADCNIAHNM.Contains(item.Message.Id))
+            if (tempFilesUploading.Contains(item.Message.Id))
             {
-                ABNDODFKNPBCNFJKKCLCPNGNOHLADCNIAHNM.Remove(item.Message.Id);
+                tempFilesUploading.Remove(item.Message.Id);
             }
 
             RennoZa.Common.Chat.ChatMessage m = item.Message;
@@ -330,9 +330,9 @@ namespace RennoZa.GarsaRo
         public void sendFileWebApi(string full_phone, string filePath, RennoZa.Common.Chat.ChatMessage m,
             Action<WebApiDataUpload> outerDelegate, System.Windows.Forms.Control outerSender)
         {
-            if (!ABNDODFKNPBCNFJKKCLCPNGNOHLADCNIAHNM.Contains(m.Id))
+            if (!tempFilesUploading.Contains(m.Id))
             {
-                ABNDODFKNPBCNFJKKCLCPNGNOHLADCNIAHNM.Add(m.Id);
+                tempFilesUploading.Add(m.Id);
             }
 
             LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.ChatMessageShowSending(m);
@@ -353,9 +353,9 @@ namespace RennoZa.GarsaRo
 
             LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.deleteUserFromList(0);
 
-            if (DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.isLoginOk && !DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.isLoginOkShowForm)
+            if (appState.isLoginOk && !appState.isLoginOkShowForm)
             {
-                DIOJKJKLABGOIMGHJMGCIPBNKGELILEHHFHO.isLoginOkShowConfigForm = true;
+                appState.isLoginOkShowConfigForm = true;
                 FrmLogin_LoginOkAskConfigShowForm();
             }
         }
@@ -375,9 +375,9 @@ namespace RennoZa.GarsaRo
                 return;
             }
 
-            if (ODFJIELKFPJJDBNJCIPNONEFMHEJMAFGPHOF.Contains(item.GetMessage().Id))
+            if (tempFilesDownloading.Contains(item.GetMessage().Id))
             {
-                ODFJIELKFPJJDBNJCIPNONEFMHEJMAFGPHOF.Remove(item.GetMessage().Id);
+                tempFilesDownloading.Remove(item.GetMessage().Id);
             }
 
             if (item.ResCode != 200)
