@@ -10,60 +10,60 @@ using ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN;
 
 namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
 {
-    internal partial class GGHEAKDKBKLBKJKFFCBAINANIDNJIIJMPILE : DevExpress.XtraEditors.XtraUserControl
+    internal partial class DevicesSettingsControl : DevExpress.XtraEditors.XtraUserControl
 	{
-        public void LEOENNPFJOJLEOEAIEILDIKKOCHLBNDAJCCO() {
-            this.MOGBBCCMDPDHNFAKFAIHDFCCCJMKOEHCBKJE = this.JKGCFMALADFLAOPCCPDDCDOIBLBICAFHCOHD;
-            this.CFNGKJKJMLNFJHIMKJONEGOAPLHELFMHGCLC = this.AKNLEDOONIIBEFBGMMEKJIMHFHPLDONIFJMD;
-            this.OPAMEDDNNMIHJAHEOEOMFBGPDAIBFOKAHGJC = this.BLLLEJJCEIDHFGHAHMFMBDKMGKDKDMINPLDA;
-            this.KHJFDCNLEKBNDEOOCEHAOOJEBMAKHAGBMOPL = this.MJJFMNGGPGLPHDKOBBNBMFAIMCBEOKEDAPKB;
-            this.CHMAPEAFEFGEBEMGOEPBHBFDJMBIEANCPDLI = this.BNDMPAEHEIPAFKIBAOEKGHDDOJNAHELEFBFK;
-            this.DJCJGEDKLFCDIOJEIKIPPHNGKOBOLOIKEANN = this.OEGJMLMIAMINLHHINHMCGEICEMLOEOGAIHIJ;
-            this.GMPGCILEACOMKIAPGMIJDOGMKIIOMLFPIPOP = this.CFJJOOKLGDOHHBEODOBCCAKCIGMDHGOLPMAJ;
+        public void RestoreOriginalValues() {
+            this.webcamId = this.originalWebcamId;
+            this.audioInId = this.originalAudioInId;
+            this.audioOutId = this.originalAudioOutId;
+            this.volumeLevel = this.originalVolumeLevel;
+            this.micLevel = this.originalMicLevel;
+            this.voicemailMode = this.originalVoicemailMode;
+            this.voicemailEmail = this.originalVoicemailEmail;
         }
 
-		public void EKBAHMJCBBAHIGLADBKHPDEEFILBNMBJDJCL() {			
-			this.MKHEIMFFMPICOMJEDJDMIPIKJABIOIILHBDG =true;
-			this.LMJACOCBFHGIEPAGENFHCECLMCLFOBFEMJJA(this.MOGBBCCMDPDHNFAKFAIHDFCCCJMKOEHCBKJE);
-			this.DGJLECCBCPEFIKMEECCCCOFJHGBAJMHOIMNP(this.CFNGKJKJMLNFJHIMKJONEGOAPLHELFMHGCLC);
-		    this.IFCBONNOCIEOCNFCJBNDNLMAMGJNNGEFPIFE(this.OPAMEDDNNMIHJAHEOEOMFBGPDAIBFOKAHGJC);
-			this.MBGNFFNJHDOIIMNBDLPHGFPFLMNPFIEMCLLM.Value =this.KHJFDCNLEKBNDEOOCEHAOOJEBMAKHAGBMOPL;
-			this.AOAEEAAMGCGLLHOKIAJJEAMOBDOBNHAFMHDE.Value =this.CHMAPEAFEFGEBEMGOEPBHBFDJMBIEANCPDLI;
-			this.MKHEIMFFMPICOMJEDJDMIPIKJABIOIILHBDG =false;
+		public void UpdateDeviceControls() {			
+			this.fillingControls =true;
+			this.SelectVideoDevice(this.webcamId);
+			this.SelectMicDevice(this.audioInId);
+		    this.SelectSpeakerDevice(this.audioOutId);
+			this.MBGNFFNJHDOIIMNBDLPHGFPFLMNPFIEMCLLM.Value =this.volumeLevel;
+			this.micLevelTrackBar.Value =this.micLevel;
+			this.fillingControls =false;
 		}
 
-		public void HMEPEOJOAHMHACIMKNGBJOBJAPDBJPHEPNAN() {			
-            this.MKHEIMFFMPICOMJEDJDMIPIKJABIOIILHBDG =true;
-			string b =this.GMPGCILEACOMKIAPGMIJDOGMKIIOMLFPIPOP;
+		public void UpdateVoicemailEmailControls() {			
+            this.fillingControls =true;
+			string b =this.voicemailEmail;
 			if (string.IsNullOrEmpty(b)|| b =="NULL")
 			{
-				this.ADPMFKPJPAOONGGEPNGEMEHNCOJAOCPMLCCD.Text ="";
+				this.voicemailEmailTextEdit.Text ="";
 			}
 			else
 			{
-				this.ADPMFKPJPAOONGGEPNGEMEHNCOJAOCPMLCCD.Text =b;
+				this.voicemailEmailTextEdit.Text =b;
 			}
-			this.MKHEIMFFMPICOMJEDJDMIPIKJABIOIILHBDG =false;
+			this.fillingControls =false;
 		}
 
-		public void NHILFENMMNONFIIOAFLEBJGDPLJHNEMFIGIN() {			
-			if (this.DJCJGEDKLFCDIOJEIKIPPHNGKOBOLOIKEANN ==0)
+		public void UpdateVoicemailControls() {			
+			if (this.voicemailMode ==0)
 			{
-				this.LMDAPEFFKJDALHOLGLLLOIDFGOOLBJDMHIEF.Appearance.Image =(System.Drawing.Image)Softphone.AppImages.voicemail_email_radio_checked();
-				this.IAFHICNGFFIJKLDGAKHLKOJFCKGINPMMOJCJ.Appearance.Image =(System.Drawing.Image)Softphone.AppImages.voicemail_off_radio_unchecked();
+				this.lblVoicemailToEmailIcon.Appearance.Image =(System.Drawing.Image)Softphone.AppImages.voicemail_email_radio_checked();
+				this.lblVoicemailOffIcon.Appearance.Image =(System.Drawing.Image)Softphone.AppImages.voicemail_off_radio_unchecked();
 			}
 			else
 			{
-				this.LMDAPEFFKJDALHOLGLLLOIDFGOOLBJDMHIEF.Appearance.Image =(System.Drawing.Image)Softphone.AppImages.voicemail_email_radio_unchecked();
-                this.IAFHICNGFFIJKLDGAKHLKOJFCKGINPMMOJCJ.Appearance.Image =(System.Drawing.Image)Softphone.AppImages.voicemail_off_radio_checked();
+				this.lblVoicemailToEmailIcon.Appearance.Image =(System.Drawing.Image)Softphone.AppImages.voicemail_email_radio_unchecked();
+                this.lblVoicemailOffIcon.Appearance.Image =(System.Drawing.Image)Softphone.AppImages.voicemail_off_radio_checked();
 			}
 		}
 
-		public bool OCBOGAELLGPFAHDLDMBHMLLPBDHBADPJBKMD() {	
-			if (this.DJCJGEDKLFCDIOJEIKIPPHNGKOBOLOIKEANN >= 0)
+		public bool ValidateVoicemailEmail() {	
+			if (this.voicemailMode >= 0)
 			{
-				string b =this.GMPGCILEACOMKIAPGMIJDOGMKIIOMLFPIPOP;
-                if (b.Length > 0 && this.ADPMFKPJPAOONGGEPNGEMEHNCOJAOCPMLCCD.Text.Length > 0)
+				string b =this.voicemailEmail;
+                if (b.Length > 0 && this.voicemailEmailTextEdit.Text.Length > 0)
 				{
                     if (b.Length < 3 || !Regex.IsMatch(b, @"^[_A-Za-z0-9-\+]+(\.[_A-Za-z0-9-]+)*@[A-Za-z0-9-]+(\.[A-Za-z0-9]+)*(\.[A-Za-z]{2,})$"))
 					{
@@ -75,224 +75,224 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
 			return true;
 		}		
 
-		public void FKKOJFMCELONGCDCPIGOLEHHMHGJMEPGCINE() {
+		public void SaveChanges() {
 			
-			if (this.LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB == null)
+			if (this.AppCenterInstance == null)
 			{
-                this.LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB = AppCenter.Instance;
+                this.AppCenterInstance = AppCenter.Instance;
 			}
 			// save changes
-			if (this.JKGCFMALADFLAOPCCPDDCDOIBLBICAFHCOHD !=this.MOGBBCCMDPDHNFAKFAIHDFCCCJMKOEHCBKJE)
+			if (this.originalWebcamId !=this.webcamId)
 			{
-				this.JKGCFMALADFLAOPCCPDDCDOIBLBICAFHCOHD =this.MOGBBCCMDPDHNFAKFAIHDFCCCJMKOEHCBKJE;
-				if (this.JKGCFMALADFLAOPCCPDDCDOIBLBICAFHCOHD >= 0)
+				this.originalWebcamId =this.webcamId;
+				if (this.originalWebcamId >= 0)
 				{
-					this.LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.SetWebcamID(this.HLBOKEKHODCEBLEHKLKIIFKBKOJGHANELKGD[this.JKGCFMALADFLAOPCCPDDCDOIBLBICAFHCOHD].ID);
+					this.AppCenterInstance.AppConf.SetWebcamID(this.videoDevices[this.originalWebcamId].ID);
 				}
 				else
 				{
-					this.LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.SetWebcamID(-1);
+					this.AppCenterInstance.AppConf.SetWebcamID(-1);
 				}
 			}
-			if (this.AKNLEDOONIIBEFBGMMEKJIMHFHPLDONIFJMD != this.CFNGKJKJMLNFJHIMKJONEGOAPLHELFMHGCLC)
+			if (this.originalAudioInId != this.audioInId)
 			{
-				this.AKNLEDOONIIBEFBGMMEKJIMHFHPLDONIFJMD = this.CFNGKJKJMLNFJHIMKJONEGOAPLHELFMHGCLC;
-				if (this.AKNLEDOONIIBEFBGMMEKJIMHFHPLDONIFJMD >= 0)
+				this.originalAudioInId = this.audioInId;
+				if (this.originalAudioInId >= 0)
 				{
-					this.LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.SetAudioInID(this.JMLOLOFNKKLMMKEKAPFAOMDGEFFHJAACNNFL[this.AKNLEDOONIIBEFBGMMEKJIMHFHPLDONIFJMD].ID);
-				}
-				else
-				{
-					this.LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.SetAudioInID(-1);
-				}
-			}
-			if (this.BLLLEJJCEIDHFGHAHMFMBDKMGKDKDMINPLDA != this.OPAMEDDNNMIHJAHEOEOMFBGPDAIBFOKAHGJC)
-			{
-				this.BLLLEJJCEIDHFGHAHMFMBDKMGKDKDMINPLDA = this.OPAMEDDNNMIHJAHEOEOMFBGPDAIBFOKAHGJC;
-				if (this.BLLLEJJCEIDHFGHAHMFMBDKMGKDKDMINPLDA >= 0)
-				{
-					this.LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.SetAudioOutID(this.OACJIFNOKIDELJKDCAIEAJAICAHHGIGELBNO[this.BLLLEJJCEIDHFGHAHMFMBDKMGKDKDMINPLDA].ID);
+					this.AppCenterInstance.AppConf.SetAudioInID(this.micDevices[this.originalAudioInId].ID);
 				}
 				else
 				{
-					this.LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.SetAudioOutID(-1);
+					this.AppCenterInstance.AppConf.SetAudioInID(-1);
 				}
 			}
-			if (this.BNDMPAEHEIPAFKIBAOEKGHDDOJNAHELEFBFK != this.CHMAPEAFEFGEBEMGOEPBHBFDJMBIEANCPDLI)
+			if (this.originalAudioOutId != this.audioOutId)
 			{
-				this.BNDMPAEHEIPAFKIBAOEKGHDDOJNAHELEFBFK = this.CHMAPEAFEFGEBEMGOEPBHBFDJMBIEANCPDLI;
-				this.LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.SetMicLevel((float)(this.BNDMPAEHEIPAFKIBAOEKGHDDOJNAHELEFBFK/100.0f));
-			}
-			if (this.MJJFMNGGPGLPHDKOBBNBMFAIMCBEOKEDAPKB != this.KHJFDCNLEKBNDEOOCEHAOOJEBMAKHAGBMOPL)
-			{
-				this.MJJFMNGGPGLPHDKOBBNBMFAIMCBEOKEDAPKB = this.KHJFDCNLEKBNDEOOCEHAOOJEBMAKHAGBMOPL;
-				this.LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.SetVolLevel((float)(this.MJJFMNGGPGLPHDKOBBNBMFAIMCBEOKEDAPKB/100.0f));
-			}
-            this.LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.SaveAppData();
-			if (this.CFJJOOKLGDOHHBEODOBCCAKCIGMDHGOLPMAJ != this.GMPGCILEACOMKIAPGMIJDOGMKIIOMLFPIPOP || this.OEGJMLMIAMINLHHINHMCGEICEMLOEOGAIHIJ !=this.DJCJGEDKLFCDIOJEIKIPPHNGKOBOLOIKEANN)
-			{
-				if (this.AGILKIEKGAGMGCKLOJIGBHLFFMNLHAEKIPOM != null)
+				this.originalAudioOutId = this.audioOutId;
+				if (this.originalAudioOutId >= 0)
 				{
-					this.AGILKIEKGAGMGCKLOJIGBHLFFMNLHAEKIPOM.setVoicemailSettings(this.DJCJGEDKLFCDIOJEIKIPPHNGKOBOLOIKEANN, this.GMPGCILEACOMKIAPGMIJDOGMKIIOMLFPIPOP,new System.Action<WebApiDataSetVoicemail>(PJGMNJGPLFCOIDGNMDLHECKCFKNODMFOIHGD),this);
+					this.AppCenterInstance.AppConf.SetAudioOutID(this.speakerDevices[this.originalAudioOutId].ID);
+				}
+				else
+				{
+					this.AppCenterInstance.AppConf.SetAudioOutID(-1);
+				}
+			}
+			if (this.originalMicLevel != this.micLevel)
+			{
+				this.originalMicLevel = this.micLevel;
+				this.AppCenterInstance.AppConf.SetMicLevel((float)(this.originalMicLevel/100.0f));
+			}
+			if (this.originalVolumeLevel != this.volumeLevel)
+			{
+				this.originalVolumeLevel = this.volumeLevel;
+				this.AppCenterInstance.AppConf.SetVolLevel((float)(this.originalVolumeLevel/100.0f));
+			}
+            this.AppCenterInstance.SaveAppData();
+			if (this.originalVoicemailEmail != this.voicemailEmail || this.originalVoicemailMode !=this.voicemailMode)
+			{
+				if (this.webApiClient != null)
+				{
+					this.webApiClient.setVoicemailSettings(this.voicemailMode, this.voicemailEmail,new System.Action<WebApiDataSetVoicemail>(OnVoicemailSettingsSaved),this);
 				}
 			}
 		}
 
-		public void FIEKHCNFHABBFNMAACDMHLJMLLCADGBGJNGI() {
+		public void CollapseSections() {
 			
-			this.GOEGCINNKGIAEKNEPBABKIHPOMKBGBPFDAEA =false;
-			this.ALFKELDFEKGHCBIDGILMNKPOAGDHANEJECEA =false;
-			this.JGMANGKHOACEOMHBADDDKOPFGFKIOFEIHDLA =false;
-			this.ILBDPPCDMDJFABINHGAKOPJHKHKDPLLIKGEA =false;
-			this.AHMILOMAJEPIKLPEIBCACKJPJGHOGJGLJHLA =false;
-			this.OHCJHECOPAFKELDEJNEHADAMGMILKEALNAOE.Start();
+			this.section1Expanded =false;
+			this.section2Expanded =false;
+			this.section3Expanded =false;
+			this.savePanelVisible =false;
+			this.section5Expanded =false;
+			this.animationTimer.Start();
 		}
 
-		private void ECNCCBJCODNDELNDPEJFKNHOMMECAKBKCEMO(object b , EventArgs c) {			
-			if (this.OCBOGAELLGPFAHDLDMBHMLLPBDHBADPJBKMD())
+		private void btnSave_Click(object b , EventArgs c) {			
+			if (this.ValidateVoicemailEmail())
 			{
-				this.FKKOJFMCELONGCDCPIGOLEHHMHGJMEPGCINE();
-				this.FIEKHCNFHABBFNMAACDMHLJMLLCADGBGJNGI();
-				this.EKBAHMJCBBAHIGLADBKHPDEEFILBNMBJDJCL();
-				this.HMEPEOJOAHMHACIMKNGBJOBJAPDBJPHEPNAN();
-				this.NHILFENMMNONFIIOAFLEBJGDPLJHNEMFIGIN();
+				this.SaveChanges();
+				this.CollapseSections();
+				this.UpdateDeviceControls();
+				this.UpdateVoicemailEmailControls();
+				this.UpdateVoicemailControls();
 			}
 		}
 
-		private void AELOMOOMGDOIBALGAAIDBDPNEIMKJLNEOGEB(object b , EventArgs c) {
-			this.LEOENNPFJOJLEOEAIEILDIKKOCHLBNDAJCCO();
-			this.EKBAHMJCBBAHIGLADBKHPDEEFILBNMBJDJCL();
-			this.HMEPEOJOAHMHACIMKNGBJOBJAPDBJPHEPNAN();
-			this.NHILFENMMNONFIIOAFLEBJGDPLJHNEMFIGIN();
-			this.FIEKHCNFHABBFNMAACDMHLJMLLCADGBGJNGI();
+		private void btnCancel_Click(object b , EventArgs c) {
+			this.RestoreOriginalValues();
+			this.UpdateDeviceControls();
+			this.UpdateVoicemailEmailControls();
+			this.UpdateVoicemailControls();
+			this.CollapseSections();
 		}
 
-        public void PJGMNJGPLFCOIDGNMDLHECKCFKNODMFOIHGD(WebApiDataSetVoicemail b) {
+        public void OnVoicemailSettingsSaved(WebApiDataSetVoicemail b) {
 		    if (b.ResCode == 200)
 			{
-				this.OEGJMLMIAMINLHHINHMCGEICEMLOEOGAIHIJ = this.DJCJGEDKLFCDIOJEIKIPPHNGKOBOLOIKEANN;
-				if (this.DJCJGEDKLFCDIOJEIKIPPHNGKOBOLOIKEANN < 0)
+				this.originalVoicemailMode = this.voicemailMode;
+				if (this.voicemailMode < 0)
 				{
-					this.GMPGCILEACOMKIAPGMIJDOGMKIIOMLFPIPOP ="NULL";
+					this.voicemailEmail ="NULL";
 				}
-				this.CFJJOOKLGDOHHBEODOBCCAKCIGMDHGOLPMAJ = this.GMPGCILEACOMKIAPGMIJDOGMKIIOMLFPIPOP;
+				this.originalVoicemailEmail = this.voicemailEmail;
 			}
 			else
 			{
-				this.DJCJGEDKLFCDIOJEIKIPPHNGKOBOLOIKEANN = this.OEGJMLMIAMINLHHINHMCGEICEMLOEOGAIHIJ;
-				this.GMPGCILEACOMKIAPGMIJDOGMKIIOMLFPIPOP = this.CFJJOOKLGDOHHBEODOBCCAKCIGMDHGOLPMAJ;
+				this.voicemailMode = this.originalVoicemailMode;
+				this.voicemailEmail = this.originalVoicemailEmail;
 			}
-			this.HMEPEOJOAHMHACIMKNGBJOBJAPDBJPHEPNAN();
-			this.NHILFENMMNONFIIOAFLEBJGDPLJHNEMFIGIN();
-			this.FBLILEDCJJDJNPNBHECCDAMNOIKIBCCPMHPB();
+			this.UpdateVoicemailEmailControls();
+			this.UpdateVoicemailControls();
+			this.RefreshChangesState();
 		}
 
-		private void NLFIJFPANIKAJJOKPCIBLBDEHOOFLPOJCFGD() {			
-			if (this.AGILKIEKGAGMGCKLOJIGBHLFFMNLHAEKIPOM != null)
+		private void RequestVoicemailSettings() {			
+			if (this.webApiClient != null)
 			{
-				this.AGILKIEKGAGMGCKLOJIGBHLFFMNLHAEKIPOM.getVoicemailSettings(new System.Action<ACIBOFKGCBPLOLJGFKLJLDJPMNAHJGFEHIAO>(this.EJOCKBGNJBNCPJLFABJGKPABECGGGIBKPMBO), this);
+				this.webApiClient.getVoicemailSettings(new System.Action<ACIBOFKGCBPLOLJGFKLJLDJPMNAHJGFEHIAO>(this.ApplyVoicemailSettings), this);
 			}
 		}
 
-		private void KNOINJCAPOJHNFGHFNBENPECKBNNGGBEOCAD(object b , EventArgs c) {			
-            string text = this.ADPMFKPJPAOONGGEPNGEMEHNCOJAOCPMLCCD.Text;
+		private void voicemailEmailTextEdit_TextChanged(object b , EventArgs c) {			
+            string text = this.voicemailEmailTextEdit.Text;
             if (string.IsNullOrEmpty(text))
 			{
 				text ="NULL";
 			}
-			this.GMPGCILEACOMKIAPGMIJDOGMKIIOMLFPIPOP =text;
-			if (!this.MKHEIMFFMPICOMJEDJDMIPIKJABIOIILHBDG)
+			this.voicemailEmail =text;
+			if (!this.fillingControls)
 			{
-				this.FBLILEDCJJDJNPNBHECCDAMNOIKIBCCPMHPB();
+				this.RefreshChangesState();
 			}
 		}
 
-		private void EJMDEKALLOIPGLEDIKEBDEKGIIEBIHBJLCMP(object b , EventArgs c) {			
-			this.DJCJGEDKLFCDIOJEIKIPPHNGKOBOLOIKEANN =-1;
-			this.NHILFENMMNONFIIOAFLEBJGDPLJHNEMFIGIN();
-			if (!this.MKHEIMFFMPICOMJEDJDMIPIKJABIOIILHBDG)
+		private void VoicemailOff_Click(object b , EventArgs c) {			
+			this.voicemailMode =-1;
+			this.UpdateVoicemailControls();
+			if (!this.fillingControls)
 			{
-				this.FBLILEDCJJDJNPNBHECCDAMNOIKIBCCPMHPB();
+				this.RefreshChangesState();
 			}
 		}
 
-		private void KIJKDKHNEEFDGFFPJAFBJDCBDHJMFMOCPAGO(object b , EventArgs c) {			
-			this.DJCJGEDKLFCDIOJEIKIPPHNGKOBOLOIKEANN =0;
-			this.NHILFENMMNONFIIOAFLEBJGDPLJHNEMFIGIN();
-			if (!this.MKHEIMFFMPICOMJEDJDMIPIKJABIOIILHBDG)
+		private void VoicemailToEmail_Click(object b , EventArgs c) {			
+			this.voicemailMode =0;
+			this.UpdateVoicemailControls();
+			if (!this.fillingControls)
 			{
-				this.FBLILEDCJJDJNPNBHECCDAMNOIKIBCCPMHPB();
+				this.RefreshChangesState();
 			}
 		}
 
-		private void HBKDEGBKJBOBAINPNAHKICINNHIGAGLOBJKO(object b , EventArgs c) {			
-			this.MOGBBCCMDPDHNFAKFAIHDFCCCJMKOEHCBKJE = this.MEGBILMDDCDBDMCOGEHNLEGAIICEANGPLOCB.SelectedIndex - 1;
-			if (!this.MKHEIMFFMPICOMJEDJDMIPIKJABIOIILHBDG)
+		private void videoDeviceCombo_SelectedIndexChanged(object b , EventArgs c) {			
+			this.webcamId = this.videoDeviceCombo.SelectedIndex - 1;
+			if (!this.fillingControls)
 			{
-				this.FBLILEDCJJDJNPNBHECCDAMNOIKIBCCPMHPB();
+				this.RefreshChangesState();
 			}
 		}
 
-		private void HLAAAAPHNPDBIDHJIJLGCMGOAHJEEDPGLDPK(object b , EventArgs c) {			
-			this.CFNGKJKJMLNFJHIMKJONEGOAPLHELFMHGCLC = this.DADDDNNPDOKEOLNFNJEDJPGAENFGFNFIKABM.SelectedIndex - 1;
-			if (!this.MKHEIMFFMPICOMJEDJDMIPIKJABIOIILHBDG)
+		private void micDeviceCombo_SelectedIndexChanged(object b , EventArgs c) {			
+			this.audioInId = this.micDeviceCombo.SelectedIndex - 1;
+			if (!this.fillingControls)
 			{
-				this.FBLILEDCJJDJNPNBHECCDAMNOIKIBCCPMHPB();
+				this.RefreshChangesState();
 			}
 		}
 
-		private void HEDLKIIMMEKBHAOGDIPANMAEIONNPIPMICFF(object b , EventArgs c) {			
-			this.OPAMEDDNNMIHJAHEOEOMFBGPDAIBFOKAHGJC = this.EDEHHGKHAEFNEDMIFFMHIFFOLMMLMMEALHAD.SelectedIndex - 1;
-			if (!this.MKHEIMFFMPICOMJEDJDMIPIKJABIOIILHBDG)
+		private void speakerDeviceCombo_SelectedIndexChanged(object b , EventArgs c) {			
+			this.audioOutId = this.speakerDeviceCombo.SelectedIndex - 1;
+			if (!this.fillingControls)
 			{
-				this.FBLILEDCJJDJNPNBHECCDAMNOIKIBCCPMHPB();
+				this.RefreshChangesState();
 			}
 		}
 
-		private void FKGCBAOFJOLMPKFCBKDIBCPPOKJKGEIEAGMF(object b , EventArgs c) {			
-			this.CHMAPEAFEFGEBEMGOEPBHBFDJMBIEANCPDLI = this.AOAEEAAMGCGLLHOKIAJJEAMOBDOBNHAFMHDE.Value;
-			if (!this.MKHEIMFFMPICOMJEDJDMIPIKJABIOIILHBDG)
+		private void micLevelTrackBar_ValueChanged(object b , EventArgs c) {			
+			this.micLevel = this.micLevelTrackBar.Value;
+			if (!this.fillingControls)
 			{
-				this.FBLILEDCJJDJNPNBHECCDAMNOIKIBCCPMHPB();
+				this.RefreshChangesState();
 			}
 		}
 
-		private void CGEOMJODAHHAJGKGOFNAPICHKKANCNFCOFPK(object b , EventArgs c) {			
-			this.KHJFDCNLEKBNDEOOCEHAOOJEBMAKHAGBMOPL = this.MBGNFFNJHDOIIMNBDLPHGFPFLMNPFIEMCLLM.Value;
-			if (!this.MKHEIMFFMPICOMJEDJDMIPIKJABIOIILHBDG)
+		private void volumeLevelTrackBar_ValueChanged(object b , EventArgs c) {			
+			this.volumeLevel = this.MBGNFFNJHDOIIMNBDLPHGFPFLMNPFIEMCLLM.Value;
+			if (!this.fillingControls)
 			{
-				this.FBLILEDCJJDJNPNBHECCDAMNOIKIBCCPMHPB();
+				this.RefreshChangesState();
 			}
 		}
 
-		private void IHFBKEMLAIJABCGOMMDOPPEDOGNCGFJDJJFA(object b , EventArgs c) {
+		private void DialerLink_Click(object b , EventArgs c) {
             System.Diagnostics.Process.Start(ConfigurationSettings.Default.LINK_DIALER);
         }
 
-        private void DBOOGEGMNFGGLBIACAJLDOHJIJBIFHKBDDLC(object b, EventArgs c) {
+        private void CompanyLink_Click(object b, EventArgs c) {
 			System.Diagnostics.Process.Start(ConfigurationSettings.Default.LINK_COMPANY);
 		}
 
-        private void KDJGENHAKECLJJOLPIFEDKBCMBKCEOKKKBLL(object b, EventArgs c) {
+        private void PrivacyLink_Click(object b, EventArgs c) {
 			System.Diagnostics.Process.Start(ConfigurationSettings.Default.LINK_PRIVACY);
 		}
 
-        private void ECPALCCFFGLEFGLABNELJNLPPALIGHIOHGHL(object b, EventArgs c) {
+        private void GooglePlusLink_Click(object b, EventArgs c) {
 			System.Diagnostics.Process.Start(ConfigurationSettings.Default.LINK_GP);
 		}
 
-        private void EIMCOLGNKHBOGMJLCPBEIFKFJNHDOCFGFMOL(object b, EventArgs c) {
+        private void TwitterLink_Click(object b, EventArgs c) {
 			System.Diagnostics.Process.Start(ConfigurationSettings.Default.LINK_TWITTER);
 		}
 
-        private void CHMHLCNGCNPIHILGFBMEPJENOFKFOIPMMLGG(object b, EventArgs c) {
+        private void FacebookLink_Click(object b, EventArgs c) {
 			System.Diagnostics.Process.Start(ConfigurationSettings.Default.LINK_FB);
 		}
 
-		private void CONKKJKLNCKIOMIENIMFMKDIKOJNIEKGKHJF(object b , EventArgs c) {			
-			if (this.AGILKIEKGAGMGCKLOJIGBHLFFMNLHAEKIPOM != null)
+		private void RemoveAccount_Click(object b , EventArgs c) {			
+			if (this.webApiClient != null)
 			{
-				this.AGILKIEKGAGMGCKLOJIGBHLFFMNLHAEKIPOM.removeWebApi();
+				this.webApiClient.removeWebApi();
 			}
 		}
     }

@@ -8,9 +8,8 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
 {
     internal partial class TutorialPanel
     {
-        public void MAAEEPDJFFMKPBBOOCCGHDPBFODHNNGEMBBH(ILanmeniaIIGlobalAccess value) { SetGlobalAccess(value); }
 
-        public void PIDMLEJJJCPPFFLJJBCCDKFJEODHMGHKGGAM(RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient value) { SetHint(value); }
+        public void SetWebApi(RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient value) { SetHint(value); }
 
         public event EventHandler DNLKODHANFJBIBIDHBALAHDGGNDKGNAKJJOD
         {

@@ -25,7 +25,7 @@ namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
         /// <summary>The engine's preview window, IntPtr.Zero when there is none.</summary>
         public IntPtr PreviewHandle { get; private set; }
 
-        public void MAAEEPDJFFMKPBBOOCCGHDPBFODHNNGEMBBH(IVippieIIGlobalAccess value) { globalAccess = value; }
+        public void SetGlobalAccess(IVippieIIGlobalAccess value) { globalAccess = value; }
 
         public Control TheVideoForm => this;
 

@@ -67,7 +67,7 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
             return name + ": " + (s.IsEnded ? "ended" : s.IsIncoming && !s.IsConfirmed ? "ringing" : s.IsLocalHold ? "on hold" : s.IsConfirmed ? "in call" : "calling");
         }
 
-        AppCenter LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB { get => AppCenter.Instance; set { } }
+        AppCenter AppCenterInstance { get => AppCenter.Instance; set { } }
 
         System.ComponentModel.IContainer components;
         Dictionary<string, AppCallInfo> PNKOKCAGJICNOMECEEHBJMBPKDJLABADEHLI = new Dictionary<string, AppCallInfo>();

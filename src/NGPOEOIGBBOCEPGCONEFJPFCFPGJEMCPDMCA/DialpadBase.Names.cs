@@ -9,7 +9,7 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
         public event EventHandler<DialpadEventArgs> PLLGJNENANFPDABCLPOHDAPIJLMDIKGADNGL { add { DialpadClick += value; } remove { DialpadClick -= value; } }
 
         public void LKCJBLICJDMOENABKICOJEJJKKLKCINJEOKL(string countryName) { CountryName = countryName; }
-        public void MAAEEPDJFFMKPBBOOCCGHDPBFODHNNGEMBBH(RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess access) { GlobalAccess = access; }
-        public void PIDMLEJJJCPPFFLJJBCCDKFJEODHMGHKGGAM(RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient webApi) { WebApi = webApi; }
+        public void SetGlobalAccess(RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess access) { GlobalAccess = access; }
+        public void SetWebApi(RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient webApi) { WebApi = webApi; }
     }
 }

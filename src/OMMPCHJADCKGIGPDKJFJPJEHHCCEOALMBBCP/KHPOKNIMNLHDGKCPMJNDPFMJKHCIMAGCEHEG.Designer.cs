@@ -17,30 +17,27 @@ using RennoZa.LanmeniaII.Controls;
 
 namespace Softphone
 {
-    internal partial class KHPOKNIMNLHDGKCPMJNDPFMJKHCIMAGCEHEG
+    internal partial class UserProfileControl
     {
         #region One field, several names
         private static AppCenter AppData => AppCenter.Instance;
-        private KHPOKNIMNLHDGKCPMJNDPFMJKHCIMAGCEHEG FrmGbl => this;   // the main window's services, see vga… below
-        private AppCenter LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB { get => appCenter; set => appCenter = value; }
+        private UserProfileControl FrmGbl => this;   // the main window's services, see vga… below
+        private AppCenter AppCenterInstance { get => appCenter; set => appCenter = value; }
         private ref IVippieIIGlobalAccess MNMCNOICECKBMKJCGDDFOPJJBAIBPKAACIPH => ref globalAccess;
-        private ref RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient AGILKIEKGAGMGCKLOJIGBHLFFMNLHAEKIPOM => ref settings;
-        private ref CTpresonalData EDILBNHBIEPAEEOAJEMHBEAABDGLJPAMHDHG => ref personalData;
+        private ref RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient webApiClient => ref settings;
         private ref CTpresonalData profile => ref personalData;
-        private ref EventHandler EGKLJCAPFLBHCLEFAHNHEPNMDEJPJELPKODN => ref handler1;
-        private ref EventHandler NGGBKEGNANLAENGAFPFOECHECPIKCBEIMKNL => ref handler2;
-        private ref EventHandler KJHINEAAGAPOCMEPOOIOACCGBFMOKAPHHCFK => ref handler3;
-        private ref EventHandler KJIDEMOCMLOKAEBMPJGEEMMBFEOEMBNBFIFB => ref handler4;
-        private ref EventHandler<LabelEditEventArgs> MDDAGBMPNHMAFBALGBAPOAMDOAHMFDMEOIJP => ref labelEditHandler;
+        private ref EventHandler saveClickHandler => ref handler1;
+        private ref EventHandler cancelClickHandler => ref handler2;
+        private ref EventHandler editClickHandler => ref handler3;
+        private ref EventHandler offersClickHandler => ref handler4;
+        private ref EventHandler<LabelEditEventArgs> avatarFileChangedHandler => ref labelEditHandler;
         private EventHandler SaveClicked => handler1;
         private EventHandler<LabelEditEventArgs> AvatarChanged => labelEditHandler;
-        private ref int OPAHNNFNMLIAIPOJINCFDNGNADFNHNEOALPE => ref counter;
-        private ref Size IHNFDKLDEDBCCFGPOIBEDCKOEJOAMFAJAPPH => ref size1;   // editor offset from its label, editing
-        private ref Size GEFFOMEOEFDMBMPBJDBNBHHLLONELHKPKMIM => ref size2;   // the same, showing
-        private ref Size JCBDIOOBCHEIOMHJOBIJJHKIBFOGDJMBEELK => ref size3;   // room for the country flag
-        private ref bool HLBMLPLGBDFBJBMGKPJMEGKIHOLHMHIGOALH => ref state1;
+        private ref int avatarPanelWidth => ref counter;
+        private ref Size editorOffsetEditing => ref size1;   // editor offset from its label, editing
+        private ref Size editorOffsetViewing => ref size2;   // the same, showing
+        private ref Size countryFlagOffset => ref size3;   // room for the country flag
         private ref bool editMode => ref state1;
-        private ref bool NCICJGKNKAMHPMFNHPOMOKFDMHIFCPINJKGD => ref state2;
         private ref bool closeRequested => ref state2;
         private ref bool profileUpdatePending => ref state3;
         private ref bool avatarUploaded => ref state4;
@@ -50,44 +47,34 @@ namespace Softphone
         private ref string countryCode => ref text1;
         private ref string countryCallingCode => ref text2;
 
-        private TextEdit HJNNFIINNLDMNLKHCCHKKBPBKJDJKKPPJCHD => textEdit1;
         private TextEdit firstNameTextEdit => textEdit1;
-        private TextEdit FDPDCABKEDHFHECMNEAOEJICPBOKGHLAHKEO => textEdit2;
         private TextEdit lastNameTextEdit => textEdit2;
-        private TextEdit OCGMHIDMNIBHIOPMNFHPAINKDDGJMMPNIKIE => textEdit3;
         private TextEdit emailTextEdit => textEdit3;
-        private TextEdit MIKIBDENNAAHDDJDPMIDLDGGOAFHDBNEPONK => textEdit4;
         private TextEdit cityTextEdit => textEdit4;
-        private TextEdit PFGEOLEOEALGEFEDNIAIGIKGGIDENEMPFDOF => textEdit5;
         private TextEdit phoneNumberLabel => textEdit5;
-        private DateEdit PCENDOCPMAOFEDIFCMHGEHLCECDJIFCHNEMG => dateEdit;
         private DateEdit birthdayDateEdit => dateEdit;
-        private ComboBoxEdit AEMLDGJGIKHCDOABPCLJJBHAEONCINMEPCKB => comboBoxEdit;
         private ComboBoxEdit genderComboBox => comboBoxEdit;
-        private ButtonEdit FLKANHAKJCCADLBBCDFPLKHICGMDGFGEHOBC => buttonEdit;
         private ButtonEdit countryNameLabel => buttonEdit;
-        private CheckEdit CHIPJBFHOADLJHPEPBFPMFFNHJDPIECGIFDH => checkEdit;
         private CheckEdit showProfileCheckEdit => checkEdit;
-        private OpenFileDialog BGIDENPMJKCOCALFMEPHBCBEDCNJCDJNBPBM => openFileDialog;
-        private LabelControl MMBICKADLKBGPDNOFHMAMEGIKILGEJICEHHF => labelControl1;   // first name
-        private LabelControl CACDKJIBFBAPEMILFNIHLBOFIIGJEEIDIDBD => labelControl2;   // last name
-        private LabelControl MOPHFOMPFHNCJECOOFEJCJBCJBHILNAIKDEB => labelControl3;   // e-mail
-        private LabelControl DABMDNHLGAPMFNHODOCPIOBGBCFEAHHIKOEM => labelControl4;   // phone (heading)
-        private LabelControl BILPBEONDOMCMKPHMONCBOIOJNEAABLMHKKG => labelControl5;   // phone number
-        private LabelControl MLBIIHLAKFNCHFAGMNCBIFJFNJIPPFFGBIPN => labelControl6;   // gender
-        private LabelControl FMCLHCMHHCLFDGDBBMGOPLIOAGDGEOBJCNJL => labelControl7;   // birthday
-        private LabelControl NPAMECILKFNEHINKCBEMPKFBOBNDNHBMMIAF => labelControl8;   // country
-        private LabelControl AFGFAJBGDMABMAJJKGOHHBPINMEIEPBMKNAD => labelControl9;   // city
-        private LabelControl PFJJAMCIFKLFBLFIFCICNFHPBGKNCFABEGJB => labelControl10;  // offers link
-        private LabelControl OMLMFNKFELNNOHKONNKDJFGAHCOHMMJHMCNK => labelControl11;  // title
-        private LabelControl AHKPFHLMNOEEPFCNHLACNINFGHKDDEFODPPD => labelControl12;  // edit link
-        private LabelControl NHDNDBCMAHCKJEAMDOHKILFNMFJHKFBOEADN => labelControl13;  // change password link
-        private LabelControl FLANPOMHAOBCPGDHMCNGJFMLGFDAICBLKOHO => labelControl14;  // save
-        private LabelControl EOJCGMIKBEKDDFCHKPMDAAAJIMMAGIJODMFB => labelControl15;  // cancel
-        private LabelControl KMOGFINGLCEIPOFJAFCPPJGCLGPMAABJIMIP => labelControl16;  // country flag
-        private PanelControl PKCOAEFDDCCMBJHLJMCCIHFCPFCCNBJFEMGB => panelControl1;  // avatar
-        private RennoZa.GarsaRo.Panels.PanelPassword LKLOHIJBDBPPEPOIMIOJBPAHDHLCPNOFPLPB => customPanel;
-        private global::IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA.DHOMIDMGBKCDPBIOFJDDCKAFOODGJBHICCDM NEMLMJLIBCGOGBOLFALCIAFNIMENKHDKNPIK => customControl;
+        private LabelControl lblFirstName => labelControl1;   // first name
+        private LabelControl lblLastName => labelControl2;   // last name
+        private LabelControl lblEmail => labelControl3;   // e-mail
+        private LabelControl lblPhoneHeader => labelControl4;   // phone (heading)
+        private LabelControl lblPhoneNumber => labelControl5;   // phone number
+        private LabelControl lblGender => labelControl6;   // gender
+        private LabelControl lblBirthday => labelControl7;   // birthday
+        private LabelControl lblCountry => labelControl8;   // country
+        private LabelControl lblCity => labelControl9;   // city
+        private LabelControl lblOffersLink => labelControl10;  // offers link
+        private LabelControl lblTitle => labelControl11;  // title
+        private LabelControl lblEditLink => labelControl12;  // edit link
+        private LabelControl lblChangePasswordLink => labelControl13;  // change password link
+        private LabelControl lblSaveLink => labelControl14;  // save
+        private LabelControl lblCancelLink => labelControl15;  // cancel
+        private LabelControl lblCountryFlag => labelControl16;  // country flag
+        private PanelControl pnlAvatar => panelControl1;  // avatar
+        private RennoZa.GarsaRo.Panels.PanelPassword pnlChangePassword => customPanel;
+        private global::IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA.DHOMIDMGBKCDPBIOFJDDCKAFOODGJBHICCDM cameraPreview => customControl;
         private LabelControl userNameLabel;
         #endregion
 
@@ -113,22 +100,22 @@ namespace Softphone
 
         #region As the main window calls it
         public bool IsEditState => editMode;
-        public void ChangeState(bool editable) { BLNMLJKMHCMPMPOLKEPDBNLBPDIEIADEHBDK(editable); }
-        public void setProfile(CTpresonalData data) { AAMLOLAMCGGMIFMMNFPFBBEPFJLIIMJBGFDF(data ?? new CTpresonalData()); }
-        public void JFCOAHDPFDOBBLCFCAILNPHDJEAFECHLBDHF() { AvatarFromCamera(); }
-        public void MPJGLFLLKDDLKJBBKHDDJPOLECOKBPEEFLHI() { openFileDialog.ShowDialog(this); }
-        public void EEDJBAIICEADMDGODMEJIDPLPGLALFNANILD() { DeleteAvatar(); }
+        public void ChangeState(bool editable) { ApplyEditMode(editable); }
+        public void setProfile(CTpresonalData data) { SetPersonalData(data ?? new CTpresonalData()); }
+        public void TakeAvatarPhoto() { AvatarFromCamera(); }
+        public void ChooseAvatarFile() { openFileDialog.ShowDialog(this); }
+        public void ClearAvatar() { DeleteAvatar(); }
         #endregion
 
         #region Display, edit mode, country, avatar
-        private void BCEDAFABBKGLIPPKABEPFKNGNHNDOFDABPDO()
+        private void RefreshProfileView()
         {
             LoadProfile();
             if (!avatarChanged && !avatarRemoved && appCenter != null)
                 panelControl1.BackgroundImage = appCenter.getUserAvatar();
         }
 
-        private void SetEditMode(bool editable) { BLNMLJKMHCMPMPOLKEPDBNLBPDIEIADEHBDK(editable); BCEDAFABBKGLIPPKABEPFKNGNHNDOFDABPDO(); }
+        private void SetEditMode(bool editable) { ApplyEditMode(editable); RefreshProfileView(); }
 
         private void SetCountryFlag(Bitmap flag) { labelControl16.Appearance.Image = flag; }
 
@@ -182,7 +169,7 @@ namespace Softphone
         private void AvatarFromCamera()
         {
             if (appCenter == null)
-                AAMLOLAMCGGMIFMMNFPFBBEPFJLIIMJBGFDF(personalData ?? new CTpresonalData());
+                SetPersonalData(personalData ?? new CTpresonalData());
             panelControl3.Visible = true;
             appCenter.StartLocalCameraPreview();
             Bitmap shot = RennoZa.Common.Controls.GraphicsBitmapConverter.CopyInvisibleControl(panelControl3);
@@ -277,7 +264,7 @@ namespace Softphone
             SuspendLayout();
 
             panelControl1 = Put(this, new PanelControl { Size = new Size(50, 50), BackgroundImageLayout = ImageLayout.Zoom }, 10, 10);
-            panelControl1.Click += (s, e) => { if (editMode) MPJGLFLLKDDLKJBBKHDDJPOLECOKBPEEFLHI(); };
+            panelControl1.Click += (s, e) => { if (editMode) ChooseAvatarFile(); };
             userNameLabel = Put(this, new LabelControl { AutoSize = true, Font = new Font("Segoe UI", 11f, FontStyle.Bold) }, 70, 10);
             labelControl11 = Put(this, new LabelControl { AutoSize = true }, 70, 36);
             labelControl10 = Link(70, 36, OffersLink_Click);

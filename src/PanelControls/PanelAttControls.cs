@@ -36,7 +36,7 @@ namespace PanelControls
 
         // other names of the members above
         protected AppCenter UAII { get { return appCenter; } }
-        protected AppCenter LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB { get { return appCenter; } }
+        protected AppCenter AppCenterInstance { get { return appCenter; } }
         protected bool ShouldReArangeVertically { get { return _horizLayout; } }
         protected bool CIFMNIHENMDIFBAFFFCGHNGDNFAPHGENOCGO { get { return _horizLayout; } }
         protected int renderVertMargin() { return RecommendedHeight(); }

@@ -22,17 +22,17 @@ using System.Web.UI.WebControls;
 
 namespace Softphone
 {
-	internal partial class KHPOKNIMNLHDGKCPMJNDPFMJKHCIMAGCEHEG : XtraUserControl
+	internal partial class UserProfileControl : XtraUserControl
 	{
-		private Color MEJJLEEGMCNPPFHPADNAIPHEMAEENDNGJPFJ;
+		private Color lightGrayColor;
 		private string IOFMIHHNCCDKGHPOJGPDEFOFPCBCAOMJIOCI;
 
 		private Queue<string> LEEGEANGHOLPEGMCHHFIOAFPDMMAJHNBCOAN;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public KHPOKNIMNLHDGKCPMJNDPFMJKHCIMAGCEHEG()
+		public UserProfileControl()
 		{
-			this.MEJJLEEGMCNPPFHPADNAIPHEMAEENDNGJPFJ = Color.FromArgb(183, 183, 183);
+			this.lightGrayColor = Color.FromArgb(183, 183, 183);
 			this.IOFMIHHNCCDKGHPOJGPDEFOFPCBCAOMJIOCI = "";
 			this.LEEGEANGHOLPEGMCHHFIOAFPDMMAJHNBCOAN = new Queue<string>();
 
@@ -40,194 +40,194 @@ namespace Softphone
 
 
 
-			this.JEKEJLILLOCIFILFEANPBNCLCHIJAMBGAFBJ();
-			this.AEMLDGJGIKHCDOABPCLJJBHAEONCINMEPCKB.SelectedIndex = 0;
-			this.BGIDENPMJKCOCALFMEPHBCBEDCNJCDJNBPBM.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
-			this.OPAHNNFNMLIAIPOJINCFDNGNADFNHNEOALPE = this.PKCOAEFDDCCMBJHLJMCCIHFCPFCCNBJFEMGB.Width;
-			this.IHNFDKLDEDBCCFGPOIBEDCKOEJOAMFAJAPPH = new Size(this.HJNNFIINNLDMNLKHCCHKKBPBKJDJKKPPJCHD.Left - this.MMBICKADLKBGPDNOFHMAMEGIKILGEJICEHHF.Left, this.HJNNFIINNLDMNLKHCCHKKBPBKJDJKKPPJCHD.Top - this.MMBICKADLKBGPDNOFHMAMEGIKILGEJICEHHF.Top);
-			this.GEFFOMEOEFDMBMPBJDBNBHHLLONELHKPKMIM = this.IHNFDKLDEDBCCFGPOIBEDCKOEJOAMFAJAPPH + new Size(4, 0);
-			this.JCBDIOOBCHEIOMHJOBIJJHKIBFOGDJMBEELK = new Size(this.FLKANHAKJCCADLBBCDFPLKHICGMDGFGEHOBC.Left - this.KMOGFINGLCEIPOFJAFCPPJGCLGPMAABJIMIP.Left, 0);
-			this.BLNMLJKMHCMPMPOLKEPDBNLBPDIEIADEHBDK(false);
+			this.ApplyLocalization();
+			this.genderComboBox.SelectedIndex = 0;
+			this.openFileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
+			this.avatarPanelWidth = this.pnlAvatar.Width;
+			this.editorOffsetEditing = new Size(this.firstNameTextEdit.Left - this.lblFirstName.Left, this.firstNameTextEdit.Top - this.lblFirstName.Top);
+			this.editorOffsetViewing = this.editorOffsetEditing + new Size(4, 0);
+			this.countryFlagOffset = new Size(this.countryNameLabel.Left - this.lblCountryFlag.Left, 0);
+			this.ApplyEditMode(false);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void JEKEJLILLOCIFILFEANPBNCLCHIJAMBGAFBJ()
+		internal void ApplyLocalization()
 		{
-			this.MMBICKADLKBGPDNOFHMAMEGIKILGEJICEHHF.Text = RennoZa.GarsaRo.Properties.Resources.ProfileFirstName();
-			this.CACDKJIBFBAPEMILFNIHLBOFIIGJEEIDIDBD.Text = RennoZa.GarsaRo.Properties.Resources.ProfileLastName();
-			this.MOPHFOMPFHNCJECOOFEJCJBCJBHILNAIKDEB.Text = RennoZa.GarsaRo.Properties.Resources.ProfileEmail();
-			this.DABMDNHLGAPMFNHODOCPIOBGBCFEAHHIKOEM.Text = RennoZa.GarsaRo.Properties.Resources.ProfilePhone();
-			this.BILPBEONDOMCMKPHMONCBOIOJNEAABLMHKKG.Text = RennoZa.GarsaRo.Properties.Resources.ProfilePhoneNumber();
-			this.MLBIIHLAKFNCHFAGMNCBIFJFNJIPPFFGBIPN.Text = RennoZa.GarsaRo.Properties.Resources.ProfileGender();
-			this.AEMLDGJGIKHCDOABPCLJJBHAEONCINMEPCKB.Properties.Items.Clear();
-			this.AEMLDGJGIKHCDOABPCLJJBHAEONCINMEPCKB.Properties.Items.AddRange(new object[]
+			this.lblFirstName.Text = RennoZa.GarsaRo.Properties.Resources.ProfileFirstName();
+			this.lblLastName.Text = RennoZa.GarsaRo.Properties.Resources.ProfileLastName();
+			this.lblEmail.Text = RennoZa.GarsaRo.Properties.Resources.ProfileEmail();
+			this.lblPhoneHeader.Text = RennoZa.GarsaRo.Properties.Resources.ProfilePhone();
+			this.lblPhoneNumber.Text = RennoZa.GarsaRo.Properties.Resources.ProfilePhoneNumber();
+			this.lblGender.Text = RennoZa.GarsaRo.Properties.Resources.ProfileGender();
+			this.genderComboBox.Properties.Items.Clear();
+			this.genderComboBox.Properties.Items.AddRange(new object[]
 			{
 				RennoZa.GarsaRo.Properties.Resources.ProfileGenderNotSpecified(),
 				RennoZa.GarsaRo.Properties.Resources.ProfileGenderMale(),
 				RennoZa.GarsaRo.Properties.Resources.ProfileGenderFemale()
 			});
-			this.FMCLHCMHHCLFDGDBBMGOPLIOAGDGEOBJCNJL.Text = RennoZa.GarsaRo.Properties.Resources.ProfileBirthday();
-			this.NPAMECILKFNEHINKCBEMPKFBOBNDNHBMMIAF.Text = RennoZa.GarsaRo.Properties.Resources.ProfileCountry();
-			this.AFGFAJBGDMABMAJJKGOHHBPINMEIEPBMKNAD.Text = RennoZa.GarsaRo.Properties.Resources.ProfileCity();
-			this.PFJJAMCIFKLFBLFIFCICNFHPBGKNCFABEGJB.Text = RennoZa.GarsaRo.Properties.Resources.ProfileOffers().Replace("$APPLICATION_NAME_SHORT", RennoZa.GarsaRo.Properties.ConfigurationSettings.Default.APPLICATION_NAME_SHORT);
-			this.OMLMFNKFELNNOHKONNKDJFGAHCOHMMJHMCNK.Text = RennoZa.GarsaRo.Properties.Resources.ProfileTitle();
-			this.AHKPFHLMNOEEPFCNHLACNINFGHKDDEFODPPD.Text = RennoZa.GarsaRo.Properties.Resources.ProfileEdit();
-			this.HJNNFIINNLDMNLKHCCHKKBPBKJDJKKPPJCHD.Properties.NullValuePrompt = RennoZa.GarsaRo.Properties.Resources.ProfileFirstNamePrompt();
-			this.FDPDCABKEDHFHECMNEAOEJICPBOKGHLAHKEO.Properties.NullValuePrompt = RennoZa.GarsaRo.Properties.Resources.ProfileLastNamePrompt();
-			this.PCENDOCPMAOFEDIFCMHGEHLCECDJIFCHNEMG.Properties.NullText = RennoZa.GarsaRo.Properties.Resources.ProfileBirthdayNullText();
-			this.OCGMHIDMNIBHIOPMNFHPAINKDDGJMMPNIKIE.Properties.NullValuePrompt = RennoZa.GarsaRo.Properties.Resources.ProfileEmailPrompt();
-			this.AEMLDGJGIKHCDOABPCLJJBHAEONCINMEPCKB.Properties.NullValuePrompt = RennoZa.GarsaRo.Properties.Resources.ProfileGenderPrompt();
-			this.PFGEOLEOEALGEFEDNIAIGIKGGIDENEMPFDOF.Properties.NullValuePrompt = RennoZa.GarsaRo.Properties.Resources.ProfilePhoneNumberPrompt();
-			this.MIKIBDENNAAHDDJDPMIDLDGGOAFHDBNEPONK.Properties.NullValuePrompt = RennoZa.GarsaRo.Properties.Resources.ProfileCityPrompt();
-			this.FLKANHAKJCCADLBBCDFPLKHICGMDGFGEHOBC.Properties.NullValuePrompt = RennoZa.GarsaRo.Properties.Resources.ProfileCountryPrompt();
-			this.PFJJAMCIFKLFBLFIFCICNFHPBGKNCFABEGJB.Location = this.OMLMFNKFELNNOHKONNKDJFGAHCOHMMJHMCNK.Location;
+			this.lblBirthday.Text = RennoZa.GarsaRo.Properties.Resources.ProfileBirthday();
+			this.lblCountry.Text = RennoZa.GarsaRo.Properties.Resources.ProfileCountry();
+			this.lblCity.Text = RennoZa.GarsaRo.Properties.Resources.ProfileCity();
+			this.lblOffersLink.Text = RennoZa.GarsaRo.Properties.Resources.ProfileOffers().Replace("$APPLICATION_NAME_SHORT", RennoZa.GarsaRo.Properties.ConfigurationSettings.Default.APPLICATION_NAME_SHORT);
+			this.lblTitle.Text = RennoZa.GarsaRo.Properties.Resources.ProfileTitle();
+			this.lblEditLink.Text = RennoZa.GarsaRo.Properties.Resources.ProfileEdit();
+			this.firstNameTextEdit.Properties.NullValuePrompt = RennoZa.GarsaRo.Properties.Resources.ProfileFirstNamePrompt();
+			this.lastNameTextEdit.Properties.NullValuePrompt = RennoZa.GarsaRo.Properties.Resources.ProfileLastNamePrompt();
+			this.birthdayDateEdit.Properties.NullText = RennoZa.GarsaRo.Properties.Resources.ProfileBirthdayNullText();
+			this.emailTextEdit.Properties.NullValuePrompt = RennoZa.GarsaRo.Properties.Resources.ProfileEmailPrompt();
+			this.genderComboBox.Properties.NullValuePrompt = RennoZa.GarsaRo.Properties.Resources.ProfileGenderPrompt();
+			this.phoneNumberLabel.Properties.NullValuePrompt = RennoZa.GarsaRo.Properties.Resources.ProfilePhoneNumberPrompt();
+			this.cityTextEdit.Properties.NullValuePrompt = RennoZa.GarsaRo.Properties.Resources.ProfileCityPrompt();
+			this.countryNameLabel.Properties.NullValuePrompt = RennoZa.GarsaRo.Properties.Resources.ProfileCountryPrompt();
+			this.lblOffersLink.Location = this.lblTitle.Location;
 		}
 
-		public event EventHandler MCPLNJMAOJNNGHOMPGHAIMFBBGIMIKIJMDFB
+		public event EventHandler SaveClick
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			add
 			{
-				EventHandler eventHandler = this.EGKLJCAPFLBHCLEFAHNHEPNMDEJPJELPKODN;
+				EventHandler eventHandler = this.saveClickHandler;
 				EventHandler eventHandler2;
 				do
 				{
 					eventHandler2 = eventHandler;
 					EventHandler value2 = (EventHandler)Delegate.Combine(eventHandler2, value);
-					eventHandler = Interlocked.CompareExchange<EventHandler>(ref this.EGKLJCAPFLBHCLEFAHNHEPNMDEJPJELPKODN, value2, eventHandler2);
+					eventHandler = Interlocked.CompareExchange<EventHandler>(ref this.saveClickHandler, value2, eventHandler2);
 				}
 				while (eventHandler != eventHandler2);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			remove
 			{
-				EventHandler eventHandler = this.EGKLJCAPFLBHCLEFAHNHEPNMDEJPJELPKODN;
+				EventHandler eventHandler = this.saveClickHandler;
 				EventHandler eventHandler2;
 				do
 				{
 					eventHandler2 = eventHandler;
 					EventHandler value2 = (EventHandler)Delegate.Remove(eventHandler2, value);
-					eventHandler = Interlocked.CompareExchange<EventHandler>(ref this.EGKLJCAPFLBHCLEFAHNHEPNMDEJPJELPKODN, value2, eventHandler2);
+					eventHandler = Interlocked.CompareExchange<EventHandler>(ref this.saveClickHandler, value2, eventHandler2);
 				}
 				while (eventHandler != eventHandler2);
 			}
 		}
 
-		public event EventHandler MADEJFIAMIJMHLEAPFGILOICOANJPAOJOPHC
+		public event EventHandler CancelClick
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			add
 			{
-				EventHandler eventHandler = this.NGGBKEGNANLAENGAFPFOECHECPIKCBEIMKNL;
+				EventHandler eventHandler = this.cancelClickHandler;
 				EventHandler eventHandler2;
 				do
 				{
 					eventHandler2 = eventHandler;
 					EventHandler value2 = (EventHandler)Delegate.Combine(eventHandler2, value);
-					eventHandler = Interlocked.CompareExchange<EventHandler>(ref this.NGGBKEGNANLAENGAFPFOECHECPIKCBEIMKNL, value2, eventHandler2);
+					eventHandler = Interlocked.CompareExchange<EventHandler>(ref this.cancelClickHandler, value2, eventHandler2);
 				}
 				while (eventHandler != eventHandler2);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			remove
 			{
-				EventHandler eventHandler = this.NGGBKEGNANLAENGAFPFOECHECPIKCBEIMKNL;
+				EventHandler eventHandler = this.cancelClickHandler;
 				EventHandler eventHandler2;
 				do
 				{
 					eventHandler2 = eventHandler;
 					EventHandler value2 = (EventHandler)Delegate.Remove(eventHandler2, value);
-					eventHandler = Interlocked.CompareExchange<EventHandler>(ref this.NGGBKEGNANLAENGAFPFOECHECPIKCBEIMKNL, value2, eventHandler2);
+					eventHandler = Interlocked.CompareExchange<EventHandler>(ref this.cancelClickHandler, value2, eventHandler2);
 				}
 				while (eventHandler != eventHandler2);
 			}
 		}
 
-		public event EventHandler FJKGFBBGOIIKGKABEHCJAMFFJJAIOOBAIFJC
+		public event EventHandler EditClick
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			add
 			{
-				EventHandler eventHandler = this.KJHINEAAGAPOCMEPOOIOACCGBFMOKAPHHCFK;
+				EventHandler eventHandler = this.editClickHandler;
 				EventHandler eventHandler2;
 				do
 				{
 					eventHandler2 = eventHandler;
 					EventHandler value2 = (EventHandler)Delegate.Combine(eventHandler2, value);
-					eventHandler = Interlocked.CompareExchange<EventHandler>(ref this.KJHINEAAGAPOCMEPOOIOACCGBFMOKAPHHCFK, value2, eventHandler2);
+					eventHandler = Interlocked.CompareExchange<EventHandler>(ref this.editClickHandler, value2, eventHandler2);
 				}
 				while (eventHandler != eventHandler2);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			remove
 			{
-				EventHandler eventHandler = this.KJHINEAAGAPOCMEPOOIOACCGBFMOKAPHHCFK;
+				EventHandler eventHandler = this.editClickHandler;
 				EventHandler eventHandler2;
 				do
 				{
 					eventHandler2 = eventHandler;
 					EventHandler value2 = (EventHandler)Delegate.Remove(eventHandler2, value);
-					eventHandler = Interlocked.CompareExchange<EventHandler>(ref this.KJHINEAAGAPOCMEPOOIOACCGBFMOKAPHHCFK, value2, eventHandler2);
+					eventHandler = Interlocked.CompareExchange<EventHandler>(ref this.editClickHandler, value2, eventHandler2);
 				}
 				while (eventHandler != eventHandler2);
 			}
 		}
 
-		public event EventHandler DBOBHKHEDHLMHJPIPPKKPCFFFOBMMOLFAMAF
+		public event EventHandler OffersClick
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			add
 			{
-				EventHandler eventHandler = this.KJIDEMOCMLOKAEBMPJGEEMMBFEOEMBNBFIFB;
+				EventHandler eventHandler = this.offersClickHandler;
 				EventHandler eventHandler2;
 				do
 				{
 					eventHandler2 = eventHandler;
 					EventHandler value2 = (EventHandler)Delegate.Combine(eventHandler2, value);
-					eventHandler = Interlocked.CompareExchange<EventHandler>(ref this.KJIDEMOCMLOKAEBMPJGEEMMBFEOEMBNBFIFB, value2, eventHandler2);
+					eventHandler = Interlocked.CompareExchange<EventHandler>(ref this.offersClickHandler, value2, eventHandler2);
 				}
 				while (eventHandler != eventHandler2);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			remove
 			{
-				EventHandler eventHandler = this.KJIDEMOCMLOKAEBMPJGEEMMBFEOEMBNBFIFB;
+				EventHandler eventHandler = this.offersClickHandler;
 				EventHandler eventHandler2;
 				do
 				{
 					eventHandler2 = eventHandler;
 					EventHandler value2 = (EventHandler)Delegate.Remove(eventHandler2, value);
-					eventHandler = Interlocked.CompareExchange<EventHandler>(ref this.KJIDEMOCMLOKAEBMPJGEEMMBFEOEMBNBFIFB, value2, eventHandler2);
+					eventHandler = Interlocked.CompareExchange<EventHandler>(ref this.offersClickHandler, value2, eventHandler2);
 				}
 				while (eventHandler != eventHandler2);
 			}
 		}
 
-		public event EventHandler<LabelEditEventArgs> MDLJGFICHDKMEGBIDPFNDCNHFDOLDHFEDALA
+		public event EventHandler<LabelEditEventArgs> AvatarFileChanged
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			add
 			{
-				EventHandler<LabelEditEventArgs> eventHandler = this.MDDAGBMPNHMAFBALGBAPOAMDOAHMFDMEOIJP;
+				EventHandler<LabelEditEventArgs> eventHandler = this.avatarFileChangedHandler;
 				EventHandler<LabelEditEventArgs> eventHandler2;
 				do
 				{
 					eventHandler2 = eventHandler;
 					EventHandler<LabelEditEventArgs> value2 = (EventHandler<LabelEditEventArgs>)Delegate.Combine(eventHandler2, value);
-					eventHandler = Interlocked.CompareExchange<EventHandler<LabelEditEventArgs>>(ref this.MDDAGBMPNHMAFBALGBAPOAMDOAHMFDMEOIJP, value2, eventHandler2);
+					eventHandler = Interlocked.CompareExchange<EventHandler<LabelEditEventArgs>>(ref this.avatarFileChangedHandler, value2, eventHandler2);
 				}
 				while (eventHandler != eventHandler2);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			remove
 			{
-				EventHandler<LabelEditEventArgs> eventHandler = this.MDDAGBMPNHMAFBALGBAPOAMDOAHMFDMEOIJP;
+				EventHandler<LabelEditEventArgs> eventHandler = this.avatarFileChangedHandler;
 				EventHandler<LabelEditEventArgs> eventHandler2;
 				do
 				{
 					eventHandler2 = eventHandler;
 					EventHandler<LabelEditEventArgs> value2 = (EventHandler<LabelEditEventArgs>)Delegate.Remove(eventHandler2, value);
-					eventHandler = Interlocked.CompareExchange<EventHandler<LabelEditEventArgs>>(ref this.MDDAGBMPNHMAFBALGBAPOAMDOAHMFDMEOIJP, value2, eventHandler2);
+					eventHandler = Interlocked.CompareExchange<EventHandler<LabelEditEventArgs>>(ref this.avatarFileChangedHandler, value2, eventHandler2);
 				}
 				while (eventHandler != eventHandler2);
 			}
@@ -235,98 +235,98 @@ namespace Softphone
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public void MAAEEPDJFFMKPBBOOCCGHDPBFODHNNGEMBBH(RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess globalAccess)
+		public void SetGlobalAccess(RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess globalAccess)
 		{
 			this.MNMCNOICECKBMKJCGDDFOPJJBAIBPKAACIPH = globalAccess;
-			this.LKLOHIJBDBPPEPOIMIOJBPAHDHLCPNOFPLPB.MAAEEPDJFFMKPBBOOCCGHDPBFODHNNGEMBBH(globalAccess);
-			this.NEMLMJLIBCGOGBOLFALCIAFNIMENKHDKNPIK.MAAEEPDJFFMKPBBOOCCGHDPBFODHNNGEMBBH(this.MNMCNOICECKBMKJCGDDFOPJJBAIBPKAACIPH);
+			this.pnlChangePassword.SetGlobalAccess(globalAccess);
+			this.cameraPreview.SetGlobalAccess(this.MNMCNOICECKBMKJCGDDFOPJJBAIBPKAACIPH);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public void PIDMLEJJJCPPFFLJJBCCDKFJEODHMGHKGGAM(RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient value)
+		public void SetWebApi(RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient value)
 		{
-			this.AGILKIEKGAGMGCKLOJIGBHLFFMNLHAEKIPOM = value;
-			this.LKLOHIJBDBPPEPOIMIOJBPAHDHLCPNOFPLPB.PIDMLEJJJCPPFFLJJBCCDKFJEODHMGHKGGAM(value);
+			this.webApiClient = value;
+			this.pnlChangePassword.SetWebApi(value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public void AAMLOLAMCGGMIFMMNFPFBBEPFJLIIMJBGFDF(RennoZa.DraneVex.WebApiClient.CTpresonalData personalData)
+		public void SetPersonalData(RennoZa.DraneVex.WebApiClient.CTpresonalData personalData)
 		{
-			this.EDILBNHBIEPAEEOAJEMHBEAABDGLJPAMHDHG = personalData;
-			if (this.LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB == null)
+			this.personalData = personalData;
+			if (this.AppCenterInstance == null)
 			{
-				this.LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB = RennoZa.App.AppCenter.Instance;
-				this.LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.addConnectVideoListener(this.NEMLMJLIBCGOGBOLFALCIAFNIMENKHDKNPIK);
+				this.AppCenterInstance = RennoZa.App.AppCenter.Instance;
+				this.AppCenterInstance.addConnectVideoListener(this.cameraPreview);
 			}
-			this.BCEDAFABBKGLIPPKABEPFKNGNHNDOFDABPDO();
+			this.RefreshProfileView();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void BLNMLJKMHCMPMPOLKEPDBNLBPDIEIADEHBDK(bool editable)
+		public void ApplyEditMode(bool editable)
 		{
-			this.HLBMLPLGBDFBJBMGKPJMEGKIHOLHMHIGOALH = editable;
+			this.editMode = editable;
 			if (editable)
 			{
-				this.NCICJGKNKAMHPMFNHPOMOKFDMHIFCPINJKGD = false;
+				this.closeRequested = false;
 			}
-			this.HJNNFIINNLDMNLKHCCHKKBPBKJDJKKPPJCHD.Enabled = editable;
-			this.HJNNFIINNLDMNLKHCCHKKBPBKJDJKKPPJCHD.BorderStyle = (editable ? DevExpress.XtraEditors.Controls.BorderStyles.Default : DevExpress.XtraEditors.Controls.BorderStyles.NoBorder);
-			this.HJNNFIINNLDMNLKHCCHKKBPBKJDJKKPPJCHD.Location = this.MMBICKADLKBGPDNOFHMAMEGIKILGEJICEHHF.Location + (editable ? this.IHNFDKLDEDBCCFGPOIBEDCKOEJOAMFAJAPPH : this.GEFFOMEOEFDMBMPBJDBNBHHLLONELHKPKMIM);
-			this.FDPDCABKEDHFHECMNEAOEJICPBOKGHLAHKEO.Enabled = editable;
-			this.FDPDCABKEDHFHECMNEAOEJICPBOKGHLAHKEO.BorderStyle = (editable ? DevExpress.XtraEditors.Controls.BorderStyles.Default : DevExpress.XtraEditors.Controls.BorderStyles.NoBorder);
-			this.FDPDCABKEDHFHECMNEAOEJICPBOKGHLAHKEO.Location = this.CACDKJIBFBAPEMILFNIHLBOFIIGJEEIDIDBD.Location + (editable ? this.IHNFDKLDEDBCCFGPOIBEDCKOEJOAMFAJAPPH : this.GEFFOMEOEFDMBMPBJDBNBHHLLONELHKPKMIM);
-			this.OCGMHIDMNIBHIOPMNFHPAINKDDGJMMPNIKIE.Enabled = editable;
-			this.OCGMHIDMNIBHIOPMNFHPAINKDDGJMMPNIKIE.BorderStyle = (editable ? DevExpress.XtraEditors.Controls.BorderStyles.Default : DevExpress.XtraEditors.Controls.BorderStyles.NoBorder);
-			this.OCGMHIDMNIBHIOPMNFHPAINKDDGJMMPNIKIE.Location = this.MOPHFOMPFHNCJECOOFEJCJBCJBHILNAIKDEB.Location + (editable ? this.IHNFDKLDEDBCCFGPOIBEDCKOEJOAMFAJAPPH : this.GEFFOMEOEFDMBMPBJDBNBHHLLONELHKPKMIM);
-			this.AEMLDGJGIKHCDOABPCLJJBHAEONCINMEPCKB.Enabled = editable;
-			this.AEMLDGJGIKHCDOABPCLJJBHAEONCINMEPCKB.BorderStyle = (editable ? DevExpress.XtraEditors.Controls.BorderStyles.Default : DevExpress.XtraEditors.Controls.BorderStyles.NoBorder);
-			if (this.AEMLDGJGIKHCDOABPCLJJBHAEONCINMEPCKB.Properties.Buttons.Count > 0)
+			this.firstNameTextEdit.Enabled = editable;
+			this.firstNameTextEdit.BorderStyle = (editable ? DevExpress.XtraEditors.Controls.BorderStyles.Default : DevExpress.XtraEditors.Controls.BorderStyles.NoBorder);
+			this.firstNameTextEdit.Location = this.lblFirstName.Location + (editable ? this.editorOffsetEditing : this.editorOffsetViewing);
+			this.lastNameTextEdit.Enabled = editable;
+			this.lastNameTextEdit.BorderStyle = (editable ? DevExpress.XtraEditors.Controls.BorderStyles.Default : DevExpress.XtraEditors.Controls.BorderStyles.NoBorder);
+			this.lastNameTextEdit.Location = this.lblLastName.Location + (editable ? this.editorOffsetEditing : this.editorOffsetViewing);
+			this.emailTextEdit.Enabled = editable;
+			this.emailTextEdit.BorderStyle = (editable ? DevExpress.XtraEditors.Controls.BorderStyles.Default : DevExpress.XtraEditors.Controls.BorderStyles.NoBorder);
+			this.emailTextEdit.Location = this.lblEmail.Location + (editable ? this.editorOffsetEditing : this.editorOffsetViewing);
+			this.genderComboBox.Enabled = editable;
+			this.genderComboBox.BorderStyle = (editable ? DevExpress.XtraEditors.Controls.BorderStyles.Default : DevExpress.XtraEditors.Controls.BorderStyles.NoBorder);
+			if (this.genderComboBox.Properties.Buttons.Count > 0)
 			{
-				this.AEMLDGJGIKHCDOABPCLJJBHAEONCINMEPCKB.Properties.Buttons[0].Visible = editable;
+				this.genderComboBox.Properties.Buttons[0].Visible = editable;
 			}
-			this.AEMLDGJGIKHCDOABPCLJJBHAEONCINMEPCKB.Location = this.MLBIIHLAKFNCHFAGMNCBIFJFNJIPPFFGBIPN.Location + (editable ? this.IHNFDKLDEDBCCFGPOIBEDCKOEJOAMFAJAPPH : this.GEFFOMEOEFDMBMPBJDBNBHHLLONELHKPKMIM);
-			this.PCENDOCPMAOFEDIFCMHGEHLCECDJIFCHNEMG.Enabled = editable;
-			this.PCENDOCPMAOFEDIFCMHGEHLCECDJIFCHNEMG.BorderStyle = (editable ? DevExpress.XtraEditors.Controls.BorderStyles.Default : DevExpress.XtraEditors.Controls.BorderStyles.NoBorder);
-			if (this.PCENDOCPMAOFEDIFCMHGEHLCECDJIFCHNEMG.Properties.Buttons.Count > 0)
+			this.genderComboBox.Location = this.lblGender.Location + (editable ? this.editorOffsetEditing : this.editorOffsetViewing);
+			this.birthdayDateEdit.Enabled = editable;
+			this.birthdayDateEdit.BorderStyle = (editable ? DevExpress.XtraEditors.Controls.BorderStyles.Default : DevExpress.XtraEditors.Controls.BorderStyles.NoBorder);
+			if (this.birthdayDateEdit.Properties.Buttons.Count > 0)
 			{
-				this.PCENDOCPMAOFEDIFCMHGEHLCECDJIFCHNEMG.Properties.Buttons[0].Visible = editable;
+				this.birthdayDateEdit.Properties.Buttons[0].Visible = editable;
 			}
-			this.PCENDOCPMAOFEDIFCMHGEHLCECDJIFCHNEMG.Location = this.FMCLHCMHHCLFDGDBBMGOPLIOAGDGEOBJCNJL.Location + (editable ? this.IHNFDKLDEDBCCFGPOIBEDCKOEJOAMFAJAPPH : this.GEFFOMEOEFDMBMPBJDBNBHHLLONELHKPKMIM);
-			this.FLKANHAKJCCADLBBCDFPLKHICGMDGFGEHOBC.Enabled = editable;
-			this.FLKANHAKJCCADLBBCDFPLKHICGMDGFGEHOBC.BorderStyle = (editable ? DevExpress.XtraEditors.Controls.BorderStyles.Default : DevExpress.XtraEditors.Controls.BorderStyles.NoBorder);
-			if (this.FLKANHAKJCCADLBBCDFPLKHICGMDGFGEHOBC.Properties.Buttons.Count > 0)
+			this.birthdayDateEdit.Location = this.lblBirthday.Location + (editable ? this.editorOffsetEditing : this.editorOffsetViewing);
+			this.countryNameLabel.Enabled = editable;
+			this.countryNameLabel.BorderStyle = (editable ? DevExpress.XtraEditors.Controls.BorderStyles.Default : DevExpress.XtraEditors.Controls.BorderStyles.NoBorder);
+			if (this.countryNameLabel.Properties.Buttons.Count > 0)
 			{
-				this.FLKANHAKJCCADLBBCDFPLKHICGMDGFGEHOBC.Properties.Buttons[0].Visible = editable;
+				this.countryNameLabel.Properties.Buttons[0].Visible = editable;
 			}
-			this.FLKANHAKJCCADLBBCDFPLKHICGMDGFGEHOBC.Location = this.NPAMECILKFNEHINKCBEMPKFBOBNDNHBMMIAF.Location + (editable ? this.IHNFDKLDEDBCCFGPOIBEDCKOEJOAMFAJAPPH : this.GEFFOMEOEFDMBMPBJDBNBHHLLONELHKPKMIM) + this.JCBDIOOBCHEIOMHJOBIJJHKIBFOGDJMBEELK;
-			this.MIKIBDENNAAHDDJDPMIDLDGGOAFHDBNEPONK.Enabled = editable;
-			this.MIKIBDENNAAHDDJDPMIDLDGGOAFHDBNEPONK.BorderStyle = (editable ? DevExpress.XtraEditors.Controls.BorderStyles.Default : DevExpress.XtraEditors.Controls.BorderStyles.NoBorder);
-			this.MIKIBDENNAAHDDJDPMIDLDGGOAFHDBNEPONK.Location = this.AFGFAJBGDMABMAJJKGOHHBPINMEIEPBMKNAD.Location + (editable ? this.IHNFDKLDEDBCCFGPOIBEDCKOEJOAMFAJAPPH : this.GEFFOMEOEFDMBMPBJDBNBHHLLONELHKPKMIM);
-			if (this.EDILBNHBIEPAEEOAJEMHBEAABDGLJPAMHDHG != null && !string.IsNullOrEmpty(this.EDILBNHBIEPAEEOAJEMHBEAABDGLJPAMHDHG.pn))
+			this.countryNameLabel.Location = this.lblCountry.Location + (editable ? this.editorOffsetEditing : this.editorOffsetViewing) + this.countryFlagOffset;
+			this.cityTextEdit.Enabled = editable;
+			this.cityTextEdit.BorderStyle = (editable ? DevExpress.XtraEditors.Controls.BorderStyles.Default : DevExpress.XtraEditors.Controls.BorderStyles.NoBorder);
+			this.cityTextEdit.Location = this.lblCity.Location + (editable ? this.editorOffsetEditing : this.editorOffsetViewing);
+			if (this.personalData != null && !string.IsNullOrEmpty(this.personalData.pn))
 			{
-				this.DABMDNHLGAPMFNHODOCPIOBGBCFEAHHIKOEM.Visible = true;
-				this.BILPBEONDOMCMKPHMONCBOIOJNEAABLMHKKG.Visible = true;
-				this.PFGEOLEOEALGEFEDNIAIGIKGGIDENEMPFDOF.Visible = true;
-				this.CHIPJBFHOADLJHPEPBFPMFFNHJDPIECGIFDH.Visible = true;
-				this.NHDNDBCMAHCKJEAMDOHKILFNMFJHKFBOEADN.Top = this.BILPBEONDOMCMKPHMONCBOIOJNEAABLMHKKG.Top + 20;
+				this.lblPhoneHeader.Visible = true;
+				this.lblPhoneNumber.Visible = true;
+				this.phoneNumberLabel.Visible = true;
+				this.showProfileCheckEdit.Visible = true;
+				this.lblChangePasswordLink.Top = this.lblPhoneNumber.Top + 20;
 			}
 			else
 			{
-				this.DABMDNHLGAPMFNHODOCPIOBGBCFEAHHIKOEM.Visible = false;
-				this.BILPBEONDOMCMKPHMONCBOIOJNEAABLMHKKG.Visible = false;
-				this.PFGEOLEOEALGEFEDNIAIGIKGGIDENEMPFDOF.Visible = false;
-				this.CHIPJBFHOADLJHPEPBFPMFFNHJDPIECGIFDH.Visible = false;
-				this.NHDNDBCMAHCKJEAMDOHKILFNMFJHKFBOEADN.Top = this.MOPHFOMPFHNCJECOOFEJCJBCJBHILNAIKDEB.Top + 20;
+				this.lblPhoneHeader.Visible = false;
+				this.lblPhoneNumber.Visible = false;
+				this.phoneNumberLabel.Visible = false;
+				this.showProfileCheckEdit.Visible = false;
+				this.lblChangePasswordLink.Top = this.lblEmail.Top + 20;
 			}
-			this.PFGEOLEOEALGEFEDNIAIGIKGGIDENEMPFDOF.Enabled = false;
-			this.CHIPJBFHOADLJHPEPBFPMFFNHJDPIECGIFDH.Enabled = editable;
-			this.AHKPFHLMNOEEPFCNHLACNINFGHKDDEFODPPD.Visible = !editable;
-			this.FLANPOMHAOBCPGDHMCNGJFMLGFDAICBLKOHO.Visible = editable;
-			this.EOJCGMIKBEKDDFCHKPMDAAAJIMMAGIJODMFB.Visible = editable;
-			this.PFJJAMCIFKLFBLFIFCICNFHPBGKNCFABEGJB.Visible = (!editable && !string.IsNullOrEmpty(RennoZa.GarsaRo.Properties.ConfigurationSettings.Default.LINK_OFFERS));
-			this.BCEDAFABBKGLIPPKABEPFKNGNHNDOFDABPDO();
+			this.phoneNumberLabel.Enabled = false;
+			this.showProfileCheckEdit.Enabled = editable;
+			this.lblEditLink.Visible = !editable;
+			this.lblSaveLink.Visible = editable;
+			this.lblCancelLink.Visible = editable;
+			this.lblOffersLink.Visible = (!editable && !string.IsNullOrEmpty(RennoZa.GarsaRo.Properties.ConfigurationSettings.Default.LINK_OFFERS));
+			this.RefreshProfileView();
 		}
 	}
 }

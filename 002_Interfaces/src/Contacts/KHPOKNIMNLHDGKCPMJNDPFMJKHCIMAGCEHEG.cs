@@ -16,7 +16,7 @@ using System.Windows.Forms;
 
 namespace Softphone
 {
-	internal partial class KHPOKNIMNLHDGKCPMJNDPFMJKHCIMAGCEHEG : XtraUserControl
+	internal partial class UserProfileControl : XtraUserControl
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SaveButton_Click(object sender, EventArgs e)

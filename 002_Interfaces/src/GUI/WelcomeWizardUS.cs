@@ -12,7 +12,7 @@ using RennoZa.GarsaRo.Properties;
 
 namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
 {
-	internal partial class GGHEAKDKBKLBKJKFFCBAINANIDNJIIJMPILE : DevExpress.XtraEditors.XtraUserControl
+	internal partial class DevicesSettingsControl : DevExpress.XtraEditors.XtraUserControl
 	{
 		#region Fields
 		private string localNumber = "NULL";
@@ -32,7 +32,7 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
 
 		#region Constructor
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public GGHEAKDKBKLBKJKFFCBAINANIDNJIIJMPILE()
+		public DevicesSettingsControl()
 		{
 			InitializeComponent();
 			config();
@@ -45,14 +45,14 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
 		#region Properties
 		public RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient ButtonOKClick
 		{
-			get { return AGILKIEKGAGMGCKLOJIGBHLFFMNLHAEKIPOM; }
-			set { AGILKIEKGAGMGCKLOJIGBHLFFMNLHAEKIPOM = value; }
+			get { return webApiClient; }
+			set { webApiClient = value; }
 		}
 
 		public event System.EventHandler CancelClick
 		{
-			add { MIKLHHEOEEFJPEMJIMOMFHMHCGBKOCOBMEMA += value; }
-			remove { MIKLHHEOEEFJPEMJIMOMFHMHCGBKOCOBMEMA -= value; }
+			add { cancelClickHandler += value; }
+			remove { cancelClickHandler -= value; }
 		}
 		#endregion
 
@@ -60,22 +60,22 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal void config()
 		{
-			DDNLFBDPKPGDNOBIAPBEGOKEMLOPHBBKJBMD.Text = Resources.SettingsVersion() + " " + ConfigurationSettings.Default.DISPLAY_VERSION;
+			lblVersion.Text = Resources.SettingsVersion() + " " + ConfigurationSettings.Default.DISPLAY_VERSION;
 			FFKKGEOIPMDCDFDFAMPAEFILALOMKGLPEKIJ.Text = ConfigurationSettings.Default.LINK_DIALER;
-			IANCPCHBGPAMEAJPADMEBPLDMFBCCNKPALKH.Text = ConfigurationSettings.Default.LINK_COMPANY;
+			lblCompanyLink.Text = ConfigurationSettings.Default.LINK_COMPANY;
 			JDBMKKAGAIIFLFECJIHJGBHOIGFPPOGOJGBD.Text = Resources.SettingsDevices();
-			AIJIMOIAKIAJJDCFNJJCNAIDMBKCKDNNEFOK.Text = Resources.SettingsVoicemail();
-			MCNBCLOAAHDFPGFNBDDJNKGPFPEBOPGOHCJG.Text = Resources.SettingsAccount();
+			section3Header.Text = Resources.SettingsVoicemail();
+			section1Header.Text = Resources.SettingsAccount();
 			HDFIPFIMEIPFKKKPDGGFCEFDBLFFANFBPBHD.Text = Resources.SettingsAbout();
-			ADPMFKPJPAOONGGEPNGEMEHNCOJAOCPMLCCD.Properties.NullValuePrompt = Resources.SettingsVoicemailEmailPrompt();
+			voicemailEmailTextEdit.Properties.NullValuePrompt = Resources.SettingsVoicemailEmailPrompt();
 			JHMPBMIPBEOMKJDCKABEMFMINDFLBIFJPOGM.Text = Resources.SettingsMicrophone();
-			MAHKNIICPAKMKIGAFLLACNAFMJGABOMPCPIB.Text = Resources.SettingsSpeaker();
-			ELCCCJPMKGDOKENLLJPHPBJDGHCAOACKKDIH.Text = Resources.SettingsCamera();
+			lblSpeaker.Text = Resources.SettingsSpeaker();
+			lblCamera.Text = Resources.SettingsCamera();
 			FAMPNADHEBGNABGNBEKMHEBDBAHLFGEHBHIL.Text = Resources.SettingsVoicemailToEmail();
 			LOEHHLBPMJOFPOEOEPNABBDLFHHFGOCBBOGB.Text = Resources.SettingsVoicemailOff();
 			MAEJLCFHFFIKNEBADADGIEJHHJLKGLPFOPHJ.Text = Resources.SettingsRemoveAccount();
 			HHMLEEDHOMNALLJHCOEPNDKGJDMPLNJKHGMF.Text = Resources.SettingsPrivacyPolicy();
-			ILMDKIOOKOAOJNMKJMFFLKLADDIJNGBBFJDB.Text = "        " + Resources.SettingsStartWithWindows();
+			lblStartWithWindows.Text = "        " + Resources.SettingsStartWithWindows();
 		}
 		#endregion
 
@@ -89,36 +89,36 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void sizes()
 		{
-			BHCKJEGHJLMKNOBGMALALBCHEPGMHFJLPHLD = HFCCBCGCMEOPOKNCOJGHLFEDJOGFMLFMPPEM.Height;
-			MJBLBOCGGOHMKHJAFKKJDGCBKDFNAMDOOBJP = MCNBCLOAAHDFPGFNBDDJNKGPFPEBOPGOHCJG.Top * 2 + MCNBCLOAAHDFPGFNBDDJNKGPFPEBOPGOHCJG.Height;
-			OHOBAIAGBNMNFJKOMKKPDNIKJOEIFFMMLPJI = false;
-			LGGCOLHMDBEMEOOGIJJEIDFMCCFLJENHCCON = NGPBDPLHDNOBGKCPBEMOIMJBFKHPKCNMKMBJ.Height;
-			IPIDKAMENDCCNAAFBBADACFKEEPEEEKBDEMB = MJBLBOCGGOHMKHJAFKKJDGCBKDFNAMDOOBJP;
-			EKEFGHKFCEFJLGLECCOOCHLGBHNINCAAHACJ = false;
-			IKLLDPCEBLCFEPLJAMNGKJMHPAGJHNEIJBNI = EKNNAPHFELDAGIOAKEGHAHIAONCOIMIFJNCK.Height;
-			EDNCGLPIOHIPDJMLKGEGDHGGBOEOJFNJIHPE = MJBLBOCGGOHMKHJAFKKJDGCBKDFNAMDOOBJP;
-			PNPHLFFMDHNJKHLLHIKDEBKMAJKINKMKDFEG = false;
-			HIJFMLJLCOMIPIOHDFHMAMMPKLBGLPCAIIFA = OBBFJFFKKCKHDNNPHCHDHFPMOIHHANFFAKLD.Height;
-			NBCCMEEJMAMJHHOMILNEIEOPDKDFJBPHJOHM = 0;
-			DLKDLDNKGIBMBDLPAJDGLNGGOGDNMICAMPFK = false;
-			CAKMKBIABJGABAGEEADHPPLGALAOPMGLDLGF = GKEIAAAEHPLHLGNOHOABPAFALCDJEAMADLIA.Height;
-			POGDPIPBFGNGCEHCHKOOMADOKAELFMEOCNEJ = MJBLBOCGGOHMKHJAFKKJDGCBKDFNAMDOOBJP;
-			JBNPHOMPDDFKGJCOKJCDHKJIEMNNADCOIKDF = false;
-			HFCCBCGCMEOPOKNCOJGHLFEDJOGFMLFMPPEM.Height = MJBLBOCGGOHMKHJAFKKJDGCBKDFNAMDOOBJP;
-			NGPBDPLHDNOBGKCPBEMOIMJBFKHPKCNMKMBJ.Height = IPIDKAMENDCCNAAFBBADACFKEEPEEEKBDEMB;
-			EKNNAPHFELDAGIOAKEGHAHIAONCOIMIFJNCK.Height = EDNCGLPIOHIPDJMLKGEGDHGGBOEOJFNJIHPE;
-			OBBFJFFKKCKHDNNPHCHDHFPMOIHHANFFAKLD.Height = NBCCMEEJMAMJHHOMILNEIEOPDKDFJBPHJOHM;
-			GKEIAAAEHPLHLGNOHOABPAFALCDJEAMADLIA.Height = POGDPIPBFGNGCEHCHKOOMADOKAELFMEOCNEJ;
-			FDNDODHCMEDBEOGCOBGOCHKNLOGNALBIDJAD.Height = GKEIAAAEHPLHLGNOHOABPAFALCDJEAMADLIA.Top + GKEIAAAEHPLHLGNOHOABPAFALCDJEAMADLIA.Height;
+			section1MaxHeight = section1Panel.Height;
+			section1MinHeight = section1Header.Top * 2 + section1Header.Height;
+			section1ContentShown = false;
+			section2MaxHeight = section2Panel.Height;
+			section2MinHeight = section1MinHeight;
+			section2ContentShown = false;
+			section3MaxHeight = section3Panel.Height;
+			section3MinHeight = section1MinHeight;
+			section3ContentShown = false;
+			savePanelMaxHeight = savePanel.Height;
+			savePanelMinHeight = 0;
+			savePanelContentShown = false;
+			section5MaxHeight = section5Panel.Height;
+			section5MinHeight = section1MinHeight;
+			section5ContentShown = false;
+			section1Panel.Height = section1MinHeight;
+			section2Panel.Height = section2MinHeight;
+			section3Panel.Height = section3MinHeight;
+			savePanel.Height = savePanelMinHeight;
+			section5Panel.Height = section5MinHeight;
+			containerPanel.Height = section5Panel.Top + section5Panel.Height;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void updateAll()
 		{
-			NLFIJFPANIKAJJOKPCIBLBDEHOOFLPOJCFGD();
-			EOHGECMIPFHPHINLOFDBPBFKPCEMGOCHALMG();
-			EKBAHMJCBBAHIGLADBKHPDEEFILBNMBJDJCL();
-			FIEKHCNFHABBFNMAACDMHLJMLLCADGBGJNGI();
+			RequestVoicemailSettings();
+			ReloadSettings();
+			UpdateDeviceControls();
+			CollapseSections();
 		}
 		#endregion
 
@@ -156,7 +156,7 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void xtraScrollableControl_SizeChanged(object sender, System.EventArgs e)
 		{
-			FDNDODHCMEDBEOGCOBGOCHKNLOGNALBIDJAD.Left = (GAJKACGHALBPIHIONMIKBHGBJCPCPJKMNGHD.Width - FDNDODHCMEDBEOGCOBGOCHKNLOGNALBIDJAD.Width) / 2;
+			containerPanel.Left = (scrollableContainer.Width - containerPanel.Width) / 2;
 		}
 		#endregion
 

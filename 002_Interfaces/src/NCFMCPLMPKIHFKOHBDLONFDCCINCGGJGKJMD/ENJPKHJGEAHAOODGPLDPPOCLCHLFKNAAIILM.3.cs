@@ -28,7 +28,7 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
             foreach (KeyValuePair<string, AppCallInfo> ci in ringing)
             {
                 // send Accept request
-                LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.answerCall(ci.Key, true);
+                AppCenterInstance.answerCall(ci.Key, true);
             }
         }
 
@@ -46,7 +46,7 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
             foreach (KeyValuePair<string, AppCallInfo> ci in ringing)
             {
                 // send Accept request
-                LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.answerCall(ci.Key, false);
+                AppCenterInstance.answerCall(ci.Key, false);
             }
         }
 
@@ -102,7 +102,7 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
             // send DTMF to all listed lines
             foreach (KeyValuePair<string, AppCallInfo> ci in JEELLLCAPJCIJPMDJHFCMCGMILJLKNJDEEHD)
             {
-                LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.sendDTMF(ci.Value.call_id, i);
+                AppCenterInstance.sendDTMF(ci.Value.call_id, i);
             }
         }
 

@@ -27,7 +27,7 @@ namespace RennoZa.GarsaRo {
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void CheckInternetConnection(bool b = false) {
 			CommonLogger.Debug("MainForm, CheckConnection: starting with: " + b, null);
-			ConnectionCheckData data = LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.checkInterface(0);
+			ConnectionCheckData data = AppCenterInstance.checkInterface(0);
 			CommonLogger.Debug("MainForm, CheckConnection: appCe.checkInterface() finished", null);
 			if (!data.Success || !data.HasConnection) {
 				CommonLogger.Debug("MainForm, CheckConnection: no connection section: data.Success:" +
@@ -71,16 +71,16 @@ namespace RennoZa.GarsaRo {
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void ConnectListenersToAppCenter() {
 			CommonLogger.Debug("MainForm, appCe.addAppStatusListener(): starting", null);
-			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.addAppStatusListener(this);
-			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.addCallStateListener(this);
-			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.addConnectVideoListener(this);
-			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setPresenceListener(this);
-			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setConnectHistory(this);
-			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.addConnectChatMessageListener(this);
-			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setConnectBalance(this);
-			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.ContactChangedConnector = this;
-			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setOtherNotifications(this);
-			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.addAppCloseNotifyListener(this);
+			AppCenterInstance.addAppStatusListener(this);
+			AppCenterInstance.addCallStateListener(this);
+			AppCenterInstance.addConnectVideoListener(this);
+			AppCenterInstance.setPresenceListener(this);
+			AppCenterInstance.setConnectHistory(this);
+			AppCenterInstance.addConnectChatMessageListener(this);
+			AppCenterInstance.setConnectBalance(this);
+			AppCenterInstance.ContactChangedConnector = this;
+			AppCenterInstance.setOtherNotifications(this);
+			AppCenterInstance.addAppCloseNotifyListener(this);
 			CommonLogger.Debug("MainForm, appCe.addAppStatusListener(): finished", null);
 		}
 		/// <summary>
@@ -105,10 +105,10 @@ namespace RennoZa.GarsaRo {
 			windowSizes.WindowMinHeight = 530;
 			windowSizes.RightPanelMinWidth = 250;
 			windowSizes.LeftPanelMaxWidth = 302;
-			EDILBNHBIEPAEEOAJEMHBEAABDGLJPAMHDHG = new CTpresonalData();
+			personalData = new CTpresonalData();
 			popUpFormsManager = new DPCEJLBLLPBAIDCMNIOPDHNENNICIKIHHMHH(this);
-			popUpFormsManager.MAAEEPDJFFMKPBBOOCCGHDPBFODHNNGEMBBH(this);
-			popUpFormsManager.PIDMLEJJJCPPFFLJJBCCDKFJEODHMGHKGGAM(this);
+			popUpFormsManager.SetGlobalAccess(this);
+			popUpFormsManager.SetWebApi(this);
 			windowSizes.SizesSet = true;
 			CommonLogger.Debug("MainForm, MainViewAndSizeInitialization(): ShowHideRightPanel(false) calling", null);
 			ShowHideRightPanel(false, false);

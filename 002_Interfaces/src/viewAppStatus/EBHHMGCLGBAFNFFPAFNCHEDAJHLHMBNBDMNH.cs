@@ -53,27 +53,27 @@ namespace RennoZa.GarsaRo
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnUserCommentEdited(object sender, LabelEditEventArgs e) {
-            LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setUserComment(e.Label, 0);
-            LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.PublishUserComment(0);
-            LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.SaveUserStatusLine();
+            AppCenterInstance.setUserComment(e.Label, 0);
+            AppCenterInstance.PublishUserComment(0);
+            AppCenterInstance.AppConf.SaveUserStatusLine();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnShowSearchClick(object sender, EventArgs e) {
-            pnlPersonalData.BLNMLJKMHCMPMPOLKEPDBNLBPDIEIADEHBDK(true);
+            pnlPersonalData.ApplyEditMode(true);
             pnlTopMenuUser.setAvatarEditAllowed(true);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnToolButton1Click(object sender, EventArgs e) {
-            pnlPersonalData.JFCOAHDPFDOBBLCFCAILNPHDJEAFECHLBDHF();
+            pnlPersonalData.TakeAvatarPhoto();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnToolButton2Click(object sender, EventArgs e) {
-            pnlPersonalData.MPJGLFLLKDDLKJBBKHDDJPOLECOKBPEEFLHI();
+            pnlPersonalData.ChooseAvatarFile();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnToolButton3Click(object sender, EventArgs e) {
-            pnlPersonalData.EEDJBAIICEADMDGODMEJIDPLPGLALFNANILD();
+            pnlPersonalData.ClearAvatar();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnMoreClick(object sender, EventArgs e) {
@@ -89,7 +89,7 @@ namespace RennoZa.GarsaRo
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void OnEndCallLabelEdited(object sender, LabelEditEventArgs e) {
-            LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.EndCall(e.Label, null);
+            AppCenterInstance.EndCall(e.Label, null);
 		}
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -141,7 +141,7 @@ namespace RennoZa.GarsaRo
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void UserStatusChanged(Object obj, ContactStatusEventArgs s) {
             CommonLogger.Debug("MainForm, UserStatusChanged(Object, ContactStatusEventArgs): ID: " + s.ContactID.ToString());
-            string s1 = LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0);
+            string s1 = AppCenterInstance.getUsername(0);
             if (s.ContactStatus.ContactID != s1) {
                 CommonLogger.Debug("MainForm, UserStatusChanged(Object, ContactStatusEventArgs): not user id, exiting");
                 return;
@@ -149,33 +149,33 @@ namespace RennoZa.GarsaRo
             try {
 
                 bool l_userStatusLineChanged = false;
-                if (LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.UserStatusLineTime < s.ContactStatus.StatusLineTime.ToUniversalTime()) {
+                if (AppCenterInstance.AppConf.UserStatusLineTime < s.ContactStatus.StatusLineTime.ToUniversalTime()) {
                     CommonLogger.Debug("MainForm, UserStatusChanged(Object, ContactStatusEventArgs): User status line updating");
 
-                    LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.UserStatusLine = s.ContactStatus.StatusLine;
-                    LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.UserStatusLineTime = s.ContactStatus.StatusLineTime.ToUniversalTime();
-                    LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.SaveUserStatusLine();
+                    AppCenterInstance.AppConf.UserStatusLine = s.ContactStatus.StatusLine;
+                    AppCenterInstance.AppConf.UserStatusLineTime = s.ContactStatus.StatusLineTime.ToUniversalTime();
+                    AppCenterInstance.AppConf.SaveUserStatusLine();
                     pnlTopMenuUser.Comment = s.ContactStatus.StatusLine;
                     l_userStatusLineChanged = true;
                 }
-                if (LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.UserALC < s.ContactStatus.AvatarLC.ToUniversalTime()) {
-                    LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.UserALC = s.ContactStatus.AvatarLC.ToUniversalTime();
-                    LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.SaveUserALC();
+                if (AppCenterInstance.AppConf.UserALC < s.ContactStatus.AvatarLC.ToUniversalTime()) {
+                    AppCenterInstance.AppConf.UserALC = s.ContactStatus.AvatarLC.ToUniversalTime();
+                    AppCenterInstance.AppConf.SaveUserALC();
                     CommonLogger.Debug("MainForm, UserStatusChanged(Object, ContactStatusEventArgs): getUserAvatar(null) calling");
                     getUserAvatar();
                     CommonLogger.Debug("MainForm, UserStatusChanged(Object, ContactStatusEventArgs): getUserAvatar(null) finished");
                     l_userStatusLineChanged = true;
                 } 
                 if (s.ContactStatus.AvatarLC.ToUniversalTime().Year <= 1900) {
-                    if (LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.UserALC.Year > 1900) {
-                        LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.UserALC = new DateTime(1900, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-                        LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.SaveUserALC();
+                    if (AppCenterInstance.AppConf.UserALC.Year > 1900) {
+                        AppCenterInstance.AppConf.UserALC = new DateTime(1900, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+                        AppCenterInstance.AppConf.SaveUserALC();
                         CommonLogger.Debug("MainForm, UserStatusChanged(Object, ContactStatusEventArgs): Avatar removed");
                         l_userStatusLineChanged = true;
                     }
                 }
                 if (l_userStatusLineChanged) {
-                    LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.PublishUserComment(0);
+                    AppCenterInstance.PublishUserComment(0);
                 }
             } 
             catch (Exception e) {
@@ -394,9 +394,9 @@ namespace RennoZa.GarsaRo
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void PrepareMyAvatar() {
             CommonLogger.Debug("MainForm, prepareMyAvatar(): called");
-            if (LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.UserALC.Year > 1900) {
-                string path = Path.Combine(LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.dataFolder, "Avatar.jpg");
-                LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setUserAvatarPath(path);
+            if (AppCenterInstance.AppConf.UserALC.Year > 1900) {
+                string path = Path.Combine(AppCenterInstance.dataFolder, "Avatar.jpg");
+                AppCenterInstance.setUserAvatarPath(path);
                 pnlTopMenuUser.Redraw();
             }
             CommonLogger.Debug("MainForm, prepareMyAvatar(): finished");

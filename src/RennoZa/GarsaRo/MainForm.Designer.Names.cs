@@ -26,8 +26,8 @@ namespace RennoZa.GarsaRo
         private NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA.DialpadBase pnlDialpad => dialpadMain;
 
         // the "more" and "invite" pages
-        private GGHEAKDKBKLBKJKFFCBAINANIDNJIIJMPILE settingsControl => pnlSettings;
-        private KHPOKNIMNLHDGKCPMJNDPFMJKHCIMAGCEHEG personalDataControl => pnlPersonalData;
+        private DevicesSettingsControl settingsControl => pnlSettings;
+        private UserProfileControl personalDataControl => pnlPersonalData;
         private HelpPanel helpControl => pnlHelp;
 
         // navigation, top user, banners

@@ -34,7 +34,7 @@ namespace RennoZa.GarsaRo
         private void sendWepApiBalancing() => WebApiBalancing();
         private void delayedReadContactsTmrFunc() => DelayedReadContacts();
         private void resAddContactWebApi(AddContactRequest result) => resAddContact(result);
-        private void PublishUserComment() => LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.PublishUserComment(0);
+        private void PublishUserComment() => AppCenterInstance.PublishUserComment(0);
 
         // navigation, right panel, calls
         private void hideAllOnPanelRight(bool keepVisible) => HideAllOnPanelRight(keepVisible);

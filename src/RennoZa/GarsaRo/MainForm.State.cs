@@ -20,7 +20,7 @@ namespace RennoZa.GarsaRo
     {
         // ---- the application core (AppCenter's single instance)
         private AppCenter appCe { get => AppCenter.Instance; set { } }
-        private AppCenter LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB { get => AppCenter.Instance; set { } }
+        private AppCenter AppCenterInstance { get => AppCenter.Instance; set { } }
         private AppCenter AppCore => appCe;
         private AppCenter sipEngine => appCe;
         private AppCenter PhoneApp => appCe;
@@ -108,7 +108,7 @@ namespace RennoZa.GarsaRo
         private DevExpress.LookAndFeel.UserLookAndFeel mDefaultLookAndFeel => lookAndFeel ?? DevExpress.LookAndFeel.UserLookAndFeel.Default;
 
         // ---- the user: profile, balance
-        private CTpresonalData EDILBNHBIEPAEEOAJEMHBEAABDGLJPAMHDHG;
+        private CTpresonalData personalData;
         // the profile as showResUserData last read it from the web API (and the profile panel last saved it)
         private CTpresonalData currentProfile => new CTpresonalData { fn = UserProfile.fn, ln = UserProfile.ln, un = UserProfile.un, em = UserProfile.em, co = UserProfile.co, ci = UserProfile.ci, sx = UserProfile.sx, tz = UserProfile.tz, bd = UserProfile.bd, sp = UserProfile.sp, pn = UserProfile.pn, cc = UserProfile.cc };
         private double accountBalance;

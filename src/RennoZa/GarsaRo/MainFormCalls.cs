@@ -27,13 +27,12 @@ namespace RennoZa.GarsaRo
         public static void repositionRestart(this CustomCallPopupManager popups) => popups.RefreshPopupPosition();
         public static void updateVisibility(this CustomCallPopupManager popups) => popups.RefreshPopupPosition();
         public static void resetData(this CustomCallPopupManager popups) => popups.closeAllPopup();
-        public static void MAAEEPDJFFMKPBBOOCCGHDPBFODHNNGEMBBH(this CustomCallPopupManager popups, IGarsaRoGlobalAccess access) => popups.GlobalAccess = access;
-        public static void PIDMLEJJJCPPFFLJJBCCDKFJEODHMGHKGGAM(this CustomCallPopupManager popups, RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient webApi) { }
+        public static void SetGlobalAccess(this CustomCallPopupManager popups, IGarsaRoGlobalAccess access) => popups.GlobalAccess = access;
+        public static void SetWebApi(this CustomCallPopupManager popups, RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient webApi) { }
 
         // the settings and personal data pages of "more": the window is their global access and web API client
-        public static void SetVippieIIGlobalAccess(this ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN.GGHEAKDKBKLBKJKFFCBAINANIDNJIIJMPILE settings, IGarsaRoGlobalAccess access) => settings.PIDMLEJJJCPPFFLJJBCCDKFJEODHMGHKGGAM(access as RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient);
-        public static void SetGlobalAccess(this Softphone.KHPOKNIMNLHDGKCPMJNDPFMJKHCIMAGCEHEG personalData, IGarsaRoGlobalAccess access) => personalData.MAAEEPDJFFMKPBBOOCCGHDPBFODHNNGEMBBH(access);
-        public static void SetVippieIIGlobalAccess(this Softphone.KHPOKNIMNLHDGKCPMJNDPFMJKHCIMAGCEHEG personalData, IGarsaRoGlobalAccess access) => personalData.PIDMLEJJJCPPFFLJJBCCDKFJEODHMGHKGGAM(access as RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient);
+        public static void SetVippieIIGlobalAccess(this ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN.DevicesSettingsControl settings, IGarsaRoGlobalAccess access) => settings.SetWebApi(access as RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient);
+        public static void SetVippieIIGlobalAccess(this Softphone.UserProfileControl personalData, IGarsaRoGlobalAccess access) => personalData.SetWebApi(access as RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient);
 
         // the user panel above the menu: its comment, and whether the comment and the avatar can be edited
         public static bool isEditableState(this LanmeniaII.TopMainMenuUser user) => user.EditAllowed;
@@ -49,8 +48,8 @@ namespace RennoZa.GarsaRo
         // the keypad: opening it shows the balance and the rate of the number typed
         public static void prepareView(this DialpadBase dialpad) => dialpad.ShowBalance();
         public static void updateCallCost(this DialpadBase dialpad) => dialpad.UpdateRate();
-        public static void MAAEEPDJFFMKPBBOOCCGHDPBFODHNNGEMBBH(this DialpadBase dialpad, IGarsaRoGlobalAccess access) => dialpad.GlobalAccess = access;
-        public static void PIDMLEJJJCPPFFLJJBCCDKFJEODHMGHKGGAM(this DialpadBase dialpad, RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient webApi) => dialpad.WebApi = webApi;
+        public static void SetGlobalAccess(this DialpadBase dialpad, IGarsaRoGlobalAccess access) => dialpad.GlobalAccess = access;
+        public static void SetWebApi(this DialpadBase dialpad, RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient webApi) => dialpad.WebApi = webApi;
 
         // the "return to call" bar
         public static void setCalls(this RennoZa.Controls.PanelReturnToCall bar, Dictionary<string, AppCallInfo> calls) => bar.UpdateCalls(calls);

@@ -14,7 +14,7 @@ using RennoZa.GarsaRo.Common;
 
 namespace Softphone
 {
-	internal partial class KHPOKNIMNLHDGKCPMJNDPFMJKHCIMAGCEHEG : XtraUserControl
+	internal partial class UserProfileControl : XtraUserControl
 	{
 		private IContainer components;
 		private DateEdit dateEdit;

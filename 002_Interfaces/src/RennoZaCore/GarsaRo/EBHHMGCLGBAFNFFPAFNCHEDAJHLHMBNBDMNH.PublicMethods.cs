@@ -49,12 +49,12 @@ namespace RennoZa.GarsaRo
 			tempFilesDownloading.Add(cmd.Id);
 			RennoZa.DraneVex.WebApiClient.WebSynch webSynch = new RennoZa.DraneVex.WebApiClient.WebSynch();
 			cmd.Status = "Downloading";
-			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.ChatMessageShowSending(cmd);
+			AppCenterInstance.ChatMessageShowSending(cmd);
 			RennoZa.GarsaRo.Callpad.Ipc.ClassChatMessageFileDownload sDrequest =
 				new RennoZa.GarsaRo.Callpad.Ipc.ClassChatMessageFileDownload(
-					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0),
-					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0),
-					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getData(0),
+					AppCenterInstance.getUsername(0),
+					AppCenterInstance.getUsername(0),
+					AppCenterInstance.getData(0),
 					cmd,
 					cmd.AttID,
 					cidKey,
@@ -95,8 +95,8 @@ namespace RennoZa.GarsaRo
 			RennoZa.DraneVex.WebApiClient.WebSynch webSynch = new RennoZa.DraneVex.WebApiClient.WebSynch();
 			RennoZa.GarsaRo.Callpad.Ipc.ClassChatMessageFileDownload webSynchPCDrequest =
 				new RennoZa.GarsaRo.Callpad.Ipc.ClassChatMessageFileDownload(
-					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0),
-					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getData(0), cmd, cmd.AttID, cidKey, false, ms, thumbSize
+					AppCenterInstance.getUsername(0), AppCenterInstance.getUsername(0),
+					AppCenterInstance.getData(0), cmd, cmd.AttID, cidKey, false, ms, thumbSize
 				);
 			webSynchPCDrequest.setResultHandlers(
 				new Action<RennoZa.GarsaRo.Callpad.Ipc.ClassChatMessageFileDownload>(onDownloadImageResult),
@@ -109,8 +109,8 @@ namespace RennoZa.GarsaRo
 		{
 			if (webSynchSetDeviceTokenMessage.ResCode == 200)
 			{
-				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.userData.AppPassword = webSynchSetDeviceTokenMessage.ENNGLDJJPKJJPLEBGFNAHKCDOKJEEFINKFCD();
-				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.UpdateUserDbData(LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.userData);
+				AppCenterInstance.userData.AppPassword = webSynchSetDeviceTokenMessage.ENNGLDJJPKJJPLEBGFNAHKCDOKJEEFINKFCD();
+				AppCenterInstance.UpdateUserDbData(AppCenterInstance.userData);
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -119,8 +119,8 @@ namespace RennoZa.GarsaRo
 			RennoZa.DraneVex.WebApiClient.WebSynch webSynch = new RennoZa.DraneVex.WebApiClient.WebSynch();
 			RennoZa.LanmeniaII.WebApi.WebApiDataChangePassword webSynchSetDeviceTokenMessage =
 				new RennoZa.LanmeniaII.WebApi.WebApiDataChangePassword(
-					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getData(0),
-					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.userData.AppPassword, oldPassword
+					AppCenterInstance.getUsername(0), AppCenterInstance.getUsername(0), AppCenterInstance.getData(0),
+					AppCenterInstance.userData.AppPassword, oldPassword
 				);
 			webSynchSetDeviceTokenMessage.setResultHandlers(
 				new Action<RennoZa.LanmeniaII.WebApi.WebApiDataChangePassword>(onChangePasswordResult),
@@ -134,7 +134,7 @@ namespace RennoZa.GarsaRo
 			RennoZa.DraneVex.WebApiClient.WebSynch webSynch = new RennoZa.DraneVex.WebApiClient.WebSynch();
 			RennoZa.DraneVex.WebApiClient.WebApiDataFeedback webSynchSendFeedbackMessage =
 				new RennoZa.DraneVex.WebApiClient.WebApiDataFeedback(
-					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getData(0), message
+					AppCenterInstance.getUsername(0), AppCenterInstance.getUsername(0), AppCenterInstance.getData(0), message
 				);
 			webSynchSendFeedbackMessage.setResultHandlers(
 				null,
@@ -170,7 +170,7 @@ namespace RennoZa.GarsaRo
 			RennoZa.DraneVex.WebApiClient.WebSynch webSynch = new RennoZa.DraneVex.WebApiClient.WebSynch();
 			RennoZa.DraneVex.WebApi.WebApiSearch webSynchContactsMessage =
 				new RennoZa.DraneVex.WebApi.WebApiSearch(
-					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getData(0), searchType, queryText
+					AppCenterInstance.getUsername(0), AppCenterInstance.getUsername(0), AppCenterInstance.getData(0), searchType, queryText
 				);
 			webSynchContactsMessage.setResultHandlers(
 				null,
@@ -193,7 +193,7 @@ namespace RennoZa.GarsaRo
 			RennoZa.DraneVex.WebApiClient.WebSynch webSynch = new RennoZa.DraneVex.WebApiClient.WebSynch();
 			RennoZa.DraneVex.WebApiClient.WebApiDataGetBalance webSynchSetUserAccountBalanceMessage =
 				new RennoZa.DraneVex.WebApiClient.WebApiDataGetBalance(
-					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(0), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getData(0)
+					AppCenterInstance.getUsername(0), AppCenterInstance.getUsername(0), AppCenterInstance.getData(0)
 				);
 			webSynchSetUserAccountBalanceMessage.setResultHandlers(
 				new System.Action<RennoZa.DraneVex.WebApiClient.WebApiDataGetBalance>(onBalanceResult),
@@ -234,7 +234,7 @@ namespace RennoZa.GarsaRo
 				return;
 			}
 
-			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.clearDest(0);
+			AppCenterInstance.clearDest(0);
 			if (serverList != null)
 			{
 				foreach (BOneServer bOneServer in serverList)
@@ -242,7 +242,7 @@ namespace RennoZa.GarsaRo
 					if (!string.IsNullOrEmpty(bOneServer.dns) &&
 						!string.IsNullOrEmpty(bOneServer.prefix))
 					{
-						LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.addDest(bOneServer.dns, "");
+						AppCenterInstance.addDest(bOneServer.dns, "");
 					}
 				}
 			}
@@ -319,52 +319,52 @@ namespace RennoZa.GarsaRo
 					return;
 				}
 				//
-				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AllocateTempAccount();
+				AppCenterInstance.AllocateTempAccount();
 				//
-				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setAppUser(loginUserName);
-				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setAppPassword(FDMJKLGDKFKMNLBHMENHNAPIDKLLPJGMNHNA);
-				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setDisplayName(loginUserName);
-				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setRealm("*");
-				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setScheme("digest");
-				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setUsername(authorize.l);
-				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setAppFolder(System.Windows.Forms.Application.StartupPath);
-				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setDomain(getRegDomain(authorize.l));
+				AppCenterInstance.setAppUser(loginUserName);
+				AppCenterInstance.setAppPassword(FDMJKLGDKFKMNLBHMENHNAPIDKLLPJGMNHNA);
+				AppCenterInstance.setDisplayName(loginUserName);
+				AppCenterInstance.setRealm("*");
+				AppCenterInstance.setScheme("digest");
+				AppCenterInstance.setUsername(authorize.l);
+				AppCenterInstance.setAppFolder(System.Windows.Forms.Application.StartupPath);
+				AppCenterInstance.setDomain(getRegDomain(authorize.l));
 				string userId = RennoZa.LanmeniaII.Common.StringCipher.EncryptPath(loginUserName, "PATH_CIPHER_KEY");
-				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setUserID(userId);
-				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setDataFolder(
-					System.IO.Path.Combine(LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.mainDataFolder, userId)
+				AppCenterInstance.setUserID(userId);
+				AppCenterInstance.setDataFolder(
+					System.IO.Path.Combine(AppCenterInstance.mainDataFolder, userId)
 					);
-				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setDomainPort("0");
+				AppCenterInstance.setDomainPort("0");
 				string deviceStr = authorize.l + ":" + RennoZa.DraneVex.WebApiClient.WebApiDataBase.headerUserAgentShort;
 				string rfc5626InstanceId = RennoZa.DraneVex.WebApiClient.WebApiDataBase.getMd5HashFormated(deviceStr);
-				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setRfc5626InstanceId(rfc5626InstanceId);
-				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setAuthorization(authorize.l);
-				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setData(authorize.p);
-				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.SetVideoFPS(15);
-				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setSipTransport(RennoZa.Common.Enumerations.EnumTransportType.TLS);
-				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.addSTUN(
+				AppCenterInstance.setRfc5626InstanceId(rfc5626InstanceId);
+				AppCenterInstance.setAuthorization(authorize.l);
+				AppCenterInstance.setData(authorize.p);
+				AppCenterInstance.AppConf.SetVideoFPS(15);
+				AppCenterInstance.setSipTransport(RennoZa.Common.Enumerations.EnumTransportType.TLS);
+				AppCenterInstance.addSTUN(
 					getRegDomain(authorize.l), "", true
 				);
-				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setICE(true);
+				AppCenterInstance.setICE(true);
 				//
 				if (GJIBMJEEDMFFDBBOFCHDIICLPNHJDBFBLFHJ)
 				{
-					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.AutoLogin = userId;
+					AppCenterInstance.AppConf.AutoLogin = userId;
 				}
 				else
 				{
-					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.AutoLogin = "";
+					AppCenterInstance.AppConf.AutoLogin = "";
 				}
 				//
 				if (loginSavePassword)
 				{
-					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setAppPasswordRem(true);
+					AppCenterInstance.setAppPasswordRem(true);
 				}
 				else
 				{
-					LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setAppPasswordRem(false);
+					AppCenterInstance.setAppPasswordRem(false);
 				}
-				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.SaveAppDataLogin();
+				AppCenterInstance.AppConf.SaveAppDataLogin();
 				RennoZa.Forms.ManagerProgress.Instance.End(21);
 				appState.LoginConditionsState = RennoZa.GarsaRo.Common.LoginCnditionsStates.lcsOK;
 				//
@@ -400,10 +400,10 @@ namespace RennoZa.GarsaRo
 				return;
 			}
 
-			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setAppInstanceDelegate(new System.Action<int>(this.checkAppInstanceID));
-			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setTypingStateDelegate(new System.Action<string, bool>(this.typingStateChanged));
+			AppCenterInstance.setAppInstanceDelegate(new System.Action<int>(this.checkAppInstanceID));
+			AppCenterInstance.setTypingStateDelegate(new System.Action<string, bool>(this.typingStateChanged));
 
-			int res = LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.LoginWebAPI();
+			int res = AppCenterInstance.LoginWebAPI();
 
 			if (res != 0)
 			{

@@ -26,9 +26,9 @@ namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
 		public CBJLNPCDDFAMIDJIHLKGNPPIMMIAFPFACPGE()
 		{
 			InitializeComponent();
-			if (LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB != null)
+			if (AppCenterInstance != null)
 			{
-				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.addConnectVideoListener(this);
+				AppCenterInstance.addConnectVideoListener(this);
 			}
 		}
 
@@ -84,12 +84,12 @@ namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
 					return;
 				}
 				_recordedFile = _globalAccess.getFileName(RennoZa.GarsaRo.Common.FolderType.ftTemp, ".avi");
-				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.NoCallRecordVideoStart(_recordedFile);
+				AppCenterInstance.NoCallRecordVideoStart(_recordedFile);
 				_recording = true;
 			}
 			else
 			{
-				LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.NoCallRecordVideoStop();
+				AppCenterInstance.NoCallRecordVideoStop();
 				_recording = false;
 			}
 			StartBlinkTimer();
@@ -132,7 +132,7 @@ namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
 			UpdateSendButton();
 			_previewOn = true;
 			pnlVideo.Show();
-			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.StartLocalCameraPreview();
+			AppCenterInstance.StartLocalCameraPreview();
 		}
 
 		public void StopPreview()
@@ -141,7 +141,7 @@ namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
 			UpdateSendButton();
 			_previewOn = false;
 			pnlVideo.Hide();
-			LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.StopLocalCameraPreview();
+			AppCenterInstance.StopLocalCameraPreview();
 		}
 
 		private void SetPreviewHandle(IntPtr hwnd)

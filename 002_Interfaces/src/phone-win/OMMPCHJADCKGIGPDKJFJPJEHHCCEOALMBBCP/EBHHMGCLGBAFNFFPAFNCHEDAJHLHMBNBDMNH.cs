@@ -58,9 +58,9 @@ namespace RennoZa.GarsaRo
                             if (ce == null)
                                 ce = chatEngine.getContactByInt(addr, false, "");
                             CommonLogger.Debug("MainForm, dialpadMain_Clicked(Object, DialpadEventArgs): appCe.addNewCallInitEntry(\"int\" + addr, null): starting");
-                            LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.addNewCallInitEntry(ConfigurationSettings.Default.INT_PREFIX + addr, ce);
+                            AppCenterInstance.addNewCallInitEntry(ConfigurationSettings.Default.INT_PREFIX + addr, ce);
                             CommonLogger.Debug("MainForm, dialpadMain_Clicked(Object, DialpadEventArgs): appCe.MakeCall(\"int\" + addr, false, 1): starting");
-                            LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.MakeCall(ConfigurationSettings.Default.INT_PREFIX + addr, false, 1, false, -1);
+                            AppCenterInstance.MakeCall(ConfigurationSettings.Default.INT_PREFIX + addr, false, 1, false, -1);
                         }
                     }
                     break;
@@ -90,40 +90,40 @@ namespace RennoZa.GarsaRo
                     CommonLogger.Warn("MainForm, dialpadMain_Clicked(Object, DialpadEventArgs): video section entered");
                     break;
                 case enumDialpadButton.eDBnum0:
-                    LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.PlayResource(0);
+                    AppCenterInstance.PlayResource(0);
                     break;
                 case enumDialpadButton.eDBnum1:
-                    LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.PlayResource(1);
+                    AppCenterInstance.PlayResource(1);
                     break;
                 case enumDialpadButton.eDBnum2:
-                    LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.PlayResource(2);
+                    AppCenterInstance.PlayResource(2);
                     break;
                 case enumDialpadButton.eDBnum3:
-                    LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.PlayResource(3);
+                    AppCenterInstance.PlayResource(3);
                     break;
                 case enumDialpadButton.eDBnum4:
-                    LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.PlayResource(4);
+                    AppCenterInstance.PlayResource(4);
                     break;
                 case enumDialpadButton.eDBnum5:
-                    LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.PlayResource(5);
+                    AppCenterInstance.PlayResource(5);
                     break;
                 case enumDialpadButton.eDBnum6:
-                    LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.PlayResource(6);
+                    AppCenterInstance.PlayResource(6);
                     break;
                 case enumDialpadButton.eDBnum7:
-                    LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.PlayResource(7);
+                    AppCenterInstance.PlayResource(7);
                     break;
                 case enumDialpadButton.eDBnum8:
-                    LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.PlayResource(8);
+                    AppCenterInstance.PlayResource(8);
                     break;
                 case enumDialpadButton.eDBnum9:
-                    LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.PlayResource(9);
+                    AppCenterInstance.PlayResource(9);
                     break;
                 case enumDialpadButton.eDBast:
-                    LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.PlayResource(10);
+                    AppCenterInstance.PlayResource(10);
                     break;
                 case enumDialpadButton.eDBhas:
-                    LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.PlayResource(11);
+                    AppCenterInstance.PlayResource(11);
                     break;
             }
             CommonLogger.Debug("MainForm, dialpadMain_Clicked(Object, DialpadEventArgs): finished");
@@ -187,7 +187,7 @@ namespace RennoZa.GarsaRo
             if (appState.isInitialized)
             {
                 CommonLogger.Debug("MainForm, VippieMainForm_FormClosing(object, FormClosingEventArgs): appCe.setUserOffline() calling");
-                LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setUserOffline(0);
+                AppCenterInstance.setUserOffline(0);
             }
 
             CommonLogger.Debug("MainForm, VippieMainForm_FormClosing(object, FormClosingEventArgs): destroyNotifyIcon() calling");
@@ -201,7 +201,7 @@ namespace RennoZa.GarsaRo
             if (LogoutAndDestroyPhone())
             {
                 CommonLogger.Debug("MainForm, VippieMainForm_FormClosing(object, FormClosingEventArgs): appCe.Dispose() calling");
-                LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.Dispose();
+                AppCenterInstance.Dispose();
                 appState.definitivelyClose = false;
             }
             else
@@ -219,7 +219,7 @@ namespace RennoZa.GarsaRo
             Boolean applicationTerminated = true;
             if (appState.isInitialized)
             {
-                if (LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.IsVideoBusy())
+                if (AppCenterInstance.IsVideoBusy())
                 {
                     Hide();
                     ShowInTaskbar = false;
@@ -227,8 +227,8 @@ namespace RennoZa.GarsaRo
                 };
                 if (applicationTerminated)
                 {
-                    LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.RemoveAllAccounts();
-                    LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.PhoneDeinitialize();
+                    AppCenterInstance.RemoveAllAccounts();
+                    AppCenterInstance.PhoneDeinitialize();
                     appState.isInitialized = false;
                 }
             }
@@ -242,7 +242,7 @@ namespace RennoZa.GarsaRo
         public void showHideReturnToCall()
         {
             CommonLogger.Debug("MainForm, showHideReturnToCall(): called");
-            if (LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB == null)
+            if (AppCenterInstance == null)
             {
                 CommonLogger.Warn("MainForm, showHideReturnToCall(): appCe=null, exiting");
                 return;

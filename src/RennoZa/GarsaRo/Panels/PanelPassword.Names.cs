@@ -3,8 +3,7 @@ namespace RennoZa.GarsaRo.Panels
 {
     partial class PanelPassword
     {
-        public void MAAEEPDJFFMKPBBOOCCGHDPBFODHNNGEMBBH(IVippieIIGlobalAccess value) { SetGlobalAccess(value); }
 
-        public void PIDMLEJJJCPPFFLJJBCCDKFJEODHMGHKGGAM(RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient value) { SetApiAccess(value); }
+        public void SetWebApi(RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient value) { SetApiAccess(value); }
     }
 }

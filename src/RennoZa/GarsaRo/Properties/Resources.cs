@@ -97,7 +97,7 @@ namespace RennoZa.GarsaRo.Properties
         internal static string Incoming() => "Incoming call";
         internal static string OnHold() => "On hold";
 
-        // GGHEAKDKBKLBKJKFFCBAINANIDNJIIJMPILE
+        // DevicesSettingsControl
         internal static string GetDefaultDeviceText() => "Default device";
 
         // GJIHFAPJCHJPNGIPJJKJMMCJFJEIMAOOKLKA
@@ -140,7 +140,7 @@ namespace RennoZa.GarsaRo.Properties
         internal static string DialpadMessageToolTip() => "Send message";
         internal static string DialpadBalance() => "Balance";
 
-        // KHPOKNIMNLHDGKCPMJNDPFMJKHCIMAGCEHEG
+        // UserProfileControl
         internal static string ProfileFirstName() => "First name";
         internal static string ProfileLastName() => "Last name";
         internal static string ProfileEmail() => "E-mail";

@@ -53,10 +53,10 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
         public void SetGlobalAccess(IVippieIIGlobalAccess b)
         {
             globalAccess = b;
-            mainCallView.MAAEEPDJFFMKPBBOOCCGHDPBFODHNNGEMBBH(globalAccess);
-            secondCallView.MAAEEPDJFFMKPBBOOCCGHDPBFODHNNGEMBBH(globalAccess);
-            thirdCallView.MAAEEPDJFFMKPBBOOCCGHDPBFODHNNGEMBBH(globalAccess);
-            chatList.MAAEEPDJFFMKPBBOOCCGHDPBFODHNNGEMBBH(globalAccess);
+            mainCallView.SetGlobalAccess(globalAccess);
+            secondCallView.SetGlobalAccess(globalAccess);
+            thirdCallView.SetGlobalAccess(globalAccess);
+            chatList.SetGlobalAccess(globalAccess);
         }
 
         protected IVippieIIGlobalAccess globalAccess = null;
@@ -65,7 +65,7 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
         {
             serviceAccess = b;
             mainCallView.LMEPBKMEHJGOGMGAPOMGIHCGLDCENODKJLKK = serviceAccess;
-            chatList.PIDMLEJJJCPPFFLJJBCCDKFJEODHMGHKGGAM(serviceAccess);
+            chatList.SetWebApi(serviceAccess);
         }
 
         protected RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient serviceAccess = null;

@@ -21,7 +21,7 @@ entry.Key, entry.Value);
 foreach(KeyValuePair<string, AppCallInfo> call in
 callsCopy)
 {
-LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.CallHold(call.Key);
+AppCenterInstance.CallHold(call.Key);
 }
 }
 static int Reserved1=8;

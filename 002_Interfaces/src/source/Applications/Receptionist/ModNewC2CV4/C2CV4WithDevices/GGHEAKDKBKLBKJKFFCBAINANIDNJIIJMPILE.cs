@@ -9,7 +9,7 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN {
     using WebApiResponses;
     using System.Collections.Generic;
 
-    internal partial class GGHEAKDKBKLBKJKFFCBAINANIDNJIIJMPILE : XtraUserControl {
+    internal partial class DevicesSettingsControl : XtraUserControl {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AnimationTimer_Tick(object b, EventArgs c) {
             bool flag = false;

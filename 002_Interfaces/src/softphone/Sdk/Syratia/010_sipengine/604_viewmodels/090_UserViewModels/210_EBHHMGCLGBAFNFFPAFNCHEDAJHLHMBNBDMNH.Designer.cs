@@ -79,8 +79,8 @@ namespace RennoZa.GarsaRo
 			this.txtFilterRecordings = new TextEdit();
 			this.tabPageMore = new XtraTabPage();
 			this.pnlHelp = new HDDFKCFLIHHJBKBKNPKHEHCLOIKLLDHJCNID();
-			this.pnlSettings = new GGHEAKDKBKLBKJKFFCBAINANIDNJIIJMPILE();
-			this.pnlPersonalData = new KHPOKNIMNLHDGKCPMJNDPFMJKHCIMAGCEHEG();
+			this.pnlSettings = new DevicesSettingsControl();
+			this.pnlPersonalData = new UserProfileControl();
 			this.tabPageInvite = new XtraTabPage();
 			this.pnlInvite = new DJAJBBHBGBFNKFHPKICAAPAJIPJAAEHAHHPI();
 			this.pnlTopMenuUser = new CNBBMDDFJDPGDEBIBCMCKPHIFNNDLIODLAFF();
@@ -450,8 +450,8 @@ namespace RennoZa.GarsaRo
 			this.dialpadMain.Name = "dialpadMain";
 			this.dialpadMain.Size = new Size(300, 328);
 			this.dialpadMain.TabIndex = 0;
-			this.dialpadMain.MAAEEPDJFFMKPBBOOCCGHDPBFODHNNGEMBBH(null);
-			this.dialpadMain.PIDMLEJJJCPPFFLJJBCCDKFJEODHMGHKGGAM(null);
+			this.dialpadMain.SetGlobalAccess(null);
+			this.dialpadMain.SetWebApi(null);
 			this.dialpadMain.PLLGJNENANFPDABCLPOHDAPIJLMDIKGADNGL += new EventHandler<DialpadEventArgs>(this.KKCKKOGGBKJMCMLKNPPPLOHLIJDNMDIGLFBM);
 			this.tabPageRecents.Controls.Add(this.historyListPanel);
 			this.tabPageRecents.Controls.Add(this.menuRecentsSubmenu);
@@ -648,8 +648,8 @@ namespace RennoZa.GarsaRo
 			this.pnlSettings.Name = "pnlSettings";
 			this.pnlSettings.Size = new Size(299, 109);
 			this.pnlSettings.TabIndex = 3;
-			this.pnlSettings.PIDMLEJJJCPPFFLJJBCCDKFJEODHMGHKGGAM(null);
-			this.pnlSettings.MJHEEKOFLGNFLEBKNDDEPGELCAALBOIEOIBI += new EventHandler(this.pnlSettings_SaveClicked);
+			this.pnlSettings.SetWebApi(null);
+			this.pnlSettings.SaveClicked += new EventHandler(this.pnlSettings_SaveClicked);
 			this.pnlPersonalData.Appearance.BackColor = Color.White;
 			this.pnlPersonalData.Appearance.Options.UseBackColor = true;
 			this.pnlPersonalData.BackgroundImageLayout = ImageLayout.Center;
@@ -659,11 +659,11 @@ namespace RennoZa.GarsaRo
 			this.pnlPersonalData.Size = new Size(299, 86);
 			this.pnlPersonalData.TabIndex = 2;
 			this.pnlPersonalData.Visible = false;
-			this.pnlPersonalData.MCPLNJMAOJNNGHOMPGHAIMFBBGIMIKIJMDFB += new EventHandler(this.OnHideSearchClick);
-			this.pnlPersonalData.MADEJFIAMIJMHLEAPFGILOICOANJPAOJOPHC += new EventHandler(this.OnClearSearchClick);
-			this.pnlPersonalData.FJKGFBBGOIIKGKABEHCJAMFFJJAIOOBAIFJC += new EventHandler(this.OnMoreClick);
-			this.pnlPersonalData.DBOBHKHEDHLMHJPIPPKKPCFFFOBMMOLFAMAF += new EventHandler(this.pnlPersonalData_PrepareMyAvatar);
-			this.pnlPersonalData.MDLJGFICHDKMEGBIDPFNDCNHFDOLDHFEDALA += new EventHandler<LabelEditEventArgs>(this.OnStatusLabelEdited);
+			this.pnlPersonalData.SaveClick += new EventHandler(this.OnHideSearchClick);
+			this.pnlPersonalData.CancelClick += new EventHandler(this.OnClearSearchClick);
+			this.pnlPersonalData.EditClick += new EventHandler(this.OnMoreClick);
+			this.pnlPersonalData.OffersClick += new EventHandler(this.pnlPersonalData_PrepareMyAvatar);
+			this.pnlPersonalData.AvatarFileChanged += new EventHandler<LabelEditEventArgs>(this.OnStatusLabelEdited);
 			this.tabPageInvite.Appearance.PageClient.BackColor = Color.WhiteSmoke;
 			this.tabPageInvite.Appearance.PageClient.Options.UseBackColor = true;
 			this.tabPageInvite.Controls.Add(this.pnlInvite);
@@ -905,8 +905,8 @@ namespace RennoZa.GarsaRo
 			this.pnlTutorial.Name = "pnlTutorial";
 			this.pnlTutorial.Size = new Size(180, 130);
 			this.pnlTutorial.TabIndex = 22;
-			this.pnlTutorial.MAAEEPDJFFMKPBBOOCCGHDPBFODHNNGEMBBH(null);
-			this.pnlTutorial.PIDMLEJJJCPPFFLJJBCCDKFJEODHMGHKGGAM(null);
+			this.pnlTutorial.SetGlobalAccess(null);
+			this.pnlTutorial.SetWebApi(null);
 			this.pnlTutorial.Visible = false;
 			this.pnlTutorial.DNLKODHANFJBIBIDHBALAHDGGNDKGNAKJJOD += new EventHandler(this.pnlTutorial_btnNextClicked);
 			this.pnlTutorial.ILGMOMMADOJCNNKOMHPEDABJHFCGDAHAHJKE += new EventHandler(this.pnlTutorial_btnSkipClicked);
@@ -1096,9 +1096,9 @@ namespace RennoZa.GarsaRo
 
         private HDDFKCFLIHHJBKBKNPKHEHCLOIKLLDHJCNID pnlHelp;
 
-        private GGHEAKDKBKLBKJKFFCBAINANIDNJIIJMPILE pnlSettings;
+        private DevicesSettingsControl pnlSettings;
 
-        private KHPOKNIMNLHDGKCPMJNDPFMJKHCIMAGCEHEG pnlPersonalData;
+        private UserProfileControl pnlPersonalData;
 
         private XtraTabPage tabPageInvite;
 

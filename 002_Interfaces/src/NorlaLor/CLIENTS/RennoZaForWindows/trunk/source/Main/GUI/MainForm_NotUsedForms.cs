@@ -26,7 +26,7 @@ namespace RennoZa.GarsaRo
         {
             CommonLogger.Debug("MainForm.IVippieIIWebApi, setVoicemailSettings(int, string, WebProgressDelegate): called");
             WebSynch webSyncObj = new WebSynch();
-            WebApiDataSetVoicemail data = new WebApiDataSetVoicemail(LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getData(), _rankId, _macAddress);
+            WebApiDataSetVoicemail data = new WebApiDataSetVoicemail(AppCenterInstance.getUsername(), AppCenterInstance.getUsername(), AppCenterInstance.getData(), _rankId, _macAddress);
             data.setResultHandlers(_handleSetVoicemailSettings, this, outerDelegate, outerSender);
             webSyncObj.addRequest(data);
 
@@ -44,7 +44,7 @@ namespace RennoZa.GarsaRo
         {
             CommonLogger.Debug("MainForm.IVippieIIWebApi, getVoicemailSettings(WebProgressDelegate): called");
             WebSynch webSyncObj = new WebSynch();
-            WebApiDataGetVoicemail data = new WebApiDataGetVoicemail(LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getData());
+            WebApiDataGetVoicemail data = new WebApiDataGetVoicemail(AppCenterInstance.getUsername(), AppCenterInstance.getUsername(), AppCenterInstance.getData());
             data.setResultHandlers(_handleGetVoicemailSettings, this, outerDelegate, outerSender);
             webSyncObj.addRequest(data);
 
@@ -80,7 +80,7 @@ namespace RennoZa.GarsaRo
                 return;
             }
 
-            string path = Path.Combine(LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.dataFolder, "Avatar.jpg");
+            string path = Path.Combine(AppCenterInstance.dataFolder, "Avatar.jpg");
 
             if (File.Exists(path))
             {
@@ -88,10 +88,10 @@ namespace RennoZa.GarsaRo
             }
 
             item.GetImage().Save(path);
-            LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.setUserAvatarPath(path);
+            AppCenterInstance.setUserAvatarPath(path);
             pnlTopMenuUser.RefreshAvatar();
-            LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.UserALC = DateTime.UtcNow;
-            LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.AppConf.SaveUserALC();
+            AppCenterInstance.AppConf.UserALC = DateTime.UtcNow;
+            AppCenterInstance.AppConf.SaveUserALC();
 
             CommonLogger.Debug("MainForm.IVippieIIWebApi, getUserAvatarRes(WebProgressData): finished");
         }
@@ -100,7 +100,7 @@ namespace RennoZa.GarsaRo
         {
             CommonLogger.Debug("MainForm.IVippieIIWebApi, getUserAvatar(WebProgressDelegate): called");
             WebSynch webSyncObj = new WebSynch();
-            WebApiDataGetUserAvatar data = new WebApiDataGetUserAvatar(LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getData(), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(), 0, 0);
+            WebApiDataGetUserAvatar data = new WebApiDataGetUserAvatar(AppCenterInstance.getUsername(), AppCenterInstance.getUsername(), AppCenterInstance.getData(), AppCenterInstance.getUsername(), 0, 0);
             data.setResultHandlers(_handleGetUserAvatar, this, null, null);
             webSyncObj.addRequest(data);
 
@@ -213,7 +213,7 @@ namespace RennoZa.GarsaRo
             }
 
             WebSynch webSyncObj = new WebSynch();
-            WebApiDataUpdateContactWebApi data = new WebApiDataUpdateContactWebApi(LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getData(), ctChange);
+            WebApiDataUpdateContactWebApi data = new WebApiDataUpdateContactWebApi(AppCenterInstance.getUsername(), AppCenterInstance.getUsername(), AppCenterInstance.getData(), ctChange);
             data.setResultHandlers(resUpdateContactWebApi, this, null, null);
             webSyncObj.addRequest(data);
         }
@@ -232,7 +232,7 @@ namespace RennoZa.GarsaRo
             teleNumberList.Add("name", item.firstName);
 
             WebSynch webSyncObj = new WebSynch();
-            WebApiDataAddContactWebApi data = new WebApiDataAddContactWebApi(LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getData(), item);
+            WebApiDataAddContactWebApi data = new WebApiDataAddContactWebApi(AppCenterInstance.getUsername(), AppCenterInstance.getUsername(), AppCenterInstance.getData(), item);
             data.setResultHandlers(resAddContactWebApi, this, null, null);
             CommonLogger.Debug("MainForm.IVippieIIWebApi, addContactWebApi(CTcontactAdd): adding request");
             webSyncObj.addRequest(data);
@@ -307,7 +307,7 @@ namespace RennoZa.GarsaRo
             if (item.ResCode != 200)
             {
                 m.Status = "Error";
-                LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.ChatMessageShowSending(m);
+                AppCenterInstance.ChatMessageShowSending(m);
                 return;
             }
 
@@ -324,7 +324,7 @@ namespace RennoZa.GarsaRo
             m.MessageText = smsText;
             m.AttID = item.ResLine;
 
-            LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.sendSMS(m, 0);
+            AppCenterInstance.sendSMS(m, 0);
         }
 
         public void sendFileWebApi(string full_phone, string filePath, RennoZa.Common.Chat.ChatMessage m,
@@ -335,10 +335,10 @@ namespace RennoZa.GarsaRo
                 tempFilesUploading.Add(m.Id);
             }
 
-            LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.ChatMessageShowSending(m);
+            AppCenterInstance.ChatMessageShowSending(m);
 
             WebSynch webSyncObj = new WebSynch();
-            WebApiDataUpload data = new WebApiDataUpload(LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getData(), m, filePath, full_phone);
+            WebApiDataUpload data = new WebApiDataUpload(AppCenterInstance.getUsername(), AppCenterInstance.getUsername(), AppCenterInstance.getData(), m, filePath, full_phone);
             data.setResultHandlers(sendFileWebApiMessageRefreshAttachmentIdInSmsMessageText, this, outerDelegate, outerSender);
             webSyncObj.addRequest(data);
         }
@@ -351,7 +351,7 @@ namespace RennoZa.GarsaRo
                 return;
             }
 
-            LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.deleteUserFromList(0);
+            AppCenterInstance.deleteUserFromList(0);
 
             if (appState.isLoginOk && !appState.isLoginOkShowForm)
             {
@@ -363,7 +363,7 @@ namespace RennoZa.GarsaRo
         public void removeWebApi()
         {
             WebSynch webSyncObj = new WebSynch();
-            WebApiDataRemoveWebApi data = new WebApiDataRemoveWebApi(LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getUsername(), LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.getData());
+            WebApiDataRemoveWebApi data = new WebApiDataRemoveWebApi(AppCenterInstance.getUsername(), AppCenterInstance.getUsername(), AppCenterInstance.getData());
             data.setResultHandlers(_handleRemoveWebApi, this, null, null);
             webSyncObj.addRequest(data);
         }
@@ -385,7 +385,7 @@ namespace RennoZa.GarsaRo
                 if (item.GetMessage() != null)
                 {
                     item.GetMessage().Status = "Error";
-                    LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.ChatMessageShowSending(item.GetMessage());
+                    AppCenterInstance.ChatMessageShowSending(item.GetMessage());
                 }
 
                 return;
@@ -393,7 +393,7 @@ namespace RennoZa.GarsaRo
 
             item.GetMessage().PathFull = item.PathToFile();
             item.GetMessage().Status = "Read";
-            LNOKALJHPGJKNEKHAEJBHMALPJHDFIBJGEDB.ChatMessageShowSending(item.GetMessage());
+            AppCenterInstance.ChatMessageShowSending(item.GetMessage());
 
             if (item.getRunOnFinish())
             {
