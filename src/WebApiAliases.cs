@@ -7,7 +7,6 @@ global using VippieWebAccess = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClie
 global using WebServiceAccess = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
 global using IRennoZaComponentsAccess = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
 global using ILanmeniaIIAccessProvider = RennoZa.Common.GlobalAccess.IGlobalAccessHolder;
-global using EPDNCCDFCGBGGEJAPFLOEOOMJECGGLLLDMGD = RennoZa.Common.GlobalAccess.IGlobalAccessHolder;
 
 global using HelloRequest = Softphone.WebApi.WebApiDataHello;
 global using CheckAvatarsRequest = Softphone.WebApi.WebApiDataAvatarCheck;
@@ -32,16 +31,14 @@ global using DeleteAvatarResponse = RennoZa.DraneVex.WebApiClient.WebApiDataAvat
 global using WebApiDataRemoveWebApi = WebApiRequests.WebApiDataRemove;
 global using WebApiDataGetVoicemail = RennoZa.DraneVex.WebApiClient.Vm.WebApiDataVMget;
 global using VoicemailSettingsResponse = RennoZa.DraneVex.WebApiClient.Vm.WebApiDataVMget;
-global using ACIBOFKGCBPLOLJGFKLJLDJPMNAHJGFEHIAO = RennoZa.DraneVex.WebApiClient.Vm.WebApiDataVMget;
 global using WebApiDataSetVoicemail = RennoZa.LanmeniaII.WebApi.WebApiDataSetVoicemail;
 global using WebApiDataSendFeedback = RennoZa.DraneVex.WebApiClient.WebApiDataFeedback;
 global using WebApiDataRatesNumber = RennoZa.GarsaRo.WebApi.Rates.WebApiRates;
-global using GCLFAAIEAKKFBGLPODCPFJHNMADCKGLCGBHE = RennoZa.GarsaRo.WebApi.Rates.WebApiRates;
 global using WebApiDataUpload = RennoZa.GarsaRo.WebApi.WebApiDataUpload;
 global using WebApiDataDownload = RennoZa.GarsaRo.Callpad.Ipc.ClassChatMessageFileDownload;
 
 // Namespaces that files import for the web API types above, or without using any of their types.
-namespace GHILABLINCBEEMCBACFPGFBMGCIBNFBCFBIC { }
+namespace RennoZa.Common.GlobalAccess { }
 namespace RennoZa.DraneVex.WebApiClient.Requests { }
 namespace RennoZa.DraneVex.WebApiClient.Responses { }
 namespace RennoZa.Common.WebApiResults { }

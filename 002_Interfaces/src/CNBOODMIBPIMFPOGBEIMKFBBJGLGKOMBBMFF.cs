@@ -11,7 +11,7 @@ using Newtonsoft.Json.Serialization;
 using Newtonsoft.Json;
 using TextResources = RennoZa.GarsaRo.Properties.Resources;
 
-namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
+namespace SyraTia.Contacts
 {
     using ImageResources = Softphone.AppImages;
 
@@ -26,10 +26,10 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
         private LabelControl lblNumber;
         private TextEdit txtNumber;
         private ContactItemPhone phone;
-        protected HHDGPNIPBPJPLEODDKLPMDNJGDOOJDAIKAKC phoneChanged;
-        protected PICGCCDNCELGHKLOEMOHLKCDCKMLAHEBGLNP phoneCleared;
-        protected FMNFKAPKGNGGLHDBDFNEKINILCAAKKNINCPK deletePhone;
-        protected AGOIMMIOMEKLBOPOPGAJHLNKBCGELJJOJHLN canDelete;
+        protected RennoZa.Common.ContactEditing.EditorChangedHandler phoneChanged;
+        protected RennoZa.Common.ContactEditing.EditorClosedHandler phoneCleared;
+        protected RennoZa.Common.ContactEditing.PhoneRemovedHandler deletePhone;
+        protected RennoZa.Common.ContactEditing.EditorValidateHandler canDelete;
         private IVippieIIGlobalAccess globalAccess;
         private RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient editOwner;
         public Pen LinePen = new Pen(Color.FromArgb(230, 230, 230), 1f);
@@ -183,22 +183,22 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
             [MethodImpl(MethodImplOptions.NoInlining)]
             set { phone = value; }
         }
-        public HHDGPNIPBPJPLEODDKLPMDNJGDOOJDAIKAKC PhoneChanged
+        public RennoZa.Common.ContactEditing.EditorChangedHandler PhoneChanged
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             set { phoneChanged = value; }
         }
-        public PICGCCDNCELGHKLOEMOHLKCDCKMLAHEBGLNP PhoneCleared
+        public RennoZa.Common.ContactEditing.EditorClosedHandler PhoneCleared
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             set { phoneCleared = value; }
         }
-        public FMNFKAPKGNGGLHDBDFNEKINILCAAKKNINCPK DeletePhone
+        public RennoZa.Common.ContactEditing.PhoneRemovedHandler DeletePhone
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             set { deletePhone = value; }
         }
-        public AGOIMMIOMEKLBOPOPGAJHLNKBCGELJJOJHLN CanDelete
+        public RennoZa.Common.ContactEditing.EditorValidateHandler CanDelete
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             set { canDelete = value; }
@@ -260,7 +260,7 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
         {
             if (phone != null && phone.PhoneType != EnumPhoneType.Sip)
             {
-                String digits = NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA.ABDPLBKKKAJCPAPBLHNFACGBFLOHEAHNFCEF.OIFGLOPIMFKPLCDLEEGFIIHLINGPIDAFNGAG(number);
+                String digits = SyraTia.PhoneNumberHelper.normalizePhoneNumber(number);
                 phone.Number = String.IsNullOrEmpty(digits) || digits.Length < 3 ? "" : number;
                 phone.PhoneType = phoneType;
             }
@@ -376,7 +376,7 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
         {
             if (phone.PhoneType == EnumPhoneType.Sip) return;
 
-            if (NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA.ABDPLBKKKAJCPAPBLHNFACGBFLOHEAHNFCEF.MDBOCPMPGCHMKGHKMCDJLKBGBEDHHBHPENDI(text))
+            if (SyraTia.PhoneNumberHelper.IsEmptyOrPrefixOnly(text))
             {
                 this.countryPrefix = "";
                 this.oldPrefix = "";
@@ -392,7 +392,7 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
             {
                 FormCountries temp = globalAccess.FrmCountries.getReplacingClicked(null);
                 temp.ShowNumber = true;
-                String digits = NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA.ABDPLBKKKAJCPAPBLHNFACGBFLOHEAHNFCEF.OIFGLOPIMFKPLCDLEEGFIIHLINGPIDAFNGAG(text);
+                String digits = SyraTia.PhoneNumberHelper.normalizePhoneNumber(text);
                 String remainder = digits;   // all of them while no country code matches
                 String prefix = "";
                 String acronym = temp.getAcronimForNumber(digits, ref prefix, ref remainder);
@@ -488,10 +488,10 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ShowPhoneTypes()
         {
-            KKBNEALHCLDLHFILKFCBIICLGDDDALCHNNJO typeForm = new KKBNEALHCLDLHFILKFCBIICLGDDDALCHNNJO();
+            VippieII.FormPhoneType typeForm = new VippieII.FormPhoneType();
             typeForm.ShowIcon = false;
             typeForm.ShowInTaskbar = false;
-            typeForm.LEEMNODDJFBINJJJGJPNAAPIDPHGKOLNHNAD += new EventHandler<PhoneTypeEventArgs>(OnPhoneTypeSelected);
+            typeForm.OpenInRequest += new EventHandler<PhoneTypeEventArgs>(OnPhoneTypeSelected);
             typeForm.Show();
 
             typeForm.Size = new Size(ImageResources.phone_type_list_background().Width, ImageResources.phone_type_list_background().Height);

@@ -6,7 +6,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.LookAndFeel;
 
-namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
+namespace RennoZa.GarsaRo.Controls
 {
     /// <summary>
     /// Tutorial panel

@@ -6,9 +6,9 @@ using RennoZa.LanmeniaII.Properties;
 using RennoZa.LanmeniaII.WebApi;
 using System.Diagnostics;
 using System.Text.RegularExpressions;
-using ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN;
+using RennoZa.DraneVex.WebApiClient;
 
-namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
+namespace RennoZa.GarsaRo.Controls
 {
     internal partial class DevicesSettingsControl : DevExpress.XtraEditors.XtraUserControl
 	{
@@ -27,7 +27,7 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
 			this.SelectVideoDevice(this.webcamId);
 			this.SelectMicDevice(this.audioInId);
 		    this.SelectSpeakerDevice(this.audioOutId);
-			this.MBGNFFNJHDOIIMNBDLPHGFPFLMNPFIEMCLLM.Value =this.volumeLevel;
+			this.volumeLevelTrackBar.Value =this.volumeLevel;
 			this.micLevelTrackBar.Value =this.micLevel;
 			this.fillingControls =false;
 		}
@@ -190,7 +190,7 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
 		private void RequestVoicemailSettings() {			
 			if (this.webApiClient != null)
 			{
-				this.webApiClient.getVoicemailSettings(new System.Action<ACIBOFKGCBPLOLJGFKLJLDJPMNAHJGFEHIAO>(this.ApplyVoicemailSettings), this);
+				this.webApiClient.getVoicemailSettings(new System.Action<RennoZa.DraneVex.WebApiClient.Vm.WebApiDataVMget>(this.ApplyVoicemailSettings), this);
 			}
 		}
 
@@ -258,7 +258,7 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
 		}
 
 		private void volumeLevelTrackBar_ValueChanged(object b , EventArgs c) {			
-			this.volumeLevel = this.MBGNFFNJHDOIIMNBDLPHGFPFLMNPFIEMCLLM.Value;
+			this.volumeLevel = this.volumeLevelTrackBar.Value;
 			if (!this.fillingControls)
 			{
 				this.RefreshChangesState();

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using RennoZa.App;
 
-namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
+namespace RennoZa.GarsaRo.Controls
 {
     internal partial class DevicesSettingsControl
     {
@@ -64,7 +64,7 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
         private void Section_Click(object sender, EventArgs e)
         {
             if (sender == section1Header) section1Expanded = !section1Expanded;
-            else if (sender == JDBMKKAGAIIFLFECJIHJGBHOIGFPPOGOJGBD) section2Expanded = !section2Expanded;
+            else if (sender == section2Header) section2Expanded = !section2Expanded;
             else if (sender == section3Header) section3Expanded = !section3Expanded;
             else section5Expanded = !section5Expanded;
             animationTimer.Start();
@@ -78,14 +78,14 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
         private PanelControl containerPanel, section1Panel, section2Panel, section3Panel, savePanel, section5Panel;
         private PanelControl section1Content, section2Content, section3Content, section5Content;
         private ComboBoxEdit videoDeviceCombo, micDeviceCombo, speakerDeviceCombo;
-        private TrackBarControl micLevelTrackBar, MBGNFFNJHDOIIMNBDLPHGFPFLMNPFIEMCLLM;
+        private TrackBarControl micLevelTrackBar, volumeLevelTrackBar;
         private TextEdit voicemailEmailTextEdit;
         private SimpleButton btnSave, btnCancel;
-        private LabelControl section1Header, JDBMKKAGAIIFLFECJIHJGBHOIGFPPOGOJGBD, section3Header, HDFIPFIMEIPFKKKPDGGFCEFDBLFFANFBPBHD;
-        private LabelControl lblStartWithWindows, MAEJLCFHFFIKNEBADADGIEJHHJLKGLPFOPHJ;
-        private LabelControl lblCamera, JHMPBMIPBEOMKJDCKABEMFMINDFLBIFJPOGM, lblSpeaker;
-        private LabelControl lblVoicemailToEmailIcon, FAMPNADHEBGNABGNBEKMHEBDBAHLFGEHBHIL, lblVoicemailOffIcon, LOEHHLBPMJOFPOEOEPNABBDLFHHFGOCBBOGB;
-        private LabelControl lblVersion, FFKKGEOIPMDCDFDFAMPAEFILALOMKGLPEKIJ, lblCompanyLink, HHMLEEDHOMNALLJHCOEPNDKGJDMPLNJKHGMF;
+        private LabelControl section1Header, section2Header, section3Header, section5Header;
+        private LabelControl lblStartWithWindows, lblRemoveAccount;
+        private LabelControl lblCamera, lblMicrophone, lblSpeaker;
+        private LabelControl lblVoicemailToEmailIcon, lblVoicemailToEmail, lblVoicemailOffIcon, lblVoicemailOff;
+        private LabelControl lblVersion, lblDialerLink, lblCompanyLink, lblPrivacyLink;
         private LabelControl lblGooglePlus, lblTwitter, lblFacebook;
 
 
@@ -138,23 +138,23 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
             section1Panel = Section(56, out section1Content, out section1Header);
             lblStartWithWindows = Label(section1Content, 10, 4, StartWithWindows_Click);
             lblStartWithWindows.ImageAlign = ContentAlignment.MiddleLeft;
-            MAEJLCFHFFIKNEBADADGIEJHHJLKGLPFOPHJ = Label(section1Content, 10, 30, RemoveAccount_Click);
+            lblRemoveAccount = Label(section1Content, 10, 30, RemoveAccount_Click);
 
-            section2Panel = Section(128, out section2Content, out JDBMKKAGAIIFLFECJIHJGBHOIGFPPOGOJGBD);
+            section2Panel = Section(128, out section2Content, out section2Header);
             lblCamera = Label(section2Content, 10, 3);
             videoDeviceCombo = Combo(section2Content, 0, videoDeviceCombo_SelectedIndexChanged);
-            JHMPBMIPBEOMKJDCKABEMFMINDFLBIFJPOGM = Label(section2Content, 10, 29);
+            lblMicrophone = Label(section2Content, 10, 29);
             micDeviceCombo = Combo(section2Content, 26, micDeviceCombo_SelectedIndexChanged);
             micLevelTrackBar = Level(section2Content, 50, micLevelTrackBar_ValueChanged);
             lblSpeaker = Label(section2Content, 10, 81);
             speakerDeviceCombo = Combo(section2Content, 78, speakerDeviceCombo_SelectedIndexChanged);
-            MBGNFFNJHDOIIMNBDLPHGFPFLMNPFIEMCLLM = Level(section2Content, 102, volumeLevelTrackBar_ValueChanged);
+            volumeLevelTrackBar = Level(section2Content, 102, volumeLevelTrackBar_ValueChanged);
 
             section3Panel = Section(74, out section3Content, out section3Header);
             lblVoicemailToEmailIcon = Label(section3Content, 10, 0, VoicemailToEmail_Click);
-            FAMPNADHEBGNABGNBEKMHEBDBAHLFGEHBHIL = Label(section3Content, 34, 2, VoicemailToEmail_Click);
+            lblVoicemailToEmail = Label(section3Content, 34, 2, VoicemailToEmail_Click);
             lblVoicemailOffIcon = Label(section3Content, 10, 24, VoicemailOff_Click);
-            LOEHHLBPMJOFPOEOEPNABBDLFHHFGOCBBOGB = Label(section3Content, 34, 26, VoicemailOff_Click);
+            lblVoicemailOff = Label(section3Content, 34, 26, VoicemailOff_Click);
             voicemailEmailTextEdit = new TextEdit { Location = new Point(10, 52), Width = 260 };
             voicemailEmailTextEdit.TextChanged += voicemailEmailTextEdit_TextChanged;
             section3Content.Controls.Add(voicemailEmailTextEdit);
@@ -169,17 +169,17 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
             savePanel.Controls.Add(btnSave);
             savePanel.Controls.Add(btnCancel);
 
-            section5Panel = Section(86, out section5Content, out HDFIPFIMEIPFKKKPDGGFCEFDBLFFANFBPBHD);
+            section5Panel = Section(86, out section5Content, out section5Header);
             lblVersion = Label(section5Content, 10, 0);
-            FFKKGEOIPMDCDFDFAMPAEFILALOMKGLPEKIJ = Label(section5Content, 10, 17, DialerLink_Click);
-            FFKKGEOIPMDCDFDFAMPAEFILALOMKGLPEKIJ.MouseEnter += labelControlLinkDialer_MouseEnter;
-            FFKKGEOIPMDCDFDFAMPAEFILALOMKGLPEKIJ.MouseLeave += labelControlLinkDialer_MouseLeave;
+            lblDialerLink = Label(section5Content, 10, 17, DialerLink_Click);
+            lblDialerLink.MouseEnter += labelControlLinkDialer_MouseEnter;
+            lblDialerLink.MouseLeave += labelControlLinkDialer_MouseLeave;
             lblCompanyLink = Label(section5Content, 10, 34, CompanyLink_Click);
             lblCompanyLink.MouseEnter += labelControlLinkCompany_MouseEnter;
             lblCompanyLink.MouseLeave += labelControlLinkCompany_MouseLeave;
-            HHMLEEDHOMNALLJHCOEPNDKGJDMPLNJKHGMF = Label(section5Content, 10, 51, PrivacyLink_Click);
-            HHMLEEDHOMNALLJHCOEPNDKGJDMPLNJKHGMF.MouseEnter += labelControlFooterCompanyName_MouseEnter;
-            HHMLEEDHOMNALLJHCOEPNDKGJDMPLNJKHGMF.MouseLeave += labelControlFooterCompanyName_MouseLeave;
+            lblPrivacyLink = Label(section5Content, 10, 51, PrivacyLink_Click);
+            lblPrivacyLink.MouseEnter += labelControlFooterCompanyName_MouseEnter;
+            lblPrivacyLink.MouseLeave += labelControlFooterCompanyName_MouseLeave;
             lblGooglePlus = Label(section5Content, 10, 70, GooglePlusLink_Click);
             lblTwitter = Label(section5Content, 90, 70, TwitterLink_Click);
             lblFacebook = Label(section5Content, 170, 70, FacebookLink_Click);

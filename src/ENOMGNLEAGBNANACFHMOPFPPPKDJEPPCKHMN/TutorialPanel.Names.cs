@@ -4,24 +4,14 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
+namespace RennoZa.GarsaRo.Controls
 {
     internal partial class TutorialPanel
     {
 
         public void SetWebApi(RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient value) { SetHint(value); }
 
-        public event EventHandler DNLKODHANFJBIBIDHBALAHDGGNDKGNAKJJOD
-        {
-            add { NextClicked += value; }
-            remove { NextClicked -= value; }
-        }
 
-        public event EventHandler ILGMOMMADOJCNNKOMHPEDABJHFCGDAHAHJKE
-        {
-            add { SkipClicked += value; }
-            remove { SkipClicked -= value; }
-        }
 
         public bool setContent(Control source, Point location, int step) { return ShowStep(source, location, step); }
 

@@ -1,7 +1,7 @@
 using System;
 using RennoZa.Common.Contacts;
 
-namespace GJKEIPBGNABDJEGLJPKHEBDANDNBNHHEEMLI
+namespace CallPopUps
 {
     /// <summary>The new-message popup was clicked: which popup, the message's id, its contact and a note.</summary>
     internal class PopUpMessageEventArgs : EventArgs

@@ -2,7 +2,7 @@ using RennoZa.Common.ContactEditing;
 using RennoZa.Common.Contacts;
 using RennoZa.Common.GlobalAccess;
 
-namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
+namespace SyraTia.Contacts
 {
     /// <summary>
     /// The contact details panel edits phone numbers with this row under the name ContactEditPhone (global alias),

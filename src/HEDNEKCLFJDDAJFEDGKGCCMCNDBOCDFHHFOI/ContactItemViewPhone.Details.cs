@@ -2,7 +2,7 @@ using RennoZa.Common.Contacts;
 using RennoZa.Common.GlobalAccess;
 using RennoZa.Common.Interfaces;
 
-namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
+namespace SyraTia.Contacts
 {
     /// <summary>
     /// The contact details panel shows phone numbers with this row under the name ContactDetailsPhone (global alias),

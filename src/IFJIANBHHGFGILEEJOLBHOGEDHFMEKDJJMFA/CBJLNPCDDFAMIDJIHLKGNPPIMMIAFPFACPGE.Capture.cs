@@ -2,10 +2,10 @@ using System;
 using System.Windows.Forms;
 using RennoZa.GarsaRo.Common;
 
-namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
+namespace RennoZa.DraneVex.Message
 {
     // The video attachment panel as the conversation view drives it (PanelAttVideo).
-    partial class CBJLNPCDDFAMIDJIHLKGNPPIMMIAFPFACPGE
+    partial class PanelAttVideo
     {
         public event EventHandler<LabelEditEventArgs> FileSaved
         {

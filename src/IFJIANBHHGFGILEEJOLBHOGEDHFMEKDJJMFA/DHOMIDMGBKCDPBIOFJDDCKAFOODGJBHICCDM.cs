@@ -6,17 +6,17 @@ using RennoZa.App.DataTypes;
 using RennoZa.App.Interfaces;
 using RennoZa.Common.Enumerations;
 
-namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
+namespace RennoZa.DraneVex.Message
 {
     /// <summary>
     /// The local camera preview as the profile panel shows it (taking the avatar from the camera): AppCenter tells it
     /// the engine's preview window; without one it shows a camera picture of its own.
     /// </summary>
-    internal class DHOMIDMGBKCDPBIOFJDDCKAFOODGJBHICCDM : DevExpress.XtraEditors.XtraUserControl, IViewConnectVideo
+    internal class CameraPreviewControl : DevExpress.XtraEditors.XtraUserControl, IViewConnectVideo
     {
         private IVippieIIGlobalAccess globalAccess;
 
-        public DHOMIDMGBKCDPBIOFJDDCKAFOODGJBHICCDM()
+        public CameraPreviewControl()
         {
             DoubleBuffered = true;
             BackColor = Color.Black;

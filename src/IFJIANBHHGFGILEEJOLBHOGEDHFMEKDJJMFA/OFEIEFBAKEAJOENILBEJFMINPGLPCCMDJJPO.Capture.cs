@@ -2,10 +2,10 @@ using System;
 using System.Windows.Forms;
 using RennoZa.GarsaRo.Common;
 
-namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
+namespace RennoZa.DraneVex.Message
 {
     // The voice attachment panel as the conversation view drives it (PanelAttVoice).
-    partial class OFEIEFBAKEAJOENILBEJFMINPGLPCCMDJJPO
+    partial class PanelAttVoice
     {
         public event EventHandler<LabelEditEventArgs> FileSaved
         {

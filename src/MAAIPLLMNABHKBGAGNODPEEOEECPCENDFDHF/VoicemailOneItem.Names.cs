@@ -2,7 +2,7 @@ using RennoZa.App.DataTypes;
 using RennoZa.Common.History;
 using RennoZa.GarsaRo.Common;
 
-namespace MAAIPLLMNABHKBGAGNODPEEOEECPCENDFDHF
+namespace RennoZa.GarsaRo.Controls
 {
     // The names under which SyraTia.VoicemailViewDetails uses this row (as VoicemailItem).
     internal partial class VoicemailOneItem

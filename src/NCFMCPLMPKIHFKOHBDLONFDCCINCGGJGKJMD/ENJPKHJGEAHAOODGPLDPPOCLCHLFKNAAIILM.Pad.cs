@@ -9,29 +9,29 @@ using RennoZa.App;
 using RennoZa.App.DataTypes;
 using RennoZa.GarsaRo.Common;
 
-namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
+namespace SyraTia.Callpad
 {
-    internal partial class ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM
+    internal partial class CallPadControl
     {
         /// <summary> the panel a step shows or hides (readable: first/second/third call, key pad, calls, extra) </summary>
-        internal enum FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN
+        internal enum AnimationTarget
         {
-            KDJNJMJELKMPODFNJPADOEOHFODNGPPFINF, INAMJCCLODACMPGIKDJEAOPEDAKPLCHFADJO, DMBICOOLCNCFFEECKMEFCAIELLNAMPONMCKA,
-            HIFFLAAHONNKPAOLGMOLHMFHPMNJEMOMNIHN, BKJONKHGFDHGAEHOAPEADDOCGIPEOLLHDAKE, OBIBOEENFONFNFNGHFJKBHJJFLIEFCOMDHGP
+            FirstCall, SecondCall, ThirdCall,
+            KeyPad, Calls, Extra
         }
 
         /// <summary> one animation step: show (true) or hide a panel; the height it opens to </summary>
-        class INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK : StateEntry
+        class PanelStep : StateEntry
         {
-            public INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(bool show, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN panel, int height) : base(show, panel, height) { }
+            public PanelStep(bool show, AnimationTarget panel, int height) : base(show, panel, height) { }
         }
 
         // heights a panel opens to: key pad, closing, a call panel, calls panel with / without video, extra panel
-        static int HHMKLCGNJFIAGBLLNPDHFIALDEKKAKHDKDKO => Reserved3;
-        static int JHEOEJKIOIMCAKNPCOBCOODACDGBFOGICJDK => Reserved2;
-        static int HOAAAOGBMLCCBCEOLNPPDOJBKEPEEMADKAEA => Reserved4;
-        static int OFDBAJDEFMIEMICCOGMCCLKHNEGMEGNEFOGC => Reserved5;
-        static int ENIKGEJLDGNOEJFCDLLPOAPNLCKOAKFHMCEI => Reserved6;
+        static int ExpandedHeight => Reserved3;
+        static int CollapsedHeight => Reserved2;
+        static int CallPanelHeight => Reserved4;
+        static int VideoCallsPanelHeight => Reserved5;
+        static int ExtraPanelHeight => Reserved6;
 
         /// <summary> the calls panel: the pad's calls and their state, and who is typing </summary>
         internal class CallsPanel : Panel
@@ -40,8 +40,8 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
             public CallsPanel() { Controls.Add(lblCalls); Controls.Add(lblTyping); }
             public bool HasVideo { get; private set; }
             public string CallsText { get { return lblCalls.Text; } }
-            public bool AADDCFLJGAJKDNDLCNEIDJFJHFKMEAJHNDNK() { return HasVideo; }
-            public void NMMNLFDGKPCCLKCELFNGDNNFJLHBEGNHAGAF(string address, bool typing) { lblTyping.Text = typing ? address + " is typing..." : ""; }
+            public bool IsVideoActive() { return HasVideo; }
+            public void ShowTyping(string address, bool typing) { lblTyping.Text = typing ? address + " is typing..." : ""; }
             public void ShowCalls(IEnumerable<AppCallInfo> calls)
             {
                 HasVideo = calls.Any(c => c.currState.HasRemoteVideo || c.currState.HasLocalVideo);
@@ -55,9 +55,9 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
             public readonly UI.DialpadPanel Keys = new UI.DialpadPanel { Dock = DockStyle.Top, Height = 41 };
             public int Position { get; private set; }
             public KeyPadPanel() { Controls.Add(Keys); }
-            public void GKJNMEGMHJBCOEKBHBCFGJOIJBHCFNAPMCEF(int position) { Position = position; Keys.Top = Math.Max(0, position); }
-            public void HPKAMMGJNKAEEKMHJFBLBPIMHCKHKLCMKPHL(int position) { Position = position; Keys.Top = 0; }
-            public void KMEDEGMCKFLAONEINMEHJMIFHLPIEJDOHNHB() { Keys.Width = Width; PerformLayout(); }
+            public void SetPosition(int position) { Position = position; Keys.Top = Math.Max(0, position); }
+            public void ResetPosition(int position) { Position = position; Keys.Top = 0; }
+            public void FitWidth() { Keys.Width = Width; PerformLayout(); }
         }
 
         static string CallText(AppCallInfo c)
@@ -70,45 +70,44 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
         AppCenter AppCenterInstance { get => AppCenter.Instance; set { } }
 
         System.ComponentModel.IContainer components;
-        Dictionary<string, AppCallInfo> PNKOKCAGJICNOMECEEHBJMBPKDJLABADEHLI = new Dictionary<string, AppCallInfo>();
-        Dictionary<string, AppCallInfo> JEELLLCAPJCIJPMDJHFCMCGMILJLKNJDEEHD => PNKOKCAGJICNOMECEEHBJMBPKDJLABADEHLI;
-        IGarsaRoGlobalAccess MNMCNOICECKBMKJCGDDFOPJJBAIBPKAACIPH;
-        AppCallInfo DIKEFAJMFLNJGHOMIBHGBDOHKKEHLHNIIHOB;
-        bool LKKAGGMJKHMOCMDEKKOLILFLMLBDIABGFMHH, MBNEGAMMAMMNEANIFGFCJJIBIILLACBJLGDI, selectionVisible = true;
-        Timer MIFJBIJPFMELIKOPHGODECKNCFILDKNOIGBD, AIADFHDKFLAHOCHHMNAALGGAHPMJFPKFGCKL;
-        readonly Queue<INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK> CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH = new Queue<INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK>();
-        INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK currentStep;
-        Panel EECKDNEBEPCIKDAEDBAINNAPHHBHCGHFJECE, ACCPLAOCGNJFDNAKKDIIKCDLANJCPOKNHNDJ, NHKGGMHKEHMCEAPKPNOLEFOHKBKIGCDCKHDP, LODGOHCGFPIFLOFECFBLDAGJPIKMAIGNHKKF, JGOFLMLNPIKOCLEAFPHEDHDEAGADKMBOOODK;
+        Dictionary<string, AppCallInfo> callTable = new Dictionary<string, AppCallInfo>();
+        IGarsaRoGlobalAccess globalAccess;
+        AppCallInfo currentCall;
+        bool clickGuardActive, animationRunning, selectionVisible = true;
+        Timer clickGuardTimer, animationTimer;
+        readonly Queue<PanelStep> animationQueue = new Queue<PanelStep>();
+        PanelStep currentStep;
+        Panel buttonBar, firstCallPanel, secondCallPanel, thirdCallPanel, extraPanel;
         CallsPanel pnlMessages;
-        KeyPadPanel ODCLIJHIIIPACNLADPFDGEHLDHLJBILEGJHA;
-        OpenFileDialog BEOEKHEKIIJGFOJPLOODFMIGOKDCCBMPONCJ;
+        KeyPadPanel keyPadPanel;
+        OpenFileDialog openFileDialog;
 
-        public ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM()
+        public CallPadControl()
         {
             components = new System.ComponentModel.Container();
-            MIFJBIJPFMELIKOPHGODECKNCFILDKNOIGBD = new Timer(components);
-            MIFJBIJPFMELIKOPHGODECKNCFILDKNOIGBD.Tick += OnClickGuardTimerTick;
-            AIADFHDKFLAHOCHHMNAALGGAHPMJFPKFGCKL = new Timer(components) { Interval = 20 };
-            AIADFHDKFLAHOCHHMNAALGGAHPMJFPKFGCKL.Tick += (s, e) => AnimationStep();
-            BEOEKHEKIIJGFOJPLOODFMIGOKDCCBMPONCJ = new OpenFileDialog();
+            clickGuardTimer = new Timer(components);
+            clickGuardTimer.Tick += OnClickGuardTimerTick;
+            animationTimer = new Timer(components) { Interval = 20 };
+            animationTimer.Tick += (s, e) => AnimationStep();
+            openFileDialog = new OpenFileDialog();
             Size = new System.Drawing.Size(300, 400);
-            ODCLIJHIIIPACNLADPFDGEHLDHLJBILEGJHA = new KeyPadPanel { Dock = DockStyle.Bottom };
-            ODCLIJHIIIPACNLADPFDGEHLDHLJBILEGJHA.Keys.KeyPressed += KKCKKOGGBKJMCMLKNPPPLOHLIJDNMDIGLFBM;
-            JGOFLMLNPIKOCLEAFPHEDHDEAGADKMBOOODK = new Panel();
-            LODGOHCGFPIFLOFECFBLDAGJPIKMAIGNHKKF = new Panel();
-            NHKGGMHKEHMCEAPKPNOLEFOHKBKIGCDCKHDP = new Panel();
-            ACCPLAOCGNJFDNAKKDIIKCDLANJCPOKNHNDJ = new Panel();
+            keyPadPanel = new KeyPadPanel { Dock = DockStyle.Bottom };
+            keyPadPanel.Keys.KeyPressed += OnDialpadClick;
+            extraPanel = new Panel();
+            thirdCallPanel = new Panel();
+            secondCallPanel = new Panel();
+            firstCallPanel = new Panel();
             pnlMessages = new CallsPanel();
-            foreach (Panel p in new Panel[] { ODCLIJHIIIPACNLADPFDGEHLDHLJBILEGJHA, JGOFLMLNPIKOCLEAFPHEDHDEAGADKMBOOODK, LODGOHCGFPIFLOFECFBLDAGJPIKMAIGNHKKF,
-                NHKGGMHKEHMCEAPKPNOLEFOHKBKIGCDCKHDP, ACCPLAOCGNJFDNAKKDIIKCDLANJCPOKNHNDJ, pnlMessages })
+            foreach (Panel p in new Panel[] { keyPadPanel, extraPanel, thirdCallPanel,
+                secondCallPanel, firstCallPanel, pnlMessages })
             {
                 if (p.Dock == DockStyle.None) p.Dock = DockStyle.Top;
                 p.Height = 0;
                 p.Visible = false;
                 Controls.Add(p);
             }
-            EECKDNEBEPCIKDAEDBAINNAPHHBHCGHFJECE = new Panel { Dock = DockStyle.Top, Height = JHEOEJKIOIMCAKNPCOBCOODACDGBFOGICJDK };
-            Controls.Add(EECKDNEBEPCIKDAEDBAINNAPHHBHCGHFJECE);
+            buttonBar = new Panel { Dock = DockStyle.Top, Height = CollapsedHeight };
+            Controls.Add(buttonBar);
             AddButton("btnCalls", "Calls", MainPanelButton_Click);
             AddButton("btnLine1", "1", FirstSidePanelButton_Click);
             AddButton("btnLine2", "2", SecondSidePanelButton_Click);
@@ -124,7 +123,7 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
 
         void AddButton(string name, string text, EventHandler click)
         {
-            Panel bar = EECKDNEBEPCIKDAEDBAINNAPHHBHCGHFJECE;
+            Panel bar = buttonBar;
             Button b = new Button { Name = name, Text = text, FlatStyle = FlatStyle.Flat, Width = 27, Height = bar.Height, Left = bar.Controls.Count * 27 };
             b.Click += click;
             bar.Controls.Add(b);
@@ -133,21 +132,21 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
         /// <summary> the pad's calls (answer, DTMF and hold act on them) </summary>
         public Dictionary<string, AppCallInfo> Calls
         {
-            get { return PNKOKCAGJICNOMECEEHBJMBPKDJLABADEHLI; }
-            set { PNKOKCAGJICNOMECEEHBJMBPKDJLABADEHLI = value ?? new Dictionary<string, AppCallInfo>(); UpdateCalls(); }
+            get { return callTable; }
+            set { callTable = value ?? new Dictionary<string, AppCallInfo>(); UpdateCalls(); }
         }
 
         /// <summary> the call whose contact the call button calls again </summary>
-        public AppCallInfo CurrentCall { get { return DIKEFAJMFLNJGHOMIBHGBDOHKKEHLHNIIHOB; } set { DIKEFAJMFLNJGHOMIBHGBDOHKKEHLHNIIHOB = value; } }
+        public AppCallInfo CurrentCall { get { return currentCall; } set { currentCall = value; } }
 
-        public void SetGlobalAccess(IGarsaRoGlobalAccess access) { MNMCNOICECKBMKJCGDDFOPJJBAIBPKAACIPH = access; }
+        public void SetGlobalAccess(IGarsaRoGlobalAccess access) { globalAccess = access; }
 
         /// <summary> shows the calls' current state in the calls panel and the line panels </summary>
         public void UpdateCalls()
         {
             List<AppCallInfo> calls = Calls.Values.ToList();
             pnlMessages.ShowCalls(calls);
-            Panel[] lines = { ACCPLAOCGNJFDNAKKDIIKCDLANJCPOKNHNDJ, NHKGGMHKEHMCEAPKPNOLEFOHKBKIGCDCKHDP, LODGOHCGFPIFLOFECFBLDAGJPIKMAIGNHKKF };
+            Panel[] lines = { firstCallPanel, secondCallPanel, thirdCallPanel };
             for (int i = 0; i < lines.Length; i++)
                 lines[i].Text = i < calls.Count ? CallText(calls[i]) : "";
         }
@@ -155,15 +154,15 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
         public string CallsText { get { return pnlMessages.CallsText; } }
 
         /// <summary> whether a panel (0-2 lines, 3 key pad, 4 calls, 5 extra) is open </summary>
-        public bool IsPanelOpen(int panel) { return PanelOf((FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN)panel).Visible; }
+        public bool IsPanelOpen(int panel) { return PanelOf((AnimationTarget)panel).Visible; }
 
         // the button row's selection mark follows the open panel
-        void IMFKAMFKHCGKAOBPPNNHMDFFGEPIMAJONALG(bool visible) { selectionVisible = visible; }
+        void SetSelectionVisible(bool visible) { selectionVisible = visible; }
 
-        Control PanelOf(FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN panel)
+        Control PanelOf(AnimationTarget panel)
         {
-            return new Control[] { ACCPLAOCGNJFDNAKKDIIKCDLANJCPOKNHNDJ, NHKGGMHKEHMCEAPKPNOLEFOHKBKIGCDCKHDP, LODGOHCGFPIFLOFECFBLDAGJPIKMAIGNHKKF,
-                ODCLIJHIIIPACNLADPFDGEHLDHLJBILEGJHA, pnlMessages, JGOFLMLNPIKOCLEAFPHEDHDEAGADKMBOOODK }[(int)panel];
+            return new Control[] { firstCallPanel, secondCallPanel, thirdCallPanel,
+                keyPadPanel, pnlMessages, extraPanel }[(int)panel];
         }
 
         /// <summary> one tick of the queued show/hide steps; false once all are played </summary>
@@ -171,16 +170,16 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
         {
             if (currentStep == null)
             {
-                if (CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Count == 0)
+                if (animationQueue.Count == 0)
                 {
-                    AIADFHDKFLAHOCHHMNAALGGAHPMJFPKFGCKL.Stop();
-                    MBNEGAMMAMMNEANIFGFCJJIBIILLACBJLGDI = false;
+                    animationTimer.Stop();
+                    animationRunning = false;
                     return false;
                 }
-                currentStep = CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Dequeue();
+                currentStep = animationQueue.Dequeue();
                 if (currentStep.GetFlag())
                 {
-                    if (currentStep.GetValue() == FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.BKJONKHGFDHGAEHOAPEADDOCGIPEOLLHDAKE) UpdateCalls();
+                    if (currentStep.GetValue() == AnimationTarget.Calls) UpdateCalls();
                     PanelOf(currentStep.GetValue()).Visible = true;
                 }
             }

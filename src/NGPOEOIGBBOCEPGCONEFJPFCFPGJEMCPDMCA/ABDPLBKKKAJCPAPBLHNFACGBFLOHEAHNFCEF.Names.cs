@@ -1,21 +1,15 @@
 using System.Linq;
 
-namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
+namespace SyraTia
 {
     /// <summary>
     /// The phone number helper (also used as PhoneNumberHelper) under the names the dial pad and the contact phone rows call.
     /// </summary>
-    internal partial class ABDPLBKKKAJCPAPBLHNFACGBFLOHEAHNFCEF
+    internal partial class PhoneNumberHelper
     {
-        /// <summary> the text without its international prefix ("+", "00", "011", "0"); the directory search sends
-        /// what is left as a number, an e-mail or a name </summary>
-        internal static string OIFGLOPIMFKPLCDLEEGFIIHLINGPIDAFNGAG(string number)
-        {
-            return normalizePhoneNumber(number);
-        }
 
         /// <summary> true when nothing but an international prefix was entered </summary>
-        internal static bool MDBOCPMPGCHMKGHKMCDJLKBGBEDHHBHPENDI(string number)
+        internal static bool IsEmptyOrPrefixOnly(string number)
         {
             return isEmptyPhoneNumber(number ?? "");
         }

@@ -2,13 +2,12 @@
 using System;
 using RennoZa.Common.Delegates;
 
-namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
+namespace SyraTia
 {
     partial class DialpadBase
     {
-        public event EventHandler<DialpadEventArgs> PLLGJNENANFPDABCLPOHDAPIJLMDIKGADNGL { add { DialpadClick += value; } remove { DialpadClick -= value; } }
 
-        public void LKCJBLICJDMOENABKICOJEJJKKLKCINJEOKL(string countryName) { CountryName = countryName; }
+        public void SetCountryName(string countryName) { CountryName = countryName; }
         public void SetGlobalAccess(RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess access) { GlobalAccess = access; }
         public void SetWebApi(RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient webApi) { WebApi = webApi; }
     }

@@ -23,7 +23,6 @@ namespace Softphone
         private static AppCenter AppData => AppCenter.Instance;
         private UserProfileControl FrmGbl => this;   // the main window's services, see vga… below
         private AppCenter AppCenterInstance { get => appCenter; set => appCenter = value; }
-        private ref IVippieIIGlobalAccess MNMCNOICECKBMKJCGDDFOPJJBAIBPKAACIPH => ref globalAccess;
         private ref RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient webApiClient => ref settings;
         private ref CTpresonalData profile => ref personalData;
         private ref EventHandler saveClickHandler => ref handler1;
@@ -74,7 +73,7 @@ namespace Softphone
         private LabelControl lblCountryFlag => labelControl16;  // country flag
         private PanelControl pnlAvatar => panelControl1;  // avatar
         private RennoZa.GarsaRo.Panels.PanelPassword pnlChangePassword => customPanel;
-        private global::IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA.DHOMIDMGBKCDPBIOFJDDCKAFOODGJBHICCDM cameraPreview => customControl;
+        private global::RennoZa.DraneVex.Message.CameraPreviewControl cameraPreview => customControl;
         private LabelControl userNameLabel;
         #endregion
 
@@ -300,7 +299,7 @@ namespace Softphone
             customPanel.Finished += (s, e) => panelControl2.Visible = false;
             panelControl2 = Put(this, new PanelControl { Size = customPanel.Size, Visible = false }, 57, 100);
             panelControl2.Controls.Add(customPanel);
-            customControl = new global::IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA.DHOMIDMGBKCDPBIOFJDDCKAFOODGJBHICCDM { Dock = DockStyle.Fill };
+            customControl = new global::RennoZa.DraneVex.Message.CameraPreviewControl { Dock = DockStyle.Fill };
             panelControl3 = Put(this, new PanelControl { Size = new Size(160, 120), Visible = false }, 70, 10);
             panelControl3.Controls.Add(customControl);
             panelControl4 = Put(this, new PanelControl { Size = new Size(280, 1), BackColor = Color.Gainsboro }, 10, 64);

@@ -49,7 +49,7 @@ namespace Softphone
         internal static Bitmap tray_menu_quit() => Img(133, 22);
         internal static Bitmap tray_menu_sign_out() => Img(133, 22);
 
-        // AKJMEEHFDCKPDFDACODOFLDDDADDNMKEPLGP
+        // CallContactViewUniversal
         internal static Bitmap call_video_hover => Img(24);
         internal static Bitmap call_video => Img(24);
         internal static Bitmap call_video_pressed => Img(24);
@@ -64,7 +64,7 @@ namespace Softphone
         internal static Bitmap call_detach_pressed => Img(13, 9);
         internal static Bitmap call_contact => Img(24);
 
-        // ANPBPELPAOHPBLHAGECPKIPOHLOJPGBIFDPC
+        // LoginWelcome
         internal static Bitmap LoginBtnHover => Img(200, 40);
         internal static Bitmap LoginBtnSmall => Img(200, 40);
         internal static Bitmap LoginBtnPressed => Img(200, 40);
@@ -72,7 +72,7 @@ namespace Softphone
         internal static Bitmap BtnSmall2 => Img(200, 40);
         internal static Bitmap BtnPressed2 => Img(200, 40);
 
-        // BMDGNBFPNBLPGIJHBPIIDHMMIKBBNLNBMFIO
+        // PanelTutorial02
         internal static Bitmap tutorial_step2() => Img(300, 525);
 
         // BVAIKIBABBMACFOLPALPOHCJLBGFHCJM
@@ -93,7 +93,7 @@ namespace Softphone
         internal static Bitmap Progress04() => Img(68);
         internal static Bitmap Progress05() => Img(32);
 
-        // CBJLNPCDDFAMIDJIHLKGNPPIMMIAFPFACPGE
+        // PanelAttVideo
         internal static Bitmap attach_record() => Img(25);
         internal static Bitmap attach_record_hover() => Img(25);
         internal static Bitmap attach_record_pressed() => Img(25);
@@ -105,7 +105,7 @@ namespace Softphone
         internal static Bitmap attach_send() => Img(25);
         internal static Bitmap attach_send_pressed() => Img(25);
 
-        // CNBOODMIBPIMFPOGBEIMKFBBJGLGKOMBBMFF
+        // ContactItemEditPhone
         internal static Bitmap contact_phone_delete_pressed() => Img(7);
         internal static Bitmap country_arrow() => Img(24);
         internal static Bitmap country_arrow_hover() => Img(24);
@@ -147,7 +147,7 @@ namespace Softphone
         internal static Bitmap CloseButton() => Img(7);
         internal static Bitmap CloseButtonPressed() => Img(7);
 
-        // DGHJOIBGIAKGGEJNFJNDAIBFMILMNCAKPDIF
+        // EmoticonImages
         internal static Bitmap GetEm46() => Img(20);
         internal static Bitmap GetEm47() => Img(20);
         internal static Bitmap GetEm48() => Img(20);
@@ -201,18 +201,18 @@ namespace Softphone
         internal static Bitmap GetEm44() => Img(20);
         internal static Bitmap GetEm45() => Img(20);
 
-        // EBHHMGCLGBAFNFFPAFNCHEDAJHLHMBNBDMNH
+        // MainForm
         internal static Icon GetApplicationIcon() => Ico();
 
-        // EFNEBLBNMENJAJGIMDIEKHBPAHHNLODDPELN
+        // PanelTutorial03
         internal static Bitmap tutorial_step3() => Img(300, 525);
 
-        // EHFBLKIBMPJKKHBODKABCBPPAHEPLEIDAMGC
+        // TutorialPanel
         internal static Bitmap tutorial_step4() => Img(608, 525);
         internal static Bitmap tutorial_step5() => Img(608, 525);
         internal static Bitmap tutorial_step1() => Img(300, 525);
 
-        // ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM
+        // CallPadControl
         internal static Bitmap blank_videocontainer_320x240 => Img(320, 240);
         internal static Bitmap freeze => Img(24);
         internal static Bitmap rectifier => Img(24);
@@ -230,10 +230,10 @@ namespace Softphone
         internal static Bitmap TrashNormal() => Img(25);
         internal static Bitmap TrashPressed() => Img(25);
 
-        // FMKJNCPKMGIDKCHAJAINGPPLHDNLNDKJNHEF.Designer
+        // ContactSelectableDisplayInList.Designer
         internal static Bitmap CheckboxUnchecked => Img(17, 13);
 
-        // FMKJNCPKMGIDKCHAJAINGPPLHDNLNDKJNHEF
+        // ContactSelectableDisplayInList
         internal static Bitmap CheckboxChecked => Img(17, 13);
 
         // FormChat
@@ -295,7 +295,7 @@ namespace Softphone
         internal static Bitmap GetSplashBackground() => Img(472, 500);
         internal static Icon GetAppIcon() => Ico();
 
-        // GCDMPMLJNFNNHMJFBCKKFKDLKBJAANAGJMBN
+        // MessageDetailsMenu
         internal static Bitmap GetChatFromFileHover() => Img(31);
         internal static Bitmap GetChatFromFile() => Img(31);
         internal static Bitmap GetChatFromFilePressed() => Img(31);
@@ -321,14 +321,14 @@ namespace Softphone
         internal static Bitmap GetChatSendPaid() => Img(17, 13);
         internal static Bitmap GetChatMessageBackground() => Img(134, 31);
 
-        // GGDJBLMNILLBOOHIJALDNGABJHIPJAIEAPLF
+        // PanelCallSplitView
         internal static Bitmap PanelBackground() => Img(566, 500);
         internal static Bitmap ContentBackground() => Img(566, 500);
         internal static Bitmap DetachHover() => Img(26, 16);
         internal static Bitmap Detach() => Img(26, 16);
         internal static Bitmap DetachPressed() => Img(26, 16);
 
-        // GJIHFAPJCHJPNGIPJJKJMMCJFJEIMAOOKLKA
+        // ContactDisplayInListMenu
         internal static Bitmap CallAudioHover() => Img(22);
         internal static Bitmap CallAudioNormal() => Img(22);
         internal static Bitmap CallAudioPressed() => Img(22);
@@ -348,7 +348,7 @@ namespace Softphone
         internal static Bitmap CallVideoNormal() => Img(22);
         internal static Bitmap CallVideoPressed() => Img(22);
 
-        // HGNCDBOKBOIGPFNJDBBHNMOKJHHCGNKAEOBG
+        // ContactItemViewPhone
         internal static Bitmap contact_details_rates_pressed() => Img(24);
         internal static Bitmap contact_details_rates() => Img(24);
         internal static Bitmap contact_details_rates_hover() => Img(24);
@@ -379,11 +379,11 @@ namespace Softphone
         // HistoryViewDetails
         internal static Bitmap HeaderBackground => Img(467, 100);
 
-        // IEDEONJDBCAJDDAHLFCPCEAJCGEIGJCDCNEF
+        // PanelMessageOperator
         internal static Bitmap DownloadMark() => Img(24);
         internal static Bitmap PhotoPlaceholder() => Img(24);
 
-        // JIBPHBCENGDIBGMAEJEPBEKJDNABMAIJCIJG
+        // VoicemailOneItem
         internal static Bitmap voicemail_play_new() => Img(24);
         internal static Bitmap voicemail_play_new_pressed() => Img(24);
         internal static Bitmap voicemail_play_new_hover() => Img(24);
@@ -394,7 +394,7 @@ namespace Softphone
         internal static Bitmap voicemail_stop_hover() => Img(24);
         internal static Bitmap voicemail_stop_pressed() => Img(24);
 
-        // KEHODPMCMHKJEEKBPMBABEIMEBPDPPANFLGP
+        // PanelCallHandler
         internal static Bitmap UserDefaultAvatar => Img(50);
         internal static Bitmap UnholdHover => Img(24);
         internal static Bitmap Unhold => Img(24);
@@ -411,7 +411,7 @@ namespace Softphone
         internal static Bitmap HangupBig => Img(30);
         internal static Bitmap HangupBigPressed => Img(30);
 
-        // KFLCAOPEHBEIEJHBACIMOCINGHHOGPAAPMMD
+        // DialpadBase
         internal static Bitmap dialpad_key2_hover() => Img(54);
         internal static Bitmap dialpad_key2() => Img(54);
         internal static Bitmap dialpad_key2_pressed() => Img(54);
@@ -463,7 +463,7 @@ namespace Softphone
         internal static Bitmap dialpad_key3_pressed() => Img(54);
         internal static Bitmap dialpad_flag_default() => Img(24);
 
-        // LHPEKBBOFAJNMMIAIEAJEKJHBNPNLLIKJGDP
+        // PopUpMessageForm
         internal static Bitmap popup_avatar_default() => Img(24);
         internal static Bitmap popup_state_online() => Img(24);
         internal static Bitmap popup_state_push() => Img(24);
@@ -591,16 +591,16 @@ namespace Softphone
         internal static Bitmap HELP_BUTTON => Img(40);
         internal static Bitmap INVITE_BUTTON => Img(40);
 
-        // NFIGFLKPKOHJEPFKKIKJMCAGGENAAINLHFHO
+        // MainMenuSubmenu
         internal static Bitmap menu_badge1() => Img(24);
         internal static Bitmap menu_badge2() => Img(24);
 
-        // NKNEIGEJMEFPDFECCIEDKIDEPGOMDFMHIBJF
+        // LoginConfirmNew
         internal static Bitmap login_confirm_ok_hover() => Img(200, 40);
         internal static Bitmap login_confirm_ok() => Img(200, 40);
         internal static Bitmap login_confirm_ok_pressed() => Img(200, 40);
 
-        // NOMAMADJEMLNOBHCPDMGHLFAAMNOGAMBKNDB
+        // HistoryOneItem
         internal static Bitmap CallMissedImage() => Img(18, 11);
         internal static Bitmap CallNotAnsweredImage() => Img(18, 11);
         internal static Bitmap CallReceivedImage() => Img(18, 11);
@@ -612,7 +612,7 @@ namespace Softphone
         internal static Bitmap PlayHoverImage() => Img(24);
         internal static Bitmap PlayPressedImage() => Img(24);
 
-        // OJDFFDACNAODFINHOLBEFBIAOFIMICNAJHLN
+        // FormProgressShaped
         internal static Bitmap TransformerBackground() => Img(110);
         internal static Bitmap CloseHover() => Img(16);
         internal static Bitmap CloseNormal() => Img(16);
@@ -643,7 +643,7 @@ namespace Softphone
         // PDBIJ
         internal static Bitmap GetTooltipHider() => Img(20, 250);
 
-        // PINPFLMNPGOEEGDPEMLFHCGFBKNPIDOKKCGO
+        // PanelPassword
         internal static Bitmap InputBackground() => Img(64);
         internal static Bitmap ButtonDoneHover() => Img(24);
         internal static Bitmap ButtonDone() => Img(24);

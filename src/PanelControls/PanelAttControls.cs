@@ -38,15 +38,9 @@ namespace PanelControls
         protected AppCenter UAII { get { return appCenter; } }
         protected AppCenter AppCenterInstance { get { return appCenter; } }
         protected bool ShouldReArangeVertically { get { return _horizLayout; } }
-        protected bool CIFMNIHENMDIFBAFFFCGHNGDNFAPHGENOCGO { get { return _horizLayout; } }
         protected int renderVertMargin() { return RecommendedHeight(); }
-        protected int NODCECNCPIDAKKNFKPIPDDFABHELNCDADBAB() { return RecommendedHeight(); }
         protected int innerVertMargin { get { return defMargin; } }
-        protected int CKNEFNMIIBENBFDBKBAGJDAIKONKLHKDMKBP { get { return defMargin; } }
         protected int HDPInnerMargin { get { return defSmallMargin; } }
-        protected int GMKLLLNAFGKEFICDJLEHAMINEMDJJGBIEBLH { get { return defSmallMargin; } }
         protected int cleanOutVertMargin { get { return labelSpace; } }
-        protected int ELADCCGFECJMPJNGBIDCBDAMPBGBJAFMGLFL { get { return labelSpace; } }
-        protected LabelControl AHLHBEEHLMPHPLNNNJPNLJFAEIIGCJDKLMCG { get { return btnClose; } }
     }
 }

@@ -8,10 +8,5 @@ namespace VippieII
     /// </summary>
     internal partial class FormPhoneType
     {
-        public event EventHandler<PhoneTypeEventArgs> LEEMNODDJFBINJJJGJPNAAPIDPHGKOLNHNAD
-        {
-            add { OpenInRequest += value; }
-            remove { OpenInRequest -= value; }
-        }
     }
 }

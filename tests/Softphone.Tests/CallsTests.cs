@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using RennoZa.App.DataTypes;
 using RennoZa.Common.Delegates;
 using Xunit;
-using PhoneNumberHelper = NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA.ABDPLBKKKAJCPAPBLHNFACGBFLOHEAHNFCEF;
+using PhoneNumberHelper = SyraTia.PhoneNumberHelper;
 
 namespace Softphone.Tests
 {
@@ -50,7 +50,7 @@ namespace Softphone.Tests
             Assert.True(SignedIn.Wait(() => s.Center.IsLoggedIn));
             s.Center.EndAllCalls();
             Assert.True(SignedIn.Wait(() => s.Center.CiTable.Count == 0));
-            var pad = new NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA.DialpadBase();
+            var pad = new SyraTia.DialpadBase();
             pad.DialpadClick += (o, e) =>
             {
                 if (e.DpButton == enumDialpadButton.eDBaudio)

@@ -274,7 +274,7 @@ namespace Softphone.Tests
         {
             program.SignIn();
             // Settings -> Remove account (the page is not shown: see the README on Mono and the settings page)
-            program.Ui(() => Click(Get(Get(Main, "settingsControl"), "MAEJLCFHFFIKNEBADADGIEJHHJLKGLPFOPHJ")));
+            program.Ui(() => Click(Get(Get(Main, "settingsControl"), "lblRemoveAccount")));
             Assert.True(SignedIn.Wait(() => !program.PostLoginDone && !Main.Visible));
             LoginForm login = RunningProgram.Find<LoginForm>();
             login.Invoke(new Action(() => login.SignIn(program.User, "secret")));
@@ -359,10 +359,10 @@ namespace Softphone.Tests
             EventHandler<RennoZa.Common.Delegates.DialpadEventArgs> listen = (o, e) => keys.Add(e.DpButton);
             program.Ui(() =>
             {
-                ((NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA.DialpadBase)pad).DialpadClick += listen;
+                ((SyraTia.DialpadBase)pad).DialpadClick += listen;
                 Call(Get(pad, "txtNumber"), "OnKeyDown", new KeyEventArgs(Keys.Shift | Keys.D8));
                 Call(Get(pad, "txtNumber"), "OnKeyDown", new KeyEventArgs(Keys.Shift | Keys.D3));
-                ((NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA.DialpadBase)pad).DialpadClick -= listen;
+                ((SyraTia.DialpadBase)pad).DialpadClick -= listen;
             });
             Assert.Equal(new[] { RennoZa.Common.Delegates.enumDialpadButton.eDBast, RennoZa.Common.Delegates.enumDialpadButton.eDBhas }, keys.ToArray());
         }

@@ -8,7 +8,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
-using ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN;
+using RennoZa.DraneVex.WebApiClient;
 using RennoZa.Common.Contacts;
 using RennoZa.DraneVex.WebApiClient;
 using RennoZa.DraneVex.WebApiClient.Vm;

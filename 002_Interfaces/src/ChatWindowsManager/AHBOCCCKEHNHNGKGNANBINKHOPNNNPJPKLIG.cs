@@ -16,13 +16,13 @@ using RennoZa.App;
 using System.Windows.Forms.VisualStyles;
 using System.Web;
 using Newtonsoft.Json.Linq;
-using GHILABLINCBEEMCBACFPGFBMGCIBNFBCFBIC;
+using RennoZa.Common.GlobalAccess;
 using System.Data.SQLite;
 
 namespace ChatWindowsManager
 
 {
-	internal partial class ChatListEngine<P, R, S, T>:ChatEngine<P,R,S,T>, IContactFinder, EPDNCCDFCGBGGEJAPFLOEOOMJECGGLLLDMGD
+	internal partial class ChatListEngine<P, R, S, T>:ChatEngine<P,R,S,T>, IContactFinder, IGlobalAccessHolder
         where P:MessageItemDisplayBase, new()
         where R:MessageItemDisplayBase, new()
         where S:MessageItemDisplayBase, new()
@@ -50,10 +50,10 @@ namespace ChatWindowsManager
             set 
             { 
                 lanmeniaIIGlobalAccess = value;
-                if (Ed is EPDNCCDFCGBGGEJAPFLOEOOMJECGGLLLDMGD)
-                    (Ed as EPDNCCDFCGBGGEJAPFLOEOOMJECGGLLLDMGD).LanmeniaIIGlobalAccess = lanmeniaIIGlobalAccess;
-                if (Vi is EPDNCCDFCGBGGEJAPFLOEOOMJECGGLLLDMGD)
-                    (Vi as EPDNCCDFCGBGGEJAPFLOEOOMJECGGLLLDMGD).LanmeniaIIGlobalAccess = lanmeniaIIGlobalAccess;
+                if (Ed is IGlobalAccessHolder)
+                    (Ed as IGlobalAccessHolder).LanmeniaIIGlobalAccess = lanmeniaIIGlobalAccess;
+                if (Vi is IGlobalAccessHolder)
+                    (Vi as IGlobalAccessHolder).LanmeniaIIGlobalAccess = lanmeniaIIGlobalAccess;
             }
         }
 
@@ -63,10 +63,10 @@ namespace ChatWindowsManager
             set
             {
                 lanmeniaIIWebApi = value;
-                if (Ed is EPDNCCDFCGBGGEJAPFLOEOOMJECGGLLLDMGD)
-                    (Ed as EPDNCCDFCGBGGEJAPFLOEOOMJECGGLLLDMGD).LanmeniaIIWebApi = lanmeniaIIWebApi;
-                if (Vi is EPDNCCDFCGBGGEJAPFLOEOOMJECGGLLLDMGD)
-                    (Vi as EPDNCCDFCGBGGEJAPFLOEOOMJECGGLLLDMGD).LanmeniaIIWebApi = lanmeniaIIWebApi;
+                if (Ed is IGlobalAccessHolder)
+                    (Ed as IGlobalAccessHolder).LanmeniaIIWebApi = lanmeniaIIWebApi;
+                if (Vi is IGlobalAccessHolder)
+                    (Vi as IGlobalAccessHolder).LanmeniaIIWebApi = lanmeniaIIWebApi;
             }
         }
 
@@ -707,13 +707,13 @@ namespace ChatWindowsManager
                 (Ed as ChatControls.IMessageDetailsView).showNotice(name, outgoing);
         }
 
-        ILanmeniaIIGlobalAccess EPDNCCDFCGBGGEJAPFLOEOOMJECGGLLLDMGD.LanmeniaIIGlobalAccess
+        ILanmeniaIIGlobalAccess IGlobalAccessHolder.LanmeniaIIGlobalAccess
         {
             get { return lanmeniaIIGlobalAccess; }
             set { lanmeniaIIGlobalAccess = value; }
         }
 
-        RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient EPDNCCDFCGBGGEJAPFLOEOOMJECGGLLLDMGD.LanmeniaIIWebApi
+        RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient IGlobalAccessHolder.LanmeniaIIWebApi
         {
             get { return lanmeniaIIWebApi; }
             set { lanmeniaIIWebApi = value; }

@@ -237,9 +237,9 @@ namespace Softphone
 		[SpecialName]
 		public void SetGlobalAccess(RennoZa.GarsaRo.Common.IGarsaRoGlobalAccess globalAccess)
 		{
-			this.MNMCNOICECKBMKJCGDDFOPJJBAIBPKAACIPH = globalAccess;
+			this.globalAccess = globalAccess;
 			this.pnlChangePassword.SetGlobalAccess(globalAccess);
-			this.cameraPreview.SetGlobalAccess(this.MNMCNOICECKBMKJCGDDFOPJJBAIBPKAACIPH);
+			this.cameraPreview.SetGlobalAccess(this.globalAccess);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -10,7 +10,7 @@ using RennoZa.GarsaRo;
 using RennoZa.GarsaRo.Properties;
 #endregion
 
-namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
+namespace RennoZa.GarsaRo.Controls
 {
 	internal partial class DevicesSettingsControl : DevExpress.XtraEditors.XtraUserControl
 	{
@@ -61,20 +61,20 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
 		internal void config()
 		{
 			lblVersion.Text = Resources.SettingsVersion() + " " + ConfigurationSettings.Default.DISPLAY_VERSION;
-			FFKKGEOIPMDCDFDFAMPAEFILALOMKGLPEKIJ.Text = ConfigurationSettings.Default.LINK_DIALER;
+			lblDialerLink.Text = ConfigurationSettings.Default.LINK_DIALER;
 			lblCompanyLink.Text = ConfigurationSettings.Default.LINK_COMPANY;
-			JDBMKKAGAIIFLFECJIHJGBHOIGFPPOGOJGBD.Text = Resources.SettingsDevices();
+			section2Header.Text = Resources.SettingsDevices();
 			section3Header.Text = Resources.SettingsVoicemail();
 			section1Header.Text = Resources.SettingsAccount();
-			HDFIPFIMEIPFKKKPDGGFCEFDBLFFANFBPBHD.Text = Resources.SettingsAbout();
+			section5Header.Text = Resources.SettingsAbout();
 			voicemailEmailTextEdit.Properties.NullValuePrompt = Resources.SettingsVoicemailEmailPrompt();
-			JHMPBMIPBEOMKJDCKABEMFMINDFLBIFJPOGM.Text = Resources.SettingsMicrophone();
+			lblMicrophone.Text = Resources.SettingsMicrophone();
 			lblSpeaker.Text = Resources.SettingsSpeaker();
 			lblCamera.Text = Resources.SettingsCamera();
-			FAMPNADHEBGNABGNBEKMHEBDBAHLFGEHBHIL.Text = Resources.SettingsVoicemailToEmail();
-			LOEHHLBPMJOFPOEOEPNABBDLFHHFGOCBBOGB.Text = Resources.SettingsVoicemailOff();
-			MAEJLCFHFFIKNEBADADGIEJHHJLKGLPFOPHJ.Text = Resources.SettingsRemoveAccount();
-			HHMLEEDHOMNALLJHCOEPNDKGJDMPLNJKHGMF.Text = Resources.SettingsPrivacyPolicy();
+			lblVoicemailToEmail.Text = Resources.SettingsVoicemailToEmail();
+			lblVoicemailOff.Text = Resources.SettingsVoicemailOff();
+			lblRemoveAccount.Text = Resources.SettingsRemoveAccount();
+			lblPrivacyLink.Text = Resources.SettingsPrivacyPolicy();
 			lblStartWithWindows.Text = "        " + Resources.SettingsStartWithWindows();
 		}
 		#endregion

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
-using HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI;
+using SyraTia.Contacts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using RennoZa.Common.Contacts;
@@ -12,14 +12,14 @@ using RennoZa.App;
 using RennoZa.Common.Interfaces;
 using RennoZa.Common;
 using Softphone;
-using GHILABLINCBEEMCBACFPGFBMGCIBNFBCFBIC;
-using NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA;
-using ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN;
+using RennoZa.Common.GlobalAccess;
+using SyraTia;
+using RennoZa.DraneVex.WebApiClient;
 using RennoZa.DraneVex.WebApiClient;
 using RennoZa.GarsaRo.Contacts;
 using DevExpress.Utils;
 
-namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
+namespace SyraTia.Contacts
 {
 	internal partial class ContactItemViewPhone : XtraUserControl
 	{
@@ -166,7 +166,7 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
 			FormCountries frmCountries = this.globalAccess.FrmCountries;
 			string text = "";
 			string text2 = "";
-            string number = NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA.ABDPLBKKKAJCPAPBLHNFACGBFLOHEAHNFCEF.OIFGLOPIMFKPLCDLEEGFIIHLINGPIDAFNGAG(phone.Number);
+            string number = SyraTia.PhoneNumberHelper.normalizePhoneNumber(phone.Number);
 			string countryAcronimForNumber = frmCountries.getAcronimForNumber(number, ref text, ref text2);
 			if (!string.IsNullOrEmpty(countryAcronimForNumber))
 			{
@@ -185,11 +185,11 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
 			lblNumber.Text = phone.Name;
 		}
 
-		public void OnRatesReceived(GCLFAAIEAKKFBGLPODCPFJHNMADCKGLCGBHE rates)
+		public void OnRatesReceived(RennoZa.GarsaRo.WebApi.Rates.WebApiRates rates)
 		{
-			if (rates.ResCode == 200 && rates.OCAPIFAANFAJCBAADMKMCCGEHPCDGCLOCJLO() != null)
+			if (rates.ResCode == 200 && rates.GetRates() != null)
 			{
-				CRnumber crnumber = rates.OCAPIFAANFAJCBAADMKMCCGEHPCDGCLOCJLO();
+				CRnumber crnumber = rates.GetRates();
 				this.lblPriceCall.Text = "        " + RennoZa.GarsaRo.Properties.ConfigurationSettings.Default.CURRENCY_CHAR + crnumber.cr.r.ToString("F3");
 				this.lblPriceMessage.Left = this.lblPriceCall.Left + this.lblPriceCall.Width + 5;
 				this.lblPriceMessage.Text = "        " + RennoZa.GarsaRo.Properties.ConfigurationSettings.Default.CURRENCY_CHAR + crnumber.sr.r.ToString("F3");
@@ -204,7 +204,7 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
         {
             if (ratesClient != null)
             {
-                ratesClient.getRatesNumber(number, new Action<GCLFAAIEAKKFBGLPODCPFJHNMADCKGLCGBHE>(this.OnRatesReceived), this);
+                ratesClient.getRatesNumber(number, new Action<RennoZa.GarsaRo.WebApi.Rates.WebApiRates>(this.OnRatesReceived), this);
             }
         }
 
@@ -222,9 +222,9 @@ namespace HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI
 			Contact contact = appCenter.contactsEngine.itemFindById(phone.ContactID);
 			contact.MessageChannel.UsePhone = true;
 			contact.MessageChannel.ChanellIndex = phone.Rank;
-			if (this.contactsEngine != null && this.contactsEngine is EPDNCCDFCGBGGEJAPFLOEOOMJECGGLLLDMGD)
+			if (this.contactsEngine != null && this.contactsEngine is IGlobalAccessHolder)
 			{
-                IVippieIIGlobalAccess vippieIIGlobalAccess = (this.contactsEngine as EPDNCCDFCGBGGEJAPFLOEOOMJECGGLLLDMGD).LanmeniaIIGlobalAccess;
+                IVippieIIGlobalAccess vippieIIGlobalAccess = (this.contactsEngine as IGlobalAccessHolder).LanmeniaIIGlobalAccess;
 				if (vippieIIGlobalAccess != null)
 				{
                     vippieIIGlobalAccess.vgaShowSendMessage(contact, RennoZa.GarsaRo.Properties.ConfigurationSettings.Default.INT_PREFIX + phone.Number);

@@ -14,7 +14,7 @@ using RennoZa.GarsaRo.Properties;
 using RennoZa.Contacts.Beans;
 using RennoZa.Network;
 
-namespace MAAIPLLMNABHKBGAGNODPEEOEECPCENDFDHF
+namespace RennoZa.GarsaRo.Controls
 {
 	internal partial class VoicemailOneItem : XtraUserControl
 	{

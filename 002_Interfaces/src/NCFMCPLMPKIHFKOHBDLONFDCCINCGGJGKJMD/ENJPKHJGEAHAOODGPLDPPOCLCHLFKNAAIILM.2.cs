@@ -1,190 +1,190 @@
 using System;
 using System.Windows.Forms;
 
-namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD {
-    internal partial class ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM : UserControl {
+namespace SyraTia.Callpad {
+    internal partial class CallPadControl : UserControl {
         // Methods
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void BottomPanelButton_Click(object sender, EventArgs e) {
-            if (this.MBNEGAMMAMMNEANIFGFCJJIBIILLACBJLGDI) {
+            if (this.animationRunning) {
                 return;
             }
-            if (this.ODCLIJHIIIPACNLADPFDGEHLDHLJBILEGJHA.Visible) {
-                if (this.ACCPLAOCGNJFDNAKKDIIKCDLANJCPOKNHNDJ.Visible) {
-                    this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(false, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.KDJNJMJELKMPODFNJPADOEOHFODNGPPFINF, HHMKLCGNJFIAGBLLNPDHFIALDEKKAKHDKDKO));
+            if (this.keyPadPanel.Visible) {
+                if (this.firstCallPanel.Visible) {
+                    this.animationQueue.Enqueue(new CallPadControl.PanelStep(false, AnimationTarget.FirstCall, ExpandedHeight));
                 }
-                if (this.NHKGGMHKEHMCEAPKPNOLEFOHKBKIGCDCKHDP.Visible) {
-                    this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(false, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.INAMJCCLODACMPGIKDJEAOPEDAKPLCHFADJO, HHMKLCGNJFIAGBLLNPDHFIALDEKKAKHDKDKO));
+                if (this.secondCallPanel.Visible) {
+                    this.animationQueue.Enqueue(new CallPadControl.PanelStep(false, AnimationTarget.SecondCall, ExpandedHeight));
                 }
-                if (this.LODGOHCGFPIFLOFECFBLDAGJPIKMAIGNHKKF.Visible) {
-                    this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(false, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.DMBICOOLCNCFFEECKMEFCAIELLNAMPONMCKA, HHMKLCGNJFIAGBLLNPDHFIALDEKKAKHDKDKO));
+                if (this.thirdCallPanel.Visible) {
+                    this.animationQueue.Enqueue(new CallPadControl.PanelStep(false, AnimationTarget.ThirdCall, ExpandedHeight));
                 }
-                this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(false, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.HIFFLAAHONNKPAOLGMOLHMFHPMNJEMOMNIHN, JHEOEJKIOIMCAKNPCOBCOODACDGBFOGICJDK));
+                this.animationQueue.Enqueue(new CallPadControl.PanelStep(false, AnimationTarget.KeyPad, CollapsedHeight));
             } else {
                 if (this.pnlMessages.Visible) {
-                    this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(false, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.BKJONKHGFDHGAEHOAPEADDOCGIPEOLLHDAKE, JHEOEJKIOIMCAKNPCOBCOODACDGBFOGICJDK));
+                    this.animationQueue.Enqueue(new CallPadControl.PanelStep(false, AnimationTarget.Calls, CollapsedHeight));
                 }
-                if (this.JGOFLMLNPIKOCLEAFPHEDHDEAGADKMBOOODK.Visible) {
-                    this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(false, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.OBIBOEENFONFNFNGHFJKBHJJFLIEFCOMDHGP, JHEOEJKIOIMCAKNPCOBCOODACDGBFOGICJDK));
+                if (this.extraPanel.Visible) {
+                    this.animationQueue.Enqueue(new CallPadControl.PanelStep(false, AnimationTarget.Extra, CollapsedHeight));
                 }
-                this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(true, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.HIFFLAAHONNKPAOLGMOLHMFHPMNJEMOMNIHN, HHMKLCGNJFIAGBLLNPDHFIALDEKKAKHDKDKO));
+                this.animationQueue.Enqueue(new CallPadControl.PanelStep(true, AnimationTarget.KeyPad, ExpandedHeight));
             }
-            this.MBNEGAMMAMMNEANIFGFCJJIBIILLACBJLGDI = true;
-            this.AIADFHDKFLAHOCHHMNAALGGAHPMJFPKFGCKL.Start();
+            this.animationRunning = true;
+            this.animationTimer.Start();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void MainPanelButton_Click(object sender, EventArgs e) {
-            if (this.MBNEGAMMAMMNEANIFGFCJJIBIILLACBJLGDI) {
+            if (this.animationRunning) {
                 return;
             }
             if (this.pnlMessages.Visible) {
-                this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(false, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.BKJONKHGFDHGAEHOAPEADDOCGIPEOLLHDAKE, JHEOEJKIOIMCAKNPCOBCOODACDGBFOGICJDK));
+                this.animationQueue.Enqueue(new CallPadControl.PanelStep(false, AnimationTarget.Calls, CollapsedHeight));
             } else {
-                if (this.ACCPLAOCGNJFDNAKKDIIKCDLANJCPOKNHNDJ.Visible) {
-                    this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(false, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.KDJNJMJELKMPODFNJPADOEOHFODNGPPFINF, HHMKLCGNJFIAGBLLNPDHFIALDEKKAKHDKDKO));
+                if (this.firstCallPanel.Visible) {
+                    this.animationQueue.Enqueue(new CallPadControl.PanelStep(false, AnimationTarget.FirstCall, ExpandedHeight));
                 }
-                if (this.NHKGGMHKEHMCEAPKPNOLEFOHKBKIGCDCKHDP.Visible) {
-                    this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(false, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.INAMJCCLODACMPGIKDJEAOPEDAKPLCHFADJO, HHMKLCGNJFIAGBLLNPDHFIALDEKKAKHDKDKO));
+                if (this.secondCallPanel.Visible) {
+                    this.animationQueue.Enqueue(new CallPadControl.PanelStep(false, AnimationTarget.SecondCall, ExpandedHeight));
                 }
-                if (this.LODGOHCGFPIFLOFECFBLDAGJPIKMAIGNHKKF.Visible) {
-                    this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(false, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.DMBICOOLCNCFFEECKMEFCAIELLNAMPONMCKA, HHMKLCGNJFIAGBLLNPDHFIALDEKKAKHDKDKO));
+                if (this.thirdCallPanel.Visible) {
+                    this.animationQueue.Enqueue(new CallPadControl.PanelStep(false, AnimationTarget.ThirdCall, ExpandedHeight));
                 }
-                if (this.ODCLIJHIIIPACNLADPFDGEHLDHLJBILEGJHA.Visible) {
-                    this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(false, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.HIFFLAAHONNKPAOLGMOLHMFHPMNJEMOMNIHN, JHEOEJKIOIMCAKNPCOBCOODACDGBFOGICJDK));
+                if (this.keyPadPanel.Visible) {
+                    this.animationQueue.Enqueue(new CallPadControl.PanelStep(false, AnimationTarget.KeyPad, CollapsedHeight));
                 }
-                if (this.JGOFLMLNPIKOCLEAFPHEDHDEAGADKMBOOODK.Visible) {
-                    this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(false, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.OBIBOEENFONFNFNGHFJKBHJJFLIEFCOMDHGP, JHEOEJKIOIMCAKNPCOBCOODACDGBFOGICJDK));
+                if (this.extraPanel.Visible) {
+                    this.animationQueue.Enqueue(new CallPadControl.PanelStep(false, AnimationTarget.Extra, CollapsedHeight));
                 }
-                if (this.pnlMessages.AADDCFLJGAJKDNDLCNEIDJFJHFKMEAJHNDNK()) {
-                    this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(true, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.BKJONKHGFDHGAEHOAPEADDOCGIPEOLLHDAKE, OFDBAJDEFMIEMICCOGMCCLKHNEGMEGNEFOGC));
+                if (this.pnlMessages.IsVideoActive()) {
+                    this.animationQueue.Enqueue(new CallPadControl.PanelStep(true, AnimationTarget.Calls, VideoCallsPanelHeight));
                 } else {
-                    this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(true, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.BKJONKHGFDHGAEHOAPEADDOCGIPEOLLHDAKE, HOAAAOGBMLCCBCEOLNPPDOJBKEPEEMADKAEA));
+                    this.animationQueue.Enqueue(new CallPadControl.PanelStep(true, AnimationTarget.Calls, CallPanelHeight));
                 }
             }
-            this.MBNEGAMMAMMNEANIFGFCJJIBIILLACBJLGDI = true;
-            this.AIADFHDKFLAHOCHHMNAALGGAHPMJFPKFGCKL.Start();
-            this.IMFKAMFKHCGKAOBPPNNHMDFFGEPIMAJONALG(false);
+            this.animationRunning = true;
+            this.animationTimer.Start();
+            this.SetSelectionVisible(false);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ExtraPanelButton_Click(object sender, EventArgs e) {
-            if (this.MBNEGAMMAMMNEANIFGFCJJIBIILLACBJLGDI) {
+            if (this.animationRunning) {
                 return;
             }
-            if (this.JGOFLMLNPIKOCLEAFPHEDHDEAGADKMBOOODK.Visible) {
-                this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(false, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.OBIBOEENFONFNFNGHFJKBHJJFLIEFCOMDHGP, JHEOEJKIOIMCAKNPCOBCOODACDGBFOGICJDK));
+            if (this.extraPanel.Visible) {
+                this.animationQueue.Enqueue(new CallPadControl.PanelStep(false, AnimationTarget.Extra, CollapsedHeight));
             } else {
                 if (this.pnlMessages.Visible) {
-                    this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(false, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.BKJONKHGFDHGAEHOAPEADDOCGIPEOLLHDAKE, JHEOEJKIOIMCAKNPCOBCOODACDGBFOGICJDK));
+                    this.animationQueue.Enqueue(new CallPadControl.PanelStep(false, AnimationTarget.Calls, CollapsedHeight));
                 }
-                if (this.ACCPLAOCGNJFDNAKKDIIKCDLANJCPOKNHNDJ.Visible) {
-                    this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(false, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.KDJNJMJELKMPODFNJPADOEOHFODNGPPFINF, HHMKLCGNJFIAGBLLNPDHFIALDEKKAKHDKDKO));
+                if (this.firstCallPanel.Visible) {
+                    this.animationQueue.Enqueue(new CallPadControl.PanelStep(false, AnimationTarget.FirstCall, ExpandedHeight));
                 }
-                if (this.NHKGGMHKEHMCEAPKPNOLEFOHKBKIGCDCKHDP.Visible) {
-                    this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(false, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.INAMJCCLODACMPGIKDJEAOPEDAKPLCHFADJO, HHMKLCGNJFIAGBLLNPDHFIALDEKKAKHDKDKO));
+                if (this.secondCallPanel.Visible) {
+                    this.animationQueue.Enqueue(new CallPadControl.PanelStep(false, AnimationTarget.SecondCall, ExpandedHeight));
                 }
-                if (this.LODGOHCGFPIFLOFECFBLDAGJPIKMAIGNHKKF.Visible) {
-                    this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(false, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.DMBICOOLCNCFFEECKMEFCAIELLNAMPONMCKA, HHMKLCGNJFIAGBLLNPDHFIALDEKKAKHDKDKO));
+                if (this.thirdCallPanel.Visible) {
+                    this.animationQueue.Enqueue(new CallPadControl.PanelStep(false, AnimationTarget.ThirdCall, ExpandedHeight));
                 }
-                if (this.ODCLIJHIIIPACNLADPFDGEHLDHLJBILEGJHA.Visible) {
-                    this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(false, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.HIFFLAAHONNKPAOLGMOLHMFHPMNJEMOMNIHN, JHEOEJKIOIMCAKNPCOBCOODACDGBFOGICJDK));
+                if (this.keyPadPanel.Visible) {
+                    this.animationQueue.Enqueue(new CallPadControl.PanelStep(false, AnimationTarget.KeyPad, CollapsedHeight));
                 }
-                this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(true, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.OBIBOEENFONFNFNGHFJKBHJJFLIEFCOMDHGP, ENIKGEJLDGNOEJFCDLLPOAPNLCKOAKFHMCEI));
+                this.animationQueue.Enqueue(new CallPadControl.PanelStep(true, AnimationTarget.Extra, ExtraPanelHeight));
             }
-            this.MBNEGAMMAMMNEANIFGFCJJIBIILLACBJLGDI = true;
-            this.AIADFHDKFLAHOCHHMNAALGGAHPMJFPKFGCKL.Start();
+            this.animationRunning = true;
+            this.animationTimer.Start();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void FirstSidePanelButton_Click(object sender, EventArgs e) {
-            if (this.MBNEGAMMAMMNEANIFGFCJJIBIILLACBJLGDI) {
+            if (this.animationRunning) {
                 return;
             }
-            if (this.ACCPLAOCGNJFDNAKKDIIKCDLANJCPOKNHNDJ.Visible) {
-                this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(false, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.KDJNJMJELKMPODFNJPADOEOHFODNGPPFINF, HHMKLCGNJFIAGBLLNPDHFIALDEKKAKHDKDKO));
+            if (this.firstCallPanel.Visible) {
+                this.animationQueue.Enqueue(new CallPadControl.PanelStep(false, AnimationTarget.FirstCall, ExpandedHeight));
             } else {
-                if (this.NHKGGMHKEHMCEAPKPNOLEFOHKBKIGCDCKHDP.Visible) {
-                    this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(false, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.INAMJCCLODACMPGIKDJEAOPEDAKPLCHFADJO, HHMKLCGNJFIAGBLLNPDHFIALDEKKAKHDKDKO));
+                if (this.secondCallPanel.Visible) {
+                    this.animationQueue.Enqueue(new CallPadControl.PanelStep(false, AnimationTarget.SecondCall, ExpandedHeight));
                 }
-                if (this.LODGOHCGFPIFLOFECFBLDAGJPIKMAIGNHKKF.Visible) {
-                    this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(false, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.DMBICOOLCNCFFEECKMEFCAIELLNAMPONMCKA, HHMKLCGNJFIAGBLLNPDHFIALDEKKAKHDKDKO));
+                if (this.thirdCallPanel.Visible) {
+                    this.animationQueue.Enqueue(new CallPadControl.PanelStep(false, AnimationTarget.ThirdCall, ExpandedHeight));
                 }
-                this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(true, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.KDJNJMJELKMPODFNJPADOEOHFODNGPPFINF, HOAAAOGBMLCCBCEOLNPPDOJBKEPEEMADKAEA));
+                this.animationQueue.Enqueue(new CallPadControl.PanelStep(true, AnimationTarget.FirstCall, CallPanelHeight));
             }
-            this.MBNEGAMMAMMNEANIFGFCJJIBIILLACBJLGDI = true;
-            this.AIADFHDKFLAHOCHHMNAALGGAHPMJFPKFGCKL.Start();
+            this.animationRunning = true;
+            this.animationTimer.Start();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SecondSidePanelButton_Click(object sender, EventArgs e) {
-            if (this.MBNEGAMMAMMNEANIFGFCJJIBIILLACBJLGDI) {
+            if (this.animationRunning) {
                 return;
             }
-            if (this.NHKGGMHKEHMCEAPKPNOLEFOHKBKIGCDCKHDP.Visible) {
-                this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(false, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.INAMJCCLODACMPGIKDJEAOPEDAKPLCHFADJO, HHMKLCGNJFIAGBLLNPDHFIALDEKKAKHDKDKO));
+            if (this.secondCallPanel.Visible) {
+                this.animationQueue.Enqueue(new CallPadControl.PanelStep(false, AnimationTarget.SecondCall, ExpandedHeight));
             } else {
-                if (this.ACCPLAOCGNJFDNAKKDIIKCDLANJCPOKNHNDJ.Visible) {
-                    this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(false, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.KDJNJMJELKMPODFNJPADOEOHFODNGPPFINF, HHMKLCGNJFIAGBLLNPDHFIALDEKKAKHDKDKO));
+                if (this.firstCallPanel.Visible) {
+                    this.animationQueue.Enqueue(new CallPadControl.PanelStep(false, AnimationTarget.FirstCall, ExpandedHeight));
                 }
-                if (this.LODGOHCGFPIFLOFECFBLDAGJPIKMAIGNHKKF.Visible) {
-                    this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(false, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.DMBICOOLCNCFFEECKMEFCAIELLNAMPONMCKA, HHMKLCGNJFIAGBLLNPDHFIALDEKKAKHDKDKO));
+                if (this.thirdCallPanel.Visible) {
+                    this.animationQueue.Enqueue(new CallPadControl.PanelStep(false, AnimationTarget.ThirdCall, ExpandedHeight));
                 }
-                this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(true, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.INAMJCCLODACMPGIKDJEAOPEDAKPLCHFADJO, HOAAAOGBMLCCBCEOLNPPDOJBKEPEEMADKAEA));
+                this.animationQueue.Enqueue(new CallPadControl.PanelStep(true, AnimationTarget.SecondCall, CallPanelHeight));
             }
-            this.MBNEGAMMAMMNEANIFGFCJJIBIILLACBJLGDI = true;
-            this.AIADFHDKFLAHOCHHMNAALGGAHPMJFPKFGCKL.Start();
+            this.animationRunning = true;
+            this.animationTimer.Start();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ThirdSidePanelButton_Click(object sender, EventArgs e) {
-            if (this.MBNEGAMMAMMNEANIFGFCJJIBIILLACBJLGDI) {
+            if (this.animationRunning) {
                 return;
             }
-            if (this.LODGOHCGFPIFLOFECFBLDAGJPIKMAIGNHKKF.Visible) {
-                this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(false, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.DMBICOOLCNCFFEECKMEFCAIELLNAMPONMCKA, HHMKLCGNJFIAGBLLNPDHFIALDEKKAKHDKDKO));
+            if (this.thirdCallPanel.Visible) {
+                this.animationQueue.Enqueue(new CallPadControl.PanelStep(false, AnimationTarget.ThirdCall, ExpandedHeight));
             } else {
-                if (this.ACCPLAOCGNJFDNAKKDIIKCDLANJCPOKNHNDJ.Visible) {
-                    this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(false, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.KDJNJMJELKMPODFNJPADOEOHFODNGPPFINF, HHMKLCGNJFIAGBLLNPDHFIALDEKKAKHDKDKO));
+                if (this.firstCallPanel.Visible) {
+                    this.animationQueue.Enqueue(new CallPadControl.PanelStep(false, AnimationTarget.FirstCall, ExpandedHeight));
                 }
-                if (this.NHKGGMHKEHMCEAPKPNOLEFOHKBKIGCDCKHDP.Visible) {
-                    this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(false, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.INAMJCCLODACMPGIKDJEAOPEDAKPLCHFADJO, HHMKLCGNJFIAGBLLNPDHFIALDEKKAKHDKDKO));
+                if (this.secondCallPanel.Visible) {
+                    this.animationQueue.Enqueue(new CallPadControl.PanelStep(false, AnimationTarget.SecondCall, ExpandedHeight));
                 }
-                this.CAGDCKHJHLJPEFCIDNOKJBHDCHGNOICPAPMH.Enqueue(new ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM.INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK(true, FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN.DMBICOOLCNCFFEECKMEFCAIELLNAMPONMCKA, HOAAAOGBMLCCBCEOLNPPDOJBKEPEEMADKAEA));
+                this.animationQueue.Enqueue(new CallPadControl.PanelStep(true, AnimationTarget.ThirdCall, CallPanelHeight));
             }
-            this.MBNEGAMMAMMNEANIFGFCJJIBIILLACBJLGDI = true;
-            this.AIADFHDKFLAHOCHHMNAALGGAHPMJFPKFGCKL.Start();
+            this.animationRunning = true;
+            this.animationTimer.Start();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OpenFileButton_Click(object sender, EventArgs e) {
-            this.BEOEKHEKIIJGFOJPLOODFMIGOKDCCBMPONCJ.ShowDialog();
+            this.openFileDialog.ShowDialog();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void DetachBottomPanel(bool resetPosition, bool applyBeforeReset, int position) {
-            this.ODCLIJHIIIPACNLADPFDGEHLDHLJBILEGJHA.Size = new System.Drawing.Size(this.Width, this.ODCLIJHIIIPACNLADPFDGEHLDHLJBILEGJHA.Height);
-            this.ODCLIJHIIIPACNLADPFDGEHLDHLJBILEGJHA.Dock = DockStyle.None;
-            this.ODCLIJHIIIPACNLADPFDGEHLDHLJBILEGJHA.Parent = this.Parent;
-            this.ODCLIJHIIIPACNLADPFDGEHLDHLJBILEGJHA.Bounds = new System.Drawing.Rectangle(new System.Drawing.Point(0, this.Parent.Height - this.ODCLIJHIIIPACNLADPFDGEHLDHLJBILEGJHA.Height), new System.Drawing.Size(this.Width, this.ODCLIJHIIIPACNLADPFDGEHLDHLJBILEGJHA.Height));
-            this.ODCLIJHIIIPACNLADPFDGEHLDHLJBILEGJHA.BringToFront();
+            this.keyPadPanel.Size = new System.Drawing.Size(this.Width, this.keyPadPanel.Height);
+            this.keyPadPanel.Dock = DockStyle.None;
+            this.keyPadPanel.Parent = this.Parent;
+            this.keyPadPanel.Bounds = new System.Drawing.Rectangle(new System.Drawing.Point(0, this.Parent.Height - this.keyPadPanel.Height), new System.Drawing.Size(this.Width, this.keyPadPanel.Height));
+            this.keyPadPanel.BringToFront();
             if (applyBeforeReset) {
-                this.ODCLIJHIIIPACNLADPFDGEHLDHLJBILEGJHA.GKJNMEGMHJBCOEKBHBCFGJOIJBHCFNAPMCEF(position);
+                this.keyPadPanel.SetPosition(position);
             }
             if (resetPosition) {
-                this.ODCLIJHIIIPACNLADPFDGEHLDHLJBILEGJHA.HPKAMMGJNKAEEKMHJFBLBPIMHCKHKLCMKPHL(0);
+                this.keyPadPanel.ResetPosition(0);
             }
             if (!applyBeforeReset) {
-                this.ODCLIJHIIIPACNLADPFDGEHLDHLJBILEGJHA.GKJNMEGMHJBCOEKBHBCFGJOIJBHCFNAPMCEF(position);
+                this.keyPadPanel.SetPosition(position);
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AttachBottomPanel(bool dockToBottom) {
-            this.ODCLIJHIIIPACNLADPFDGEHLDHLJBILEGJHA.GKJNMEGMHJBCOEKBHBCFGJOIJBHCFNAPMCEF(-5);
-            this.ODCLIJHIIIPACNLADPFDGEHLDHLJBILEGJHA.Parent = this;
+            this.keyPadPanel.SetPosition(-5);
+            this.keyPadPanel.Parent = this;
             if (dockToBottom) {
-                this.ODCLIJHIIIPACNLADPFDGEHLDHLJBILEGJHA.Dock = DockStyle.Bottom;
+                this.keyPadPanel.Dock = DockStyle.Bottom;
             }
-            this.ODCLIJHIIIPACNLADPFDGEHLDHLJBILEGJHA.BringToFront();
-            this.ODCLIJHIIIPACNLADPFDGEHLDHLJBILEGJHA.KMEDEGMCKFLAONEINMEHJMIFHLPIEJDOHNHB();
+            this.keyPadPanel.BringToFront();
+            this.keyPadPanel.FitWidth();
             if (!dockToBottom) {
-                this.ODCLIJHIIIPACNLADPFDGEHLDHLJBILEGJHA.Bounds = new System.Drawing.Rectangle(0, this.EECKDNEBEPCIKDAEDBAINNAPHHBHCGHFJECE.Top + this.EECKDNEBEPCIKDAEDBAINNAPHHBHCGHFJECE.Height, this.Width, this.Height - (this.EECKDNEBEPCIKDAEDBAINNAPHHBHCGHFJECE.Top + this.EECKDNEBEPCIKDAEDBAINNAPHHBHCGHFJECE.Height));
-                this.ODCLIJHIIIPACNLADPFDGEHLDHLJBILEGJHA.Dock = DockStyle.None;
-                this.ODCLIJHIIIPACNLADPFDGEHLDHLJBILEGJHA.Bounds = new System.Drawing.Rectangle(0, this.EECKDNEBEPCIKDAEDBAINNAPHHBHCGHFJECE.Top + this.EECKDNEBEPCIKDAEDBAINNAPHHBHCGHFJECE.Height, this.Width, this.Height - (this.EECKDNEBEPCIKDAEDBAINNAPHHBHCGHFJECE.Top + this.EECKDNEBEPCIKDAEDBAINNAPHHBHCGHFJECE.Height));
-                this.ODCLIJHIIIPACNLADPFDGEHLDHLJBILEGJHA.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+                this.keyPadPanel.Bounds = new System.Drawing.Rectangle(0, this.buttonBar.Top + this.buttonBar.Height, this.Width, this.Height - (this.buttonBar.Top + this.buttonBar.Height));
+                this.keyPadPanel.Dock = DockStyle.None;
+                this.keyPadPanel.Bounds = new System.Drawing.Rectangle(0, this.buttonBar.Top + this.buttonBar.Height, this.Width, this.Height - (this.buttonBar.Top + this.buttonBar.Height));
+                this.keyPadPanel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             }
         }
     }

@@ -9,9 +9,9 @@ using RennoZa.App.DataTypes;
 using RennoZa.Common.Utilities;
 using RennoZa.GarsaRo.Common;
 
-namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
+namespace SyraTia.Callpad
 {
-    internal partial class ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM : System.Windows.Forms.UserControl
+    internal partial class CallPadControl : System.Windows.Forms.UserControl
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnAnswerRingingWithVideoClick(Object b, EventArgs c)
@@ -20,7 +20,7 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
                 return;
             // answer all ringing lines
             Dictionary<string, AppCallInfo> ringing = new Dictionary<string, AppCallInfo>();
-            foreach (KeyValuePair<string, AppCallInfo> ci in PNKOKCAGJICNOMECEEHBJMBPKDJLABADEHLI)
+            foreach (KeyValuePair<string, AppCallInfo> ci in callTable)
             {
                 if (ci.Value.currState.IsRinging)
                     ringing.Add(ci.Key, ci.Value);
@@ -38,7 +38,7 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
             if (!TryStartClickGuard())
                 return;
             Dictionary<string, AppCallInfo> ringing = new Dictionary<string, AppCallInfo>();
-            foreach (KeyValuePair<string, AppCallInfo> ci in PNKOKCAGJICNOMECEEHBJMBPKDJLABADEHLI)
+            foreach (KeyValuePair<string, AppCallInfo> ci in callTable)
             {
                 if (ci.Value.currState.IsRinging)
                     ringing.Add(ci.Key, ci.Value);
@@ -55,10 +55,10 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
         {
             if (!TryStartClickGuard())
                 return;
-            if (MNMCNOICECKBMKJCGDDFOPJJBAIBPKAACIPH != null)
+            if (globalAccess != null)
             {
-                if (DIKEFAJMFLNJGHOMIBHGBDOHKKEHLHNIIHOB != null && DIKEFAJMFLNJGHOMIBHGBDOHKKEHLHNIIHOB.contact != null)
-                    MNMCNOICECKBMKJCGDDFOPJJBAIBPKAACIPH.vgaCallContactAudio(DIKEFAJMFLNJGHOMIBHGBDOHKKEHLHNIIHOB.contact, false);   // start audio-only call to the contact
+                if (currentCall != null && currentCall.contact != null)
+                    globalAccess.vgaCallContactAudio(currentCall.contact, false);   // start audio-only call to the contact
             }
         }
 
@@ -67,32 +67,32 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
         {
             lock (this)
             {
-                if (LKKAGGMJKHMOCMDEKKOLILFLMLBDIABGFMHH)
+                if (clickGuardActive)
                 {
                     return false;
                 }
-                LKKAGGMJKHMOCMDEKKOLILFLMLBDIABGFMHH = true;
+                clickGuardActive = true;
             }
-            MIFJBIJPFMELIKOPHGODECKNCFILDKNOIGBD.Interval = b;
-            MIFJBIJPFMELIKOPHGODECKNCFILDKNOIGBD.Start();
+            clickGuardTimer.Interval = b;
+            clickGuardTimer.Start();
             return true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnClickGuardTimerTick(Object b, EventArgs c)
         {
-            LKKAGGMJKHMOCMDEKKOLILFLMLBDIABGFMHH = false;
-            MIFJBIJPFMELIKOPHGODECKNCFILDKNOIGBD.Stop();
+            clickGuardActive = false;
+            clickGuardTimer.Stop();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void NMMNLFDGKPCCLKCELFNGDNNFJLHBEGNHAGAF(string b, bool c)
+        internal void ShowTyping(string b, bool c)
         {
-            pnlMessages.NMMNLFDGKPCCLKCELFNGDNNFJLHBEGNHAGAF(b, c);
+            pnlMessages.ShowTyping(b, c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void KKCKKOGGBKJMCMLKNPPPLOHLIJDNMDIGLFBM(Object b, DialpadEventArgs c)
+        public void OnDialpadClick(Object b, DialpadEventArgs c)
         {
             if (c.StrNumber.Length != 1)
             {
@@ -100,7 +100,7 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
             }
             char i = c.StrNumber[0];
             // send DTMF to all listed lines
-            foreach (KeyValuePair<string, AppCallInfo> ci in JEELLLCAPJCIJPMDJHFCMCGMILJLKNJDEEHD)
+            foreach (KeyValuePair<string, AppCallInfo> ci in callTable)
             {
                 AppCenterInstance.sendDTMF(ci.Value.call_id, i);
             }

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 
-namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
+namespace SyraTia
 {
     internal partial class DialpadBase : XtraUserControl
     {
@@ -794,7 +794,7 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
             if (globalAccess != null && globalAccess != null)
             {
                 string number = this.txtNumber.Text;
-                if (ABDPLBKKKAJCPAPBLHNFACGBFLOHEAHNFCEF.MDBOCPMPGCHMKGHKMCDJLKBGBEDHHBHPENDI(number))
+                if (PhoneNumberHelper.IsEmptyOrPrefixOnly(number))
                 {
                     number = "+" + globalAccess.FrmCountries.getInitialPrefix();
                 }
@@ -809,9 +809,9 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
         }
         public void OnRatesNumberReceived(RennoZa.GarsaRo.WebApi.Rates.WebApiRates response)
         {
-            if (response.ResCode == 200 && response.OCAPIFAANFAJCBAADMKMCCGEHPCDGCLOCJLO() != null)
+            if (response.ResCode == 200 && response.GetRates() != null)
             {
-                RennoZa.DraneVex.WebApiClient.CRnumber rates = response.OCAPIFAANFAJCBAADMKMCCGEHPCDGCLOCJLO();
+                RennoZa.DraneVex.WebApiClient.CRnumber rates = response.GetRates();
                 double rate = rates.cr.r;
                 if (rate > -0.5)
                 {
@@ -866,7 +866,7 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
         }
         public void UpdateRate()
         {
-            string number = ABDPLBKKKAJCPAPBLHNFACGBFLOHEAHNFCEF.OIFGLOPIMFKPLCDLEEGFIIHLINGPIDAFNGAG(this.txtNumber.Text);
+            string number = PhoneNumberHelper.normalizePhoneNumber(this.txtNumber.Text);
             if (number.Length >= 3)
             {
                 UpdateRate(number);
@@ -879,7 +879,7 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
             if (globalAccess == null) { currentNumber = number; txtNumber.Text = number; return; }   // no country list before the main window hands its services
             RennoZa.GarsaRo.Contacts.FormCountries countries = globalAccess.FrmCountries.getReplacingClicked(OnCountryClicked);
             countries.ShowNumber = true;
-            if (ABDPLBKKKAJCPAPBLHNFACGBFLOHEAHNFCEF.MDBOCPMPGCHMKGHKMCDJLKBGBEDHHBHPENDI(number))
+            if (PhoneNumberHelper.IsEmptyOrPrefixOnly(number))
             {
                 countryPrefix = "";
                 lastPrefix = "";
@@ -889,7 +889,7 @@ namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA
             }
             string other = "";
             string prefix = "";
-            string digits = ABDPLBKKKAJCPAPBLHNFACGBFLOHEAHNFCEF.OIFGLOPIMFKPLCDLEEGFIIHLINGPIDAFNGAG(number);
+            string digits = PhoneNumberHelper.normalizePhoneNumber(number);
             string acronym = countries.getAcronimForNumber(digits, ref prefix, ref other);
             if (prefix != countryPrefix)
             {

@@ -10,13 +10,13 @@ namespace Softphone
     using System.Runtime.CompilerServices;
 
     [DebuggerNonUserCode, GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
-    internal class IALLEHPADDBNHDMEEPEENPIKCBFCBHMEHDFC
+    internal class ProgressAnimResources
     {
         private static ResourceManager resourceMan;
         private static CultureInfo resourceCulture;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal IALLEHPADDBNHDMEEPEENPIKCBFCBHMEHDFC()
+        internal ProgressAnimResources()
         {
         }
 
@@ -399,7 +399,7 @@ namespace Softphone
             {
                 if (ReferenceEquals(resourceMan, null))
                 {
-                    ResourceManager manager = new ResourceManager("OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.IALLEHPADDBNHDMEEPEENPIKCBFCBHMEHDFC", typeof(IALLEHPADDBNHDMEEPEENPIKCBFCBHMEHDFC).Assembly);
+                    ResourceManager manager = new ResourceManager("OMMPCHJADCKGIGPDKJFJPJEHHCCEOALMBBCP.IALLEHPADDBNHDMEEPEENPIKCBFCBHMEHDFC", typeof(ProgressAnimResources).Assembly);
                     resourceMan = manager;
                 }
                 return resourceMan;

@@ -6,7 +6,7 @@ namespace ApplicationSkins.Properties
 {
     internal class Resources : Softphone.AppImages
     {
-        // KEHODPMCMHKJEEKBPMBABEIMEBPDPPANFLGP
+        // PanelCallHandler
         internal new static Bitmap CallVideoHover => Img(24);
         internal new static Bitmap CallVideoPressed => Img(24);
         internal new static Bitmap CallAudioHover => Img(24);

@@ -5,6 +5,6 @@ namespace PhoneDesktop.WebApi
 {
     partial class WebApiDataAuthorize
     {
-        public CTauthorize PFNDCBALJJBEAMANGPFDGPFNEEHCOIIINAHM() { return authorizeResult; }
+        public CTauthorize GetAuthorizeResult() { return authorizeResult; }
     }
 }

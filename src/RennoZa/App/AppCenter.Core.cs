@@ -118,9 +118,9 @@ namespace RennoZa.App
         }
 
         // the redundant (RED) audio codec carries real-time text in calls
-        private bool FNDOKBACMANOKGHFKMLKCFAMLHMBBFNPNMHF => appConf.ChatRtMode != ChatRealTimeModeE.rtcDisabled;
+        private bool UseRedCodec => appConf.ChatRtMode != ChatRealTimeModeE.rtcDisabled;
 
-        private UserAvatar IKKFMCKJMBMEJBGCKOCKOHMHKHBPIODDJMCE = new UserAvatar();
+        private UserAvatar userAvatar = new UserAvatar();
 
         public void setConnectBalance(IViewAccountBalance newAccountBalance) { accountBalanceView = newAccountBalance; }
 

@@ -15,26 +15,19 @@ namespace RennoZa.App
         private ref ClassPhone appClassPhone => ref phone;
         private ClassPhone class_phone => phone;
         private ClassPhone SipService => phone;
-        private ClassPhone PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI => phone;
         private ClassPhone ClassPhone => phone;
         internal ClassPhone GetPhoneObj() { return phone; }
-        private static AppCenter DGLBIDPBJGPBNCPBELEKHLMMKHLLJEBEHBJP => instance;
 
         // the calls: calls
         private Dictionary<string, AppCallInfo> ACI => calls;
-        private Dictionary<string, AppCallInfo> OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO => calls;
         private Dictionary<string, AppCallInfo> _callInfo => calls;
         private Dictionary<string, AppCallInfo> currentCalls => calls;
         private Dictionary<string, AppCallInfo> callData => calls;
         private ref List<string> conferenceCallIds => ref callIds;
-        private ref List<string> KNJHKGFLGNPBKNCOKNEKHBICBFFALGHCKIKB => ref callIds;
         private Queue<CallStateQueueDef> callQueue => callStateQueue;
-        private Queue<CallStateQueueDef> MPIJNMLPHBPLPPPCDPEGFOPFHKJDMMIEHBPP => callStateQueue;
-        private bool ONHLIEBECILPMFIJKGFKMDNLJCLLLICHCJFF => condThreadRunning;
 
         // the accounts: accConfigs, accConfig, credInfo, usersDB
         private PjsuaAccConfig[] cfg => accConfigs;
-        private PjsuaAccConfig[] IJICLADHMOGBGJJGCHKHPAICIMJBEOGBEJJO => accConfigs;
         private PjsuaAccConfig[] _accounts => accConfigs;
         private PjsuaAccConfig[] appAccIds => accConfigs;
 
@@ -48,18 +41,14 @@ namespace RennoZa.App
         }
         private PjsuaAccConfig[] Accounts => accConfigs;
         private ref PjsuaAccConfig cfg2 => ref accConfig;
-        private ref PjsuaAccConfig JJFCGEGCILFBCHGMMLGIKJEFDENKJNMLIDPK => ref accConfig;
         private ref PjsuaAccConfig _accConfig => ref accConfig;
         private ref PjsuaAccConfig appAccConfig => ref accConfig;
-        private ref PjsipCredInfo LGFMHILFNAGNBMKDGHKHFLDEPBOGOIAECHEA => ref credInfo;
-        private ref SQLite3Users AFMFMDGKGCDJIEKLJCALOAADKCLKHALMHECM => ref usersDB;
         private SQLite3Users DbAccess => usersDB;
 
         // settings and stores: appConf, userAppDataDB, contactsDB, wavPlayers
         private AppConfObj appconf => appConf;
         private AppConfObj appConfig => appConf;
         private AppConfObj appDataEngine => appConf;
-        private AppConfObj MMMAKIOHIKEHJGGMFKOPOFLNLMALJEEHPAMB => appConf;
         internal SQLite3UserAppData userDb => userAppDataDB;
         private SQLite3Contacts O => contactsDB;
         private SQLite3Contacts ContactsStorage => contactsDB;
@@ -71,12 +60,10 @@ namespace RennoZa.App
 
         // the views
         private List<IViewCallState> views => callStateViews;
-        private List<IViewCallState> LFBEFIFCIPHDDDEOEAMMCKEKJJCLELNPALAO => callStateViews;
         private List<IViewAppStatus> appStatusViewList => appStatusViews;
         private List<IViewChatMessage> chatConnectors => chatMessageViews;
         private IList connectVideoTargets => connectVideoViews;
         private ref IViewCloseAppNotify appCloseNotify => ref closeAppNotifyView;
-        private ref IViewOtherNotifications FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM => ref otherNotificationsView;
         private ref IViewContact contactChangedConnector => ref contactsView;
         private ref IViewHistory ioCallsConnector => ref historyView;
     }

@@ -7,7 +7,6 @@ namespace RennoZa.Controls
 {
     partial class PanelReturnToCall
     {
-        public event EventHandler AIBOKOPJDOAOJCCELPCDKCPNKAMBOIPMCHIE { add { ReturnToCall += value; } remove { ReturnToCall -= value; } }
 
         /// <summary> the calls to list: one item per call, ended calls dropped </summary>
         public void setCalls(Dictionary<string, AppCallInfo> calls) { UpdateCalls(calls); }

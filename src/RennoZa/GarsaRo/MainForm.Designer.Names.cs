@@ -7,7 +7,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using RennoZa.Common.Controls;
 using RennoZa.Common.Delegates;
-using ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN;
+using RennoZa.GarsaRo.Controls;
 using Softphone;
 
 namespace RennoZa.GarsaRo
@@ -23,7 +23,7 @@ namespace RennoZa.GarsaRo
         private PanelControl pnlContacs => contactsListPanel;
         private PanelControl chatListPanel => pnlMessages;
         private PanelControl pnlChat => pnlMessages;
-        private NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA.DialpadBase pnlDialpad => dialpadMain;
+        private SyraTia.DialpadBase pnlDialpad => dialpadMain;
 
         // the "more" and "invite" pages
         private DevicesSettingsControl settingsControl => pnlSettings;
@@ -53,6 +53,6 @@ namespace RennoZa.GarsaRo
         private void quitMenuItem_Click(object s, EventArgs e) => CloseApplication();
         private void logoutMenuItem_Click(object s, EventArgs e) => DoLogout();
         private void VippieMainForm_SizeChanged(object s, EventArgs e) => UpdateTitleBarLayout();
-        private void KKCKKOGGBKJMCMLKNPPPLOHLIJDNMDIGLFBM(object s, DialpadEventArgs e) => dialpadMain_Clicked(s, e);
+        private void OnDialpadClick(object s, DialpadEventArgs e) => dialpadMain_Clicked(s, e);
     }
 }

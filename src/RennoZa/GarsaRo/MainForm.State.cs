@@ -91,8 +91,8 @@ namespace RennoZa.GarsaRo
         private string fDeleteContactID, fDeleteChatContactID, fDeleteHistoryContactID, fDeleteVoicemailContactID;
 
         // ---- sign-in: credentials being tried, web API server list, login form
-        private string loginUserName, FDMJKLGDKFKMNLBHMENHNAPIDKLLPJGMNHNA; // user name, password
-        private bool loginSavePassword, GJIBMJEEDMFFDBBOFCHDIICLPNHJDBFBLFHJ;  // save password, auto login
+        private string loginUserName, loginPassword; // user name, password
+        private bool loginSavePassword, loginAutoLogin;  // save password, auto login
         private List<BOneServer> serverList;
         private List<BOneServer> destinations => serverList;
         private LoginModels.LoginConditions loginCond => LoginModels.LoginConditions.Current;

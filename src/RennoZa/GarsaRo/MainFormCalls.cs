@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA;
+using SyraTia;
 using RennoZa.App.DataTypes;
 using RennoZa.Common.Chat;
 using RennoZa.Common.Contacts;
@@ -31,7 +31,7 @@ namespace RennoZa.GarsaRo
         public static void SetWebApi(this CustomCallPopupManager popups, RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient webApi) { }
 
         // the settings and personal data pages of "more": the window is their global access and web API client
-        public static void SetVippieIIGlobalAccess(this ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN.DevicesSettingsControl settings, IGarsaRoGlobalAccess access) => settings.SetWebApi(access as RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient);
+        public static void SetVippieIIGlobalAccess(this RennoZa.GarsaRo.Controls.DevicesSettingsControl settings, IGarsaRoGlobalAccess access) => settings.SetWebApi(access as RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient);
         public static void SetVippieIIGlobalAccess(this Softphone.UserProfileControl personalData, IGarsaRoGlobalAccess access) => personalData.SetWebApi(access as RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient);
 
         // the user panel above the menu: its comment, and whether the comment and the avatar can be edited

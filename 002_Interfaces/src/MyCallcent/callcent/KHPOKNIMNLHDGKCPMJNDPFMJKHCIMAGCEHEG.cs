@@ -37,7 +37,7 @@ namespace Softphone
 		private LabelControl labelControl9;
 		private PanelControl panelControl2;
 		private LabelControl labelControl10;
-		private global::IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA.DHOMIDMGBKCDPBIOFJDDCKAFOODGJBHICCDM customControl;
+		private global::RennoZa.DraneVex.Message.CameraPreviewControl customControl;
 		private LabelControl labelControl11;
 		private ButtonEdit buttonEdit;
 		private CheckEdit checkEdit;

@@ -29,7 +29,7 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void EndConfCall()
         {
-                foreach (string item in KNJHKGFLGNPBKNCOKNEKHBICBFFALGHCKIKB)
+                foreach (string item in callIds)
                 {
                     EndCall(item);
                 }
@@ -39,7 +39,7 @@ namespace RennoZa.App
         public void EndCall(string call_id, AppCallInfo currCallInfo = null)
         {
             AppCallInfo currCall;
-            if (!OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO.TryGetValue(call_id, out currCall))
+            if (!calls.TryGetValue(call_id, out currCall))
             {
                 currCall = null;
             }
@@ -58,8 +58,8 @@ namespace RennoZa.App
 
                 CallStateDelegate(currCallInfo2);
 
-                PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.EndCall(currCall.id);
-                if (FNDOKBACMANOKGHFKMLKCFAMLHMBBFNPNMHF)
+                phone.EndCall(currCall.id);
+                if (UseRedCodec)
                 {
                     AppConf.ChangeRedCodecPriority(true);
                 }
@@ -76,18 +76,18 @@ namespace RennoZa.App
         public void CallHold(string call_id)
         {
             AppCallInfo currCall;
-            if (OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO.TryGetValue(call_id, out currCall))
+            if (calls.TryGetValue(call_id, out currCall))
             {
-                PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.Hold(currCall.id);
+                phone.Hold(currCall.id);
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void CallUnHold(string call_id)
         {
             AppCallInfo currCall;
-            if (OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO.TryGetValue(call_id, out currCall))
+            if (calls.TryGetValue(call_id, out currCall))
             {
-                PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.UnHold(currCall.id);
+                phone.UnHold(currCall.id);
             }
         }
 
@@ -95,17 +95,17 @@ namespace RennoZa.App
         public void answerCall(string call_id, bool withVideo)
         {
             AppCallInfo currCall;
-            if (OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO.TryGetValue(call_id, out currCall))
+            if (calls.TryGetValue(call_id, out currCall))
             {
                 currCall.currState.IsVideoAllowed = withVideo;
-                PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.AnswerCall(currCall.id, withVideo, currCall.currState.IsAutoAnswered);
+                phone.AnswerCall(currCall.id, withVideo, currCall.currState.IsAutoAnswered);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void answerCallConditionally(string call_id, bool withVideo)
         {
-            if (ONHLIEBECILPMFIJKGFKMDNLJCLLLICHCJFF == true)
+            if (condThreadRunning == true)
             {
                Console.WriteLine("Ading conditional request for answerCall");
                HoldAllButOne(call_id);
@@ -121,14 +121,14 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void forwardCall(string call_id, string callNumber, int acc_id = 0, int destIndex = -1)
         {
-            if (OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO == null || PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI == null || string.IsNullOrEmpty(callNumber))
+            if (calls == null || phone == null || string.IsNullOrEmpty(callNumber))
                 return;
             AppCallInfo currCall;
-            if (OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO.TryGetValue(call_id, out currCall))
+            if (calls.TryGetValue(call_id, out currCall))
             {
                 if (callNumber.IndexOf("@") >= 0)
                 {
-                    PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.ForwardCall(currCall.id, callNumber, acc_id, -1);
+                    phone.ForwardCall(currCall.id, callNumber, acc_id, -1);
                 }
                 else
                 {
@@ -137,7 +137,7 @@ namespace RennoZa.App
                     {
                         destIdx2 = getDestIndex(callNumber);
                     }
-                    PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.ForwardCall(currCall.id, callNumber, acc_id, destIdx2);
+                    phone.ForwardCall(currCall.id, callNumber, acc_id, destIdx2);
 
                 }
             }
@@ -146,12 +146,12 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void sendDTMF(string call_id, char symbol)
         {
-            if (OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO == null || PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI == null)
+            if (calls == null || phone == null)
                 return;
             AppCallInfo currCall;
-            if (OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO.TryGetValue(call_id, out currCall))
+            if (calls.TryGetValue(call_id, out currCall))
             {
-                PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.SendDTMF((SByte)symbol, currCall.id);
+                phone.SendDTMF((SByte)symbol, currCall.id);
             }
         }
 
@@ -159,10 +159,10 @@ namespace RennoZa.App
         public void requestStartVideo(string call_id)
         {
             AppCallInfo currCall;
-            if (OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO.TryGetValue(call_id, out currCall))
+            if (calls.TryGetValue(call_id, out currCall))
             {
                 currCall.currState.IsVideoAllowed = true;
-                PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.StartVideoTransmition(currCall.id);
+                phone.StartVideoTransmition(currCall.id);
             }
         }
 
@@ -170,32 +170,32 @@ namespace RennoZa.App
         public void requestStopVideo(string call_id)
         {
             AppCallInfo currCall;
-            if (OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO.TryGetValue(call_id, out currCall))
+            if (calls.TryGetValue(call_id, out currCall))
             {
                 currCall.currState.IsVideoAllowed = false;
-                PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.StopVideo(currCall.id, currCall.call_id, false);
+                phone.StopVideo(currCall.id, currCall.call_id, false);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SendDeleteVoicemail(string mess_id)
         {
-            PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.sendVoicemailDelete(mess_id);
+            phone.sendVoicemailDelete(mess_id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void PauseOrResumeLocalVideo(string call_id, bool paused)
         {
-            if (PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI == null)
+            if (phone == null)
                 return;
             AppCallInfo currCall;
-            if (!string.IsNullOrEmpty(call_id) && OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO.TryGetValue(call_id, out currCall))
+            if (!string.IsNullOrEmpty(call_id) && calls.TryGetValue(call_id, out currCall))
             {
-                PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.PauseOrResumeLocalVideoTransmit(paused, currCall.currState.IsIncoming);
+                phone.PauseOrResumeLocalVideoTransmit(paused, currCall.currState.IsIncoming);
             }
             else
             {
-                PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.PauseOrResumeLocalVideoTransmit(paused, false);
+                phone.PauseOrResumeLocalVideoTransmit(paused, false);
             }
         }
 
@@ -203,7 +203,7 @@ namespace RennoZa.App
         public void NoticeHold(string call_id)
         {
             AppCallInfo currCall;
-            if (OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO.TryGetValue(call_id, out currCall))
+            if (calls.TryGetValue(call_id, out currCall))
             {
                 currCall.currState.IsVideoAllowed = false;
             }
@@ -212,7 +212,7 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void HoldActiveCalls()
         {
-            foreach(KeyValuePair<string, AppCallInfo> item in OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO)
+            foreach(KeyValuePair<string, AppCallInfo> item in calls)
             {
                 AppCallInfo currCall = item.Value;
                 if (currCall.currState.IsConfirmed && !currCall.currState.IsLocalHold && !currCall.currState.IsRemoteHold)
@@ -228,10 +228,10 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool IsVideoBusy()
         {
-            bool result = PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.IsVideoBusy();
+            bool result = phone.IsVideoBusy();
             if (result)
             {
-                PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.CloseWhenVideoReleased();
+                phone.CloseWhenVideoReleased();
             }
             return result;
         }
@@ -239,28 +239,28 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetVideoQuality()
         {
-            return PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.getVidQuality();
+            return phone.getVidQuality();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetVideoFPS()
         {
-            return PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.getVidFPS();
+            return phone.getVidFPS();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetVideoBandwidth()
         {
-            return PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.getVidBandwidthInKbps().ToString() + " Kbps";
+            return phone.getVidBandwidthInKbps().ToString() + " Kbps";
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool AllCallsMuted()
         {
-            if (PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI == null)
+            if (phone == null)
                 return false;
             int muted = 0;
-            foreach (KeyValuePair<string, AppCallInfo> item in OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO)
+            foreach (KeyValuePair<string, AppCallInfo> item in calls)
             {
                 AppCallInfo currC = item.Value;
                 if (currC.currState.IsMute)
@@ -268,16 +268,16 @@ namespace RennoZa.App
                     muted++;
                 }
             }
-            return (muted == OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO.Count);
+            return (muted == calls.Count);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool NoneCallMuted()
         {
-            if (PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI == null)
+            if (phone == null)
                 return true;
             int notMuted = 0;
-            foreach (KeyValuePair<string, AppCallInfo> item in OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO)
+            foreach (KeyValuePair<string, AppCallInfo> item in calls)
             {
                 AppCallInfo currC = item.Value;
                 if (!currC.currState.IsMute)
@@ -285,19 +285,19 @@ namespace RennoZa.App
                     notMuted++;
                 }
             }
-            return (notMuted == OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO.Count);
+            return (notMuted == calls.Count);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setMuteCaller(string call_id, bool muted)
         {
-            if ((PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI == null) || (OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO.Count < 0) || (!OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO.ContainsKey(call_id)))
+            if ((phone == null) || (calls.Count < 0) || (!calls.ContainsKey(call_id)))
                 return;
             
-            if (PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.SetNewCallVolLevel(OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO[call_id].id, muted ? 0 : 100) == 0)
+            if (phone.SetNewCallVolLevel(calls[call_id].id, muted ? 0 : 100) == 0)
             {
                 
-                AppCallInfo tmpInfo = OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO[call_id];
+                AppCallInfo tmpInfo = calls[call_id];
                 tmpInfo.currState.IsMute = muted;
                 if (!IsTMeeting)
                 {
@@ -311,15 +311,15 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setMuteCaller(bool muted)
         {
-            if (PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI == null)
+            if (phone == null)
                 return;
             
-            foreach (KeyValuePair<string, AppCallInfo> item in OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO)
+            foreach (KeyValuePair<string, AppCallInfo> item in calls)
             {
                 AppCallInfo tmpInfo = item.Value;
                 if (tmpInfo.currState.IsMute != muted)
                 {
-                    if (PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.SetNewCallVolLevel(tmpInfo.id, muted ? 0 : 100) == 0)
+                    if (phone.SetNewCallVolLevel(tmpInfo.id, muted ? 0 : 100) == 0)
                     {
                         tmpInfo.currState.IsMute = muted;
                         if (!IsTMeeting)
@@ -334,30 +334,30 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setMuteAll(bool muted)
         {
-            if ((PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI == null) || OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO.Count < 1)
+            if ((phone == null) || calls.Count < 1)
                 return;
             
-            PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.SetMicLevel(muted ? 0 : AppConf.GetMicLevel());
+            phone.SetMicLevel(muted ? 0 : AppConf.GetMicLevel());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setDtmfType(int newType)
         {
-            if (PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI == null)
+            if (phone == null)
                 return;
 
-            PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.SetDtmfType(newType);
+            phone.SetDtmfType(newType);
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setCallVol(string call_id, int newVol)
         {
-            if ((PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI == null) || (OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO.Count < 0) || (!OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO.ContainsKey(call_id)))
+            if ((phone == null) || (calls.Count < 0) || (!calls.ContainsKey(call_id)))
                 return;
-            if (PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.SetNewCallVolLevel(OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO[call_id].id, newVol) == 0)
+            if (phone.SetNewCallVolLevel(calls[call_id].id, newVol) == 0)
             {
-                AppCallInfo tmpInfo = OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO[call_id];
+                AppCallInfo tmpInfo = calls[call_id];
                 tmpInfo.currState.Volume = newVol;
                 if (!IsTMeeting)
                 {
@@ -369,12 +369,12 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setCallVol(int newVol)
         {
-            if (PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI == null)
+            if (phone == null)
                 return;
-            foreach (KeyValuePair<string, AppCallInfo> item in OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO)
+            foreach (KeyValuePair<string, AppCallInfo> item in calls)
             {
                 AppCallInfo tmpInfo = item.Value;
-                if (PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.SetNewCallVolLevel(tmpInfo.id, newVol) == 0)
+                if (phone.SetNewCallVolLevel(tmpInfo.id, newVol) == 0)
                 {
                     tmpInfo.currState.Volume = newVol;
                 }
@@ -384,12 +384,12 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setCallMicVol(string call_id, int newVol)
         {
-            if ((PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI == null) || (OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO.Count < 0) || (!OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO.ContainsKey(call_id)))
+            if ((phone == null) || (calls.Count < 0) || (!calls.ContainsKey(call_id)))
                 return;
-            if (PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.SetNewCallMicLevel(OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO[call_id].id, newVol) == 0)
+            if (phone.SetNewCallMicLevel(calls[call_id].id, newVol) == 0)
             {
-                OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO[call_id].currState.MicVolume = newVol;
-                AppCallInfo tmpInfo = OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO[call_id];
+                calls[call_id].currState.MicVolume = newVol;
+                AppCallInfo tmpInfo = calls[call_id];
                 if (!IsTMeeting)
                 {
                     callStateNotify(ref tmpInfo);
@@ -400,12 +400,12 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void PlayResource(int res_ind)
         {
-            PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.PlayResource(res_ind);
+            phone.PlayResource(res_ind);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void PlayResourceLevel(int newLevel)
         {
-            PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.PlayResourceLevel(newLevel);
+            phone.PlayResourceLevel(newLevel);
         }
 
         #endregion
@@ -413,38 +413,38 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CheckSetInRedCodec()
         {
-            if (DGLBIDPBJGPBNCPBELEKHLMMKHLLJEBEHBJP == null || DGLBIDPBJGPBNCPBELEKHLMMKHLLJEBEHBJP.PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI == null)
+            if (instance == null || instance.phone == null)
                 return;
-            if (FNDOKBACMANOKGHFKMLKCFAMLHMBBFNPNMHF)
+            if (UseRedCodec)
             {
-                PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.AppPredefConf |= EnumAppPredefConf.APP_PREDEF_CALL_RED;
+                phone.AppPredefConf |= EnumAppPredefConf.APP_PREDEF_CALL_RED;
             }
             else
             {
-                PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.AppPredefConf &= ~EnumAppPredefConf.APP_PREDEF_CALL_RED;
+                phone.AppPredefConf &= ~EnumAppPredefConf.APP_PREDEF_CALL_RED;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setOtherNotifications(IViewOtherNotifications newOtherNotifications)
         {
-            FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM = newOtherNotifications;
+            otherNotificationsView = newOtherNotifications;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AlertNotifyTHREAD()
         {
             CommonLogger.Debug("AppCente.Notifications, AlertNotifyTHREAD(): called");
-            if (FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM == null)
+            if (otherNotificationsView == null)
             {
                 CommonLogger.Debug("AppCente.Notifications, AlertNotifyTHREAD(): no connector, exiting");
                 return;
             }
             else
             {
-                if (FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM.TheNotifyForm.InvokeRequired)
+                if (otherNotificationsView.TheNotifyForm.InvokeRequired)
                 {
-                    FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM.TheNotifyForm.Invoke(new System.Action(this.AlertNotify));
+                    otherNotificationsView.TheNotifyForm.Invoke(new System.Action(this.AlertNotify));
                 }
                 else
                 {
@@ -458,21 +458,21 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AlertNotify()
         {
-            if (FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM != null)
+            if (otherNotificationsView != null)
             {
-                FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM.Alert();
+                otherNotificationsView.Alert();
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void BeforeInitStackNotifyTHREAD()
         {
-            if (FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM == null)
+            if (otherNotificationsView == null)
                 return;
 
-            if (FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM.TheNotifyForm.InvokeRequired)
+            if (otherNotificationsView.TheNotifyForm.InvokeRequired)
             {
-                FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM.TheNotifyForm.Invoke(new System.Action(this.BeforeInitStackNotify));
+                otherNotificationsView.TheNotifyForm.Invoke(new System.Action(this.BeforeInitStackNotify));
             }
             else
             {
@@ -483,21 +483,21 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void BeforeInitStackNotify()
         {
-            if (FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM != null)         
+            if (otherNotificationsView != null)         
             {
-                FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM.BeforeInitStack();
+                otherNotificationsView.BeforeInitStack();
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AviAnswerEndedTHREAD(bool videoPort)
         {
-            if (FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM == null)
+            if (otherNotificationsView == null)
                 return;
 
-            if (FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM.TheNotifyForm.InvokeRequired)
+            if (otherNotificationsView.TheNotifyForm.InvokeRequired)
             {
-                FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM.TheNotifyForm.Invoke(new Action<bool>(AviAnswerEnded), videoPort);
+                otherNotificationsView.TheNotifyForm.Invoke(new Action<bool>(AviAnswerEnded), videoPort);
             }
             else
             {
@@ -507,33 +507,33 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AviAnswerEnded(bool videoPort)
         {
-            if (FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM != null)
+            if (otherNotificationsView != null)
             {
-                FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM.AviAnswerEnded(videoPort);
+                otherNotificationsView.AviAnswerEnded(videoPort);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void WelcomeVideoListChangedNotify()
         {
-            if (FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM != null)
+            if (otherNotificationsView != null)
             {
-                FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM.WelcomeVideoListChanged();
+                otherNotificationsView.WelcomeVideoListChanged();
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void LongInfoStartTHREAD(int newId, string newMess, Control newOwner)
         {
-            if (FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM == null)
+            if (otherNotificationsView == null)
                 return;
-            if (FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM.TheNotifyForm.InvokeRequired)
+            if (otherNotificationsView.TheNotifyForm.InvokeRequired)
             {
-                FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM.TheNotifyForm.Invoke(new Action<int, string, Control>(FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM.LongProcessInfoStart), newId, newMess, newOwner);
+                otherNotificationsView.TheNotifyForm.Invoke(new Action<int, string, Control>(otherNotificationsView.LongProcessInfoStart), newId, newMess, newOwner);
             }
             else
             {
-                FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM.LongProcessInfoStart(newId, newMess, newOwner);
+                otherNotificationsView.LongProcessInfoStart(newId, newMess, newOwner);
             }
         }
 
@@ -546,16 +546,16 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void LongInfoEndTHREAD(int newId)
         {
-            if (FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM == null)
+            if (otherNotificationsView == null)
                 return;
 
-            if (FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM.TheNotifyForm.InvokeRequired)
+            if (otherNotificationsView.TheNotifyForm.InvokeRequired)
             {
-                FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM.TheNotifyForm.Invoke(new Action<int>(FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM.LongProcessInfoEnd), newId);
+                otherNotificationsView.TheNotifyForm.Invoke(new Action<int>(otherNotificationsView.LongProcessInfoEnd), newId);
             }
             else
             {
-                FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM.LongProcessInfoEnd(newId);
+                otherNotificationsView.LongProcessInfoEnd(newId);
             }
         }
 
@@ -568,9 +568,9 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int getDestIndex(string newAddress)
         {
-            if (FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM == null)
+            if (otherNotificationsView == null)
                 return -1;
-            return FNFBHEHHLECOEIPNGHLJAICFKDNKNOKDGKCM.GetDestIndex(newAddress);
+            return otherNotificationsView.GetDestIndex(newAddress);
         }
 
         #endregion
@@ -579,20 +579,20 @@ namespace RennoZa.App
 
         public Dictionary<string, AppCallInfo> CiTable
         {
-            get { return OCKCJDJMFANOKAAPPLHENCKEHHLIIAHIDBIO; }
+            get { return calls; }
         }
         public List<string> ConfTable
         {
-            get { return KNJHKGFLGNPBKNCOKNEKHBICBFFALGHCKIKB; }
-            set { KNJHKGFLGNPBKNCOKNEKHBICBFFALGHCKIKB = value; }
+            get { return callIds; }
+            set { callIds = value; }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void addCallStateListener(IViewCallState newCallState)
         {
-            if (!LFBEFIFCIPHDDDEOEAMMCKEKJJCLELNPALAO.Contains(newCallState))
+            if (!callStateViews.Contains(newCallState))
             {
-                LFBEFIFCIPHDDDEOEAMMCKEKJJCLELNPALAO.Add(newCallState);
+                callStateViews.Add(newCallState);
             }
         }
 
@@ -617,7 +617,7 @@ namespace RennoZa.App
             CommonLogger.Debug("AppCente.CallState, CallStateDelegate(PjsuaCallInfo newPjsuaCallInfo): called");
             AppCallInfo tmpData = convertPjsuaInfoToApp(newPjsuaCallInfo);
             CallStateQueueDef newReq = new CallStateQueueDef(CallStateQueueReq.callChange, tmpData);
-            lock (MPIJNMLPHBPLPPPCDPEGFOPFHKJDMMIEHBPP) MPIJNMLPHBPLPPPCDPEGFOPFHKJDMMIEHBPP.Enqueue(newReq);
+            lock (callStateQueue) callStateQueue.Enqueue(newReq);
             CheckCallStateQueue(true);
         }
 

@@ -81,12 +81,12 @@ namespace RennoZa.GarsaRo
 		public void onDownloadImageResult(RennoZa.GarsaRo.Callpad.Ipc.ClassChatMessageFileDownload webSynchPCDrequest)
 		{
 			if (webSynchPCDrequest.ResCode == 200 &&
-				webSynchPCDrequest.GFPJLMNLCMFKFDHNHLGPMJBFKNEELMENAAGI() != null)
+				webSynchPCDrequest.GetMessage() != null)
 			{
-				webSynchPCDrequest.GFPJLMNLCMFKFDHNHLGPMJBFKNEELMENAAGI().PathThumb = webSynchPCDrequest.FGALCFBCAKPDOEKNKOFPNHCMBANOCKEKEIPA();
-				chatEngine.itemAddOrUpdate(webSynchPCDrequest.GFPJLMNLCMFKFDHNHLGPMJBFKNEELMENAAGI());
+				webSynchPCDrequest.GetMessage().PathThumb = webSynchPCDrequest.PathToFile();
+				chatEngine.itemAddOrUpdate(webSynchPCDrequest.GetMessage());
 				chatEngine.Ed.updateThisView();
-				ChatMessageUpdated(webSynchPCDrequest.GFPJLMNLCMFKFDHNHLGPMJBFKNEELMENAAGI());
+				ChatMessageUpdated(webSynchPCDrequest.GetMessage());
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -109,7 +109,7 @@ namespace RennoZa.GarsaRo
 		{
 			if (webSynchSetDeviceTokenMessage.ResCode == 200)
 			{
-				AppCenterInstance.userData.AppPassword = webSynchSetDeviceTokenMessage.ENNGLDJJPKJJPLEBGFNAHKCDOKJEEFINKFCD();
+				AppCenterInstance.userData.AppPassword = webSynchSetDeviceTokenMessage.GetNewPassword();
 				AppCenterInstance.UpdateUserDbData(AppCenterInstance.userData);
 			}
 		}
@@ -152,7 +152,7 @@ namespace RennoZa.GarsaRo
 			string searchType = "";
 			queryText = queryText.Replace(" ", "");
 			queryText = queryText.Replace("-", "");
-			queryText = NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA.ABDPLBKKKAJCPAPBLHNFACGBFLOHEAHNFCEF.OIFGLOPIMFKPLCDLEEGFIIHLINGPIDAFNGAG(queryText);
+			queryText = SyraTia.PhoneNumberHelper.normalizePhoneNumber(queryText);
 			if (queryText.Length > 2 && Regex.IsMatch(queryText, "^[1-9][0-9]*$"))
 			{
 				isDone = true;
@@ -183,7 +183,7 @@ namespace RennoZa.GarsaRo
 		{
 			if (webSynchSetUserAccountBalanceMessage.ResCode == 200)
 			{
-				accountBalanceChangedAction(webSynchSetUserAccountBalanceMessage.CDGBLDHPAFIBMKPJMAEPCPMMFAHIJPELCBFP()?.bv.ToString(System.Globalization.CultureInfo.InvariantCulture));
+				accountBalanceChangedAction(webSynchSetUserAccountBalanceMessage.getJson()?.bv.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			}
 		}
 
@@ -287,7 +287,7 @@ namespace RennoZa.GarsaRo
 		private void onLoginResult(PhoneDesktop.WebApi.WebApiDataAuthorize webSynchLoginMessage)
 		{
 			if (webSynchLoginMessage.ResCode != 200 ||
-				webSynchLoginMessage.PFNDCBALJJBEAMANGPFDGPFNEEHCOIIINAHM() == null
+				webSynchLoginMessage.GetAuthorizeResult() == null
 				)
 			{
 				appState.LoginRequested = false;
@@ -303,7 +303,7 @@ namespace RennoZa.GarsaRo
 			}
 			else
 			{
-				RennoZa.DraneVex.WebApiClient.CTauthorize authorize = webSynchLoginMessage.PFNDCBALJJBEAMANGPFDGPFNEEHCOIIINAHM();
+				RennoZa.DraneVex.WebApiClient.CTauthorize authorize = webSynchLoginMessage.GetAuthorizeResult();
 				if (string.IsNullOrEmpty(authorize.l))
 				{
 					appState.LoginRequested = false;
@@ -322,7 +322,7 @@ namespace RennoZa.GarsaRo
 				AppCenterInstance.AllocateTempAccount();
 				//
 				AppCenterInstance.setAppUser(loginUserName);
-				AppCenterInstance.setAppPassword(FDMJKLGDKFKMNLBHMENHNAPIDKLLPJGMNHNA);
+				AppCenterInstance.setAppPassword(loginPassword);
 				AppCenterInstance.setDisplayName(loginUserName);
 				AppCenterInstance.setRealm("*");
 				AppCenterInstance.setScheme("digest");
@@ -347,7 +347,7 @@ namespace RennoZa.GarsaRo
 				);
 				AppCenterInstance.setICE(true);
 				//
-				if (GJIBMJEEDMFFDBBOFCHDIICLPNHJDBFBLFHJ)
+				if (loginAutoLogin)
 				{
 					AppCenterInstance.AppConf.AutoLogin = userId;
 				}
@@ -376,9 +376,9 @@ namespace RennoZa.GarsaRo
 		public void loginWithCredentials(string username, string password, bool savePassword, bool AutoLogin)
 		{
 			loginUserName = username;
-			FDMJKLGDKFKMNLBHMENHNAPIDKLLPJGMNHNA = password;
+			loginPassword = password;
 			loginSavePassword = savePassword;
-			GJIBMJEEDMFFDBBOFCHDIICLPNHJDBFBLFHJ = AutoLogin;
+			loginAutoLogin = AutoLogin;
 			//
 			WebApiAuthorize(username, password, "", new Action<PhoneDesktop.WebApi.WebApiDataAuthorize>(onLoginResult));
 		}

@@ -1,4 +1,4 @@
-namespace GJKEIPBGNABDJEGLJPKHEBDANDNBNHHEEMLI
+namespace CallPopUps
 {
     #region Using Directives
 
@@ -9,7 +9,7 @@ namespace GJKEIPBGNABDJEGLJPKHEBDANDNBNHHEEMLI
     using System.Windows.Forms;
 
     using SyraTia.Client;
-    using NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD;
+    using SyraTia.Callpad;
     using Softphone;
     using RennoZa;
     using RennoZa.Common.Chat;

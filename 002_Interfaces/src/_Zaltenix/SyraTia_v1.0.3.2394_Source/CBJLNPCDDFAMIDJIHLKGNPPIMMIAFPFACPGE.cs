@@ -5,9 +5,9 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 
-namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
+namespace RennoZa.DraneVex.Message
 {
-	internal partial class CBJLNPCDDFAMIDJIHLKGNPPIMMIAFPFACPGE : FELOPDAJGHFNHHHLFCCEIKABOKMPJEFMPNEN, RennoZa.App.Interfaces.IViewConnectVideo
+	internal partial class PanelAttVideo : PanelControls.PanelAttControls, RennoZa.App.Interfaces.IViewConnectVideo
 	{
 		public event EventHandler<LabelEditEventArgs> VideoSend;
 
@@ -23,7 +23,7 @@ namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
 			}
 		}
 
-		public CBJLNPCDDFAMIDJIHLKGNPPIMMIAFPFACPGE()
+		public PanelAttVideo()
 		{
 			InitializeComponent();
 			if (AppCenterInstance != null)
@@ -35,19 +35,19 @@ namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
 		public override void rearangeView()
 		{
 			base.rearangeView();
-			if (CIFMNIHENMDIFBAFFFCGHNGDNFAPHGENOCGO)
+			if (_horizLayout)
 			{
-				if (base.Height < NODCECNCPIDAKKNFKPIPDDFABHELNCDADBAB())
+				if (base.Height < RecommendedHeight())
 				{
 					btnRec.Anchor = (AnchorStyles.Top | AnchorStyles.Left);
 					btnSend.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
 					pnlVideo.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
 					return;
 				}
-				btnRec.Top = base.Height - btnRec.Height - 2 * CKNEFNMIIBENBFDBKBAGJDAIKONKLHKDMKBP;
+				btnRec.Top = base.Height - btnRec.Height - 2 * defMargin;
 				btnSend.Top = btnRec.Top;
-				pnlVideo.Top = CKNEFNMIIBENBFDBKBAGJDAIKONKLHKDMKBP + GMKLLLNAFGKEFICDJLEHAMINEMDJJGBIEBLH + ELADCCGFECJMPJNGBIDCBDAMPBGBJAFMGLFL;
-				pnlVideo.Height = base.Height - 2 * GMKLLLNAFGKEFICDJLEHAMINEMDJJGBIEBLH - 2 * CKNEFNMIIBENBFDBKBAGJDAIKONKLHKDMKBP - ELADCCGFECJMPJNGBIDCBDAMPBGBJAFMGLFL;
+				pnlVideo.Top = defMargin + defSmallMargin + labelSpace;
+				pnlVideo.Height = base.Height - 2 * defSmallMargin - 2 * defMargin - labelSpace;
 				btnRec.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
 				btnSend.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
 				pnlVideo.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
@@ -55,12 +55,12 @@ namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
 			}
 			else
 			{
-				btnRec.Top = base.Height - btnRec.Height - 2 * CKNEFNMIIBENBFDBKBAGJDAIKONKLHKDMKBP;
-				btnRec.Left = 2 * CKNEFNMIIBENBFDBKBAGJDAIKONKLHKDMKBP;
+				btnRec.Top = base.Height - btnRec.Height - 2 * defMargin;
+				btnRec.Left = 2 * defMargin;
 				btnSend.Top = btnRec.Top;
-				btnSend.Left = base.Width - 2 * CKNEFNMIIBENBFDBKBAGJDAIKONKLHKDMKBP - btnSend.Width;
-				pnlVideo.Location = new Point(3 * CKNEFNMIIBENBFDBKBAGJDAIKONKLHKDMKBP, 3 * CKNEFNMIIBENBFDBKBAGJDAIKONKLHKDMKBP + btnSend.Height);
-				pnlVideo.Size = new Size(base.Width - 6 * CKNEFNMIIBENBFDBKBAGJDAIKONKLHKDMKBP, base.Height - 2 * (3 * CKNEFNMIIBENBFDBKBAGJDAIKONKLHKDMKBP + btnSend.Height));
+				btnSend.Left = base.Width - 2 * defMargin - btnSend.Width;
+				pnlVideo.Location = new Point(3 * defMargin, 3 * defMargin + btnSend.Height);
+				pnlVideo.Size = new Size(base.Width - 6 * defMargin, base.Height - 2 * (3 * defMargin + btnSend.Height));
 				if (_videoActive)
 				{
 					pnlVideo.resizeVid();
@@ -239,7 +239,7 @@ namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
 
 		public override int VertMargin()
 		{
-			return btnSend.Height + 3 * CKNEFNMIIBENBFDBKBAGJDAIKONKLHKDMKBP;
+			return btnSend.Height + 3 * defMargin;
 		}
 
 		private void btnSend_Click(object sender, EventArgs e)
@@ -271,15 +271,15 @@ namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
 		private void InitializeComponent()
 		{
 			components = new Container();
-			ComponentResourceManager componentResourceManager = new global::RennoZa.Common.BlankResourceManager(typeof(CBJLNPCDDFAMIDJIHLKGNPPIMMIAFPFACPGE));
+			ComponentResourceManager componentResourceManager = new global::RennoZa.Common.BlankResourceManager(typeof(PanelAttVideo));
 			tmrRecord = new Timer(components);
 			pnlVideo = new RennoZa.DraneVex.Video.PanelOneVideo();
 			btnSend = new LabelControl();
 			btnRec = new LabelControl();
 			base.SuspendLayout();
-			AHLHBEEHLMPHPLNNNJPNLJFAEIIGCJDKLMCG.Appearance.HoverImage = (Image)componentResourceManager.GetObject("btnClose.Appearance.HoverImage");
-			AHLHBEEHLMPHPLNNNJPNLJFAEIIGCJDKLMCG.Appearance.Image = (Image)componentResourceManager.GetObject("btnClose.Appearance.Image");
-			AHLHBEEHLMPHPLNNNJPNLJFAEIIGCJDKLMCG.Appearance.PressedImage = (Image)componentResourceManager.GetObject("btnClose.Appearance.PressedImage");
+			btnClose.Appearance.HoverImage = (Image)componentResourceManager.GetObject("btnClose.Appearance.HoverImage");
+			btnClose.Appearance.Image = (Image)componentResourceManager.GetObject("btnClose.Appearance.Image");
+			btnClose.Appearance.PressedImage = (Image)componentResourceManager.GetObject("btnClose.Appearance.PressedImage");
 			tmrRecord.Tick += tmrRecord_Tick;
 			pnlVideo.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
 			pnlVideo.Appearance.BackColor = Color.FromArgb(77, 77, 77);
@@ -327,7 +327,7 @@ namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
 			base.Controls.SetChildIndex(btnRec, 0);
 			base.Controls.SetChildIndex(btnSend, 0);
 			base.Controls.SetChildIndex(pnlVideo, 0);
-			base.Controls.SetChildIndex(AHLHBEEHLMPHPLNNNJPNLJFAEIIGCJDKLMCG, 0);
+			base.Controls.SetChildIndex(btnClose, 0);
 			base.ResumeLayout(false);
 		}
 

@@ -3,6 +3,5 @@ namespace RennoZa.DraneVex.WebApiClient
 {
     partial class WebApiDataGetBalance
     {
-        public CBalance CDGBLDHPAFIBMKPJMAEPCPMMFAHIJPELCBFP() { return json; }
     }
 }

@@ -6,18 +6,18 @@ namespace RennoZa.GarsaRo.Properties
     {
         static Resources() { resourceMan = new RennoZa.Common.BlankResourceManager(); }
 
-        // AKJMEEHFDCKPDFDACODOFLDDDADDNMKEPLGP
+        // CallContactViewUniversal
         internal static string call_conference => "Conference with";
         internal static string call_and => "and";
 
-        // ANPBPELPAOHPBLHAGECPKIPOHLOJPGBIFDPC
+        // LoginWelcome
         internal static string GetNewVersionTitle() => "A new version is available";
         internal static string GetNewVersionContent() => "Update now to get the latest features.";
         internal static string GetAskLater() => "Ask me later";
         internal static string GetUpdate() => "Update";
         internal static string GetOr() => "or";
 
-        // BMDGNBFPNBLPGIJHBPIIDHMMIKBBNLNBMFIO
+        // PanelTutorial02
         internal static string Tut02_TipNr() => "Tip 2/5";
         internal static string Tut02_01() => "Calls and messages between $APPLICATION_NAME_SHORT users are free.";
         internal static string Tut02_02() => "Call phone numbers worldwide at low rates.";
@@ -26,22 +26,22 @@ namespace RennoZa.GarsaRo.Properties
         internal static string NoInternetTitle() => "No Internet connection";
         internal static string NoInternetContent() => "Please check your network connection.";
 
-        // CNBOODMIBPIMFPOGBEIMKFBBJGLGKOMBBMFF
+        // ContactItemEditPhone
         internal static string GetPhoneTypeHome() => "Home";
         internal static string GetPhoneTypeMobile() => "Work";
         internal static string GetPhoneTypeOther() => "Mobile";
         internal static string GetPhoneTypeWork() => "Other";
 
-        // EBHHMGCLGBAFNFFPAFNCHEDAJHLHMBNBDMNH.PublicMethods
+        // MainForm.PublicMethods
         internal static string ErrorCaption() => "Please check your input and try again.";
         internal static string LoginErrorMessage() => "Error";
 
-        // EFNEBLBNMENJAJGIMDIEKHBPAHHNLODDPELN
+        // PanelTutorial03
         internal static string Tut03_TipNr() => "Tip 3/5";
         internal static string Tut03_01() => "Invite your friends to $APPLICATION_NAME_SHORT.";
         internal static string Tut03_02() => "Find friends who already use $APPLICATION_NAME_SHORT.";
 
-        // EHFBLKIBMPJKKHBODKABCBPPAHEPLEIDAMGC
+        // TutorialPanel
         internal static string TutorialNext() => "Next";
         internal static string TutorialSkip() => "Skip";
         internal static string TutorialFinish() => "Finish";
@@ -69,10 +69,10 @@ namespace RennoZa.GarsaRo.Properties
         // FormSplash
         internal static string GetSplashTitle() => "$APPLICATION_NAME_SHORT";
 
-        // GAFNCNOACJJMMAOOHHLKOENBJOJAFHKBGNHO
+        // PanelShowMore
         internal static string ShowMoreText() => "More";
 
-        // GCDMPMLJNFNNHMJFBCKKFKDLKBJAANAGJMBN
+        // MessageDetailsMenu
         internal static string GetChatFromFileTooltip() => "Send a file";
         internal static string GetChatMovieTooltip() => "Send a video";
         internal static string GetChatVoiceTooltip() => "Send a voice message";
@@ -84,7 +84,7 @@ namespace RennoZa.GarsaRo.Properties
         internal static string GetMessageCostAppContactHint() => "Messages to $APPLICATION_NAME_SHORT users are free";
         internal static string GetMessageCostInviteHint() => "Invite your friends to $APPLICATION_NAME_SHORT and chat for free";
 
-        // GGDJBLMNILLBOOHIJALDNGABJHIPJAIEAPLF
+        // PanelCallSplitView
         internal static string Calling() => "Calling...";
         internal static string CallEnded() => "Call ended";
         internal static string PaymentRequired() => "Not enough credit";
@@ -100,7 +100,7 @@ namespace RennoZa.GarsaRo.Properties
         // DevicesSettingsControl
         internal static string GetDefaultDeviceText() => "Default device";
 
-        // GJIHFAPJCHJPNGIPJJKJMMCJFJEIMAOOKLKA
+        // ContactDisplayInListMenu
         internal static string ToolTipShowChat() => "Chat";
         internal static string ToolTipCallAudio() => "Call";
         internal static string ToolTipCallVideo() => "Video call";
@@ -108,15 +108,15 @@ namespace RennoZa.GarsaRo.Properties
         internal static string ToolTipCallAudioPaid() => "Call phone number";
         internal static string ToolTipShowChatPaid() => "Send SMS";
 
-        // HGNCDBOKBOIGPFNJDBBHNMOKJHHCGNKAEOBG
+        // ContactItemViewPhone
         internal static string PhonePaidRatesToolTip() => "Rates";
         internal static string PhonePaidMessageToolTip() => "Send SMS";
         internal static string PhonePaidCallToolTip() => "Call phone number";
 
-        // HKAONKCAACCLLBEOJGJMPMKADABNOAHLCKPK
+        // ChatFunctionData
         internal static string ChatUnsupportedMessage() => "This message type is not supported.";
 
-        // IEDEONJDBCAJDDAHLFCPCEAJCGEIGJCDCNEF
+        // PanelMessageOperator
         internal static string AppTitle() => "$APPLICATION_NAME_SHORT";
         internal static string AttachmentViaGsmNotAllowed() => "Attachments cannot be sent by SMS.";
         internal static string ImageFilesCaption() => "Image files";
@@ -124,14 +124,14 @@ namespace RennoZa.GarsaRo.Properties
         internal static string VideoFilesCaption() => "Video files";
         internal static string ForwardCaption() => "Forward";
 
-        // JIBPHBCENGDIBGMAEJEPBEKJDNABMAIJCIJG
+        // VoicemailOneItem
         internal static string VoicemailStopToolTip() => "Stop";
         internal static string VoicemailPlayToolTip() => "Play";
 
-        // KEHODPMCMHKJEEKBPMBABEIMEBPDPPANFLGP
+        // PanelCallHandler
         internal static string kv6 => "Unknown";
 
-        // KFLCAOPEHBEIEJHBACIMOCINGHHOGPAAPMMD
+        // DialpadBase
         internal static string DialpadRate() => "Call cost";
         internal static string DialpadMinuteUnit() => "min";
         internal static string DialpadAddContactToolTip() => "Add contact";
@@ -227,12 +227,12 @@ namespace RennoZa.GarsaRo.Properties
         // MyPage.Designer
         internal static string PressTheButton() => "Press the button to choose your country";
 
-        // NKNEIGEJMEFPDFECCIEDKIDEPGOMDFMHIBJF
+        // LoginConfirmNew
         internal static string ConfirmEmailTitle() => "Account created";
         internal static string ConfirmEmailContent() => "Please check your e-mail to activate your account.";
         internal static string ConfirmEmailOk() => "OK";
 
-        // NOMAMADJEMLNOBHCPDMGHLFAAMNOGAMBKNDB
+        // HistoryOneItem
         internal static string GetStopToolTip() => "Stop";
         internal static string GetPlayToolTip() => "Play";
 
@@ -243,7 +243,7 @@ namespace RennoZa.GarsaRo.Properties
         internal static string RecentMessages() => "messages";
         internal static string RecentsTitle() => "Recents";
 
-        // PINPFLMNPGOEEGDPEMLFHCGFBKNPIDOKKCGO
+        // PanelPassword
         internal static string ChangePasswordTitle() => "Change password";
         internal static string OldPasswordPrompt() => "Current password";
         internal static string NewPasswordPrompt() => "New password";

@@ -8,7 +8,7 @@ namespace RennoZa.LanmeniaII.Skin
     {
         internal static SkinImages Current { get; } = new SkinImages();
 
-        // soft.ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM (call pad toggles and ringing animation)
+        // soft.CallPadControl (call pad toggles and ringing animation)
         internal Bitmap GetToggleOnImage() => Img(24);
         internal Bitmap GetToggleOnHoverImage() => Img(24);
         internal Bitmap GetToggleOnPressedImage() => Img(24);

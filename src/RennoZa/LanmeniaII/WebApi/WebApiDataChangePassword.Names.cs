@@ -3,6 +3,6 @@ namespace RennoZa.LanmeniaII.WebApi
 {
     partial class WebApiDataChangePassword
     {
-        public string ENNGLDJJPKJJPLEBGFNAHKCDOKJEEFINKFCD() { return m_NewPassword; }
+        public string GetNewPassword() { return m_NewPassword; }
     }
 }

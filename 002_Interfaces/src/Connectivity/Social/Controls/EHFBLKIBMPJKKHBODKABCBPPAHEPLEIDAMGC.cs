@@ -7,7 +7,7 @@ using DevExpress.XtraEditors;
 using RennoZa.Common.Controls;
 using RennoZa.LanmeniaII.Common;
 
-namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
+namespace RennoZa.GarsaRo.Controls
 {
     internal partial class TutorialPanel : XtraUserControl
     {
@@ -42,11 +42,11 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
 
         #endregion
 
-        private PHBOMMINPKBAEIJJFKFMGHMJGIENLBCEJGNL stepOneOverlay;
-        private BMDGNBFPNBLPGIJHBPIIDHMMIKBBNLNBMFIO stepTwoOverlay;
-        private EFNEBLBNMENJAJGIMDIEKHBPAHHNLODDPELN stepThreeOverlay;
-        private BNDACOFHKPNBDBKHGFCMDGIACNAMBKECGDCE stepFourOverlay;
-        private NLINLMHLCPFBABGKKDJCIJPCHNBBNDMIFCBH stepFiveOverlay;
+        private PanelTutorial01 stepOneOverlay;
+        private PanelTutorial02 stepTwoOverlay;
+        private PanelTutorial03 stepThreeOverlay;
+        private RennoZa.GarsaRo.Skins.SyraTia.Main.PanelTutorial04 stepFourOverlay;
+        private PanelTutorial05 stepFiveOverlay;
 
         public TutorialPanel()
         {
@@ -96,8 +96,8 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
                     background = AppImages.tutorial_step1();
 
                     if (null == stepOneOverlay)
-                        stepOneOverlay = new PHBOMMINPKBAEIJJFKFMGHMJGIENLBCEJGNL();
-                    stepOneOverlay.PEIGGABKBMIBNEDFNKKLAJFFOHMKMOAGBDPF(snapshot);
+                        stepOneOverlay = new PanelTutorial01();
+                    stepOneOverlay.SetBackgroundImage(snapshot);
                     stepOneOverlay.SendToBack();
                     stepOneOverlay.Dock = DockStyle.Fill;
                     stepOneOverlay.Parent = this;
@@ -108,8 +108,8 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
                     background = AppImages.tutorial_step2();
 
                     if (null == stepTwoOverlay)
-                        stepTwoOverlay = new BMDGNBFPNBLPGIJHBPIIDHMMIKBBNLNBMFIO();
-                    stepTwoOverlay.PEIGGABKBMIBNEDFNKKLAJFFOHMKMOAGBDPF(snapshot);
+                        stepTwoOverlay = new PanelTutorial02();
+                    stepTwoOverlay.SetBackgroundImage(snapshot);
                     stepTwoOverlay.SendToBack();
                     stepTwoOverlay.Dock = DockStyle.Fill;
                     stepTwoOverlay.Parent = this;
@@ -119,8 +119,8 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
                     background = AppImages.tutorial_step3();
 
                     if (null == stepThreeOverlay)
-                        stepThreeOverlay = new EFNEBLBNMENJAJGIMDIEKHBPAHHNLODDPELN();
-                    stepThreeOverlay.PEIGGABKBMIBNEDFNKKLAJFFOHMKMOAGBDPF(snapshot);
+                        stepThreeOverlay = new PanelTutorial03();
+                    stepThreeOverlay.SetBackgroundImage(snapshot);
                     stepThreeOverlay.SendToBack();
                     stepThreeOverlay.Dock = DockStyle.Fill;
                     stepThreeOverlay.Parent = this;
@@ -130,8 +130,8 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
                     background = AppImages.tutorial_step4();
 
                     if (null == stepFourOverlay)
-                        stepFourOverlay = new BNDACOFHKPNBDBKHGFCMDGIACNAMBKECGDCE();
-                    stepFourOverlay.PEIGGABKBMIBNEDFNKKLAJFFOHMKMOAGBDPF(snapshot);
+                        stepFourOverlay = new RennoZa.GarsaRo.Skins.SyraTia.Main.PanelTutorial04();
+                    stepFourOverlay.SetBackgroundImage(snapshot);
                     stepFourOverlay.SendToBack();
                     stepFourOverlay.Dock = DockStyle.Fill;
                     stepFourOverlay.Parent = this;
@@ -141,8 +141,8 @@ namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
                     background = AppImages.tutorial_step5();
 
                     if (null == stepFiveOverlay)
-                        stepFiveOverlay = new NLINLMHLCPFBABGKKDJCIJPCHNBBNDMIFCBH();
-                    stepFiveOverlay.PEIGGABKBMIBNEDFNKKLAJFFOHMKMOAGBDPF(snapshot);
+                        stepFiveOverlay = new PanelTutorial05();
+                    stepFiveOverlay.SetBackgroundImage(snapshot);
                     stepFiveOverlay.SendToBack();
                     stepFiveOverlay.Dock = DockStyle.Fill;
                     stepFiveOverlay.Parent = this;

@@ -2,11 +2,11 @@ using System;
 using RennoZa.Common;
 using RennoZa.Common.History;
 
-namespace NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA {
+namespace SyraTia {
   ///<summary>
   ///Class providing different phone number helper function
   ///</summary>
-  partial class ABDPLBKKKAJCPAPBLHNFACGBFLOHEAHNFCEF {
+  partial class PhoneNumberHelper {
     #region PhoneNormalizerServices
     ///<summary>
     ///Checks whether phone number is empty

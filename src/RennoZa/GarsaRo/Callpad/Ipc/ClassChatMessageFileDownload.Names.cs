@@ -6,9 +6,7 @@ namespace RennoZa.GarsaRo.Callpad.Ipc
     partial class ClassChatMessageFileDownload
     {
         public ChatMessage GetMessage() { return Message; }
-        public ChatMessage GFPJLMNLCMFKFDHNHLGPMJBFKNEELMENAAGI() { return Message; }
         public string PathToFile() { return FilePath; }
-        public string FGALCFBCAKPDOEKNKOFPNHCMBANOCKEKEIPA() { return FilePath; }
         // open the file when it has come (the flag the constructor takes as "processed")
         public bool getRunOnFinish() { return Processed; }
         public void setRunOnFinish(bool value) { Processed = value; }

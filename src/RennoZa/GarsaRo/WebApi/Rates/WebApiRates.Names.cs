@@ -8,6 +8,5 @@ namespace RennoZa.GarsaRo.WebApi.Rates
         public CRnumber GetRates() { return rates; }
         public CRnumber GetRatesNumber() { return rates; }
         public string GetNumber() { return number; }
-        public CRnumber OCAPIFAANFAJCBAADMKMCCGEHPCDGCLOCJLO() { return rates; }
     }
 }

@@ -1,8 +1,8 @@
 #pragma warning disable 1591
 
-namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
+namespace RennoZa.DraneVex.Message
 {
-    partial class OFEIEFBAKEAJOENILBEJFMINPGLPCCMDJJPO
+    partial class PanelAttVoice
     {
         
         /// <summary> 
@@ -33,7 +33,7 @@ namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new global::RennoZa.Common.BlankResourceManager(typeof(OFEIEFBAKEAJOENILBEJFMINPGLPCCMDJJPO));
+            System.ComponentModel.ComponentResourceManager resources = new global::RennoZa.Common.BlankResourceManager(typeof(PanelAttVoice));
             this.animTimer = new System.Windows.Forms.Timer(this.components);
             this.btnAttachVoiceRec = new DevExpress.XtraEditors.LabelControl();
             this.btnAttachVoiceStart = new DevExpress.XtraEditors.LabelControl();

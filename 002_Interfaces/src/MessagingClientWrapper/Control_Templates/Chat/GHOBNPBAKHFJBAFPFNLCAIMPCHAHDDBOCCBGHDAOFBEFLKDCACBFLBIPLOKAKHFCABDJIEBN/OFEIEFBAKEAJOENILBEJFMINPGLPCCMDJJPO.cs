@@ -1,11 +1,11 @@
-namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
+namespace RennoZa.DraneVex.Message
 {
     using System;
     using System.Windows.Forms;
     using System.IO;
     using RennoZa.GarsaRo.Common;
 
-    internal partial class OFEIEFBAKEAJOENILBEJFMINPGLPCCMDJJPO : FELOPDAJGHFNHHHLFCCEIKABOKMPJEFMPNEN
+    internal partial class PanelAttVoice : PanelControls.PanelAttControls
     {
         #region Private fields
         private int m_iBackgroundIndex = 1;
@@ -16,7 +16,7 @@ namespace IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA
         #endregion
 
         #region Contructors ....
-        public OFEIEFBAKEAJOENILBEJFMINPGLPCCMDJJPO()
+        public PanelAttVoice()
         {
             InitializeComponent();
         }

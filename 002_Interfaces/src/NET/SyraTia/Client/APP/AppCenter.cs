@@ -30,11 +30,11 @@ namespace RennoZa.App
 			userData = new RennoZa.Common.DataTypes.UserDef();
 
             // подключаем базу данных
-            AFMFMDGKGCDJIEKLJCALOAADKCLKHALMHECM = SQLite3Users.getInstance();
-            AFMFMDGKGCDJIEKLJCALOAADKCLKHALMHECM.setFile(fileName);
-            AFMFMDGKGCDJIEKLJCALOAADKCLKHALMHECM.Initialize();
+            usersDB = SQLite3Users.getInstance();
+            usersDB.setFile(fileName);
+            usersDB.Initialize();
 
-            AFMFMDGKGCDJIEKLJCALOAADKCLKHALMHECM.initializeTables();
+            usersDB.initializeTables();
 
             //подключение бд с таблицами настроек приложения
             InitializeAppDataDB();
@@ -43,14 +43,14 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void UpdateUserDbData(RennoZa.Common.DataTypes.UserDef userData)
         {
-            AFMFMDGKGCDJIEKLJCALOAADKCLKHALMHECM.writeUserDbData(userData);
+            usersDB.writeUserDbData(userData);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public RennoZa.Common.DataTypes.UserDef getUserDataFromFile(string newUserID)
         {
-            AFMFMDGKGCDJIEKLJCALOAADKCLKHALMHECM.readUserDbData(newUserID);
-            userData = AFMFMDGKGCDJIEKLJCALOAADKCLKHALMHECM.UserData;
+            usersDB.readUserDbData(newUserID);
+            userData = usersDB.UserData;
 
             return userData;
         }
@@ -64,7 +64,7 @@ namespace RennoZa.App
             setRealm("*", ref credform);
             setScheme("digest", ref credform);
 
-            userData = AFMFMDGKGCDJIEKLJCALOAADKCLKHALMHECM.UserData;
+            userData = usersDB.UserData;
 
             setAppUser(userData.AppUser, ref account);
             setAppPassword(userData.AppPassword, ref account);
@@ -120,7 +120,7 @@ namespace RennoZa.App
         public void getUserDataFromConfig(int acc_id)
         {
             //настройки выбранного пользователя
-            SipEngine.PjsuaAccConfig config = IJICLADHMOGBGJJGCHKHPAICIMJBEOGBEJJO[acc_id] ?? JJFCGEGCILFBCHGMMLGIKJEFDENKJNMLIDPK;
+            SipEngine.PjsuaAccConfig config = accConfigs[acc_id] ?? accConfig;
 
             userData = new RennoZa.Common.DataTypes.UserDef();
 
@@ -160,7 +160,7 @@ namespace RennoZa.App
             }
 
 
-            AFMFMDGKGCDJIEKLJCALOAADKCLKHALMHECM.writeUserDbData(userData);
+            usersDB.writeUserDbData(userData);
         }
 
         public bool IsFirstAppRun
@@ -168,11 +168,11 @@ namespace RennoZa.App
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                if (AFMFMDGKGCDJIEKLJCALOAADKCLKHALMHECM == null)
+                if (usersDB == null)
                 {
                     return true;
                 }
-                return AFMFMDGKGCDJIEKLJCALOAADKCLKHALMHECM.IsNewDB;
+                return usersDB.IsNewDB;
             }
         }
 
@@ -180,12 +180,12 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public List<string> getDbUsersList()
         {
-            AFMFMDGKGCDJIEKLJCALOAADKCLKHALMHECM.getDbUsersList();
+            usersDB.getDbUsersList();
             if (dbUsersList == null) dbUsersList = new List<string>();
             dbUsersList.Clear();
-            for (int i = 0; i < AFMFMDGKGCDJIEKLJCALOAADKCLKHALMHECM.getDbUsersListCount(); i++)
+            for (int i = 0; i < usersDB.getDbUsersListCount(); i++)
             {
-                dbUsersList.Add(AFMFMDGKGCDJIEKLJCALOAADKCLKHALMHECM.getDbUserNameAtInd(i));
+                dbUsersList.Add(usersDB.getDbUserNameAtInd(i));
             }
 
             return dbUsersList;
@@ -195,13 +195,13 @@ namespace RennoZa.App
         public void deleteUserFromList(int acc_id = 0)
         {
             string tuserID = getUserID(acc_id);
-            AFMFMDGKGCDJIEKLJCALOAADKCLKHALMHECM.deleteUserFromList(tuserID);
+            usersDB.deleteUserFromList(tuserID);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void deleteUserFromList(string newUserID)
         {
-            AFMFMDGKGCDJIEKLJCALOAADKCLKHALMHECM.deleteUserFromList(newUserID);
+            usersDB.deleteUserFromList(newUserID);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -253,10 +253,10 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AllocateTempAccount()
         {
-            JJFCGEGCILFBCHGMMLGIKJEFDENKJNMLIDPK = new SipEngine.PjsuaAccConfig();
-            LGFMHILFNAGNBMKDGHKHFLDEPBOGOIAECHEA = new SipEngine.PjsipCredInfo();
-            JJFCGEGCILFBCHGMMLGIKJEFDENKJNMLIDPK.cred_info.Add(LGFMHILFNAGNBMKDGHKHFLDEPBOGOIAECHEA);
-            JJFCGEGCILFBCHGMMLGIKJEFDENKJNMLIDPK.cred_count++;
+            accConfig = new SipEngine.PjsuaAccConfig();
+            credInfo = new SipEngine.PjsipCredInfo();
+            accConfig.cred_info.Add(credInfo);
+            accConfig.cred_count++;
         }
         #region util
         #region set&getUserData
@@ -270,66 +270,66 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setUserID(string newUserID)
         {
-            setUserID(newUserID, ref JJFCGEGCILFBCHGMMLGIKJEFDENKJNMLIDPK);
+            setUserID(newUserID, ref accConfig);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string getUserID(int acc_id = 0)
         {
-            return IJICLADHMOGBGJJGCHKHPAICIMJBEOGBEJJO[acc_id].UserID;
+            return accConfigs[acc_id].UserID;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setUserComment(string newUserComment, int acc_id = 0)
         {
-            MMMAKIOHIKEHJGGMFKOPOFLNLMALJEEHPAMB.UserStatusLine = newUserComment;
-            MMMAKIOHIKEHJGGMFKOPOFLNLMALJEEHPAMB.UserStatusLineTime = DateTime.UtcNow;
-			MMMAKIOHIKEHJGGMFKOPOFLNLMALJEEHPAMB.SaveUserStatusLine();
+            appConf.UserStatusLine = newUserComment;
+            appConf.UserStatusLineTime = DateTime.UtcNow;
+			appConf.SaveUserStatusLine();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void WriteUserCommentToPhone()
         {
-            PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.CurrentStatus = MMMAKIOHIKEHJGGMFKOPOFLNLMALJEEHPAMB.UserStatusLine;
-            PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.CurrentStatusTime = MMMAKIOHIKEHJGGMFKOPOFLNLMALJEEHPAMB.UserStatusLineTime;
-            PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.CurrentALC = MMMAKIOHIKEHJGGMFKOPOFLNLMALJEEHPAMB.UserALC;
+            phone.CurrentStatus = appConf.UserStatusLine;
+            phone.CurrentStatusTime = appConf.UserStatusLineTime;
+            phone.CurrentALC = appConf.UserALC;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void PublishUserComment(int acc_id = 0)
         {
             WriteUserCommentToPhone();
-            PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.sendPublish(0, acc_id);
+            phone.sendPublish(0, acc_id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setUserOffline(int acc_id = 0)
         {
-            PGGOJJEIPGLFBJAGOGAHLDBDIAHFLCBHJGDI.sendPublish(3, acc_id);
+            phone.sendPublish(3, acc_id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setUserAvatarPath(string newAvatarPath)
         {
-            IKKFMCKJMBMEJBGCKOCKOHMHKHBPIODDJMCE.SetAvatarPath(newAvatarPath);
+            userAvatar.SetAvatarPath(newAvatarPath);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string getUserAvatarPath()
         {
-            return IKKFMCKJMBMEJBGCKOCKOHMHKHBPIODDJMCE.GetAvatarPath();
+            return userAvatar.GetAvatarPath();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Bitmap getUserAvatar()
         {
-            return IKKFMCKJMBMEJBGCKOCKOHMHKHBPIODDJMCE.GetAvatar();
+            return userAvatar.GetAvatar();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Bitmap getUserThumb()
         {
-            return IKKFMCKJMBMEJBGCKOCKOHMHKHBPIODDJMCE.GetThumb();
+            return userAvatar.GetThumb();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -341,13 +341,13 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setAppUser(string newUsername)
         {
-            setAppUser(newUsername, ref JJFCGEGCILFBCHGMMLGIKJEFDENKJNMLIDPK);
+            setAppUser(newUsername, ref accConfig);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string getAppUser(int acc_id = 0)
         {
-            return IJICLADHMOGBGJJGCHKHPAICIMJBEOGBEJJO[acc_id].AppUser;
+            return accConfigs[acc_id].AppUser;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -359,13 +359,13 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setAppPassword(string newPassword)
         {
-            setAppPassword(newPassword, ref JJFCGEGCILFBCHGMMLGIKJEFDENKJNMLIDPK);
+            setAppPassword(newPassword, ref accConfig);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string getAppPassword(int acc_id = 0)
         {
-            return IJICLADHMOGBGJJGCHKHPAICIMJBEOGBEJJO[acc_id].AppPassword;
+            return accConfigs[acc_id].AppPassword;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -377,13 +377,13 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setDoRegistration(bool newRegistartion)
         {
-            setDoRegistration(newRegistartion, ref JJFCGEGCILFBCHGMMLGIKJEFDENKJNMLIDPK);
+            setDoRegistration(newRegistartion, ref accConfig);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool getDoRegistration(int acc_id = 0)
         {
-            return IJICLADHMOGBGJJGCHKHPAICIMJBEOGBEJJO[acc_id].doRegistation;
+            return accConfigs[acc_id].doRegistation;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -395,13 +395,13 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setAppPasswordRem(bool newPasswordRem)
         {
-            setAppPasswordRem(newPasswordRem, ref JJFCGEGCILFBCHGMMLGIKJEFDENKJNMLIDPK);
+            setAppPasswordRem(newPasswordRem, ref accConfig);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool getAppPasswordRem(int acc_id = 0)
         {
-            return IJICLADHMOGBGJJGCHKHPAICIMJBEOGBEJJO[acc_id].AppPasswordRem;
+            return accConfigs[acc_id].AppPasswordRem;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -413,13 +413,13 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setAppEmail(string newEmail)
         {
-            setAppEmail(newEmail, ref JJFCGEGCILFBCHGMMLGIKJEFDENKJNMLIDPK);
+            setAppEmail(newEmail, ref accConfig);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string getAppEmail(int acc_id = 0)
         {
-            return IJICLADHMOGBGJJGCHKHPAICIMJBEOGBEJJO[acc_id].AppEmail;
+            return accConfigs[acc_id].AppEmail;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -432,7 +432,7 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setAppCode(string newCode)
         {
-            setAppCode(newCode, ref JJFCGEGCILFBCHGMMLGIKJEFDENKJNMLIDPK);
+            setAppCode(newCode, ref accConfig);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -446,19 +446,19 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setUsername(string newUsername)
         {
-            setUsername(newUsername, ref JJFCGEGCILFBCHGMMLGIKJEFDENKJNMLIDPK, ref LGFMHILFNAGNBMKDGHKHFLDEPBOGOIAECHEA);
+            setUsername(newUsername, ref accConfig, ref credInfo);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string getUsername(int acc_id = 0)
         {
-            if (IJICLADHMOGBGJJGCHKHPAICIMJBEOGBEJJO[acc_id] != null)
+            if (accConfigs[acc_id] != null)
             {
-                return IJICLADHMOGBGJJGCHKHPAICIMJBEOGBEJJO[acc_id].userName;
+                return accConfigs[acc_id].userName;
             }
-            else if (JJFCGEGCILFBCHGMMLGIKJEFDENKJNMLIDPK != null)
+            else if (accConfig != null)
             {
-                return JJFCGEGCILFBCHGMMLGIKJEFDENKJNMLIDPK.userName;
+                return accConfig.userName;
             }
 
             return "";
@@ -473,7 +473,7 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setRealm(string newRealm)
         {
-            setRealm(newRealm, ref LGFMHILFNAGNBMKDGHKHFLDEPBOGOIAECHEA);
+            setRealm(newRealm, ref credInfo);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -485,7 +485,7 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setScheme(string newSheme)
         {
-            setScheme(newSheme, ref LGFMHILFNAGNBMKDGHKHFLDEPBOGOIAECHEA);
+            setScheme(newSheme, ref credInfo);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -497,19 +497,19 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setDataType(int newDataType)
         {
-            setDataType(newDataType, ref LGFMHILFNAGNBMKDGHKHFLDEPBOGOIAECHEA);
+            setDataType(newDataType, ref credInfo);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string getData(int acc_id = 0)
         {
-            if (IJICLADHMOGBGJJGCHKHPAICIMJBEOGBEJJO[acc_id] != null)
+            if (accConfigs[acc_id] != null)
             {
-                return IJICLADHMOGBGJJGCHKHPAICIMJBEOGBEJJO[acc_id].cred_info[0].data;
+                return accConfigs[acc_id].cred_info[0].data;
             }
-            else if (JJFCGEGCILFBCHGMMLGIKJEFDENKJNMLIDPK != null)
+            else if (accConfig != null)
             {
-                return JJFCGEGCILFBCHGMMLGIKJEFDENKJNMLIDPK.cred_info[0].data;
+                return accConfig.cred_info[0].data;
             }
 
             return "";
@@ -524,7 +524,7 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setData(string newData)
         {
-            setData(newData, ref LGFMHILFNAGNBMKDGHKHFLDEPBOGOIAECHEA);
+            setData(newData, ref credInfo);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -536,13 +536,13 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setDomain(string newDomain)
         {
-            setDomain(newDomain, ref JJFCGEGCILFBCHGMMLGIKJEFDENKJNMLIDPK);
+            setDomain(newDomain, ref accConfig);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string getDomain(int acc_id = 0)
         {
-            return IJICLADHMOGBGJJGCHKHPAICIMJBEOGBEJJO[acc_id].domain;
+            return accConfigs[acc_id].domain;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -554,7 +554,7 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setDomainEnabled(bool newDomainEnabled)
         {
-            setDomainEnabled(newDomainEnabled, ref JJFCGEGCILFBCHGMMLGIKJEFDENKJNMLIDPK);
+            setDomainEnabled(newDomainEnabled, ref accConfig);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -583,7 +583,7 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setDomainPort(string newDomainPort)
         {
-            setDomainPort(newDomainPort, ref JJFCGEGCILFBCHGMMLGIKJEFDENKJNMLIDPK);
+            setDomainPort(newDomainPort, ref accConfig);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -595,7 +595,7 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setAuthorization(string newAuthorization)
         {
-            setAuthorization(newAuthorization, ref LGFMHILFNAGNBMKDGHKHFLDEPBOGOIAECHEA);
+            setAuthorization(newAuthorization, ref credInfo);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -607,7 +607,7 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setCustom1(object newValue)
         {
-            setCustom1(newValue, ref LGFMHILFNAGNBMKDGHKHFLDEPBOGOIAECHEA);
+            setCustom1(newValue, ref credInfo);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -619,7 +619,7 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setCustom2(object newValue)
         {
-            setCustom2(newValue, ref LGFMHILFNAGNBMKDGHKHFLDEPBOGOIAECHEA);
+            setCustom2(newValue, ref credInfo);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -631,13 +631,13 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setExpires(int newValue)
         {
-            setExpires(newValue, ref JJFCGEGCILFBCHGMMLGIKJEFDENKJNMLIDPK);
+            setExpires(newValue, ref accConfig);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setRfc5626InstanceId(string newInstanceId)
         {
-            setRfc5626InstanceId(newInstanceId, ref JJFCGEGCILFBCHGMMLGIKJEFDENKJNMLIDPK);
+            setRfc5626InstanceId(newInstanceId, ref accConfig);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -649,9 +649,9 @@ namespace RennoZa.App
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string getRfc5626InstanceId(int acc_id = 0)
         {
-            if (IJICLADHMOGBGJJGCHKHPAICIMJBEOGBEJJO[acc_id].displayName != null)
+            if (accConfigs[acc_id].displayName != null)
             {
-                return IJICLADHMOGBGJJGCHKHPAICIMJBEOGBEJJO[acc_id].rfc5626_instance_id;
+                return accConfigs[acc_id].rfc5626_instance_id;
             }
             return "";
         }

@@ -15,10 +15,10 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using System.Runtime.CompilerServices;
 using GCNEBDAKMFJBNFKMOGPHGHPLBIHJBIIMHMII;
-using GHILABLINCBEEMCBACFPGFBMGCIBNFBCFBIC;
-using IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA;
+using RennoZa.Common.GlobalAccess;
+using RennoZa.DraneVex.Message;
 
-namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
+namespace SyraTia.Callpad
 {
     internal partial class TalkControl : UserControl
     {
@@ -64,13 +64,13 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
         public void SetServiceAccess(RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient b)
         {
             serviceAccess = b;
-            mainCallView.LMEPBKMEHJGOGMGAPOMGIHCGLDCENODKJLKK = serviceAccess;
+            mainCallView.WebApi = serviceAccess;
             chatList.SetWebApi(serviceAccess);
         }
 
         protected RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient serviceAccess = null;
 
-        private Queue<INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK> messageQueue = new Queue<INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK>();
+        private Queue<PanelStep> messageQueue = new Queue<PanelStep>();
         private Mutex queueMutex = new Mutex();
 
 
@@ -90,7 +90,7 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
         private int slideStep = 12;
         private int slideOffset = 0;
         private int slideTarget = 0;
-        private INIGEPOGIOLJGICBCKGANHBKDHCHCGENGCFK currentQueueItem;
+        private PanelStep currentQueueItem;
         private bool refreshPending = false;
         private int rowSpacing = 4;
         private int columnSpacing = 4;
@@ -126,14 +126,14 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
         private LabelControl rowFourOverlayLabel;
         private LabelControl anchorLabel;
         private System.Windows.Forms.Timer refreshTimer;
-        private DDFPOAAPDIHMHOFCLGJKHINGPDIOPDMFJMLF lineList;
-        private IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA.IEDEONJDBCAJDDAHLFCPCEAJCGEIGJCDCNEF chatList;
+        private LineListPanel lineList;
+        private RennoZa.DraneVex.Message.PanelMessageOperator chatList;
         private System.Windows.Forms.Timer animationTimer;
         private LabelControl lineListHeaderLabel;
-        private BPAEPLIHNFFDKMIGLGFMCMJBPEGMJHOOILFI invitationSlider;
-        private IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA.OFEIEFBAKEAJOENILBEJFMINPGLPCCMDJJPO thirdCallView;
-        private IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA.CBJLNPCDDFAMIDJIHLKGNPPIMMIAFPFACPGE secondCallView;
-        private IFJIANBHHGFGILEEJOLBHOGEDHFMEKDJJMFA.DHOMIDMGBKCDPBIOFJDDCKAFOODGJBHICCDM mainCallView;
+        private InvitationSlider invitationSlider;
+        private RennoZa.DraneVex.Message.PanelAttVoice thirdCallView;
+        private RennoZa.DraneVex.Message.PanelAttVideo secondCallView;
+        private RennoZa.DraneVex.Message.CameraPreviewControl mainCallView;
         private OpenFileDialog openFileDialog;
         private LabelControl infoLabel;
         private LabelControl statusLabel;
@@ -156,13 +156,13 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
 
             /* LINE LIST */
             this.lineList.Visible = false;
-            this.lineListHeaderLabel.Top = this.headerLabel.Top + this.headerLabel.Height - BILJPPHCBJHOIAPKJPNFKCBKDBHHBJMNDLAF;
-            this.lineList.Height = HHMKLCGNJFIAGBLLNPDHFIALDEKKAKHDKDKO - lineListHeaderLabel.Height - lineListHeaderLabel.Top;
+            this.lineListHeaderLabel.Top = this.headerLabel.Top + this.headerLabel.Height - LineListHeaderOverlap;
+            this.lineList.Height = ExpandedHeight - lineListHeaderLabel.Height - lineListHeaderLabel.Top;
             this.lineList.Top = this.lineListHeaderLabel.Top + this.lineListHeaderLabel.Height;
 
             /* CHAT LIST */
             this.chatList.Visible = false;
-            this.chatList.Height = this.chatList.KNGBMPBEIOKAIFBJAKPONFMMEBHGLCLDOAMN();
+            this.chatList.Height = this.chatList.GetNormalHeight();
             this.chatList.Top = this.lineList.Top;
 
             /* INVITATION SLIDER */
@@ -204,7 +204,7 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
             }
 
             this.updatingContacts = false;
-            this.invitationSlider.OPGJPGFGDLCOBOPFLELICFAAKHCHMMELNCNK(newList, newListSel);
+            this.invitationSlider.setContact(newList, newListSel);
 
             {
                 DateTime olddate = DateTime.Now;
@@ -217,13 +217,13 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
                 }
 
 
-                this.chatList.GPKAHBJNMNFLGMFJFDHOHDCOLFCFCHEEEOJM(olddate);
-                this.chatList.OPGJPGFGDLCOBOPFLELICFAAKHCHMMELNCNK(newList, newListSel);
+                this.chatList.SetLoaded(olddate);
+                this.chatList.setContact(newList, newListSel);
             }
 
-            this.mainCallView.OPGJPGFGDLCOBOPFLELICFAAKHCHMMELNCNK(newList, newListSel);
-            this.secondCallView.OPGJPGFGDLCOBOPFLELICFAAKHCHMMELNCNK(newList, newListSel);
-            this.thirdCallView.OPGJPGFGDLCOBOPFLELICFAAKHCHMMELNCNK(newList, newListSel);
+            this.mainCallView.setContact(newList, newListSel);
+            this.secondCallView.setContact(newList, newListSel);
+            this.thirdCallView.setContact(newList, newListSel);
 
             if (this.Contacts.Count == 0)
             {
@@ -235,7 +235,7 @@ namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void UpdateMessageProgress(ChatMessage cm, double p)
         {
-            this.chatList.KKHEBFMENIHDEDLPKLJNFMBBKPNAIFMHGFLB(cm, p);
+            this.chatList.UpdateMessageProgress(cm, p);
         }
 
         public void MarkMessageRead(ChatMessage cm)

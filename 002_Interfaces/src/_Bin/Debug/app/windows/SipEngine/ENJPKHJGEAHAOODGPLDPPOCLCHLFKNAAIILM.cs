@@ -3,9 +3,9 @@ using RennoZa.App.DataTypes;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-namespace NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD
+namespace SyraTia.Callpad
 {
-internal partial class ENJPKHJGEAHAOODGPLDPPOCLCHLFKNAAIILM:UserControl
+internal partial class CallPadControl:UserControl
 {
 [MethodImpl(MethodImplOptions.NoInlining)]
 void HoldAllCalls()
@@ -13,7 +13,7 @@ void HoldAllCalls()
 var callsCopy =
 new Dictionary<string,AppCallInfo>();
 foreach(KeyValuePair<string, AppCallInfo> entry in
-JEELLLCAPJCIJPMDJHFCMCGMILJLKNJDEEHD)
+callTable)
 {
 callsCopy.Add(
 entry.Key, entry.Value);
@@ -37,11 +37,11 @@ static int Reserved10=3;
 class StateEntry
 {
 bool flag;
-FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN value;
+AnimationTarget value;
 int index;
 [MethodImpl(MethodImplOptions.NoInlining)]
 public StateEntry(bool flag,
-FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN value,
+AnimationTarget value,
 int index)
 {
 this.flag=flag;
@@ -54,7 +54,7 @@ public bool GetFlag()
 return flag;
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
-public FKEMDELDIBIKJFNLMNLPICJPHIAICJCGOCEN GetValue()
+public AnimationTarget GetValue()
 {
 return value;
 }

@@ -1,4 +1,4 @@
-namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN {
+namespace RennoZa.GarsaRo.Controls {
     using System;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN
+namespace RennoZa.GarsaRo.Controls
 {
 	/// <summary>
 	/// Panel tutorial - porada nr 1.

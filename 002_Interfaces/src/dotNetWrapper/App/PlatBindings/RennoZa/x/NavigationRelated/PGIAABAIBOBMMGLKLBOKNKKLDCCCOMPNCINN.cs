@@ -7,7 +7,7 @@ using RennoZa.Common.Logger;
 
 using Newtonsoft.Json;
 
-namespace ACABFOHHBGEIOKHMPDDLKNCBBLCOONHIODJN
+namespace RennoZa.DraneVex.WebApiClient
 {
 	internal class WebApiDataRatesCountry : WebApiDataBaseString<WebApiDataRatesCountry>
 	{

@@ -3,11 +3,11 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTab;
-using GHILABLINCBEEMCBACFPGFBMGCIBNFBCFBIC;
-using GJKEIPBGNABDJEGLJPKHEBDANDNBNHHEEMLI;
-using HEDNEKCLFJDDAJFEDGKGCCMCNDBOCDFHHFOI;
-using NCFMCPLMPKIHFKOHBDLONFDCCINCGGJGKJMD;
-using NGPOEOIGBBOCEPGCONEFJPFCFPGJEMCPDMCA;
+using RennoZa.Common.GlobalAccess;
+using CallPopUps;
+using SyraTia.Contacts;
+using SyraTia.Callpad;
+using SyraTia;
 using RennoZa.App.Interfaces;
 using RennoZa.Common;
 using RennoZa.Common.Controls;
@@ -21,7 +21,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using ENOMGNLEAGBNANACFHMOPFPPPKDJEPPCKHMN;
+using RennoZa.GarsaRo.Controls;
 using System.Drawing.Imaging;
 using RennoZa.LanmeniaII.Common.Menus;
 using Softphone;
@@ -37,14 +37,14 @@ namespace RennoZa.GarsaRo
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			ComponentResourceManager componentResourceManager = new global::RennoZa.Common.BlankResourceManager(typeof(EBHHMGCLGBAFNFFPAFNCHEDAJHLHMBNBDMNH));
+			ComponentResourceManager componentResourceManager = new global::RennoZa.Common.BlankResourceManager(typeof(MainForm));
 			this.defaultLookAndFeel = new DefaultLookAndFeel(this.components);
 			this.tabMainPages = new XtraTabControl();
 			this.tabPageContacts = new XtraTabPage();
 			this.panelControlContacts = new PanelControl();
 			this.pnlContactsContainer = new PanelControl();
 			this.contactsListPanel = new PanelControl();
-			this.lblNoContacts = new BNPHCIPAPGFCOMNABNJAALCCHHLCOEGALBJC();
+			this.lblNoContacts = new AppPanels.PnlContactsEmptyList();
 			this.pnlAddContactBck = new PanelControl();
 			this.btnAddContact = new LabelControl();
 			this.menuContactsSubmenu = new PanelControl();
@@ -62,7 +62,7 @@ namespace RennoZa.GarsaRo
 			this.txtFilterChat = new TextEdit();
 			this.tabPageKeypad = new XtraTabPage();
 			this.pnlDialpadBck = new PanelControl();
-			this.dialpadMain = new KFLCAOPEHBEIEJHBACIMOCINGHHOGPAAPMMD();
+			this.dialpadMain = new DialpadBase();
 			this.tabPageRecents = new XtraTabPage();
 			this.historyListPanel = new PanelControl();
 			this.menuRecentsSubmenu = new PanelControl();
@@ -78,18 +78,18 @@ namespace RennoZa.GarsaRo
 			this.lblFilterRecordingsClear = new LabelControl();
 			this.txtFilterRecordings = new TextEdit();
 			this.tabPageMore = new XtraTabPage();
-			this.pnlHelp = new HDDFKCFLIHHJBKBKNPKHEHCLOIKLLDHJCNID();
+			this.pnlHelp = new HelpPanel();
 			this.pnlSettings = new DevicesSettingsControl();
 			this.pnlPersonalData = new UserProfileControl();
 			this.tabPageInvite = new XtraTabPage();
-			this.pnlInvite = new DJAJBBHBGBFNKFHPKICAAPAJIPJAAEHAHHPI();
-			this.pnlTopMenuUser = new CNBBMDDFJDPGDEBIBCMCKPHIFNNDLIODLAFF();
+			this.pnlInvite = new InvitePanel();
+			this.pnlTopMenuUser = new RennoZa.LanmeniaII.TopMainMenuUser();
 			this.pnlLeft = new DevExpress.XtraEditors.PanelControl();
-			this.pnlReturnToCall = new OPHJPMHIMLFFJBPNFGDLKCEIKHGJNHNGMIEG();
-			this.pnlNoInternet = new JALEKMECHBMNFHGJIMGGBPIGMICPHFNOEDBL();
-			this.pnlMainMenu = new MPKJEJGGNOCEBDKACBMFKLFHAOGKMMOIBFPI();
-			this.formTopBorder = new ALJHGLMCHJKFKGGDJKADPMEPMHNMGEIPMMJC();
-			this.titleBarPanel = new ALJHGLMCHJKFKGGDJKADPMEPMHNMGEIPMMJC();
+			this.pnlReturnToCall = new RennoZa.Controls.PanelReturnToCall();
+			this.pnlNoInternet = new Softphone.Controls.PanelNoInternet();
+			this.pnlMainMenu = new MainMenuMenu();
+			this.formTopBorder = new UiControls.RoundedPanel();
+			this.titleBarPanel = new UiControls.RoundedPanel();
 			this.menuButton = new LabelControl();
 			this.minimizeButton = new LabelControl();
 			this.restoreButton = new LabelControl();
@@ -100,8 +100,8 @@ namespace RennoZa.GarsaRo
 			this.pnlRight = new PanelControl();
 			this.sqlLeft = new SplitterControl();
 			this.panelErrorConfirmation = new PanelControl();
-			this.confirmationView = new ODCKFHOMGGEHDLCLNAFOGGOLKNEANLAOOAOO();
-			this.pnlTutorial = new EHFBLKIBMPJKKHBODKABCBPPAHEPLEIDAMGC();
+			this.confirmationView = new SyraTia.Controls.PanelConfirm();
+			this.pnlTutorial = new TutorialPanel();
 			this.blinkTimer = new System.Windows.Forms.Timer(this.components);
 			this.trayContextMenu = new ContextMenuStrip(this.components);
 			this.showMenuItem = new ToolStripMenuItem();
@@ -444,7 +444,7 @@ namespace RennoZa.GarsaRo
 			this.pnlDialpadBck.TabIndex = 1;
 			this.dialpadMain.Appearance.BackColor = Color.White;
 			this.dialpadMain.Appearance.Options.UseBackColor = true;
-			this.dialpadMain.LKCJBLICJDMOENABKICOJEJJKKLKCINJEOKL(null);
+			this.dialpadMain.SetCountryName(null);
 			this.dialpadMain.Dock = DockStyle.Fill;
 			this.dialpadMain.Location = new Point(0, 0);
 			this.dialpadMain.Name = "dialpadMain";
@@ -452,7 +452,7 @@ namespace RennoZa.GarsaRo
 			this.dialpadMain.TabIndex = 0;
 			this.dialpadMain.SetGlobalAccess(null);
 			this.dialpadMain.SetWebApi(null);
-			this.dialpadMain.PLLGJNENANFPDABCLPOHDAPIJLMDIKGADNGL += new EventHandler<DialpadEventArgs>(this.KKCKKOGGBKJMCMLKNPPPLOHLIJDNMDIGLFBM);
+			this.dialpadMain.DialpadClick += new EventHandler<DialpadEventArgs>(this.OnDialpadClick);
 			this.tabPageRecents.Controls.Add(this.historyListPanel);
 			this.tabPageRecents.Controls.Add(this.menuRecentsSubmenu);
 			this.tabPageRecents.ImageIndex = 6;
@@ -716,7 +716,7 @@ namespace RennoZa.GarsaRo
 			this.pnlReturnToCall.Name = "pnlReturnToCall";
 			this.pnlReturnToCall.Size = new Size(300, 40);
 			this.pnlReturnToCall.TabIndex = 20;
-			this.pnlReturnToCall.AIBOKOPJDOAOJCCELPCDKCPNKAMBOIPMCHIE += new EventHandler(this.pnlReturnToCall_ButtonReturnClicked);
+			this.pnlReturnToCall.ReturnToCall += new EventHandler(this.pnlReturnToCall_ButtonReturnClicked);
 			this.pnlNoInternet.Appearance.BackColor = Color.FromArgb(248, 55, 87);
 			this.pnlNoInternet.Appearance.Options.UseBackColor = true;
 			this.pnlNoInternet.Dock = DockStyle.Top;
@@ -908,8 +908,8 @@ namespace RennoZa.GarsaRo
 			this.pnlTutorial.SetGlobalAccess(null);
 			this.pnlTutorial.SetWebApi(null);
 			this.pnlTutorial.Visible = false;
-			this.pnlTutorial.DNLKODHANFJBIBIDHBALAHDGGNDKGNAKJJOD += new EventHandler(this.pnlTutorial_btnNextClicked);
-			this.pnlTutorial.ILGMOMMADOJCNNKOMHPEDABJHFCGDAHAHJKE += new EventHandler(this.pnlTutorial_btnSkipClicked);
+			this.pnlTutorial.NextClicked += new EventHandler(this.pnlTutorial_btnNextClicked);
+			this.pnlTutorial.SkipClicked += new EventHandler(this.pnlTutorial_btnSkipClicked);
 			this.blinkTimer.Interval = 125;
 			this.blinkTimer.Tick += new EventHandler(this.blinkTimer_Tick);
 			this.trayContextMenu.Items.AddRange(new ToolStripItem[]
@@ -1062,7 +1062,7 @@ namespace RennoZa.GarsaRo
 
         private PanelControl pnlDialpadBck;
 
-        private KFLCAOPEHBEIEJHBACIMOCINGHHOGPAAPMMD dialpadMain;
+        private DialpadBase dialpadMain;
 
         private XtraTabPage tabPageRecents;
 
@@ -1094,7 +1094,7 @@ namespace RennoZa.GarsaRo
 
         private XtraTabPage tabPageMore;
 
-        private HDDFKCFLIHHJBKBKNPKHEHCLOIKLLDHJCNID pnlHelp;
+        private HelpPanel pnlHelp;
 
         private DevicesSettingsControl pnlSettings;
 
@@ -1102,21 +1102,21 @@ namespace RennoZa.GarsaRo
 
         private XtraTabPage tabPageInvite;
 
-        private DJAJBBHBGBFNKFHPKICAAPAJIPJAAEHAHHPI pnlInvite;
+        private InvitePanel pnlInvite;
 
-        private CNBBMDDFJDPGDEBIBCMCKPHIFNNDLIODLAFF pnlTopMenuUser;
+        private RennoZa.LanmeniaII.TopMainMenuUser pnlTopMenuUser;
 
         private PanelControl pnlLeft;
 
-        private OPHJPMHIMLFFJBPNFGDLKCEIKHGJNHNGMIEG pnlReturnToCall;
+        private RennoZa.Controls.PanelReturnToCall pnlReturnToCall;
 
-        private JALEKMECHBMNFHGJIMGGBPIGMICPHFNOEDBL pnlNoInternet;
+        private Softphone.Controls.PanelNoInternet pnlNoInternet;
 
-        private MPKJEJGGNOCEBDKACBMFKLFHAOGKMMOIBFPI pnlMainMenu;
+        private MainMenuMenu pnlMainMenu;
 
-        private ALJHGLMCHJKFKGGDJKADPMEPMHNMGEIPMMJC formTopBorder;
+        private UiControls.RoundedPanel formTopBorder;
 
-        private ALJHGLMCHJKFKGGDJKADPMEPMHNMGEIPMMJC titleBarPanel;
+        private UiControls.RoundedPanel titleBarPanel;
 
         private LabelControl menuButton;
 
@@ -1138,9 +1138,9 @@ namespace RennoZa.GarsaRo
 
         private PanelControl panelErrorConfirmation;
 
-        private ODCKFHOMGGEHDLCLNAFOGGOLKNEANLAOOAOO confirmationView;
+        private SyraTia.Controls.PanelConfirm confirmationView;
 
-        private EHFBLKIBMPJKKHBODKABCBPPAHEPLEIDAMGC pnlTutorial;
+        private TutorialPanel pnlTutorial;
 
         private IContainer components;
 
@@ -1154,7 +1154,7 @@ namespace RennoZa.GarsaRo
 
         private ToolStripMenuItem logoutMenuItem;
 
-        private BNPHCIPAPGFCOMNABNJAALCCHHLCOEGALBJC lblNoContacts;
+        private AppPanels.PnlContactsEmptyList lblNoContacts;
 
         private LabelControl lblMenuChatBin;
     }
