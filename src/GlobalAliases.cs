@@ -60,7 +60,7 @@ global using IMainFormAccess = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClie
 global using IViewFileSharing = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
 global using IViewUserProfile = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
 global using IViewContactAdd = RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient;
-// Login, settings, tutorial: the login conditions, the tutorial overlay and its five step overlays, the phone object of BH.cs.
+// Login, settings, tutorial: the login conditions, the tutorial overlay and its five step overlays, the phone object of PhoneSettingsControl.cs.
 global using LoginConditions = LoginModels.LoginConditions;
 global using PhoneManager = SipEngine.ClassPhone;
 // Calls: the call pad's types, declared under RennoZa.GarsaRo.Callpad / RennoZa.LanmeniaII.Callpad and used under the other;

@@ -1,16 +1,119 @@
-using System.Collections.Generic;
-using SyraTia.Chat;
-
+using System.Drawing;
+using RennoZa.GarsaRo.Chat.Helpers;
 namespace ChatHelpers
 {
-    // The emoticon table as an instance: the conversation view replaces each code by its picture.
-    partial class EmoticonImages
-    {
-        public List<EmoticonInfo> Images = new List<EmoticonInfo>();
-
-        public void LoadImages()
-        {
-            Images = EmoticonInfo.LoadTable();
-        }
-    }
+	partial class EmoticonImages
+	{
+		public static Bitmap GetEmoticon(EmotEnum emoticon)
+		{
+			switch(emoticon) {
+				case EmotEnum.em01:
+					return AppResources.Emoticons.GetEm01();
+				case EmotEnum.em02:
+					return AppResources.Emoticons.GetEm02();
+				case EmotEnum.em03:
+					return AppResources.Emoticons.GetEm03();
+				case EmotEnum.em04:
+					return AppResources.Emoticons.GetEm04();
+				case EmotEnum.em05:
+					return AppResources.Emoticons.GetEm05();
+				case EmotEnum.em06:
+					return AppResources.Emoticons.GetEm06();
+				case EmotEnum.em07:
+					return AppResources.Emoticons.GetEm07();
+				case EmotEnum.em08:
+					return AppResources.Emoticons.GetEm08();
+				case EmotEnum.em09:
+					return AppResources.Emoticons.GetEm09();
+				case EmotEnum.em10:
+					return AppResources.Emoticons.GetEm10();
+				case EmotEnum.em11:
+					return AppResources.Emoticons.GetEm11();
+				case EmotEnum.em12:
+					return AppResources.Emoticons.GetEm12();
+				case EmotEnum.em13:
+					return AppResources.Emoticons.GetEm13();
+				case EmotEnum.em14:
+					return AppResources.Emoticons.GetEm14();
+				case EmotEnum.em15:
+					return AppResources.Emoticons.GetEm15();
+				case EmotEnum.em16:
+					return AppResources.Emoticons.GetEm16();
+				case EmotEnum.em17:
+					return AppResources.Emoticons.GetEm17();
+				case EmotEnum.em18:
+					return AppResources.Emoticons.GetEm18();
+				case EmotEnum.em19:
+					return AppResources.Emoticons.GetEm19();
+				case EmotEnum.em20:
+					return AppResources.Emoticons.GetEm20();
+				case EmotEnum.em21:
+					return AppResources.Emoticons.GetEm21();
+				case EmotEnum.em22:
+					return AppResources.Emoticons.GetEm22();
+				case EmotEnum.em23:
+					return AppResources.Emoticons.GetEm23();
+				case EmotEnum.em24:
+					return AppResources.Emoticons.GetEm24();
+				case EmotEnum.em25:
+					return AppResources.Emoticons.GetEm25();
+				case EmotEnum.em26:
+					return AppResources.Emoticons.GetEm26();
+				case EmotEnum.em27:
+					return AppResources.Emoticons.GetEm27();
+				case EmotEnum.em28:
+					return AppResources.Emoticons.GetEm28();
+				case EmotEnum.em29:
+					return AppResources.Emoticons.GetEm29();
+				case EmotEnum.em30:
+					return AppResources.Emoticons.GetEm30();
+				case EmotEnum.em31:
+					return AppResources.Emoticons.GetEm31();
+				case EmotEnum.em32:
+					return AppResources.Emoticons.GetEm32();
+				case EmotEnum.em33:
+					return AppResources.Emoticons.GetEm33();
+				case EmotEnum.em34:
+					return AppResources.Emoticons.GetEm34();
+				case EmotEnum.em35:
+					return AppResources.Emoticons.GetEm35();
+				case EmotEnum.em36:
+					return AppResources.Emoticons.GetEm36();
+				case EmotEnum.em37:
+					return AppResources.Emoticons.GetEm37();
+				case EmotEnum.em38:
+					return AppResources.Emoticons.GetEm38();
+				case EmotEnum.em39:
+					return AppResources.Emoticons.GetEm39();
+				case EmotEnum.em40:
+					return AppResources.Emoticons.GetEm40();
+				case EmotEnum.em41:
+					return AppResources.Emoticons.GetEm41();
+				case EmotEnum.em42:
+					return AppResources.Emoticons.GetEm42();
+				case EmotEnum.em43:
+					return AppResources.Emoticons.GetEm43();
+				case EmotEnum.em44:
+					return AppResources.Emoticons.GetEm44();
+				case EmotEnum.em45:
+					return AppResources.Emoticons.GetEm45();
+				case EmotEnum.em46:
+					return AppResources.Emoticons.GetEm46();
+				case EmotEnum.em47:
+					return AppResources.Emoticons.GetEm47();
+				case EmotEnum.em48:
+					return AppResources.Emoticons.GetEm48();
+				case EmotEnum.em49:
+					return AppResources.Emoticons.GetEm49();
+				case EmotEnum.em50:
+					return AppResources.Emoticons.GetEm50();
+				case EmotEnum.em51:
+					return AppResources.Emoticons.GetEm51();
+				case EmotEnum.em52:
+					return AppResources.Emoticons.GetEm52();
+				default:
+					return new Bitmap(AppResources.Emoticons.GetEm01().Width, AppResources.Emoticons.GetEm01().Height);
+			}
+		}
+	}
 }

@@ -1,9 +1,53 @@
+using System;
+using RennoZa.Common.Chat;
+
 namespace ChatHistory
 {
-    // Other names of the accessors, as the conversation view reads a row (ChatWebDefinition).
     partial class ChatListEntry
     {
-        public ChatListEntryKind GetDefType() { return GetKind(); }
-        public string GetName() { return GetText(); }
+        private ChatListEntryKind kind;
+        private String text;
+        private DateTime date;
+        private ChatMessage message;
+
+        public ChatListEntry(String text)
+        {
+            kind = ChatListEntryKind.Text;
+            this.text = text;
+        }
+
+
+        public ChatListEntry(DateTime date)
+        {
+            kind = ChatListEntryKind.Date;
+            this.date = date;
+        }
+
+        public ChatListEntry(ChatMessage message)
+        {
+            kind = ChatListEntryKind.Message;
+            this.message = message;
+        }
+
+        public ChatListEntryKind GetKind()
+        {
+            return kind;
+        }
+
+        public String GetText()
+        {
+            return text;
+        }
+
+        public DateTime GetDate()
+        {
+            return date;
+        }
+
+        public ChatMessage GetMessage()
+        {
+            return message;
+        }
+
     }
 }

@@ -1,29 +1,34 @@
-// The login conditions of the running program: the main window's web API handlers set them by the static names below
-// (State, UpdateNeeded, UpdateMust), the login form reads them; each static name stands for a field of Current.
 namespace LoginModels
 {
     partial class LoginConditions
     {
-        public static LoginConditions Current { get; } = new LoginConditions();
-
-        public static RennoZa.GarsaRo.Common.LoginCnditionsStates State
-        {
-            get { return Current.LoginState; }
-            set { Current.PreviousLoginState = Current.LoginState; Current.LoginState = value; }
-        }
-
-        public static bool UpdateNeeded
-        {
-            get { return Current.IsUpdateAvailable; }
-            set { Current.IsUpdateAvailable = value; }
-        }
-
-        public static bool UpdateMust
-        {
-            get { return Current.IsUpdateRequired; }
-            set { Current.IsUpdateRequired = value; }
-        }
-
-        public bool IsBalancingComplete;
+        public bool IsLoggedIn;
+        public bool IsRegistering;
+        public bool IsConnected;
+        public RennoZa.GarsaRo.Common.LoginCnditionsStates LoginState;
+        public RennoZa.GarsaRo.Common.LoginCnditionsStates PreviousLoginState;
+        public bool RememberPassword;
+        public bool AutoLogin;
+        public bool IsNetworkAvailable;
+        public bool IsAccountValid;
+        public bool IsProvisioned;
+        public bool IsActivated;
+        public bool HasCredentials;
+        public bool IsSignUpPending;
+        public bool IsPasswordReset;
+        public bool IsVerificationPending;
+        public bool IsVerified;
+        public bool IsBalanceLoaded;
+        public bool IsContactsLoaded;
+        public bool IsSettingsLoaded;
+        public uint RetryCount;
+        public bool IsRetrying;
+        public bool IsCancelled;
+        public bool IsLoggingOut;
+        public bool IsExiting;
+        public bool IsUpdateAvailable;
+        public bool IsUpdateRequired;
+        public bool IsFirstRun;
+        public RennoZa.GarsaRo.UI.ELoginViews CurrentView;
     }
 }

@@ -1,6 +1,5 @@
-// The main window's designer (210_EBHH….Designer.cs) declares its controls and wires its handlers under scrambled
-// names; the other pieces of MainForm read the controls and write the handlers under readable names (the designer's
-// .Name strings tell which is which). Each line below joins one pair.
+// Other names under which the pieces of MainForm read the controls that its designer (MainForm.Designer.cs) declares
+// and call the handlers that it wires. Each line below joins one pair.
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;

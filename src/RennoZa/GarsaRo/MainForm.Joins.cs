@@ -1,5 +1,5 @@
 // Methods that one piece of the main window calls under one name and another piece declares under another
-// (a readable name in one, a scrambled one in the other, or another spelling): each line joins a pair.
+// (or under another spelling): each line joins a pair.
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -1,5 +1,5 @@
 // The main window's frame: the handlers of the custom title bar and top border that no piece holds, and the
-// layout settings that the right-panel code (PhonePopup.cs) reads as Settings.Current.
+// layout settings that the right-panel code (MainForm.RightPanel.cs) reads as Settings.Current.
 using System;
 using System.Drawing;
 using System.Windows.Forms;

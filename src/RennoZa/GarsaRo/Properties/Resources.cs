@@ -22,7 +22,7 @@ namespace RennoZa.GarsaRo.Properties
         internal static string Tut02_01() => "Calls and messages between $APPLICATION_NAME_SHORT users are free.";
         internal static string Tut02_02() => "Call phone numbers worldwide at low rates.";
 
-        // BVAIKIBABBMACFOLPALPOHCJLBGFHCJM
+        // PanelNoInternet
         internal static string NoInternetTitle() => "No Internet connection";
         internal static string NoInternetContent() => "Please check your network connection.";
 
@@ -168,7 +168,7 @@ namespace RennoZa.GarsaRo.Properties
         internal static string GetInvalidBirthdayMessage() => "Please enter a valid birthday.";
         internal static string GetNotSpecifiedText() => "Not specified";
 
-        // LoggerStrings
+        // PanelContactItemProfile
         internal static string ToolTipPaidRates() => "Rates";
         internal static string ToolTipPaidMessage() => "Send SMS";
         internal static string ToolTipPaidCall() => "Call phone number";
@@ -236,7 +236,7 @@ namespace RennoZa.GarsaRo.Properties
         internal static string GetStopToolTip() => "Stop";
         internal static string GetPlayToolTip() => "Play";
 
-        // OKFFPCBOJNMMHFCCHHFGLJGKJACBFHOMNDGA_ContactEditDetails
+        // ContactEditDetails
         internal static string RecentCall() => "call";
         internal static string RecentCalls() => "calls";
         internal static string RecentMessage() => "message";
@@ -310,16 +310,16 @@ namespace RennoZa.GarsaRo.Properties
         internal static string Tooltip_OK => "OK";
         internal static string Tooltip_Cancel => "Cancel";
 
-        // VippieII_CallContactViewEmpty
+        // ClassStationCallContactViewEmpty
         internal static string DragContactHereText() => "Drag a contact here";
 
-        // VippieMainForm
+        // MainForm.Confirmations
         internal static string ConfirmDeleteContact_Text => "Delete this contact?";
         internal static string ConfirmDeleteChats_Text => "Delete the selected chats?";
         internal static string ConfirmDeleteEntriedHistory_Text => "Delete the selected history entries?";
         internal static string ConfirmDeleteVoicemails => "Delete the selected voicemails?";
 
-        // VippieMainForm__
+        // MainForm
         internal static string GetTodayText() => "Today";
         internal static string GetYesterdayText() => "Yesterday";
         internal static string GetHelpAboutText() => "About $APPLICATION_NAME_SHORT";
@@ -329,7 +329,7 @@ namespace RennoZa.GarsaRo.Properties
         internal static string GetActionButtonToolTip() => "Open";
         internal static string GetAlternateButtonToolTip() => "Close";
 
-        // WelcomeWizardUS
+        // DevicesSettingsControl
         internal static string SettingsVersion() => "Version";
         internal static string SettingsDevices() => "Devices";
         internal static string SettingsVoicemail() => "Voicemail";
@@ -345,7 +345,7 @@ namespace RennoZa.GarsaRo.Properties
         internal static string SettingsPrivacyPolicy() => "Privacy policy";
         internal static string SettingsStartWithWindows() => "Start with Windows";
 
-        // YQ
+        // DevicesSettingsControl.Changes
         internal static string SettingsVoicemailEmailInvalid() => "Error";
     }
 }
