@@ -28,13 +28,13 @@ namespace RennoZa.GarsaRo.Properties
 
         // ContactItemEditPhone
         internal static string GetPhoneTypeHome() => "Home";
-        internal static string GetPhoneTypeMobile() => "Work";
-        internal static string GetPhoneTypeOther() => "Mobile";
-        internal static string GetPhoneTypeWork() => "Other";
+        internal static string GetPhoneTypeMobile() => "Mobile";
+        internal static string GetPhoneTypeOther() => "Other";
+        internal static string GetPhoneTypeWork() => "Work";
 
         // MainForm.PublicMethods
-        internal static string ErrorCaption() => "Please check your input and try again.";
-        internal static string LoginErrorMessage() => "Error";
+        internal static string ErrorCaption() => "Error";
+        internal static string LoginErrorMessage() => "Sign in failed. Please check your input and try again.";
 
         // PanelTutorial03
         internal static string Tut03_TipNr() => "Tip 3/5";
@@ -346,6 +346,6 @@ namespace RennoZa.GarsaRo.Properties
         internal static string SettingsStartWithWindows() => "Start with Windows";
 
         // DevicesSettingsControl.Changes
-        internal static string SettingsVoicemailEmailInvalid() => "Error";
+        internal static string SettingsVoicemailEmailInvalid() => "Please enter a valid e-mail address.";
     }
 }
