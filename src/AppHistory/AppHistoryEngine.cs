@@ -207,7 +207,7 @@ namespace AppHistory
             else
             {
                 items.Add(item.Id, item);
-                itemService.AddListener(((T)this.itemListView).addItem(item, selectItem, false, false));
+                itemService.AddListener(itemListView.addItem(item, selectItem, false, false));
             }
 
             itemsMut.ReleaseMutex();

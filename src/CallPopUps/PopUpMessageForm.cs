@@ -254,7 +254,7 @@ namespace CallPopUps
             			}
             		}
 
-            BackgroundImage = (Image)image;
+            BackgroundImage = image;
 
             Refresh();
 

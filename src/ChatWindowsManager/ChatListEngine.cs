@@ -416,7 +416,7 @@ namespace ChatWindowsManager
 			if (contactStatus_.AvatarImage != null)
 			{
 				contact_.AvatarFull = contactStatus_.AvatarImage;
-				contact_.AvatarIcon = new Bitmap(contactStatus_.AvatarImage as Image, 42, 42);
+				contact_.AvatarIcon = new Bitmap(contactStatus_.AvatarImage, 42, 42);
 			}
 			else
 			{

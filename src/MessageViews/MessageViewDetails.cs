@@ -62,7 +62,7 @@ namespace MessageViews
       // 
       this.pnlChatHeader.Appearance.BackColor = Color.FromArgb(255, 255, 255);
       this.pnlChatHeader.Appearance.Options.UseBackColor = true;
-      this.pnlChatHeader.BackgroundImage = (Image)AppResources.Images.GetHeaderBackground();
+      this.pnlChatHeader.BackgroundImage = AppResources.Images.GetHeaderBackground();
       this.pnlChatHeader.SetContact(null);
       this.pnlChatHeader.Dock = DockStyle.Top;
       this.pnlChatHeader.DisplayModeDefault = RennoZa.GarsaRo.Common.EnumDetailsHeaderType.edhtChat;
@@ -171,7 +171,7 @@ namespace MessageViews
     }
 
     public override void updateThisView() {
-      updateThisView((string)null);
+      updateThisView(null);
     }
 
     public override void updateThisView(string setText = null){

@@ -42,8 +42,8 @@ namespace PanelControls
             this.appCenter = AppCenter.Instance;
             this.DoubleBuffered = true;
             int width = ((this.lineThickness - 1) * 2) + 1;
-            this.topLinePen = new System.Drawing.Pen(this.topLineColor, (float) width);
-            this.dashPen = new System.Drawing.Pen(this.dashColor, (float) this.dashWidth);
+            this.topLinePen = new System.Drawing.Pen(this.topLineColor, width);
+            this.dashPen = new System.Drawing.Pen(this.dashColor, dashWidth);
             this.dashPen.DashStyle = DashStyle.Dash;
         }
 

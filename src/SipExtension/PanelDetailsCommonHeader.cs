@@ -287,9 +287,9 @@ namespace SipExtension {
 
             for (int i = 0; i < numProfiles; i++) {
                 if (contact.Profiles.itemAt(i).Primary || contact.CurrentProfile == i) {
-                    (lstbtnProfileIndicator[i].Appearance as DevExpress.Utils.AppearanceObject).Image = ApplicationSkins.Properties.Resources.ProfileIndicatorActive;
+                    lstbtnProfileIndicator[i].Appearance.Image = ApplicationSkins.Properties.Resources.ProfileIndicatorActive;
                 } else {
-                    (lstbtnProfileIndicator[i].Appearance as DevExpress.Utils.AppearanceObject).Image = ApplicationSkins.Properties.Resources.ProfileIndicatorInactive;
+                    lstbtnProfileIndicator[i].Appearance.Image = ApplicationSkins.Properties.Resources.ProfileIndicatorInactive;
                 }
                 if (i == 0) {
                     lstbtnProfileIndicator[i].Left = btnProfileBack.Left + btnProfileBack.Width;
@@ -389,19 +389,19 @@ namespace SipExtension {
             }
 
             if (contact == null) {
-                (lblState.Appearance as DevExpress.Utils.AppearanceObject).Image = ApplicationSkins.Properties.Resources.StateOffline;
+                lblState.Appearance.Image = ApplicationSkins.Properties.Resources.StateOffline;
                 return;
             }
 
             switch (contact.CurrentState) {
                 case EnumContactState.ecsOnline:
-                    (lblState.Appearance as DevExpress.Utils.AppearanceObject).Image = ApplicationSkins.Properties.Resources.StateOnline;
+                    lblState.Appearance.Image = ApplicationSkins.Properties.Resources.StateOnline;
                     break;
                 case EnumContactState.ecsPush:
-                    (lblState.Appearance as DevExpress.Utils.AppearanceObject).Image = ApplicationSkins.Properties.Resources.StatePush;
+                    lblState.Appearance.Image = ApplicationSkins.Properties.Resources.StatePush;
                     break;
                 default:
-                    (lblState.Appearance as DevExpress.Utils.AppearanceObject).Image = ApplicationSkins.Properties.Resources.StateOffline;
+                    lblState.Appearance.Image = ApplicationSkins.Properties.Resources.StateOffline;
                     break;
             }
         }

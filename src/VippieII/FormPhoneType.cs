@@ -213,7 +213,7 @@ namespace VippieII
             this.closeTimer.Stop();
             if (sender is LabelControl)
             {
-                ((LabelControl)(sender as LabelControl)).ForeColor = hoverColor;
+                (sender as LabelControl).ForeColor = hoverColor;
             }
         }
 
@@ -223,7 +223,7 @@ namespace VippieII
             this.closeTimer.Start();
             if (sender is LabelControl)
             {
-                ((LabelControl)(sender as LabelControl)).ForeColor = normalColor;
+                (sender as LabelControl).ForeColor = normalColor;
             }
         }
 

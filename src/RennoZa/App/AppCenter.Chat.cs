@@ -281,7 +281,7 @@ namespace RennoZa.App
                 
                 theContact.Id = "unknown" + ce.Ident;
                 theContact.DisplayName = theContact.Username;
-                ContactItemPhone item2 = new ContactItemPhone(theContact.Id, ce.IsInt ? "Home" : "Sip", (int)0, ce.IsInt ? EnumPhoneType.Mobile : EnumPhoneType.Sip, ce.Ident, true, !ce.IsInt, 0.0);
+                ContactItemPhone item2 = new ContactItemPhone(theContact.Id, ce.IsInt ? "Home" : "Sip", 0, ce.IsInt ? EnumPhoneType.Mobile : EnumPhoneType.Sip, ce.Ident, true, !ce.IsInt, 0.0);
                 theContact.Phones.itemAdd(item2);
             }
             return theContact;

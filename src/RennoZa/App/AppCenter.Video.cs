@@ -41,16 +41,16 @@ namespace RennoZa.App
   {
     public void addConnectVideoListener(IViewConnectVideo newConnectVideo)
     {
-      if (this.connectVideoTargets.Contains((object) newConnectVideo))
+      if (this.connectVideoTargets.Contains(newConnectVideo))
         return;
-      this.connectVideoTargets.Add((object) newConnectVideo);
+      this.connectVideoTargets.Add(newConnectVideo);
     }
 
     public void removeConnectVideoListener(IViewConnectVideo newConnectVideo)
     {
-      if (!this.connectVideoTargets.Contains((object) newConnectVideo))
+      if (!this.connectVideoTargets.Contains(newConnectVideo))
         return;
-      this.connectVideoTargets.Remove((object) newConnectVideo);
+      this.connectVideoTargets.Remove(newConnectVideo);
     }
 
     public void StartLocalCameraPreview()
@@ -80,7 +80,7 @@ namespace RennoZa.App
       new Thread(new ParameterizedThreadStart(this.ChangeLocalCameraPreviewTHREAD))
       {
         Name = "CHANGE_LOCAL_CAMERA_PREVIEW"
-      }.Start((object) newWebcamID);
+      }.Start(newWebcamID);
     }
 
     protected void ChangeLocalCameraPreviewTHREAD(object arg)
@@ -118,7 +118,7 @@ namespace RennoZa.App
           {
             IViewConnectVideo viewConnectVideo = val;
             if (viewConnectVideo.TheVideoForm.InvokeRequired)
-              viewConnectVideo.TheVideoForm.Invoke((Delegate) new Action<IntPtr>(viewConnectVideo.LocalCameraPreviewConfigChanged), (object) b);
+              viewConnectVideo.TheVideoForm.Invoke(new Action<IntPtr>(viewConnectVideo.LocalCameraPreviewConfigChanged), b);
             else
               viewConnectVideo.LocalCameraPreviewConfigChanged(b);
           }
@@ -147,7 +147,7 @@ namespace RennoZa.App
           {
             IViewConnectVideo viewConnectVideo = val;
             if (viewConnectVideo.TheVideoForm.InvokeRequired)
-              viewConnectVideo.TheVideoForm.Invoke((Delegate) new Action<IntPtr>(viewConnectVideo.LocalCameraPreviewInActiveCallChanged), (object) b);
+              viewConnectVideo.TheVideoForm.Invoke(new Action<IntPtr>(viewConnectVideo.LocalCameraPreviewInActiveCallChanged), b);
             else
               viewConnectVideo.LocalCameraPreviewInActiveCallChanged(b);
           }
@@ -215,7 +215,7 @@ namespace RennoZa.App
           {
             IViewConnectVideo viewConnectVideo = val;
             if (viewConnectVideo.TheVideoForm.InvokeRequired)
-              viewConnectVideo.TheVideoForm.Invoke((Delegate) new Action<ConnectVideoData>(viewConnectVideo.ConnectVideo), (object) cvd);
+              viewConnectVideo.TheVideoForm.Invoke(new Action<ConnectVideoData>(viewConnectVideo.ConnectVideo), cvd);
             else
               viewConnectVideo.ConnectVideo(cvd);
           }
@@ -266,7 +266,7 @@ namespace RennoZa.App
           {
             IViewConnectVideo viewConnectVideo = val;
             if (viewConnectVideo.TheVideoForm.InvokeRequired)
-              viewConnectVideo.TheVideoForm.Invoke((Delegate) new Action<DisconnectVideoData>(viewConnectVideo.DisconnectVideo), (object) dcvd);
+              viewConnectVideo.TheVideoForm.Invoke(new Action<DisconnectVideoData>(viewConnectVideo.DisconnectVideo), dcvd);
             else
               viewConnectVideo.DisconnectVideo(dcvd);
           }
@@ -305,7 +305,7 @@ namespace RennoZa.App
       if (this.appCloseNotify == null)
         return;
       if (this.appCloseNotify.TheStatusForm.InvokeRequired)
-        this.appCloseNotify.TheStatusForm.Invoke((Delegate) new Action(((IViewCloseAppNotify) this.appCloseNotify).AppCloseNotify));
+        this.appCloseNotify.TheStatusForm.Invoke(new Action(appCloseNotify.AppCloseNotify));
       else
         this.appCloseNotify.AppCloseNotify();
     }
@@ -458,7 +458,7 @@ namespace RennoZa.App
       if (this.appClassPhone == null)
         return;
       this.appClassPhone.Dispose();
-      this.appClassPhone = (ClassPhone) null;
+      this.appClassPhone = null;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

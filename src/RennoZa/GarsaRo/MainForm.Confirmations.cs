@@ -75,7 +75,7 @@ namespace RennoZa.GarsaRo
                 Bitmap sourceBitmap = null;
                 using (Bitmap bitmap3 = Image.FromFile(c) as Bitmap)
                 {
-                    sourceBitmap = new Bitmap((Image)bitmap3, SkinImages.ThumbImage().Width, SkinImages.ThumbImage().Height);
+                    sourceBitmap = new Bitmap(bitmap3, SkinImages.ThumbImage().Width, SkinImages.ThumbImage().Height);
                 }
                 string fileName = this.getFileName(FolderType.ftThumb, ".jpg");
                 if (!File.Exists(fileName))
@@ -296,7 +296,7 @@ namespace RennoZa.GarsaRo
             this.MinimumSize = base.Size;
             int topItems = this.ribbonMainForm.Height + this.ribbonStatusBar.Height;
             Bitmap source = GraphicsBitmapConverter.ControlToShadow(this, Color.FromArgb(0x80, 0, 0, 0));
-            this.panelErrorConfirmation.ContentImage = (Image) source.Clone(new Rectangle(0, topItems, source.Width, source.Height - topItems), source.PixelFormat);
+            this.panelErrorConfirmation.ContentImage = source.Clone(new Rectangle(0, topItems, source.Width, source.Height - topItems), source.PixelFormat);
             this.panelErrorConfirmation.Location = new Point(0, topItems);
             this.panelErrorConfirmation.Size = new Size(base.ClientRectangle.Width, base.ClientRectangle.Height - topItems);
             this.panelErrorConfirmation.BringToFront();
@@ -364,7 +364,7 @@ namespace RennoZa.GarsaRo
             {
                 if (this.fStarOnCursor == null)
                 {
-                    using (Bitmap bitmap = new Bitmap((Image)SkinImages.PhoneFavChecked()))
+                    using (Bitmap bitmap = new Bitmap(SkinImages.PhoneFavChecked()))
                     {
                         Cursor c = CreateCursor.CreateNewCursorTransp(bitmap, bitmap);
                         if (c != null)
@@ -384,7 +384,7 @@ namespace RennoZa.GarsaRo
             {
                 if (this.fStarOffCursor == null)
                 {
-                    using (Bitmap bitmap = new Bitmap((Image)SkinImages.PhoneFavUnchecked()))
+                    using (Bitmap bitmap = new Bitmap(SkinImages.PhoneFavUnchecked()))
                     {
                         Cursor c = CreateCursor.CreateNewCursorTransp(bitmap, bitmap);
                         if (c != null)

@@ -70,7 +70,7 @@ namespace RennoZa.GarsaRo
         {
             CommonLogger.Debug("MainForm.WeApi, generateUniqueID(): Called");
 
-            Int64 hashCode = (Int64) 1;
+            Int64 hashCode = 1;
             Int64 timeStamp = -1;
 
             Guid g = Guid.NewGuid();

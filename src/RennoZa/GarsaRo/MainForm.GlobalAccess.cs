@@ -583,7 +583,7 @@ namespace RennoZa.GarsaRo
 
             if (myChatEngine != null)
             {
-                ConversationDetails cd = (ConversationDetails)myChatEngine.Ed;
+                ConversationDetails cd = myChatEngine.Ed;
 
                 retValue = cd.getPreviewOwner();
             }

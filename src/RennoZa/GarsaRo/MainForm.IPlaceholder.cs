@@ -250,7 +250,7 @@ namespace RennoZa.GarsaRo
 
             CommonLogger.Debug("MainForm, showHideReturnToCall(): pnlReturnToCall.setCalls(tempTable) calling");
             pnlReturnToCall.setCalls(localCiTable);
-            if (!((Control)mainCallView).Visible && localCiTable.Count > 0)
+            if (!mainCallView.Visible && localCiTable.Count > 0)
             {
                 // show "RETURN TO CALL" if not in main menu and there are calls open
                 CommonLogger.Debug("MainForm, showHideReturnToCall(): pnlReturnToCall showing");
@@ -301,7 +301,7 @@ namespace RennoZa.GarsaRo
             if (index <= 0)
             {
                 CommonLogger.Debug("MainForm, showTutor(int):hidinh tutorial");
-                ((Control)pnlTutorial).Hide();
+                pnlTutorial.Hide();
                 setTutorialSelected(false, false);
                 tutorialShown = false;
             }
@@ -310,7 +310,7 @@ namespace RennoZa.GarsaRo
                 CommonLogger.Debug("MainForm, showTutor(int): showing small tutorial view");
                 setTutorialSelected(false, true);
                 // show small tutorial - load tutorial
-                if (pnlTutorial.setContent(pnlTopMenuUser, new Point(((Control)pnlMainMenu).Width, pnlLeft.Top), index))
+                if (pnlTutorial.setContent(pnlTopMenuUser, new Point(pnlMainMenu.Width, pnlLeft.Top), index))
                 {
                     tutorialShown = true;
                 }
@@ -323,7 +323,7 @@ namespace RennoZa.GarsaRo
             else
             {
                 CommonLogger.Debug("MainForm, showTutor(int): showing large tutorial view");
-                if (pnlTutorial.setContent(pnlTopMenuUser, new Point(((Control)pnlMainMenu).Width, pnlLeft.Top), index))
+                if (pnlTutorial.setContent(pnlTopMenuUser, new Point(pnlMainMenu.Width, pnlLeft.Top), index))
                 {
                     setTutorialSelected(true, true);
                     tutorialShown = true;

@@ -213,7 +213,7 @@ namespace RennoZa.GarsaRo
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return this as System.Windows.Forms.Form;
+				return this;
 			}
 		}
 

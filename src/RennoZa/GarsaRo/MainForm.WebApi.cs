@@ -327,7 +327,7 @@ namespace RennoZa.GarsaRo
 
                 presenceEngine.ContactStatusChanged -= new EventHandler<ContactStatusEventArgs>(b.OnContactStatusChanged);
 
-                ((Form)b).Close();
+                b.Close();
 
                 if (c && tmpContact != null)
                 {

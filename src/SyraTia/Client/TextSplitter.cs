@@ -217,7 +217,7 @@ namespace SyraTia.Client
 					text2 = this.Text.Substring(0, num3);
 					width = this.Graphics.MeasureString(text2, this.Font, TextSplitter.MeasureSize, TextSplitter.measureFormat).Width;
 				}
-				while (num3 > 1 && width > (float)(this.MaxWidth - TextSplitter.WidthMargin));
+				while (num3 > 1 && width > this.MaxWidth - TextSplitter.WidthMargin);
 				if (num3 < this.Text.Length)
 				{
 					this.hasLeft = true;
@@ -284,7 +284,7 @@ namespace SyraTia.Client
 			}
 			if (this.hasEmoticon)
 			{
-				line.Add(new TextSegment((float)this.EmoticonWidth, this.emoticon));
+				line.Add(new TextSegment(EmoticonWidth, this.emoticon));
 			}
 			if (this.hasRight)
 			{
@@ -307,7 +307,7 @@ namespace SyraTia.Client
 				{
 					list = new List<TextSegment>();
 				}
-				if (num + line[i].Width > (float)this.MaxWidth)
+				if (num + line[i].Width > MaxWidth)
 				{
 					lines.Add(list);
 					list = new List<TextSegment>();

@@ -135,7 +135,7 @@ namespace SyraTia.Controls
 
         public PanelConfirm()
         {
-            this.BorderPen = new Pen(this.BorderColor, (float)this.BorderWidth);
+            this.BorderPen = new Pen(this.BorderColor, BorderWidth);
             this.BorderPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
             this.InitializeComponent();
         }

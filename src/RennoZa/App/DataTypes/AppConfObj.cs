@@ -133,7 +133,7 @@ namespace RennoZa.App.DataTypes
 
             for (int i = 0; i < videoCodecsList.Count; i++)
             {
-                mMyAppCenter.GetPhoneObj().SetVidCodecPriority(videoCodecsList[i].Name, (int)videoCodecsList[i].ID);
+                mMyAppCenter.GetPhoneObj().SetVidCodecPriority(videoCodecsList[i].Name, videoCodecsList[i].ID);
             }
 
 

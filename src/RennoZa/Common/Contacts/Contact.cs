@@ -219,7 +219,7 @@ namespace RennoZa.Common.Contacts
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void CopyTo(Contact con)
         {
-            if ((object)this == (object)con)
+            if (this == con)
                 return;
 
             base.CopyTo(con);

@@ -238,7 +238,7 @@ namespace RennoZa.Common.Contacts
             {
                 currItem = newItem;
                 items.Add(currItem.Id, currItem);
-                itemService.AddListener(((T)itemListView).addItem(currItem, visible));
+                itemService.AddListener(itemListView.addItem(currItem, visible));
             }
             }
             finally
@@ -278,7 +278,7 @@ namespace RennoZa.Common.Contacts
                     foreach (KeyValuePair<string, S> keyValuePair in itemListView.views)
                     {
                         S view = keyValuePair.Value;
-                        if (((GenericDisplay<Contact>)keyValuePair.Value).item.GroupID == newFilter)
+                        if (keyValuePair.Value.item.GroupID == newFilter)
                         {
                             view.Visible = true;
                         }

@@ -536,9 +536,9 @@ namespace RennoZa.Common.Controls
                         int backY = top + j - imageTop;
                         Color backPixel = backImage.GetPixel(backX, backY);
                         Color backBlend = Color.FromArgb(backPixel.A, backImage.GetPixel(backX, backY));
-                        double r1 = (double)backBlend.R * (double)backBlend.A / 255 + (double)background.R * (1 - (double)backBlend.A / 255);
-                        double g1 = (double)backBlend.G * (double)backBlend.A / 255 + (double)background.G * (1 - (double)backBlend.A / 255);
-                        double b1 = (double)backBlend.B * (double)backBlend.A / 255 + (double)background.B * (1 - (double)backBlend.A / 255);
+                        double r1 = backBlend.R * (double)backBlend.A / 255 + background.R * (1 - (double)backBlend.A / 255);
+                        double g1 = backBlend.G * (double)backBlend.A / 255 + background.G * (1 - (double)backBlend.A / 255);
+                        double b1 = backBlend.B * (double)backBlend.A / 255 + background.B * (1 - (double)backBlend.A / 255);
                         if (r1 < 0 || r1 > 255 || g1 < 0 || g1 > 255 || b1 < 0 || b1 > 255)
                         {
                             return;
@@ -551,9 +551,9 @@ namespace RennoZa.Common.Controls
                         int oneY = top + j - this.PtOne.Y;
                         Color onePixel = this.ImgOne.GetPixel(oneX, oneY);
                         Color oneBlend = Color.FromArgb(onePixel.A, this.ImgOne.GetPixel(oneX, oneY));
-                        double r2 = (double)oneBlend.R * (double)oneBlend.A / 255 + (double)background.R * (1 - (double)oneBlend.A / 255);
-                        double g2 = (double)oneBlend.G * (double)oneBlend.A / 255 + (double)background.G * (1 - (double)oneBlend.A / 255);
-                        double b2 = (double)oneBlend.B * (double)oneBlend.A / 255 + (double)background.B * (1 - (double)oneBlend.A / 255);
+                        double r2 = oneBlend.R * (double)oneBlend.A / 255 + background.R * (1 - (double)oneBlend.A / 255);
+                        double g2 = oneBlend.G * (double)oneBlend.A / 255 + background.G * (1 - (double)oneBlend.A / 255);
+                        double b2 = oneBlend.B * (double)oneBlend.A / 255 + background.B * (1 - (double)oneBlend.A / 255);
                         if (r2 < 0 || r2 > 255 || g2 < 0 || g2 > 255 || b2 < 0 || b2 > 255)
                         {
                             return;
@@ -585,9 +585,9 @@ namespace RennoZa.Common.Controls
                         int twoX = left + i - this.PtTwo.X;
                         int twoY = top + j - this.PtTwo.Y;
                         Color twoBlend = Color.FromArgb(imgTwoOver.GetPixel(twoX, twoY).A, imgTwoOver.GetPixel(twoX, twoY));
-                        double r3 = (double)twoBlend.R * (double)twoBlend.A / 255 + (double)background.R * (1 - (double)twoBlend.A / 255);
-                        double g3 = (double)twoBlend.G * (double)twoBlend.A / 255 + (double)background.G * (1 - (double)twoBlend.A / 255);
-                        double b3 = (double)twoBlend.B * (double)twoBlend.A / 255 + (double)background.B * (1 - (double)twoBlend.A / 255);
+                        double r3 = twoBlend.R * (double)twoBlend.A / 255 + background.R * (1 - (double)twoBlend.A / 255);
+                        double g3 = twoBlend.G * (double)twoBlend.A / 255 + background.G * (1 - (double)twoBlend.A / 255);
+                        double b3 = twoBlend.B * (double)twoBlend.A / 255 + background.B * (1 - (double)twoBlend.A / 255);
                         if (r3 < 0 || r3 > 255 || g3 < 0 || g3 > 255 || b3 < 0 || b3 > 255)
                         {
                             return;

@@ -31,7 +31,7 @@ namespace RennoZa.Common.Controls
             : this()
         {
             BorderStyle = BorderStyle.None;
-            Parent = (Control)parentForm;
+            Parent = parentForm;
             overlayBckImage = bckImage;
             overlayBckOffset = bckOffset;
             getBackground();

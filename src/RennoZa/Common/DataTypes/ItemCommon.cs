@@ -19,7 +19,7 @@ namespace RennoZa.Common.DataTypes
             Guid guid = Guid.NewGuid();
             byte[] bytes = guid.ToByteArray();
             foreach (byte b in bytes)
-                longKey *= ((int)b + 0x1);
+                longKey *= (b + 0x1);
             do
             {
                 try

@@ -350,12 +350,12 @@ namespace RennoZa.Common.WebApiInterop
 				if (dataObj.PayloadType() == typeof(byte[]))
 				{
 					SubmitBinCmdCompletedEventArgs argsBinCmd = new SubmitBinCmdCompletedEventArgs((byte[])dataObj.Result(), dataObj.UserToken(), dataObj.Error);
-					((Action<SubmitBinCmdCompletedEventArgs>)(object)dataObj.CbAction()).Invoke(argsBinCmd);
+					((Action<SubmitBinCmdCompletedEventArgs>)dataObj.CbAction()).Invoke(argsBinCmd);
 				}
 				else if (dataObj.PayloadType() == typeof(string))
 				{
 					SubmitStrCmdCompletedEventArgs argsStrCmd = new SubmitStrCmdCompletedEventArgs((string)dataObj.Result(), dataObj.UserToken(), dataObj.Error);
-					((Action<SubmitStrCmdCompletedEventArgs>)(object)dataObj.CbAction()).Invoke(argsStrCmd);
+					((Action<SubmitStrCmdCompletedEventArgs>)dataObj.CbAction()).Invoke(argsStrCmd);
 				}
 			}
 			catch (Exception)

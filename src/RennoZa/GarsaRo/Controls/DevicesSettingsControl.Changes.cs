@@ -49,13 +49,13 @@ namespace RennoZa.GarsaRo.Controls
 		public void UpdateVoicemailControls() {			
 			if (this.voicemailMode ==0)
 			{
-				this.lblVoicemailToEmailIcon.Appearance.Image =(System.Drawing.Image)Softphone.AppImages.voicemail_email_radio_checked();
-				this.lblVoicemailOffIcon.Appearance.Image =(System.Drawing.Image)Softphone.AppImages.voicemail_off_radio_unchecked();
+				this.lblVoicemailToEmailIcon.Appearance.Image = Softphone.AppImages.voicemail_email_radio_checked();
+				this.lblVoicemailOffIcon.Appearance.Image = Softphone.AppImages.voicemail_off_radio_unchecked();
 			}
 			else
 			{
-				this.lblVoicemailToEmailIcon.Appearance.Image =(System.Drawing.Image)Softphone.AppImages.voicemail_email_radio_unchecked();
-                this.lblVoicemailOffIcon.Appearance.Image =(System.Drawing.Image)Softphone.AppImages.voicemail_off_radio_checked();
+				this.lblVoicemailToEmailIcon.Appearance.Image = Softphone.AppImages.voicemail_email_radio_unchecked();
+                this.lblVoicemailOffIcon.Appearance.Image = Softphone.AppImages.voicemail_off_radio_checked();
 			}
 		}
 

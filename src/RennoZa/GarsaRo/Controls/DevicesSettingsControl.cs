@@ -164,30 +164,30 @@ namespace RennoZa.GarsaRo.Controls
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void SetImageNormal(LabelControl label)
 		{
-			label.Appearance.Image = (Image)Softphone.AppImages.settings_label_normal();
-			label.Appearance.HoverImage = (Image)Softphone.AppImages.settings_label_normal_hover();
-			label.Appearance.PressedImage = (Image)Softphone.AppImages.settings_label_normal_pressed();
+			label.Appearance.Image = Softphone.AppImages.settings_label_normal();
+			label.Appearance.HoverImage = Softphone.AppImages.settings_label_normal_hover();
+			label.Appearance.PressedImage = Softphone.AppImages.settings_label_normal_pressed();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void SetImageNormalSelected(LabelControl label)
 		{
-			label.Appearance.Image = (Image)Softphone.AppImages.settings_label_selected();
-			label.Appearance.HoverImage = (Image)Softphone.AppImages.settings_label_selected_hover();
-			label.Appearance.PressedImage = (Image)Softphone.AppImages.settings_label_selected_pressed();
+			label.Appearance.Image = Softphone.AppImages.settings_label_selected();
+			label.Appearance.HoverImage = Softphone.AppImages.settings_label_selected_hover();
+			label.Appearance.PressedImage = Softphone.AppImages.settings_label_selected_pressed();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void SetImageNormalRight(LabelControl label)
 		{
-			label.Appearance.Image = (Image)Softphone.AppImages.settings_label_right();
-			label.Appearance.HoverImage = (Image)Softphone.AppImages.settings_label_right_hover();
-			label.Appearance.PressedImage = (Image)Softphone.AppImages.settings_label_right_pressed();
+			label.Appearance.Image = Softphone.AppImages.settings_label_right();
+			label.Appearance.HoverImage = Softphone.AppImages.settings_label_right_hover();
+			label.Appearance.PressedImage = Softphone.AppImages.settings_label_right_pressed();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void SetImageNormalRightSelected(LabelControl label)
 		{
-			label.Appearance.Image = (Image)Softphone.AppImages.settings_label_right_selected();
-			label.Appearance.HoverImage = (Image)Softphone.AppImages.settings_label_right_selected_hover();
-			label.Appearance.PressedImage = (Image)Softphone.AppImages.settings_label_right_selected_pressed();
+			label.Appearance.Image = Softphone.AppImages.settings_label_right_selected();
+			label.Appearance.HoverImage = Softphone.AppImages.settings_label_right_selected_hover();
+			label.Appearance.PressedImage = Softphone.AppImages.settings_label_right_selected_pressed();
 		}
 		#endregion
 	}

@@ -662,12 +662,12 @@ namespace RennoZa.LanmeniaII.CallWindow
 					cav.ILanmeniaIIAccess = globalAccess;
 					cav.RennoZaComponentsAccess = rennoZaComponentsAccess;
 					cav.Parent = pnlMain;
-					callContactViews.Add(pair.Key, (ICallContactView)cav);
+					callContactViews.Add(pair.Key, cav);
 				}
 			}
 			if (callContactViews.Count == 0 && detachedInConf.CallsInfo.Count > 0)
 			{
-				callContactViews.Add("-2", (ICallContactView)detachedInConf);
+				callContactViews.Add("-2", detachedInConf);
 				detachedInConf.Parent = pnlMain;
 			}
 			else

@@ -304,7 +304,7 @@ namespace RennoZa.LanmeniaII.Contacts
 
 		public override void itemAddOrUpdate(Contact p_Item, bool p_Notify, bool p_FromSync)
 		{
-            Contact l_Item = (Contact)p_Item;
+            Contact l_Item = p_Item;
             Contact l_ItemExisting;
 			bool l_FoundSame = false;
 
@@ -391,7 +391,7 @@ namespace RennoZa.LanmeniaII.Contacts
             this.itemsMut.WaitOne();
             foreach (KeyValuePair<string, Contact> de in this.items)
             {
-                l_Item = (Contact)de.Value;
+                l_Item = de.Value;
                 if (l_Item.IsSelected)
                 {
                     l_List.Add(l_Item);

@@ -1325,7 +1325,7 @@ namespace RennoZa.LanmeniaII.IftBaseClasses
             int iHorzSpace = 10;
             int iVertSpace = 10;
             int iWidth, iHeight, iTop, iLeft;
-            double dRatio = (double)(webScroller.ClientRectangle.Width - 2 * (iHorzSpace + pnAtt.HorzMargin())) / (double)(webScroller.Height - 2 * (iVertSpace + pnAtt.VertMargin()));
+            double dRatio = (webScroller.ClientRectangle.Width - 2 * (iHorzSpace + pnAtt.HorzMargin())) / (double)(webScroller.Height - 2 * (iVertSpace + pnAtt.VertMargin()));
             if (dRatio <= 4.0 / 3.0)
             {
                 iWidth = webScroller.ClientRectangle.Width - 2 * iHorzSpace;

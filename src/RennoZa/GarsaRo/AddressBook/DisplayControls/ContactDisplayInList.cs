@@ -470,9 +470,9 @@ namespace RennoZa.GarsaRo.AddressBook.DisplayControls
 					ListPositions.Add(0);
 				}
 			}
-			for (int j = 0; (double)j <= num; j++)
+			for (int j = 0; j <= num; j++)
 			{
-				ListPositions.Add(pnlMenu.Width - (int)Math.Round(Math.Exp(num2 * Math.Log(num3 * (num - (double)j)))));
+				ListPositions.Add(pnlMenu.Width - (int)Math.Round(Math.Exp(num2 * Math.Log(num3 * (num - j)))));
 			}
 		}
 
@@ -778,7 +778,7 @@ namespace RennoZa.GarsaRo.AddressBook.DisplayControls
 			if (DraggedData != null && DraggedData.DataType == EnumAppDragData.eaddContact && DraggedData.IdSource == item.Id)
 			{
 				Point point = base.PointToClient(new Point(e.X, e.Y));
-				double num = Math.Sqrt((double)((point.X - DraggedData.StartPoint.X) * (point.X - DraggedData.StartPoint.X) + (point.Y - DraggedData.StartPoint.Y) * (point.Y - DraggedData.StartPoint.Y)));
+				double num = Math.Sqrt((point.X - DraggedData.StartPoint.X) * (point.X - DraggedData.StartPoint.X) + (point.Y - DraggedData.StartPoint.Y) * (point.Y - DraggedData.StartPoint.Y));
 				if (num > 5.0)
 				{
 					SetDragCursor();

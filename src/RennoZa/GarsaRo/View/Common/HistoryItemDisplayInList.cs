@@ -186,7 +186,7 @@ namespace RennoZa.GarsaRo.View.Common
                 item.Contact.AvatarIcon.Width < 1 ||
                 item.Contact.AvatarIcon.Height < 1)
             {
-                _new_img = new Bitmap((Image)Resources.avatar_def, AvatarRect.Size);
+                _new_img = new Bitmap(Resources.avatar_def, AvatarRect.Size);
             }
             else
             {
@@ -527,7 +527,7 @@ namespace RennoZa.GarsaRo.View.Common
                 Point _pt = PointToClient(new Point(e.X, e.Y));
                 int _dx = _pt.X - _dragData.DropLocation.X;
                 int _dy = _pt.Y - _dragData.DropLocation.Y;
-                double _distance = Math.Sqrt((double)(_dx * _dx + _dy * _dy));
+                double _distance = Math.Sqrt(_dx * _dx + _dy * _dy);
 
                 if (_distance > 5.0)
                 {
