@@ -10,7 +10,6 @@ using System.Threading;
 using System.Windows.Forms;
 using RennoZa.DraneVex.WebApiClient;
 using RennoZa.Common.Contacts;
-using RennoZa.DraneVex.WebApiClient;
 using RennoZa.DraneVex.WebApiClient.Vm;
 using Xunit;
 using AuthorizeRequest = PhoneDesktop.WebApi.WebApiDataAuthorize;

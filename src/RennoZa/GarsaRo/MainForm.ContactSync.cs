@@ -19,7 +19,6 @@ using RennoZa.Common;
 using RennoZa.Common.Interfaces;
 using RennoZa.App;
 using RennoZa.DraneVex;
-using RennoZa.GarsaRo.Common;
 using RennoZa.GarsaRo.Helpers;
 using RennoZa.LanmeniaII.Common;
 

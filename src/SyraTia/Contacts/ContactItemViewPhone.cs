@@ -15,7 +15,6 @@ using Softphone;
 using RennoZa.Common.GlobalAccess;
 using SyraTia;
 using RennoZa.DraneVex.WebApiClient;
-using RennoZa.DraneVex.WebApiClient;
 using RennoZa.GarsaRo.Contacts;
 using DevExpress.Utils;
 
