@@ -845,9 +845,9 @@ namespace RennoZa.GarsaRo.View.Common
                 item.Contact.Profiles.itemAt(i).Primary = i == idx;
             }
 
-            if (engine is Project2)
+            if (engine is IWebApiProvider)
             {
-		(engine as Project2).VippieIIWebApi.updateContactWebApi(item.Contact);
+		(engine as IWebApiProvider).VippieIIWebApi.updateContactWebApi(item.Contact);
                 
             }
         }

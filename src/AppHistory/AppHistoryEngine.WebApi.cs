@@ -4,8 +4,8 @@ using RennoZa.GarsaRo.Engine;
 namespace AppHistory
 {
     // The recents engine hands its web API to the list rows (HistoryItemDisplayInList sends profile switches with it).
-    internal partial class AppHistoryEngine<P, R, S, T> : Project2
+    internal partial class AppHistoryEngine<P, R, S, T> : IWebApiProvider
     {
-        ILanmeniaIIWebApiClient Project2.VippieIIWebApi => webApi;
+        ILanmeniaIIWebApiClient IWebApiProvider.VippieIIWebApi => webApi;
     }
 }
