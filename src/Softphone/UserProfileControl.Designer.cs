@@ -22,57 +22,11 @@ namespace Softphone
         private static AppCenter AppData => AppCenter.Instance;
         private UserProfileControl FrmGbl => this;   // the main window's services, see vga… below
         private AppCenter AppCenterInstance { get => appCenter; set => appCenter = value; }
-        private ref RennoZa.Common.GlobalAccess.ILanmeniaIIWebApiClient webApiClient => ref settings;
         private ref CTpresonalData profile => ref personalData;
-        private ref EventHandler saveClickHandler => ref handler1;
-        private ref EventHandler cancelClickHandler => ref handler2;
-        private ref EventHandler editClickHandler => ref handler3;
-        private ref EventHandler offersClickHandler => ref handler4;
-        private ref EventHandler<LabelEditEventArgs> avatarFileChangedHandler => ref labelEditHandler;
-        private EventHandler SaveClicked => handler1;
-        private EventHandler<LabelEditEventArgs> AvatarChanged => labelEditHandler;
-        private ref int avatarPanelWidth => ref counter;
-        private ref Size editorOffsetEditing => ref size1;   // editor offset from its label, editing
-        private ref Size editorOffsetViewing => ref size2;   // the same, showing
-        private ref Size countryFlagOffset => ref size3;   // room for the country flag
-        private ref bool editMode => ref state1;
-        private ref bool closeRequested => ref state2;
-        private ref bool profileUpdatePending => ref state3;
-        private ref bool avatarUploaded => ref state4;
-        private ref bool avatarChanged => ref flag1;
-        private ref bool avatarRemoved => ref flag2;
+        private EventHandler SaveClicked => saveClickHandler;
+        private EventHandler<LabelEditEventArgs> AvatarChanged => avatarFileChangedHandler;
         private bool avatarDeleted;
-        private ref string countryCode => ref text1;
-        private ref string countryCallingCode => ref text2;
 
-        private TextEdit firstNameTextEdit => textEdit1;
-        private TextEdit lastNameTextEdit => textEdit2;
-        private TextEdit emailTextEdit => textEdit3;
-        private TextEdit cityTextEdit => textEdit4;
-        private TextEdit phoneNumberLabel => textEdit5;
-        private DateEdit birthdayDateEdit => dateEdit;
-        private ComboBoxEdit genderComboBox => comboBoxEdit;
-        private ButtonEdit countryNameLabel => buttonEdit;
-        private CheckEdit showProfileCheckEdit => checkEdit;
-        private LabelControl lblFirstName => labelControl1;   // first name
-        private LabelControl lblLastName => labelControl2;   // last name
-        private LabelControl lblEmail => labelControl3;   // e-mail
-        private LabelControl lblPhoneHeader => labelControl4;   // phone (heading)
-        private LabelControl lblPhoneNumber => labelControl5;   // phone number
-        private LabelControl lblGender => labelControl6;   // gender
-        private LabelControl lblBirthday => labelControl7;   // birthday
-        private LabelControl lblCountry => labelControl8;   // country
-        private LabelControl lblCity => labelControl9;   // city
-        private LabelControl lblOffersLink => labelControl10;  // offers link
-        private LabelControl lblTitle => labelControl11;  // title
-        private LabelControl lblEditLink => labelControl12;  // edit link
-        private LabelControl lblChangePasswordLink => labelControl13;  // change password link
-        private LabelControl lblSaveLink => labelControl14;  // save
-        private LabelControl lblCancelLink => labelControl15;  // cancel
-        private LabelControl lblCountryFlag => labelControl16;  // country flag
-        private PanelControl pnlAvatar => panelControl1;  // avatar
-        private RennoZa.GarsaRo.Panels.PanelPassword pnlChangePassword => customPanel;
-        private global::RennoZa.DraneVex.Message.CameraPreviewControl cameraPreview => customControl;
         private LabelControl userNameLabel;
         #endregion
 
@@ -82,7 +36,7 @@ namespace Softphone
             LastMessage = l1;
             if (globalAccess != null)
                 return globalAccess.vgaShowGlobalConfirmation(l1, l2, okClicked, cancelClicked);
-            warning.Show(l1, this, labelControl14.Left, labelControl14.Bottom + 4, 6000);
+            warning.Show(l1, this, lblSaveLink.Left, lblSaveLink.Bottom + 4, 6000);
             return true;
         }
 
@@ -110,12 +64,12 @@ namespace Softphone
         {
             LoadProfile();
             if (!avatarChanged && !avatarRemoved && appCenter != null)
-                panelControl1.BackgroundImage = appCenter.getUserAvatar();
+                pnlAvatar.BackgroundImage = appCenter.getUserAvatar();
         }
 
         private void SetEditMode(bool editable) { ApplyEditMode(editable); RefreshProfileView(); }
 
-        private void SetCountryFlag(Bitmap flag) { labelControl16.Appearance.Image = flag; }
+        private void SetCountryFlag(Bitmap flag) { lblCountryFlag.Appearance.Image = flag; }
 
         private void OnCountryClicked(object sender, CountryClickedEventArgs e)
         {
@@ -130,28 +84,28 @@ namespace Softphone
             if (!editMode)
                 return;
             FormCountries form = FrmCountries.getReplacingClicked(OnCountryClicked);
-            form.Location = buttonEdit.PointToScreen(new Point(0, buttonEdit.Height));
+            form.Location = countryNameLabel.PointToScreen(new Point(0, countryNameLabel.Height));
             form.Show();
         }
 
-        private void EditLink_Click(object sender, EventArgs e) { SetEditMode(true); handler3?.Invoke(this, e); }
+        private void EditLink_Click(object sender, EventArgs e) { SetEditMode(true); editClickHandler?.Invoke(this, e); }
 
         private void CancelLink_Click(object sender, EventArgs e)
         {
             avatarChanged = avatarRemoved = false;
             SetEditMode(false);
-            handler2?.Invoke(this, e);
+            cancelClickHandler?.Invoke(this, e);
         }
 
         private void OffersLink_Click(object sender, EventArgs e)
         {
             System.Diagnostics.Process.Start(RennoZa.GarsaRo.Properties.ConfigurationSettings.Default.LINK_OFFERS);
-            handler4?.Invoke(this, e);
+            offersClickHandler?.Invoke(this, e);
         }
 
         private void PasswordLink_Click(object sender, EventArgs e)
         {
-            customPanel.ResetFields();
+            pnlChangePassword.ResetFields();
             panelControl2.Visible = true;
             panelControl2.BringToFront();
         }
@@ -159,8 +113,8 @@ namespace Softphone
         // the shown avatar follows the picture the user chose
         private void OnAvatarChanged(object sender, LabelEditEventArgs e)
         {
-            try { panelControl1.BackgroundImage = e.Label == "" ? null : new Bitmap(new MemoryStream(File.ReadAllBytes(e.Label))); }
-            catch (Exception) { panelControl1.BackgroundImage = null; }
+            try { pnlAvatar.BackgroundImage = e.Label == "" ? null : new Bitmap(new MemoryStream(File.ReadAllBytes(e.Label))); }
+            catch (Exception) { pnlAvatar.BackgroundImage = null; }
         }
 
         // a picture of the camera preview, made the new avatar like a picture from a file
@@ -184,7 +138,7 @@ namespace Softphone
         {
             avatarChanged = false;
             avatarRemoved = true;
-            labelEditHandler?.Invoke(this, new LabelEditEventArgs(0, ""));
+            avatarFileChangedHandler?.Invoke(this, new LabelEditEventArgs(0, ""));
         }
         #endregion
 
@@ -258,49 +212,49 @@ namespace Softphone
             timer = new Timer(components);
             openFileDialog = new OpenFileDialog { Filter = "Pictures|*.jpg;*.jpeg;*.png;*.bmp;*.gif" };
             openFileDialog.FileOk += OpenFileDialog_FileOk;
-            labelEditHandler += OnAvatarChanged;
+            avatarFileChangedHandler += OnAvatarChanged;
             SuspendLayout();
 
-            panelControl1 = Put(this, new PanelControl { Size = new Size(50, 50), BackgroundImageLayout = ImageLayout.Zoom }, 10, 10);
-            panelControl1.Click += (s, e) => { if (editMode) ChooseAvatarFile(); };
+            pnlAvatar = Put(this, new PanelControl { Size = new Size(50, 50), BackgroundImageLayout = ImageLayout.Zoom }, 10, 10);
+            pnlAvatar.Click += (s, e) => { if (editMode) ChooseAvatarFile(); };
             userNameLabel = Put(this, new LabelControl { AutoSize = true, Font = new Font("Segoe UI", 11f, FontStyle.Bold) }, 70, 10);
-            labelControl11 = Put(this, new LabelControl { AutoSize = true }, 70, 36);
-            labelControl10 = Link(70, 36, OffersLink_Click);
-            labelControl12 = Link(200, 12, EditLink_Click);
-            labelControl14 = Link(190, 12, SaveButton_Click);
-            labelControl15 = Link(240, 12, CancelLink_Click);
-            labelControl14.Text = "Save";
-            labelControl15.Text = "Cancel";
+            lblTitle = Put(this, new LabelControl { AutoSize = true }, 70, 36);
+            lblOffersLink = Link(70, 36, OffersLink_Click);
+            lblEditLink = Link(200, 12, EditLink_Click);
+            lblSaveLink = Link(190, 12, SaveButton_Click);
+            lblCancelLink = Link(240, 12, CancelLink_Click);
+            lblSaveLink.Text = "Save";
+            lblCancelLink.Text = "Cancel";
 
             int y = 70;
             LabelControl Caption() { var l = Put(this, new LabelControl { AutoSize = true }, 10, y + 3); y += 26; return l; }
             T Editor<T>(T editor) where T : Control { return Put(this, editor, 110, y, 170); }
-            textEdit1 = Editor(new TextEdit()); labelControl1 = Caption();
-            textEdit2 = Editor(new TextEdit()); labelControl2 = Caption();
-            comboBoxEdit = Editor(new ComboBoxEdit { DropDownStyle = ComboBoxStyle.DropDownList }); labelControl6 = Caption();
-            dateEdit = Editor(new DateEdit()); labelControl7 = Caption();
-            labelControl16 = Put(this, new LabelControl { AutoSize = false, Size = new Size(24, 16) }, 110, y + 3);
-            buttonEdit = Editor(new ButtonEdit { ReadOnly = true, Cursor = Cursors.Hand }); labelControl8 = Caption();
-            buttonEdit.Left = 136;
-            buttonEdit.Width = 144;
-            buttonEdit.Click += CountryButton_Click;
-            textEdit4 = Editor(new TextEdit()); labelControl9 = Caption();
-            textEdit3 = Editor(new TextEdit()); labelControl3 = Caption();
-            labelControl4 = Put(this, new LabelControl { AutoSize = true, Font = new Font("Segoe UI", 9f, FontStyle.Bold) }, 10, y + 3);
+            firstNameTextEdit = Editor(new TextEdit()); lblFirstName = Caption();
+            lastNameTextEdit = Editor(new TextEdit()); lblLastName = Caption();
+            genderComboBox = Editor(new ComboBoxEdit { DropDownStyle = ComboBoxStyle.DropDownList }); lblGender = Caption();
+            birthdayDateEdit = Editor(new DateEdit()); lblBirthday = Caption();
+            lblCountryFlag = Put(this, new LabelControl { AutoSize = false, Size = new Size(24, 16) }, 110, y + 3);
+            countryNameLabel = Editor(new ButtonEdit { ReadOnly = true, Cursor = Cursors.Hand }); lblCountry = Caption();
+            countryNameLabel.Left = 136;
+            countryNameLabel.Width = 144;
+            countryNameLabel.Click += CountryButton_Click;
+            cityTextEdit = Editor(new TextEdit()); lblCity = Caption();
+            emailTextEdit = Editor(new TextEdit()); lblEmail = Caption();
+            lblPhoneHeader = Put(this, new LabelControl { AutoSize = true, Font = new Font("Segoe UI", 9f, FontStyle.Bold) }, 10, y + 3);
             y += 20;
-            textEdit5 = Editor(new TextEdit()); labelControl5 = Caption();
-            labelControl13 = Link(10, y, PasswordLink_Click);
-            labelControl13.Text = RennoZa.GarsaRo.Properties.Resources.ChangePasswordTitle();
-            checkEdit = Put(this, new CheckEdit { AutoSize = true }, 130, y - 3);   // shown with the phone number
-            checkEdit.Text = "Show my profile";
+            phoneNumberLabel = Editor(new TextEdit()); lblPhoneNumber = Caption();
+            lblChangePasswordLink = Link(10, y, PasswordLink_Click);
+            lblChangePasswordLink.Text = RennoZa.GarsaRo.Properties.Resources.ChangePasswordTitle();
+            showProfileCheckEdit = Put(this, new CheckEdit { AutoSize = true }, 130, y - 3);   // shown with the phone number
+            showProfileCheckEdit.Text = "Show my profile";
 
-            customPanel = new RennoZa.GarsaRo.Panels.PanelPassword();
-            customPanel.Finished += (s, e) => panelControl2.Visible = false;
-            panelControl2 = Put(this, new PanelControl { Size = customPanel.Size, Visible = false }, 57, 100);
-            panelControl2.Controls.Add(customPanel);
-            customControl = new global::RennoZa.DraneVex.Message.CameraPreviewControl { Dock = DockStyle.Fill };
+            pnlChangePassword = new RennoZa.GarsaRo.Panels.PanelPassword();
+            pnlChangePassword.Finished += (s, e) => panelControl2.Visible = false;
+            panelControl2 = Put(this, new PanelControl { Size = pnlChangePassword.Size, Visible = false }, 57, 100);
+            panelControl2.Controls.Add(pnlChangePassword);
+            cameraPreview = new global::RennoZa.DraneVex.Message.CameraPreviewControl { Dock = DockStyle.Fill };
             panelControl3 = Put(this, new PanelControl { Size = new Size(160, 120), Visible = false }, 70, 10);
-            panelControl3.Controls.Add(customControl);
+            panelControl3.Controls.Add(cameraPreview);
             panelControl4 = Put(this, new PanelControl { Size = new Size(280, 1), BackColor = Color.Gainsboro }, 10, 64);
 
             BackColor = Color.White;
