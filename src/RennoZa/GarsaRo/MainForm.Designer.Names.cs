@@ -21,7 +21,6 @@ namespace RennoZa.GarsaRo
         private Control contactsToolbar => contactsEngine.Li;
         private PanelControl pnlContacs => contactsListPanel;
         private PanelControl chatListPanel => pnlMessages;
-        private PanelControl pnlChat => pnlMessages;
         private SyraTia.DialpadBase pnlDialpad => dialpadMain;
 
         // the "more" and "invite" pages
