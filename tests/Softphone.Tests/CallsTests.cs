@@ -89,6 +89,21 @@ namespace Softphone.Tests
         }
 
         [Fact]
+        public void AnEndedCallClosesOnlyItsOwnPopup()
+        {
+            var popups = new RennoZa.LanmeniaII.PhoneCalls.CustomCallPopupManager(new Form());
+            var first = new AppCallInfo { call_id = "1", remote_info = "<sip:carol@127.0.0.1>" };
+            var second = new AppCallInfo { call_id = "2", remote_info = first.remote_info };
+            var shown = (System.Collections.IList)popups.GetType().GetField("mAppCallPopupList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(popups);
+            popups.showAppCallPopup(first);
+            popups.showAppCallPopup(second);   // carol's one pop-up now shows her second call
+            popups.CallEnded(first);
+            Assert.Single(shown);
+            popups.CallEnded(second);
+            Assert.Empty(shown);
+        }
+
+        [Fact]
         public void CallerNameOfManyDigitsAndALetterIsReadAtOnce()
         {
             var read = System.Threading.Tasks.Task.Run(() => new RennoZa.Common.Contacts.ContactExtractor("\"123456789012345678901234567890x\" <sip:bob@127.0.0.1>"));

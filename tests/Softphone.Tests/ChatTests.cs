@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using RennoZa.Common.Chat;
 using RennoZa.Common.Contacts;
@@ -65,6 +67,20 @@ namespace Softphone.Tests
             db.updateChatTable("Anna", "c-anna");
             Assert.Equal("hi anna", db.getMessageForConfirmation("m-7").MessageText);
             Assert.Equal(2, db.getChatCount());
+        }
+
+        [Fact]
+        public void AnAttachmentForSeveralContactsSendsNoTextToAnyOfThem()
+        {
+            var panel = new RennoZa.LanmeniaII.IftBaseClasses.PanelMessageOperator { ContactsVariableAttendanceMode = true };
+            var bob = new Contact("Bob", "") { DisplayName = "Bob" };
+            bob.Profiles.itemAddEnd(new ContactItemProfile { ContactID = bob.Id, Login = "bob", Primary = true });
+            var carl = new Contact("Carl", "") { DisplayName = "Carl" };
+            carl.Profiles.itemAddEnd(new ContactItemProfile { ContactID = carl.Id, Login = "carl", Primary = true });
+            panel.setContact(new List<Contact> { bob, carl }, new List<Contact> { bob, carl });
+            typeof(RennoZa.LanmeniaII.IftBaseClasses.PanelMessageOperator).GetField("MyAttFilePath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(panel, "photo.png");
+            panel.SendMessage();
+            lock (s.Views.Chat) Assert.DoesNotContain(s.Views.Chat, m => m.ContactID == bob.Id || m.ContactID == carl.Id);
         }
 
         [Fact]

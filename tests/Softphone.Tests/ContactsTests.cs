@@ -49,6 +49,16 @@ namespace Softphone.Tests
             Assert.Equal(EnumPhoneType.Sip, back.Phones.itemAt(1).PhoneType);
             Assert.Equal("anna.sip", back.Profiles.itemAt(0).Login);
 
+            // a contact stored under the legacy group 0 reads as a buddy with its phones and profile
+            Contact legacy = Anna();
+            legacy.GroupID = "0";
+            store.updateContact(legacy);
+            store.updateContactsTable();
+            back = store.getContactWithId(legacy.Id);
+            Assert.Equal("Buddy", back.GroupID);
+            Assert.Equal(2, back.Phones.Count());
+            Assert.Equal(1, back.Profiles.Count());
+
             store.addBlocked(new BlockedContact { ID = anna.Id, blockIM = true, blockCalls = false });
             Assert.True(store.getBlockedAtInd(0).blockIM);
             Assert.False(store.getBlockedAtInd(0).blockCalls);

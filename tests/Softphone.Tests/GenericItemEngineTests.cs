@@ -91,5 +91,16 @@ namespace Softphone.Tests
             Assert.Null(engine.SelectedItem);
             Assert.Null(engine.itemFindById(anna.Id));
         }
+
+        [Fact]
+        public void FlowLayoutListReplacesTheViewOfAnItemAddedAgain()
+        {
+            var list = new GenericListDisplayFlowLayout<NamedView, NamedItem>();
+            var anna = new NamedItem { FirstName = "Anna" };
+            list.addItem(anna, true);
+            NamedView again = list.addItem(anna, true);
+            Assert.Same(again, list.views[anna.Id]);
+            Assert.Equal(new[] { again }, again.Parent.Controls.OfType<NamedView>());
+        }
     }
 }

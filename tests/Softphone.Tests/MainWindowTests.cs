@@ -695,6 +695,13 @@ namespace Softphone.Tests
                     program.Ui(() => Assert.True(c.Visible && page.ClientRectangle.Contains(page.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))), step[0] + ": " + text));
                 }
             }
+            // a voicemail choice made and undone: the save panel closes and the open Voicemail section keeps its controls
+            foreach (string text in new[] { "Voicemail off", "Send voicemail to e-mail" })
+            {
+                program.Ui(() => Click(named(text)));
+                Assert.True(SignedIn.Wait(() => !timer.Enabled));
+            }
+            program.Ui(() => Assert.True(named("Voicemail off").Visible && !named("Save").Visible));
         }
 
         [Fact]

@@ -365,12 +365,6 @@ namespace RennoZa.Common.Contacts
             con.Custom1 = tableContacts.Rows[ind].ItemArray[13].ToString();
             con.Custom2 = tableContacts.Rows[ind].ItemArray[14].ToString();
 
-            if (con.GroupID == "0")
-            {
-                con.GroupID = "Buddy";
-                updateContact(con);
-            }
-
             updateContactPhones(con.Id);
             if (tablePhones != null)
             {
@@ -438,6 +432,12 @@ namespace RennoZa.Common.Contacts
                     {
                     }
                 }
+            }
+
+            if (con.GroupID == "0")
+            {
+                con.GroupID = "Buddy";
+                updateContact(con);
             }
 
             return con;

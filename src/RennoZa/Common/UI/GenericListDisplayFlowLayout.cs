@@ -45,6 +45,14 @@ namespace RennoZa.Common.UI
             td.BringToFront();
             td.setEngine(engine);
 
+            if (views.ContainsKey(item.Id))
+            {
+                T oldView = views[item.Id];
+                oldView.Parent = null;
+                oldView.Dispose();
+                views.Remove(item.Id);
+            }
+
             views.Add(item.Id, td);
             return td;
         }

@@ -22,8 +22,11 @@ namespace RennoZa.DraneVex.WebApiClient
         }
         public void addRequestThreaded(IWebRequest newWebData)
         {
-            queueI.Enqueue(newWebData);
-            executeMain();
+            lock (queueI)
+            {
+                queueI.Enqueue(newWebData);
+                executeMain();
+            }
         }
         public void executeMain()
         {
@@ -42,11 +45,17 @@ namespace RennoZa.DraneVex.WebApiClient
             {
                 if (queueI.Count > 0)
                 {
-                    IWebRequest wd = queueI.Dequeue();
+                    IWebRequest wd;
+                    lock (queueI)
+                        wd = queueI.Dequeue();
                     wd.processRequest();
                 }
-                if (queueI.Count <= 0)
-                    break;
+                lock (queueI)
+                    if (queueI.Count <= 0)
+                    {
+                        mainIsExecuting = false;
+                        return;
+                    }
             }
             mainIsExecuting = false;
         }

@@ -75,7 +75,7 @@ namespace RennoZa.GarsaRo.Controls {
             }
             if (this.savePanelVisible) {
                 if (!this.savePanelContentShown) {
-                    this.ShowContent(this.section3Content);
+                    this.ShowContent(this.savePanel);
                     this.savePanelContentShown = true;
                 }
                 if (this.savePanel.Height < this.savePanelMaxHeight) {
@@ -89,7 +89,7 @@ namespace RennoZa.GarsaRo.Controls {
                     flag = true;
                 }
                 if ((this.savePanel.Height == this.savePanelMinHeight) && this.savePanelContentShown) {
-                    this.HideContent(this.section3Content);
+                    this.HideContent(this.savePanel);
                     this.savePanelContentShown = false;
                 }
             }

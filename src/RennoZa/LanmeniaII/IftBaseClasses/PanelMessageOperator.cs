@@ -1188,10 +1188,10 @@ namespace RennoZa.LanmeniaII.IftBaseClasses
                             skyLib.sendSMS(oMess, 1);
                         }
                     }
-                    MyAttFilePath = "";
-                    pnBottomMenu.SetAttachment(false);
                 }
             }
+            MyAttFilePath = "";
+            pnBottomMenu.SetAttachment(false);
 
         }
 

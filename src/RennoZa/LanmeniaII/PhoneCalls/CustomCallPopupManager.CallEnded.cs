@@ -7,7 +7,7 @@ namespace RennoZa.LanmeniaII.PhoneCalls
     {
         public void CallEnded(AppCallInfo call)
         {
-            AppCallPopupForm popup = mAppCallPopupList.Find(p => p.GetRemoteInfo() == call.remote_info);
+            AppCallPopupForm popup = mAppCallPopupList.Find(p => p.GetCallId() == call.call_id);
             if (popup != null)
                 CloseCallPopup(popup.GetPopupId());
         }
